@@ -1,0 +1,8 @@
+namespace GALNOTIA
+{
+    public class SymPOCO
+    {
+        public string exchg;
+        public string tSym;
+    }
+}

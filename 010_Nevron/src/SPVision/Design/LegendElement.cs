@@ -1,0 +1,13 @@
+namespace Nevron.SPVision.Design
+{
+	/// <summary>
+	/// Renders as a legend tag; it adds no behaviour beyond setting the tag.
+	/// </summary>
+	internal class LegendElement : HtmlElement
+	{
+		internal LegendElement()
+		{
+			Tag = "legend";
+		}
+	}
+}

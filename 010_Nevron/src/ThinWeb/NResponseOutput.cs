@@ -1,0 +1,25 @@
+using System.Web;
+
+using Nevron.Xml;
+using Nevron.Data;
+
+namespace Nevron.ThinWeb
+{
+	/// <summary>
+	/// Represents the ouput of a response to a HTTP request.
+	/// </summary>
+	public abstract class NResponseOutput
+	{
+		#region Abstract Methods
+
+		public abstract void Render(HttpContext httpContext);
+		
+		#endregion
+
+		#region Data Members
+		
+		public string m_MimeType;
+		
+		#endregion
+	}
+}

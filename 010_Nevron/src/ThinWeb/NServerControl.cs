@@ -1,0 +1,16 @@
+namespace Nevron.ThinWeb
+{
+/// <summary>
+/// NServerControl 
+/// </summary>
+internal class NServerControl
+{
+	#region Construction
+
+	public NServerControl()
+	{
+	}
+
+	#endregion
+}
+}
