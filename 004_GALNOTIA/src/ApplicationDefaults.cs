@@ -13,7 +13,6 @@ using System.Resources;
 
 
 
-using Modulus.Evo2;
 using System.Windows.Controls;
 
 using System.Runtime.CompilerServices;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 
-using Nevron.UI;
-using Nevron.UI.WinForm.Controls;
 
 using GALNOTIA;
 
@@ -13,11 +11,9 @@ using GALNOTIA;
 
 
 using System.Collections.Concurrent;
-using Modulus.Evo2;
 using System.Windows.Controls;
 
 using System.Runtime.CompilerServices;
-using Nevron.UI.WinForm.Docking;
 
 namespace GALNOTIA
 {

@@ -1,4 +1,3 @@
-using M4.Block;
 using GALNOTIA.Forms;
 
 namespace GALNOTIA

@@ -1,8 +1,4 @@
-using M4.Block;
 using GALNOTIA.Forms;
-using M3.Controllers;
-using M3.Helpers;
-using Modulus.TradeScript;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Nevron.UI.WinForm.Controls;

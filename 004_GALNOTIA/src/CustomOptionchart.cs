@@ -6,7 +6,6 @@ namespace GALNOTIA
     using System.Linq;
     using System.Windows.Forms;
     using System.Windows.Forms.DataVisualization.Charting;
-    using Nevron.UI.WinForm.Controls;
     using Newtonsoft.Json;
 
     /// <summary>

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Resources;
 using Newtonsoft.Json;
 using Microsoft.Office.Interop.Excel;
-using Workbook = Microsoft.Office.Interop.Excel.Workbook;
 using Excel = Microsoft.Office.Interop.Excel;
 namespace GALNOTIA
 {

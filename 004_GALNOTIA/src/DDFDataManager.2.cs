@@ -4,11 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using M4.Properties;
 
-using M4.M4.Rest;
-using M4.M4.Streaming;
-using M4.BusinessLogics;
 using Newtonsoft.Json.Linq;
 using log4net;
 using Newtonsoft.Json;

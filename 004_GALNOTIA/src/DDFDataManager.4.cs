@@ -6,10 +6,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using M4.ContractRetry;
 using Newtonsoft.Json;
 using CommonClass;
-using Modulus.Evo2;
 using System.Threading.Tasks;
 using System.IO.Compression;
 

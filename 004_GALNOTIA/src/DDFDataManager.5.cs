@@ -8,15 +8,11 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DataManager;
-using Modulus.TradeScript.API.PowerSignal;
 
-using Modulus.TradeScript.API.Expression;
 
 using System.Net.Http;
 using System.Net.Http.Headers;
 
-using ModulusFE.DDFPLUS;
-using Modulus.TradeScript;
 using log4net;
 using CommonClass;
 using System.Windows.Threading;

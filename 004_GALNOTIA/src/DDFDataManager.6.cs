@@ -1,5 +1,4 @@
 using log4net;
-using Modulus.Evo2;
 using GALNOTIA;
 using System;
 using System.Collections.Generic;

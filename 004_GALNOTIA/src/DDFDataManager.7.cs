@@ -9,10 +9,7 @@ using Newtonsoft.Json.Linq;
 using System.Diagnostics;
 using System.Numerics;
 using System.ServiceModel;
-using M4.Properties;
 using System.Net.Sockets;
-using ModulusFE.APR;
-using Chat;
 
 
 namespace GALNOTIA

@@ -5,23 +5,9 @@ using System.Drawing;
 using System.Linq;
 using System.Net.Http;
 using System.Windows.Forms;
-using Nevron.Chart;
-using Nevron.Chart.WinForm;
-using Nevron.UI.WinForm.Controls;
-using Nevron.UI.WinForm.Docking;
 using JWT;
-using M4.Controller.Model;
-using M4.Chat;
-using M4.main;
-using ModulusFE;
-using M4.SecondLineReports;
-using ModulusFE.Models;
-using ModulusFE.OrderControlls;
 using System.Windows.Controls;
-using M4.DNSSourceChange;
-using M4.Retail.Model;
 using Newtonsoft.Json;
-using M4.Dialogs;
 
 namespace GALNOTIA
 {

@@ -1,17 +1,4 @@
-using CLIC;
-using ddf.minimal;
-using ddfplus;
-using M4.Common;
 using GALNOTIA.Controls;
-using M4.DTO;
-using M4.MW.Base;
-using M4.TRADING;
-using M4.TRADING.Market;
-using M4.UserPreference.Import;
-using M4.WATCHGRID.Events;
-using M4.WATCHGRID.OHLC;
-using M4.WATCHGRID.WGBatchProc;
-using M4.WATCHGRIDMessages;
 using Nevron.UI.WinForm.Controls;
 using System;
 using System.Collections.Generic;

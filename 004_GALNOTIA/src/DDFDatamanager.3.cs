@@ -11,7 +11,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using log4net;
-using Modulus.Evolution.DDE.DDE;
 using Newtonsoft.Json;
 using Nevron.UI.WinForm.Controls;
 using ctlGreeks;

@@ -12,7 +12,6 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
-using WebSocketSharp;
 using System.Globalization;
 using Nevron.UI.WinForm.Docking;
 using Nevron.System;

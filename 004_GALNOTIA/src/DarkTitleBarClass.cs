@@ -14,16 +14,11 @@ using System.Resources;
 
 
 
-using Modulus.Evo2;
 using System.Windows.Controls;
 
 using System.Runtime.CompilerServices;
 
-using Nevron.GraphicsCore;
 
-using Nevron.UI;
-using Nevron.UI.WinForm.Controls;
-using Nevron.UI.WinForm.Docking;
 
 using System.Security;
 

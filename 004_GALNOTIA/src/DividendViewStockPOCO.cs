@@ -1,7 +1,5 @@
 using System;
 using Newtonsoft.Json;
-using M4.Utility;
-using M4.Login.Presentation;
 using System.Windows;
 using CommonClass;
 

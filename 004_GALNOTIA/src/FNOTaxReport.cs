@@ -1,6 +1,5 @@
 using log4net;
 using Newtonsoft.Json;
-using Nevron.UI.WinForm.Controls;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;

@@ -1,6 +1,5 @@
 using System.Web;
 using System.Runtime.CompilerServices;
-using Modulus;
 using System.Globalization;
 
 namespace GALNOTIA {

@@ -1,5 +1,4 @@
 using log4net;
-using Modulus.Evo2;
 using Nevron.Presentation;
 using Nevron.UI;
 using Nevron.UI.WinForm.Controls;

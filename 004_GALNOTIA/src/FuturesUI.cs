@@ -1,5 +1,4 @@
 using CommonClass;
-using ModulusFE.CommonClasses;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

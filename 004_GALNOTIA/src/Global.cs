@@ -1,12 +1,9 @@
-using Modulus.TradeScript;
 using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Windows.Forms;
-using TradeScriptLib;
 using System.Net;
 using System.IO;
-using Nevron.Chart;
 
 namespace GALNOTIA
 {

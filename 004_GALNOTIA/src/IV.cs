@@ -1,5 +1,3 @@
-using Modulus.GenericGrid.Data;
-using Modulus.WindowManagers.APIs;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using CommonClass;
 using CommonClass.Streaming;
 using log4net;
 using GALNOTIA;
-using Modulus.ClientSocketManager;
 using Nevron.UI.WinForm.Controls;
 using Nevron.UI.WinForm.Docking;
 using Newtonsoft.Json.Linq;

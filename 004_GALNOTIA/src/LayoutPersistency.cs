@@ -1,6 +1,5 @@
 using GetStaticData;
 using log4net;
-using Modulus.TradeScript;
 using Nevron.Schemas.Examples.Controls;
 using Nevron.UI.WinForm.Docking;
 using System;

@@ -1,6 +1,4 @@
 using ChatBase;
-using Modulus.TradeScript.Services;
-using Nevron.UI.WinForm.Docking;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using log4net;
-using Nevron.UI.WinForm.Docking;
 
 namespace GALNOTIA
 {

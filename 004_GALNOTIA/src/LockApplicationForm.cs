@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
-using M3;
 using Newtonsoft.Json;
 
 namespace GALNOTIA

@@ -1,4 +1,3 @@
-using Nevron.UI.WinForm.Controls;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

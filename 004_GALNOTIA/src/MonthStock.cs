@@ -7,7 +7,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using Nevron.UI.WinForm.Controls;
 
 namespace GALNOTIA
 {

@@ -1,6 +1,5 @@
 using CommonClass;
 using GeneralGridWPF;
-using Nevron.UI.WinForm.Controls;
 
 namespace GALNOTIA
 {

@@ -1,7 +1,6 @@
 using CommonClass;
 using GeneralGridWPF;
 using log4net;
-using Nevron.UI.WinForm.Controls;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

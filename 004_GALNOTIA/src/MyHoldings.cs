@@ -1,6 +1,4 @@
 using log4net;
-using Nevron.Chart.WinForm;
-using Nevron.UI.WinForm.Controls;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
 using log4net;
-using GALNOTIA.POCO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using Nevron.UI.WinForm.Controls;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,7 +9,6 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static GALNOTIA.POCO.OpenInterestAnalysisRootObject;
 using static GALNOTIA.SSLStreamer;
 
 namespace GALNOTIA

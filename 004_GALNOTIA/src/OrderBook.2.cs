@@ -4,20 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using GALNOTIA.ModifyTrades;
-using GALNOTIA.FundManagement;
-using GALNOTIA.Charts;
 
-using NevronDataGrid = Nevron.UI.WinForm.Controls.DataGrid;
-using NevronUIWin = Nevron.UI.WinForm;
-using NevronUIControls = Nevron.UI.WinForm.Controls;
-using GALNOTIA.ModifyTrades.WithExpOptionSwitch;
 
 using log4net;
 using JWT;
-using GALNOTIA.CommonMessageBox;
-using GALNOTIA.Globals;
-using GALNOTIA.Colors;
 
 namespace GALNOTIA
 {

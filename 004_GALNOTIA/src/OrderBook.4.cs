@@ -1,4 +1,3 @@
-using Nevron.UI.Util;
 using System;
 using System.Data;
 using System.Drawing;

@@ -1,4 +1,3 @@
-using Modulus.TradeScript.Models.Market;
 using Newtonsoft.Json;
 using Nevron.UI.WinForm.Controls;
 using Nevron.UI.WinForm.Docking;

@@ -8,9 +8,6 @@ using log4net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using CommonClass;
-using SymphonyPlus.Utilities;
-using Utils = SymphonyPlus.Utilities.Utils;
-using Models = SymphonyPlus.Models;
 
 namespace GALNOTIA
 {

@@ -1,4 +1,3 @@
-using Modulus.RestAPIWrapper.DataModel;
 using Newtonsoft.Json;
 using Nevron.UI.WinForm.Controls;
 using Nevron.UI.WinForm.Docking;

@@ -1,24 +1,15 @@
 using AxSTOCKCHARTXLib;
 using CommonClass;
-using ddfplus;
 using JWT;
 using JWT.Algorithms;
 using JWT.Serializers;
 using log4net;
-using Modulus.CloudCommon.Administration.BusinessObjects;
-using Modulus.CloudCommon.Finance.ApplicationFramework.Json;
-using Modulus.EVO2.Common.Framework;
-using Modulus.EVO2.FrontEnd.Modules.ManageOrders;
-using Modulus.TradeScript.ScriptLanguage.Abstract.Messaging;
 using Nevron.Chart.WinForm.Controls;
 using Nevron.UI;
 using Nevron.UI.WinForm.Controls;
 using Nevron.UI.WinForm.Docking;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using PAR_IP_3_10.My;
-using PAR_IP_3_10.NfoToolLibrary;
-using ScrapModule.SDBProps;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -36,7 +27,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Security.Cryptography.X509Certificates;
 using static GALNOTIA.Enumeration;
-using TradeScripLib;
 namespace GALNOTIA
 {/// <summary>
     /// Portfolio UI Control class

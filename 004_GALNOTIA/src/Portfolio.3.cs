@@ -1,29 +1,13 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ModulusFE;
 using System.Globalization;
-using ModulusFE;
-using Modulus.BusinessLogicLayer;
-using Modulus.HelperLayer;
-using Modulus.Common;
 using log4net;
-using Nevron.UI.WinForm.Controls;
-using Nevron.UI.WinForm.DataVisualization;
-using Nevron.UI.WinForm.Docking;
-using Nevron.UI.WinForm.Controls.DataGrid;
 using System.Windows.Media;
 using Color = System.Drawing.Color;
-using X15.ChartSocket;
-using X15.ChartSocket;
-using Modulus.ChartSocket;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
-using Modulus.Apr21;
 using Newtonsoft.Json.Linq;
-using Modulus.Common;
-using Modulus.TradeScript;
-using GeneralGrid;
 
 namespace GALNOTIA
 {

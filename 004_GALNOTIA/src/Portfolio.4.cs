@@ -2,12 +2,6 @@
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Nevron.Chart;
-using Nevron.Chart.WinForm;
-using Modulus.TradeScript;
-using TradeScriptLib;
-using ddfplus;
-using SymbolMaster;
 
 namespace GALNOTIA
 {

@@ -1,5 +1,4 @@
 using log4net;
-using Nevron.Chart;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using log4net;
 using Newtonsoft.Json;
-using Nevron.UI.WinForm.Docking;
 
 namespace GALNOTIA
 {

@@ -1,4 +1,3 @@
-using Modulus.TradeScript;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Nevron.UI.WinForm.Controls;
 using Newtonsoft.Json;
 using GeneralGridWPF;
 using Newtonsoft.Json.Linq;

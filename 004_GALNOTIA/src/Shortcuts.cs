@@ -8,8 +8,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Web;
-using Nevron.UI.WinForm.Controls;
-using Nevron.UI.WinForm.Docking;
 using Newtonsoft.Json;
 
 namespace GALNOTIA

@@ -1,6 +1,5 @@
 using GeneralGridWPF;
 using log4net;
-using Nevron.UI.WinForm.Controls;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,3 @@
-using GALNOTIA.Controls.Base;
-using Modulus.Trader.Common;
 
 namespace GALNOTIA
 {

@@ -1,5 +1,4 @@
 using GALNOTIA.Controls.Base;
-using Modulus.Trader.Common;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -6,10 +6,8 @@ using System.CodeDom;
 using System.CodeDom.Compiler;
 using Microsoft.CSharp;
 using GALNOTIA;
-using Modulus.TradeScript;
 using System.Security.Policy;
 using Newtonsoft.Json;
-using Modulus.EncryptDecrypt;
 
 
 namespace GALNOTIA

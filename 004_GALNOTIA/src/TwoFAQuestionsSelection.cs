@@ -1,6 +1,5 @@
 using CommonClass;
 using log4net;
-using Nevron.UI;
 using System;
 using System.Collections.Generic;
 using System.Linq;

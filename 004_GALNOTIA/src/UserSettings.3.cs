@@ -6,10 +6,7 @@ using log4net;
 using Nevron.UI.WinForm.Docking;
 using System.Drawing;
 using CommonClass;
-using Modulus.Evo2;
 using Newtonsoft.Json.Linq;
-using M4.Evo;
-using M4.BasicEvo;
 
 
 namespace GALNOTIA

@@ -7,7 +7,6 @@ using System.Linq;
 using Nevron.UI.WinForm.Controls;
 using Nevron.UI.WinForm.Docking;
 using Newtonsoft.Json.Linq;
-using Utility.ModulusFeedClient.Feeds;
 using System.Net.NetworkInformation;
 using CommonClass;
 using Newtonsoft.Json;

@@ -40,13 +40,11 @@ using Microsoft.Win32;
 
 using Newtonsoft.Json;
 using System.Web;
-using Modulus.Evo2;
 using System.Windows.Controls;
 using System.Runtime.CompilerServices;
 
 using GeneralGridWPF;
 
-using BOTradeLib;
 
 
 using System.Management;
@@ -58,7 +56,6 @@ using Nevron.GraphicsCore;
 
 
 
-using Modulus.TradeScript;
 using log4net.Repository;
 
 

@@ -1,4 +1,3 @@
-using GreenUI;
 using Nevron.UI.WinForm.Controls;
 using Nevron.UI.WinForm.Docking;
 using System;

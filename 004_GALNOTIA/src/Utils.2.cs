@@ -10,7 +10,6 @@ using System.Globalization;
 using System.Threading;
 using System.Xml.Linq;
 using Newtonsoft.Json;
-using ChatBase;
 
 namespace GALNOTIA
 {

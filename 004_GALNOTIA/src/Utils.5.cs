@@ -1,16 +1,5 @@
 using CommonClass;
-using GeneralGrid;
 using GeneralGridWPF.Source_Code;
-using M4.Misc;
-using M4.Order;
-using M4.Order.AutoSquareOff;
-using M4.Order.LimitRateChange;
-using M4.Order.LTPOrderChange;
-using M4.Order.PriceRangePatch;
-using M4.Order.SL;
-using M4.QO_Cleanup;
-using Nevron.Chart.WinForm.Controls;
-using Nevron.UI.WinForm.Controls;
 using System;
 using System.Data;
 using System.IO;

@@ -2,14 +2,12 @@
 
 using log4net;
 using Microsoft.Office.Interop.Excel;
-using Nevron.Chart;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using System;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using M4.M4Classes;
 using System.Threading.Tasks;
 using System.Net.Http;
 using System.Runtime.Serialization.Json;

@@ -3,10 +3,7 @@ using System.Net.Mail;
 using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Runtime.CompilerServices;
-using Modulus;
-using CommonClasses;
 using log4net;
-using picturepicker;
 using Newtonsoft.Json;
 
 namespace GALNOTIA

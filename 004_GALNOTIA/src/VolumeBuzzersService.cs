@@ -1,5 +1,4 @@
 using log4net;
-using Nevron.UI.WinForm.Controls;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections;

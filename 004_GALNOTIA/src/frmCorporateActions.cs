@@ -1,5 +1,4 @@
 using CommonClass;
-using Nevron.UI.WinForm.Controls;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

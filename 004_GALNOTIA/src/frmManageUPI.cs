@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
-using Nevron.UI.WinForm.Docking;
 #endregion
 
 namespace GALNOTIA

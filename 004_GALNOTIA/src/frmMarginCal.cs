@@ -1,4 +1,3 @@
-using CommonClassLib;
 using Nevron.UI.WinForm.Controls;
 using Nevron.Dom;
 using Nevron.Collections;

@@ -1,6 +1,5 @@
 using log4net;
 using GALNOTIA.Forms;
-using Modulus.FE.GlobalCache;
 using Nevron.UI.WinForm.Controls;
 using Newtonsoft.Json;
 using System;

@@ -1,4 +1,3 @@
-using Modulus.TradeScript;
 using Nevron.UI.WinForm.Controls;
 using System;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Nevron.GraphicsCore;
 using Newtonsoft.Json;
 
 namespace GALNOTIA

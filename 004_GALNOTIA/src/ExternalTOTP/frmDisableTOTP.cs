@@ -3,7 +3,6 @@ using Newtonsoft.Json;
 using Nevron.UI.WinForm.Controls;
 using System;
 using System.Windows.Forms;
-using MyMessagebox = M4.Popup.MyMessagebox;
 
 namespace GALNOTIA.ExternalTOTP
 {
