@@ -141,8 +141,8 @@ namespace ObroVik.RTD
 		// the cached Text are not copied, so the clone's first refresh compares against null.
 		public object Clone()
 		{
-			// This constructor adds the new topic to the container and to the global topic list.
-			ADXRTDTopic newTopic = new ADXRTDTopic(this.container);
+			// The new topic joins this topic's container, if it has one, and the global topic list.
+			ADXRTDTopic newTopic = this.container != null ? new ADXRTDTopic(this.container) : new ADXRTDTopic();
 			newTopic.Tag = this.Tag;
 			// TopicID has no public setter, so the internal write-only property is used.
 			newTopic.InternalTopicID = this.TopicID;
