@@ -1,0 +1,1 @@
+<%@ Page Language="C#" Inherits="Nevron.Examples.Framework.WebForm.NNavigationPage" %>
