@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using GALNOTIA.Controls;
 
 namespace GALNOTIA
 {

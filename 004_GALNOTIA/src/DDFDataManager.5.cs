@@ -1,13 +1,11 @@
 #region Using directives
 
-using M4.PSGo;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using DataManager;
 
 
 using System.Net.Http;
@@ -18,13 +16,12 @@ using CommonClass;
 using System.Windows.Threading;
 using Newtonsoft.Json;
 using System.Threading;
-using NTObjects;
 
 #endregion Using directives
 
 namespace GALNOTIA
 {
-	public partial class DDFDataManager : DataManager.DataManager, IDisposable
+	public partial class DDFDataManager : DataManager, IDisposable
 	{
         /// <summary>
         /// Routes the save by watchlist type. defgrp lists are never saved, Account lists go to the

@@ -9,7 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
-using M4.Properties;
+using GALNOTIA.Properties;
 using System.ServiceModel.Description;
 using System.Dynamic;
 using System.Timers;

@@ -131,7 +131,7 @@ namespace GALNOTIA
             this.Ask = new GALNOTIA.M4DataGridViewTextBoxColumn();
             this.ltt = new GALNOTIA.M4DataGridViewTextBoxColumn();
             this.LastUpdatetime = new GALNOTIA.M4DataGridViewTextBoxColumn();
-            this.Last = new GALNOTIA.DataGridViewTextBoxColorColumn();
+            this.Last = new GALNOTIA.M4DataGridViewTextBoxColumn();
             this.PercentChange = new GALNOTIA.M4DataGridViewTextBoxColumn();
             this.High = new GALNOTIA.M4DataGridViewTextBoxColumn();
             this.Low = new GALNOTIA.M4DataGridViewTextBoxColumn();

@@ -13,7 +13,6 @@ using System.Xml;
 using log4net;
 using Newtonsoft.Json;
 using Nevron.UI.WinForm.Controls;
-using ctlGreeks;
 
 
 namespace GALNOTIA

@@ -1,5 +1,4 @@
 using log4net;
-using M4.Uttility;
 using Nevron.UI;
 using Nevron.UI.WinForm.Controls;
 using ddfplus;
@@ -14,11 +13,9 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Globalization;
 using Nevron.UI.WinForm.Docking;
-using Nevron.System;
 using Newtonsoft.Json;
 using System.Net.NetworkInformation;
 
-using Nevron.Chart.WinForm;
 using Timer = System.Windows.Forms.Timer;
 
 namespace GALNOTIA
@@ -225,7 +222,7 @@ namespace GALNOTIA
 
 		private M4DataGridViewTextBoxColumn ltt;
 
-		private DataGridViewTextBoxColorColumn Last;
+		private M4DataGridViewTextBoxColumn Last;
 
 		private M4DataGridViewTextBoxColumn PercentChange;
 

@@ -5,7 +5,6 @@ using log4net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Nevron.UI.WinForm.Controls;
-using Nevron.Chart.WinForm.Controls;
 using Nevron.Chart;
 using System.Drawing;
 using System.Drawing.Drawing2D;

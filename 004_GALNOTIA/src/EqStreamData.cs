@@ -212,4 +212,11 @@ namespace GALNOTIA
         [JsonProperty("g1")]
         public string ltpivspt { get; set; }
     }
+
+    /// <summary>
+    /// Streamed mini-quote ("miniquote" streaming type): the same wire payload and keys as a full quote.
+    /// </summary>
+    public class MiniQuoteData : EqStreamData
+    {
+    }
 }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using log4net;
+using static GALNOTIA.CurrencyCrossratios;
 
 namespace GALNOTIA
 {

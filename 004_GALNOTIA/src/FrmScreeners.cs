@@ -1,10 +1,7 @@
 using log4net;
-using Nevron.Presentation;
 using Nevron.UI;
 using Nevron.UI.WinForm.Controls;
 using Nevron.UI.WinForm.Docking;
-using Nevron.UI.WinForm.Layout;
-using Nevron.UI.WinForm.Skins.Default;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -37,6 +37,16 @@ namespace GALNOTIA
         public IndicesResponse Indices;
 
         /// <summary>
+        /// Trading API host that the order, holding and quote paths are appended to.
+        /// </summary>
+        public static string BaseUrl = "https://api.trading.example/";
+
+        /// <summary>
+        /// Chart history path; the interval, exchange, series and symbol are appended to it.
+        /// </summary>
+        public static string ChartPath = BaseUrl + "ixleza-content/content/chart/";
+
+        /// <summary>
         /// Lazy&lt;T&gt; in its default mode builds the instance once, even if several threads ask
         /// for it at the same time. The first access therefore also starts the index download.
         /// </summary>
@@ -505,6 +515,19 @@ namespace GALNOTIA
                 default:
                     break;
             }
+        }
+
+        /// <summary>
+        /// Second form of the HTTP helper, used by the quote, holdings and login screens: the body may
+        /// be any object (a string is sent as is, anything else as JSON). Report APIs
+        /// (isAPIWithErrorResponse) and bearer-token calls get the JWT, isAuthorizationRequired sends
+        /// the session as Authorization; the other flags leave the request as the first form builds it.
+        /// A string or null body binds to the first form, so existing calls are unchanged.
+        /// </summary>
+        public string GetResponse(string RequestURL, object request, Methods method, bool reloadCache = false, bool isAPIWithErrorResponse = false, bool isCompression = false, bool post_via_socket = false, int time_out = 2000000, bool host_header_exclude = false, bool cookie_exclude = false, bool emfix_dump_header_item = false, bool cookie_name_exclude = false, bool origin_header_exclude = false, bool sendHostAddress = false, bool isAuthorizationRequired = false, bool sendBearerToken = false, bool IsPdfResponse = false, bool isPortTest = false)
+        {
+            string body = request == null ? null : request as string ?? JsonConvert.SerializeObject(request);
+            return GetResponse(RequestURL, body, method, false, isJWTRequired: isAPIWithErrorResponse || sendBearerToken, timeout: time_out, authorization: isAuthorizationRequired);
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Web;
 using System.Windows.Forms;
+using TradeScriptLib;
 using System.Net;
 using System.IO;
 

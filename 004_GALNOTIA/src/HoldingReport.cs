@@ -1,7 +1,7 @@
 using log4net;
 using Nevron.UI.WinForm.Controls;
 using Nevron.UI.WinForm.Docking;
-using M4.Properties;
+using GALNOTIA.Properties;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

@@ -1,5 +1,4 @@
 using CommonClass;
-using CommonClass.Streaming;
 using log4net;
 using GALNOTIA;
 using Nevron.UI.WinForm.Controls;

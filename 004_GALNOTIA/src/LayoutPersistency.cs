@@ -1,6 +1,4 @@
-using GetStaticData;
 using log4net;
-using Nevron.Schemas.Examples.Controls;
 using Nevron.UI.WinForm.Docking;
 using System;
 using System.Collections.Generic;
@@ -9,10 +7,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Nevron.UI.WinForm.Controls;
 using System.IO;
-using GetStaticData.BusinessObjects;
-using GetStaticData.DataBroker.Connect.UDP_PriceFeed;
 using Nevron.Serialization;
-using static GALNOTIA.ComboBox_Interval;
+using static GALNOTIA.GetStaticData;
 
 
 namespace GALNOTIA

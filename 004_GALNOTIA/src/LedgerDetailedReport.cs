@@ -1,4 +1,3 @@
-using ChatBase;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using Newtonsoft.Json;
 using Nevron.UI.WinForm.Controls;
-using Nevron.Chart.WinForm;
 using log4net;
 namespace GALNOTIA
 {

@@ -2,7 +2,6 @@ using CommonClass;
 using log4net;
 using log4net.Appender;
 using log4net.Repository.Hierarchy;
-using Nevron.Chart.WinForm.Controls;
 using Nevron.UI.WinForm.Controls;
 using Nevron.UI.WinForm.Docking;
 using Newtonsoft.Json;

@@ -1,6 +1,5 @@
 namespace GALNOTIA
 {
-    using global::ChartFormApp;
 
     using log4net;
 
@@ -19,9 +18,7 @@ namespace GALNOTIA
     using System.Threading.Tasks;
     using System.Windows.Forms;
 
-    using TX2.Core;
 
-    using TradingPlatform.Definitions;
 
     /// <summary>
     /// Margin calculator panel. Each grid row is one leg, keyed by its streaming symbol. The

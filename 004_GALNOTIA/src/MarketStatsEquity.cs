@@ -1,7 +1,3 @@
-using GALNOTIA.Enums;
-using GALNOTIA.Interfaces;
-using GALNOTIA.Services;
-using GALNOTIA.ViewModel;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
@@ -12,7 +8,6 @@ using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static GALNOTIA.M4MessageBoxService;
 
 namespace GALNOTIA
 {

@@ -28,7 +28,7 @@ namespace GALNOTIA
             var elementHost1 = new ElementHost();
             elementHost1.Dock = System.Windows.Forms.DockStyle.Fill;
             newpanel.Controls.Add(elementHost1);
-            wpfAddressCtrl = new ResultGridUC();
+            wpfAddressCtrl = new GeneralGridWPF.ResultGridUC();
             wpfAddressCtrl.InitializeComponent();
             elementHost1.Child = wpfAddressCtrl;
             wpfAddressCtrl.clicklink += new EventHandler<resultsymargs>(this.wpfAddressCtrl_clicklink);
@@ -45,7 +45,7 @@ namespace GALNOTIA
             foreach (var data in all_stock)
             {
                 string companyname = data.Key;
-                wpfAddressCtrl.Resultlist.Add(new Result { Date = data.Value[1], Stock = companyname, ltp = data.Value[2], chgp = data.Value[3], sym = data.Value[0], description = data.Value[4], guid = Guid.NewGuid().ToString() });
+                wpfAddressCtrl.Resultlist.Add(new GeneralGridWPF.Result { Date = data.Value[1], Stock = companyname, ltp = data.Value[2], chgp = data.Value[3], sym = data.Value[0], description = data.Value[4], guid = Guid.NewGuid().ToString() });
             }
         }
 

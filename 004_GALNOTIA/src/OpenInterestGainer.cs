@@ -703,7 +703,7 @@ namespace GALNOTIA
                 if (keyData == Keys.Escape)
                 {
                     (this.Parent as M4DockingPanel).Close();
-                    PresentationLayer.FocusEnabler.FocusEnabler.Enabler();
+                    FocusEnabler.Enabler();
                     return true;
                 }
             }

@@ -611,7 +611,6 @@ namespace GALNOTIA
 
         #region AMO
 
-        private static readonly ILog Logger = LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);
         private void btnmodify_Click(object sender, EventArgs e)
         {
             try

@@ -9,7 +9,6 @@ namespace GALNOTIA
 {
     public partial class OrderBook : UserControl
     {
-        private static readonly log4net.ILog Logger = log4net.LogManager.GetLogger(typeof(OrderBook));
 
         #region event handler section.
 

@@ -3,7 +3,8 @@ using System.Collections.Generic;
 namespace GALNOTIA
 {
     /// <summary>
-    /// Target leg of a bracket order; the stop and fill legs use the FlLg and SlLg shapes.
+    /// Leg of a bracket order (target, stop and fill legs share this shape; exp, flId and qtyUnits
+    /// are set on fill legs only). An order-book row (Ord) is a leg with its own order fields.
     /// </summary>
     public class TgtLg
     {
@@ -22,6 +23,8 @@ namespace GALNOTIA
         public string exONo { get; set; }
         public string exc { get; set; }
         public string exit { get; set; }
+        public string exp { get; set; }
+        public string flId { get; set; }
         public string flQty { get; set; }
         public string isCOSecLeg { get; set; }
         public string ltSz { get; set; }
@@ -38,6 +41,7 @@ namespace GALNOTIA
         public string pdQty { get; set; }
         public string prc { get; set; }
         public string prdCode { get; set; }
+        public string qtyUnits { get; set; }
         public string rcvDt { get; set; }
         public string rcvEpTim { get; set; }
         public string rcvTim { get; set; }
@@ -57,13 +61,26 @@ namespace GALNOTIA
     }
 
     /// <summary>
+    /// Order-book row: the leg fields plus the order's own; brkOrd holds the legs of a bracket order.
+    /// </summary>
+    public class Ord : TgtLg
+    {
+        public List<BrkOrd> brkOrd { get; set; }
+        public string epochTim { get; set; }
+        public string fID { get; set; }
+        public string ordTim { get; set; }
+        public string rmk { get; set; }
+        public string trgId { get; set; }
+    }
+
+    /// <summary>
     /// Groups the legs of one bracket order; a leg the broker leaves out stays null.
     /// </summary>
     public class BrkOrd
     {
-        public FlLg flLg { get; set; }
+        public TgtLg flLg { get; set; }
 
-        public SlLg slLg { get; set; }
+        public TgtLg slLg { get; set; }
 
         public TgtLg tgtLg { get; set; }
     }
@@ -116,6 +133,13 @@ namespace GALNOTIA
         public int info { get; set; }
 
         public int app { get; set; }
+    }
+
+    /// <summary>
+    /// No members, so the echoed request is ignored during deserialization.
+    /// </summary>
+    public class OrderBookEcho
+    {
     }
 
     /// <summary>

@@ -15,7 +15,6 @@ namespace GALNOTIA
 {
     public partial class OrderBook : UserControl
     {
-        private static readonly log4net.ILog Logger;
 
         /// <summary>
         /// Opens the modify window for one order, picking the form from the order type: AMO, cover

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using log4net;
+using static GALNOTIA.CurrencyCrossratios;
 
 namespace GALNOTIA
 {

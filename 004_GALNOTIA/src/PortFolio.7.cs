@@ -10,7 +10,6 @@ using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using Newtonsoft.Json.Converters;
 using System.Collections.Concurrent;
 using System.Runtime.Remoting.Messaging;
-using CommonClass.APIDataProcess;
 using System.Security.AccessControl;
 using Microsoft.Win32;
 using Encoding = System.Text.Encoding;
@@ -19,20 +18,16 @@ using System.Windows;
 using System.ServiceModel;
 using System.Windows.Forms.Integration;
 using GeneralGridWPF;
-using GeneralGridWPF.SampleData.SymDll;
 using System.Reflection.Emit;
 using System.Web.UI.WebControls;
 using CommonClass;
 using static System.Collections.Specialized.BitVector32;
 using System.Runtime.CompilerServices;
-using SupportMethods = GeneralGridWPF.SampleData.SymDll.SupportMethods;
 using System.Web;
 using static System.Resources.ResXFileRef;
 using Formatting = Newtonsoft.Json.Formatting;
 using XmlAttribute = System.Xml.XmlAttribute;
-using CommonClass.Classes.ChangePassword;
 using System.Net.Http.Headers;
-using CommonClass.Classes.EqPortfolio;
 using log4net;
 
 namespace GALNOTIA

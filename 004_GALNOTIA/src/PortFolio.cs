@@ -4,7 +4,6 @@ using JWT;
 using JWT.Algorithms;
 using JWT.Serializers;
 using log4net;
-using Nevron.Chart.WinForm.Controls;
 using Nevron.UI;
 using Nevron.UI.WinForm.Controls;
 using Nevron.UI.WinForm.Docking;
@@ -26,7 +25,6 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Security.Cryptography.X509Certificates;
-using static GALNOTIA.Enumeration;
 namespace GALNOTIA
 {/// <summary>
     /// Portfolio UI Control class

@@ -1,4 +1,3 @@
-using ChatBase;
 using GALNOTIA;
 using Nevron.UI.WinForm.Controls;
 using Newtonsoft.Json;

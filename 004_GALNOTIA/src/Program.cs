@@ -382,7 +382,7 @@ namespace GALNOTIA
 
             if (CommandState == CommandState.Normal)
             {
-                command.Properties.MenuOptions.BackgroundImageInfo.Image = Image.FromFile(@"D:/Sam Work/M4 C# DDF Barchart Edition/Resources/marketEye.png");
+                command.Properties.MenuOptions.BackgroundImageInfo.Image = GALNOTIA.Properties.Resources.marketEye;
             }
 
             renderer.DrawCommand(command, G);

@@ -172,7 +172,7 @@ namespace GALNOTIA
                             dict_OpenOrders[_TradeData.response.data.oID].First().brkOrd.Add(new BrkOrd
                             {
                                 flLg = tradeorder_to_flLg_Converter(_TradeData.response.data, "open"),
-                                slLg = new SlLg(),
+                                slLg = new TgtLg(),
                                 tgtLg = new TgtLg()
                             });
                         }
@@ -181,7 +181,7 @@ namespace GALNOTIA
                             dict_CompletedOrders[_TradeData.response.data.oID].brkOrd.Add(new BrkOrd
                             {
                                 flLg = tradeorder_to_flLg_Converter(_TradeData.response.data, "complete"),
-                                slLg = new SlLg(),
+                                slLg = new TgtLg(),
                                 tgtLg = new TgtLg()
                             });
                         }
@@ -2070,11 +2070,11 @@ namespace GALNOTIA
         /// cumulative filled quantity minus fills already recorded on legs. Example: fQty 150 with
         /// earlier legs 100 and 30 gives flQty 20.
         /// </summary>
-        FlLg tradeorder_to_flLg_Converter(LiveTradeBookData liveOrderBookData, string orderbookname)
+        TgtLg tradeorder_to_flLg_Converter(LiveTradeBookData liveOrderBookData, string orderbookname)
         {
             try
             {
-                FlLg flLg = new FlLg
+                TgtLg flLg = new TgtLg
                 {
                     asTyp = liveOrderBookData.aTyp,
                     cpName = liveOrderBookData.cName,
@@ -2157,11 +2157,11 @@ namespace GALNOTIA
         /// Maps an order message to an entry-leg record, with status forced to "complete". ntQty
         /// and qtyUnits both come from the total quantity field.
         /// </summary>
-        FlLg ord_to_flLg_Converter(LiveOrderBookData liveOrderBookData)
+        TgtLg ord_to_flLg_Converter(LiveOrderBookData liveOrderBookData)
         {
             try
             {
-                return new FlLg
+                return new TgtLg
                 {
                     asTyp = liveOrderBookData.aTyp,
                     avgPrc = liveOrderBookData.avgPrc,
@@ -2207,11 +2207,11 @@ namespace GALNOTIA
         /// Maps an order message to a stop-loss leg, keeping the message status so statusChecker
         /// can judge completion. Returns null if mapping throws.
         /// </summary>
-        SlLg ord_to_slLg_Converter(LiveOrderBookData liveOrderBookData)
+        TgtLg ord_to_slLg_Converter(LiveOrderBookData liveOrderBookData)
         {
             try
             {
-                return new SlLg
+                return new TgtLg
                 {
                     asTyp = liveOrderBookData.aTyp,
                     avgPrc = liveOrderBookData.avgPrc,

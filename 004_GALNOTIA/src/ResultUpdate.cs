@@ -157,7 +157,7 @@ namespace GALNOTIA
 
                 string symbol = _TickData.symbol;
 
-                foreach (Result r in wpfAddressCtrl.Resultlist)
+                foreach (GeneralGridWPF.Result r in wpfAddressCtrl.Resultlist)
                 {
                     if(!string.IsNullOrEmpty(r.sym))
                     if (r.sym.Equals(symbol))
@@ -185,7 +185,7 @@ namespace GALNOTIA
 
                 string symbol = _TickData.sym;
 
-                foreach (Result r in wpfAddressCtrl.Resultlist)
+                foreach (GeneralGridWPF.Result r in wpfAddressCtrl.Resultlist)
                 {
                     if (!string.IsNullOrEmpty(r.sym))
                         if (r.sym.Equals(symbol))
@@ -222,7 +222,7 @@ namespace GALNOTIA
                 {
                     string symbol = tickData.symbol;
 
-                    foreach (Result r in wpfAddressCtrl.Resultlist)
+                    foreach (GeneralGridWPF.Result r in wpfAddressCtrl.Resultlist)
                     {
                         if (r.sym.Equals(symbol.ToString()))
                         {
@@ -242,7 +242,7 @@ namespace GALNOTIA
                 {
                     string symbol = mq.sym;
 
-                    foreach (Result r in wpfAddressCtrl.Resultlist)
+                    foreach (GeneralGridWPF.Result r in wpfAddressCtrl.Resultlist)
                     {
                         if (r.sym.Equals(symbol.ToString()))
                         {
@@ -276,7 +276,7 @@ namespace GALNOTIA
             // is null; the tick handlers skip it because they ignore rows without a symbol.
             if (rnro.data.content.Count <= 0)
             {
-                wpfAddressCtrl.Resultlist.Add(new Result
+                wpfAddressCtrl.Resultlist.Add(new GeneralGridWPF.Result
                 {
                     ltp = "No Data Available"
                 });
@@ -326,7 +326,7 @@ namespace GALNOTIA
                         description.Add(rnnewsitem.desc + Environment.NewLine);
                     }
 
-                    wpfAddressCtrl.Resultlist.Add(new Result
+                    wpfAddressCtrl.Resultlist.Add(new GeneralGridWPF.Result
                     {
                         Date = date + " | " + time + "  |   Equity",
                         Stock = rnresult.dpName,

@@ -1,5 +1,4 @@
 using log4net;
-using M4.StreamingPOCO;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

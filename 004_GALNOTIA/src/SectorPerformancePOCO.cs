@@ -9,7 +9,7 @@ namespace GALNOTIA
     /// Each field binds to the short server key in its JsonProperty, so renaming a field is
     /// harmless but changing a key string stops that value from loading.
     /// </summary>
-    public class SectorPerformancePOCO
+    public class SectorStockPerformancePOCO
     {
         [JsonProperty("sym")]
 

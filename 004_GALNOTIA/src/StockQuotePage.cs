@@ -810,7 +810,7 @@ namespace GALNOTIA
         {
             Nevron.UI.WinForm.Controls.NUIManager.SetPredefinedFrame(Nevron.UI.WinForm.Controls.PredefinedFrame.Document_Tab);
         }
-        private void CellValueChanges(object sender, DataGridChangeEventArgs e)
+        private void CellValueChanges(object sender, DataChangeEventArgs e)
         {
 
         }

@@ -1,4 +1,3 @@
-using GALNOTIA.Controls.Base;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -7,7 +6,6 @@ using Nevron.UI.WinForm.Docking;
 using System.Net;
 using Nevron.UI.WinForm.Controls;
 using System.Drawing;
-using M4.Classes.WEBCLIENTAPI.Master;
 using System.Resources;
 
 namespace GALNOTIA
@@ -30,7 +28,7 @@ namespace GALNOTIA
                 {
                     ((NCaptionPanel)Parent).Close();
 
-                    Classes.FocusEnabler.Enabler();
+                    FocusEnabler.Enabler();
                 }
                 else if (frmMain.GInstance.GetActiveDocumentName().Equals(Name))
                 {

@@ -1,7 +1,6 @@
 using Nevron.UI.WinForm.Controls;
 using Nevron.UI.WinForm.Docking;
 using Nevron.Chart;
-using Nevron.Chart.WinForm;
 
 using Nevron.UI;
 

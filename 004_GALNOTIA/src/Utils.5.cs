@@ -1,5 +1,4 @@
 using CommonClass;
-using GeneralGridWPF.Source_Code;
 using System;
 using System.Data;
 using System.IO;

@@ -117,7 +117,7 @@ public static partial class Utils
         {
             // A null or empty filter falls back to .chart files. Only an empty directory falls
             // back to the startup folder, not a null one.
-            var ofd = new OpenFileDialog
+            var ofd = new System.Windows.Forms.OpenFileDialog
             {
                 Filter = string.IsNullOrEmpty(Filter) ? "Chart Files|*.chart" : Filter,
                 InitialDirectory = Directory == "" ? Application.StartupPath : Directory,
@@ -140,7 +140,7 @@ public static partial class Utils
     {
         try
         {
-            var ofd = new SaveFileDialog
+            var ofd = new System.Windows.Forms.SaveFileDialog
             {
                 Filter = string.IsNullOrEmpty(Filter) ? "Chart Files|*.chart" : Filter,
                 Title = "Save",

@@ -14,7 +14,7 @@ namespace GALNOTIA
     /// Every field is a string, so numeric values reach the subscriber exactly as sent and any
     /// parsing is left to it.
     /// </summary>
-    public class VolumeBuzzerPOCO
+    public class VolumeBuzzerListPOCO
     {
         public string sid { get; set; }
         public string nm { get; set; }
@@ -35,7 +35,7 @@ namespace GALNOTIA
         #endregion Members
 
         #region Callbacks
-        public event Action<IList<VolumeBuzzerPOCO>> CallbackVolumeBuzzer;
+        public event Action<IList<VolumeBuzzerListPOCO>> CallbackVolumeBuzzer;
         #endregion Callbacks
 
         #region Methods
@@ -91,7 +91,7 @@ namespace GALNOTIA
                                 }
                                 // Raising the event with no handler attached throws, and the catch
                                 // only logs it.
-                                CallbackVolumeBuzzer.Invoke(Jobj["data"]["vlBz"].ToObject<IList<VolumeBuzzerPOCO>>());
+                                CallbackVolumeBuzzer.Invoke(Jobj["data"]["vlBz"].ToObject<IList<VolumeBuzzerListPOCO>>());
                             }
                         }
                         catch (Exception ex)

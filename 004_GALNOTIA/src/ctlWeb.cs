@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using TipTraderLite.Classes;
 
 namespace GALNOTIA
 {

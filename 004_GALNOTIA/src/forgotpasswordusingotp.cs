@@ -4,8 +4,7 @@ using Nevron.UI.WinForm.Controls;
 using Newtonsoft.Json;
 using System.Drawing;
 using log4net;
-using M4.User_Controls;
-using M4.Properties;
+using GALNOTIA.Properties;
 
 namespace GALNOTIA
 {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 using Nevron.UI.WinForm.Controls;
 using Nevron.UI.WinForm.Docking;
-using STOCKTICKERLib;
 using STOCKCHARTXLib;
 using System.Collections.Generic;
 using System.Linq;

@@ -1125,16 +1125,16 @@ namespace GALNOTIA
         private M4DataGridViewTextBoxColumn Index;
         private M4DataGridViewTextBoxColumn Price;
         private M4DataGridViewTextBoxColumn ChangePrice;
-        private DataGridViewTextBoxColorColumn dataGridViewTextBoxColorColumn1;
-        private DataGridViewTextBoxColorColumn dataGridViewTextBoxColorColumn2;
-        private DataGridViewTextBoxColorColumn dataGridViewTextBoxColorColumn3;
-        private DataGridViewTextBoxColorColumn dataGridViewTextBoxColorColumn4;
-        private DataGridViewTextBoxColorColumn dataGridViewTextBoxColorColumn5;
-        private DataGridViewTextBoxColorColumn dataGridViewTextBoxColorColumn6;
-        private DataGridViewTextBoxColorColumn dataGridViewTextBoxColorColumn7;
-        private DataGridViewTextBoxColorColumn dataGridViewTextBoxColorColumn8;
-        private DataGridViewTextBoxColorColumn dataGridViewTextBoxColorColumn9;
-        private DataGridViewTextBoxColorColumn dataGridViewTextBoxColorColumn10;
+        private M4DataGridViewTextBoxColumn dataGridViewTextBoxColorColumn1;
+        private M4DataGridViewTextBoxColumn dataGridViewTextBoxColorColumn2;
+        private M4DataGridViewTextBoxColumn dataGridViewTextBoxColorColumn3;
+        private M4DataGridViewTextBoxColumn dataGridViewTextBoxColorColumn4;
+        private M4DataGridViewTextBoxColumn dataGridViewTextBoxColorColumn5;
+        private M4DataGridViewTextBoxColumn dataGridViewTextBoxColorColumn6;
+        private M4DataGridViewTextBoxColumn dataGridViewTextBoxColorColumn7;
+        private M4DataGridViewTextBoxColumn dataGridViewTextBoxColorColumn8;
+        private M4DataGridViewTextBoxColumn dataGridViewTextBoxColorColumn9;
+        private M4DataGridViewTextBoxColumn dataGridViewTextBoxColorColumn10;
 
         private void InitializeComponent()
         {
@@ -1156,11 +1156,11 @@ namespace GALNOTIA
             this.Index = new M4DataGridViewTextBoxColumn();
             this.Price = new M4DataGridViewTextBoxColumn();
             this.ChangePrice = new M4DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColorColumn6 = new DataGridViewTextBoxColorColumn();
-            this.dataGridViewTextBoxColorColumn7 = new DataGridViewTextBoxColorColumn();
-            this.dataGridViewTextBoxColorColumn8 = new DataGridViewTextBoxColorColumn();
-            this.dataGridViewTextBoxColorColumn9 = new DataGridViewTextBoxColorColumn();
-            this.dataGridViewTextBoxColorColumn10 = new DataGridViewTextBoxColorColumn();
+            this.dataGridViewTextBoxColorColumn6 = new M4DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColorColumn7 = new M4DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColorColumn8 = new M4DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColorColumn9 = new M4DataGridViewTextBoxColumn();
+            this.dataGridViewTextBoxColorColumn10 = new M4DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.nDataGridView1)).BeginInit();
             this.SuspendLayout();
             // 

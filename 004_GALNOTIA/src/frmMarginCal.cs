@@ -1,6 +1,5 @@
 using Nevron.UI.WinForm.Controls;
 using Nevron.Dom;
-using Nevron.Collections;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -24,7 +24,7 @@ namespace GALNOTIA {
         public int editFlag { get; set; }
         public int scripIdentifier { get; set; }
 
-        public FilterFlags filterFlags { get; set; }
+        public TransFilterFlags filterFlags { get; set; }
 
         /// <summary>
         /// Running quantity held after this transaction, as sent by the service.

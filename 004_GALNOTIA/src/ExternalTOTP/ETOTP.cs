@@ -15,7 +15,7 @@ namespace GALNOTIA.ExternalTOTP
         private NForm Owner;
         private string eTOTP = string.Empty;
         private int maxLimit;
-        public event EventHandler<CloseOTPWindow> CloseETOTPEvent = (a, b) => { };
+        public event EventHandler<OTP> CloseETOTPEvent = (a, b) => { };
         private static readonly ILog Logger = LogManager.GetLogger(typeof(ETOTP));
 
         public ETOTP(NForm own)
@@ -590,7 +590,7 @@ namespace GALNOTIA.ExternalTOTP
                 // means.
                 if (e.KeyChar == (char)Keys.Escape)
                 {
-                    CloseETOTPEvent(this, new CloseOTPWindow() { isClosed = true });
+                    CloseETOTPEvent(this, new OTP() { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -622,7 +622,7 @@ namespace GALNOTIA.ExternalTOTP
 
                 if (e.KeyChar == (char)Keys.Escape)
                 {
-                    CloseETOTPEvent(this, new CloseOTPWindow() { isClosed = true });
+                    CloseETOTPEvent(this, new OTP() { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -652,7 +652,7 @@ namespace GALNOTIA.ExternalTOTP
 
                 if (e.KeyChar == (char)Keys.Escape)
                 {
-                    CloseETOTPEvent(this, new CloseOTPWindow() { isClosed = true });
+                    CloseETOTPEvent(this, new OTP() { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -681,7 +681,7 @@ namespace GALNOTIA.ExternalTOTP
                 }
                 if (e.KeyChar == (char)Keys.Escape)
                 {
-                    CloseETOTPEvent(this, new CloseOTPWindow() { isClosed = true });
+                    CloseETOTPEvent(this, new OTP() { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -710,7 +710,7 @@ namespace GALNOTIA.ExternalTOTP
                 }
                 if (e.KeyChar == (char)Keys.Escape)
                 {
-                    CloseETOTPEvent(this, new CloseOTPWindow() { isClosed = true });
+                    CloseETOTPEvent(this, new OTP() { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -738,7 +738,7 @@ namespace GALNOTIA.ExternalTOTP
                 }
                 if (e.KeyChar == (char)Keys.Escape)
                 {
-                    CloseETOTPEvent(this, new CloseOTPWindow() { isClosed = true });
+                    CloseETOTPEvent(this, new OTP() { isClosed = true });
                 }
             }
             catch (Exception ex)

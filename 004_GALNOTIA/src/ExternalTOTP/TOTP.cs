@@ -10,7 +10,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using TX3.Helpers;
 namespace GALNOTIA.ExternalTOTP
 {
     /// <summary>
@@ -44,7 +43,7 @@ namespace GALNOTIA.ExternalTOTP
         private System.Windows.Forms.Timer otptimer;
         private Label lblTImerText;
         private string tOTP = string.Empty;
-        public event EventHandler<CloseOTPWindow> CloseTOTPEvent = delegate { };
+        public event EventHandler<OTP> CloseTOTPEvent = delegate { };
 
         public TOTP(NForm own)
         {
@@ -499,7 +498,7 @@ namespace GALNOTIA.ExternalTOTP
 
                                     // The steps below run on the UI thread after the background
                                     // jobs are started, so they may finish before those jobs do.
-                                    Utilities.Utils.GetOrderPlacmntBasketOrderGeneralSettings();
+                                    Utils.GetOrderPlacmntBasketOrderGeneralSettings();
                                     frmMain.GInstance.AlertChecker();
                                     frmMain.GInstance.MakePostClientMenuVisible();
                                     // The countdown is stopped before the windows close, so a
@@ -633,7 +632,7 @@ namespace GALNOTIA.ExternalTOTP
 
                 if (e.KeyChar == (char)Keys.Escape)
                 {
-                    CloseTOTPEvent.Invoke(this, new CloseOTPWindow { isClosed = true });
+                    CloseTOTPEvent.Invoke(this, new OTP { isClosed = true });
                 }
 
             }
@@ -669,7 +668,7 @@ namespace GALNOTIA.ExternalTOTP
 
                 if (e.KeyChar == (char)Keys.Escape)
                 {
-                    CloseTOTPEvent.Invoke(this, new CloseOTPWindow { isClosed = true });
+                    CloseTOTPEvent.Invoke(this, new OTP { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -702,7 +701,7 @@ namespace GALNOTIA.ExternalTOTP
 
                 if (e.KeyChar == (char)Keys.Escape)
                 {
-                    CloseTOTPEvent.Invoke(this, new CloseOTPWindow { isClosed = true });
+                    CloseTOTPEvent.Invoke(this, new OTP { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -735,7 +734,7 @@ namespace GALNOTIA.ExternalTOTP
 
                 if (e.KeyChar == (char)Keys.Escape)
                 {
-                    CloseTOTPEvent.Invoke(this, new CloseOTPWindow { isClosed = true });
+                    CloseTOTPEvent.Invoke(this, new OTP { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -768,7 +767,7 @@ namespace GALNOTIA.ExternalTOTP
 
                 if (e.KeyChar == (char)Keys.Escape)
                 {
-                    CloseTOTPEvent.Invoke(this, new CloseOTPWindow { isClosed = true });
+                    CloseTOTPEvent.Invoke(this, new OTP { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -801,7 +800,7 @@ namespace GALNOTIA.ExternalTOTP
 
                 if (e.KeyChar == (char)Keys.Escape)
                 {
-                    CloseTOTPEvent.Invoke(this, new CloseOTPWindow { isClosed = true });
+                    CloseTOTPEvent.Invoke(this, new OTP { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -828,7 +827,7 @@ namespace GALNOTIA.ExternalTOTP
 
                 if (e.KeyChar == (char)Keys.Escape)
                 {
-                    CloseTOTPEvent.Invoke(this, new CloseOTPWindow { isClosed = true });
+                    CloseTOTPEvent.Invoke(this, new OTP { isClosed = true });
                 }
             }
             catch (Exception ex)

@@ -1,5 +1,5 @@
 using log4net;
-using M4.PushNotification;
+using GALNOTIA.PushNotification;
 using Nevron.UI.WinForm.Controls;
 using System;
 using System.Collections.Generic;
@@ -20,7 +20,7 @@ namespace GALNOTIA.ExternalTOTP
         private NForm Owner = null;
         private int maxLimit = 0;
         private static readonly log4net.ILog Logger = log4net.LogManager.GetLogger(typeof(VerifyOTP));
-        public event EventHandler<CloseOTPWindow> CloseOTPEvent = (a, b) => { };
+        public event EventHandler<OTP> CloseOTPEvent = (a, b) => { };
 
         public VerifyOTP(NForm own)
         {
@@ -605,7 +605,7 @@ namespace GALNOTIA.ExternalTOTP
                 //Escape key pressed
                 if (e.KeyChar == (char)27)
                 {
-                    CloseOTPEvent(this, new CloseOTPWindow() { isClosed = true });
+                    CloseOTPEvent(this, new OTP() { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -641,7 +641,7 @@ namespace GALNOTIA.ExternalTOTP
                 //Escape key pressed
                 if (e.KeyChar == (char)27)
                 {
-                    CloseOTPEvent(this, new CloseOTPWindow() { isClosed = true });
+                    CloseOTPEvent(this, new OTP() { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -675,7 +675,7 @@ namespace GALNOTIA.ExternalTOTP
                 //Escape key pressed
                 if (e.KeyChar == (char)27)
                 {
-                    CloseOTPEvent(this, new CloseOTPWindow() { isClosed = true });
+                    CloseOTPEvent(this, new OTP() { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -709,7 +709,7 @@ namespace GALNOTIA.ExternalTOTP
                 //Escape key pressed
                 if (e.KeyChar == (char)27)
                 {
-                    CloseOTPEvent(this, new CloseOTPWindow() { isClosed = true });
+                    CloseOTPEvent(this, new OTP() { isClosed = true });
                 }
             }
             catch (Exception ex)
@@ -737,7 +737,7 @@ namespace GALNOTIA.ExternalTOTP
                 //Escape key pressed
                 if (e.KeyChar == (char)27)
                 {
-                    CloseOTPEvent(this, new CloseOTPWindow() { isClosed = true });
+                    CloseOTPEvent(this, new OTP() { isClosed = true });
                 }
             }
             catch (Exception ex)

@@ -1,5 +1,5 @@
 using log4net;
-using M4.PushNotification;
+using GALNOTIA.PushNotification;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
