@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Nevron.Chart.View;
 using Nevron.GraphicsCore;
 using Nevron.ThinWeb;
 

@@ -1,6 +1,5 @@
 using Nevron.ThinWeb;
 using Nevron.GraphicsCore;
-using Nevron.Chart.Windows;
 
 namespace Nevron.Chart.ThinWeb
 {

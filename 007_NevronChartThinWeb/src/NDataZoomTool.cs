@@ -134,7 +134,7 @@ namespace Nevron.Chart.ThinWeb
 		/// Overridden. Returns false, since this tool does not disable zooming.
 		/// </summary>
 		/// <returns>Always false.</returns>
-		internal override bool IsZoomDisabled ()
+		internal virtual bool IsZoomDisabled ()
 		{
 			return false;
 		}

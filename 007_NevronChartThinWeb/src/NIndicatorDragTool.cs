@@ -84,7 +84,7 @@ namespace Nevron.Chart.ThinWeb
 		/// <summary>
 		/// Always true, so this tool is always enabled on the client side.
 		/// </summary>
-		internal override bool IsClientEnabled()
+		internal virtual bool IsClientEnabled()
 		{
 			return true;
 		}

@@ -3,9 +3,7 @@ using Nevron.Chart;
 using System.Collections.Generic;
 using System;
 using System.Web;
-using Nevron.Chart.View;
 using Nevron.GraphicsCore;
-using Nevron.Chart.Windows;
 
 namespace Nevron.Chart.ThinWeb
 {

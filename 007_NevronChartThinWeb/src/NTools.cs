@@ -1,7 +1,6 @@
 using Nevron.ThinWeb;
 using Nevron.Chart;
 using System;
-using Nevron.Chart.Windows;
 
 namespace Nevron.Chart.ThinWeb
 {
@@ -17,7 +16,7 @@ namespace Nevron.Chart.ThinWeb
 
 		public NChartTool()
 		{
-            m_Enabled = true;
+            EnabledFlag = true;
         }
 
 		#endregion
@@ -28,6 +27,15 @@ namespace Nevron.Chart.ThinWeb
 		{
 			return false;
 		}
+
+		#endregion
+
+		#region Fields
+
+		/// <summary>
+		/// Set by tools that may run together with chart interaction (3D rotation).
+		/// </summary>
+		internal bool m_AllowChartInteractivity;
 
 		#endregion
 	}
@@ -87,7 +95,7 @@ namespace Nevron.Chart.ThinWeb
 
         public NPanelDragTool()
         {
-            m_Enabled = true;
+            EnabledFlag = true;
         }
 
         #endregion
@@ -113,7 +121,7 @@ namespace Nevron.Chart.ThinWeb
         /// Panel dragging acts on the active panel that the controller already holds, so the tool
         /// itself does not require one.
         /// </summary>
-        internal override bool RequiresActivePanelOverride()
+        public override bool RequiresActivePanel()
 		{
 			return false;
 		}
@@ -141,7 +149,7 @@ namespace Nevron.Chart.ThinWeb
 
         public NDataPanTool()
         {
-            m_Enabled = true;
+            EnabledFlag = true;
         }
 
         #endregion
@@ -184,7 +192,7 @@ namespace Nevron.Chart.ThinWeb
 
 		public NDataPointDragTool()
 		{
-            m_Enabled = true;
+            EnabledFlag = true;
         }
 
 		#endregion

@@ -1,6 +1,5 @@
 using System;
 using Nevron.ThinWeb;
-using Nevron.Presentation;
 using Nevron.GraphicsCore;
 using Nevron.Chart;
 
@@ -187,6 +186,13 @@ namespace Nevron.Chart.ThinWeb
 			rangeSelection.MinVerticalPageSize = m_MinZoomYRange;
 			
 			return rangeSelection;
+		}
+		/// <summary>
+		/// The size of the virtual (cached) image behind a tiled area of the given size.
+		/// </summary>
+		internal NSize GetTileSize(NSize size)
+		{
+			return ClampToTileSize(size);
 		}
 		#endregion
 

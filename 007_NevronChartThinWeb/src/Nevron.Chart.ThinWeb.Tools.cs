@@ -6,7 +6,6 @@ using System.Drawing;
 using Nevron.GraphicsCore;
 using Nevron.ThinWeb;
 using Nevron.Chart;
-using Nevron.Presentation;
 
 namespace Nevron.Chart.ThinWeb
 {

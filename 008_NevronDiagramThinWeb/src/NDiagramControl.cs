@@ -6,14 +6,11 @@ using System.Web.UI.WebControls;
 using System.Drawing;
 using System.Diagnostics;
 
-using Nevron.Diagram.Extensions;
 using Nevron.NewGraphics.Pdf;
-using Nevron.Presentation;
 using Nevron.Diagram;
 using Nevron.GraphicsCore;
 using Nevron.Reflection;
 using Nevron.Serialization;
-using Nevron.System;
 using Nevron.ThinWeb;
 
 namespace Nevron.Diagram.ThinWeb

@@ -5,7 +5,6 @@ using System.Web.UI.WebControls;
 using Nevron.Diagram;
 using Nevron.GraphicsCore;
 using Nevron.ThinWeb;
-using Nevron.Presentation;
 using Nevron.Reflection;
 
 namespace Nevron.Diagram.ThinWeb

@@ -1,4 +1,3 @@
-using Nevron.Data;
 using Nevron.SPVision.Design;
 
 namespace Nevron.ThinWeb

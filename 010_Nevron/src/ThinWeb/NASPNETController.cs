@@ -930,6 +930,16 @@ namespace Nevron.ThinWeb
 			}
 		}
 
+		internal ScriptBuilder m_Processor
+		{
+			get { return ScriptBuilder; }
+		}
+
+		internal NCodeWriter l111I1111l
+		{
+			get { return new NCodeWriter( this ); }
+		}
+
 
 		#endregion
 
@@ -985,7 +995,8 @@ namespace Nevron.ThinWeb
 
 		#endregion
 
-		internal abstract NServerSettings ServerSettings { get; }
+		internal NServerSettings ServerSettings { get { return ClientSettings; } }
+		internal abstract NServerSettings ClientSettings { get; }
 
 		#region Design Time Rendering
 		//-------------------------------------------------------------------
@@ -1323,8 +1334,55 @@ namespace Nevron.ThinWeb
 		#endregion
 	}
 
-	internal abstract class StubAspNetThinWebControl : NAspNetThinWebControl
+	/// <summary>
+	/// The control the HTTP handler serves requests with: it holds whatever state the request loads.
+	/// </summary>
+	internal class StubAspNetThinWebControl : NAspNetThinWebControl
 	{
+		#region Overrides
+
+		protected override Type GetHttpHandlerType()
+		{
+			return typeof( NAspNetThinWebControlHttpHandler );
+		}
+		internal override NServerSettings ClientSettings
+		{
+			get { return (NServerSettings)GetOrCreateState( "ServerSettings", typeof( NServerSettings ) ); }
+		}
+		internal override NController GetController()
+		{
+			return (NController)GetState( "Controller" );
+		}
+		internal override void WriteClientCommands( NClientCommandList list )
+		{
+		}
+		internal override string GetClientScriptSource( bool declareHostVariable )
+		{
+			return string.Empty;
+		}
+		internal override byte[] SerializeState( PersistencyFormat format )
+		{
+			return SaveState();
+		}
+		internal override void DeserializeState( PersistencyFormat format, byte[] bytes )
+		{
+			LoadState( bytes );
+		}
+		public override INImage GetImage( INImageFormat format, NSize size, NResolution resolution )
+		{
+			return null;
+		}
+		public override string GetImageMap()
+		{
+			return string.Empty;
+		}
+		internal override string DesignTimeMessage
+		{
+			get { return string.Empty; }
+		}
+
+		#endregion
+
 		#region Properties
 
 		//-------------------------------------------------------------------

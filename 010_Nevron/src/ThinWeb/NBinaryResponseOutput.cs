@@ -1,6 +1,5 @@
 using System.Web;
 
-using Nevron.Data;
 
 namespace Nevron.ThinWeb
 {

@@ -1,5 +1,4 @@
 using Nevron.GraphicsCore;
-using Nevron.Xml;
 using Nevron.Reflection;
 
 namespace Nevron.ThinWeb

@@ -19,7 +19,7 @@ public sealed class NClientCommand
 		m_Arguments = null;
 	}
 
-	public NClientCommand(string name, object[] arguments)
+	public NClientCommand(string name, params object[] arguments)
 	{
 		m_Name = name;
 		m_Arguments = arguments;

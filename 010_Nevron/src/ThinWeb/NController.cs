@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
 
-using Nevron.System;
 using Nevron.Reflection;
-using Nevron.Drawing;
 using Nevron.GraphicsCore;
 
 namespace Nevron.ThinWeb
@@ -81,6 +79,17 @@ namespace Nevron.ThinWeb
 
 				return false;
 			}
+		}
+		/// <summary>
+		/// An image map is sent with the image while an active tool (tooltips, redirects) needs it.
+		/// </summary>
+		internal bool			m_ImageMapEnabled
+		{
+			get{return HasActiveTools;}
+		}
+		internal bool			l111I11I1l
+		{
+			get{return m_ImageMapEnabled;}
 		}
 		#endregion
 

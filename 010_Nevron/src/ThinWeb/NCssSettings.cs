@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.IO;
-using Nevron.Xml;
 using Nevron.GraphicsCore;
 
 namespace Nevron.ThinWeb
@@ -174,9 +173,53 @@ namespace Nevron.ThinWeb
 			get {return GetCss(m_StateDefault);}
 			set {SetCss(m_StateDefault, value);}
 		}
+	
+		/// <summary>
+		/// The border and fill colors of the scrollbars (CSS color values).
+		/// </summary>
+		public string ScrollbarBorderColor
+		{
+			get {return m_ScrollbarBorderColor;}
+			set {m_ScrollbarBorderColor = value;}
+		}
+		public string ScrollbarFillColor
+		{
+			get {return m_ScrollbarFillColor;}
+			set {m_ScrollbarFillColor = value;}
+		}
+		internal string l11111IIl1
+		{
+			get {return ScrollbarBorderColor;}
+		}
+		internal string l11111IIlI
+		{
+			get {return ScrollbarFillColor;}
+		}
+		/// <summary>
+		/// The space the css border of the view takes from the control size.
+		/// </summary>
+		internal NSize CssSize
+		{
+			get {return viewInflate;}
+		}
+		internal NSize ControlSize
+		{
+			get {return CssSize;}
+		}
+		/// <summary>
+		/// The space the css of the toolbar background adds to the toolbar.
+		/// </summary>
+		internal NSize ViewBackground
+		{
+			get {return toolbarInflate;}
+		}
 		#endregion
 	
 		#region Methods
+		internal string l111I1Ill1()
+		{
+			return BuildSelectorText();
+		}
 		internal ClientRenderer GetSource()
 		{
 			return new CssRenderer();
@@ -258,6 +301,8 @@ namespace Nevron.ThinWeb
 		internal NSize scrollbarInflate, scrollbarButtonInflate, viewInflate, toolbarInflate, itemInflate;
 		
 		private Dictionary<string, string> m_CssTexts;
+		private string m_ScrollbarBorderColor = "#A0A0A0";
+		private string m_ScrollbarFillColor = "#E8E8E8";
 		#endregion
 	}
 }

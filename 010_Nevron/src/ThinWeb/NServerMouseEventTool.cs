@@ -1,7 +1,6 @@
 using System;
 
 using Nevron.GraphicsCore;
-using Nevron.Xml;
 using Nevron.Reflection;
 
 namespace Nevron.ThinWeb

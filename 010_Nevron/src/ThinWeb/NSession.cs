@@ -4,7 +4,6 @@ using System.Web;
 using System.Collections.Generic;
 using System.Runtime.Serialization.Formatters.Binary;
 
-using Nevron.Data;
 
 namespace Nevron.ThinWeb
 {

@@ -1,7 +1,5 @@
 using System.Web;
 
-using Nevron.Xml;
-using Nevron.Data;
 
 namespace Nevron.ThinWeb
 {

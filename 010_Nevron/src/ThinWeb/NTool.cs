@@ -2,7 +2,6 @@ using System;
 
 using Nevron.GraphicsCore;
 using Nevron.Reflection;
-using Nevron.Xml;
 
 namespace Nevron.ThinWeb
 {

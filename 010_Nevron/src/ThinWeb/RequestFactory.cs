@@ -3,7 +3,6 @@ using System.Web;
 using System.Collections.Generic;
 
 using Nevron.GraphicsCore;
-using Nevron.ThinWebControls;
 
 namespace Nevron.ThinWeb
 {

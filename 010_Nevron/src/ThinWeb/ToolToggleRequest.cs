@@ -1,8 +1,6 @@
 using System;
 using System.Reflection;
 
-using Nevron.Data;
-using Nevron.ThinWebControls;
 using Nevron.SPVision.Design;
 
 namespace Nevron.ThinWeb

@@ -1,5 +1,5 @@
 using System.Xml.Serialization;
-using Nevron.Xml;
+using Nevron.GraphicsCore;
 using Nevron.SPVision.Design;
 
 namespace Nevron.ThinWeb

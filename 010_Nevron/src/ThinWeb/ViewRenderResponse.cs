@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Nevron.Xml;
 using Nevron.SPVision.Design;
 
 namespace Nevron.ThinWeb

@@ -1,5 +1,4 @@
 using Nevron.GraphicsCore;
-using Nevron.Presentation;
 
 namespace Nevron.Chart
 {

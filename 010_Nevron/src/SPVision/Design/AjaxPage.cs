@@ -5,7 +5,6 @@ namespace Nevron.SPVision.Design
 	using System;
 	using System.Drawing;
 	using System.Drawing.Design;
-	using Nevron.Web;
 	using System.IO;
 	using System.Reflection;
 	using System.Collections.Generic;

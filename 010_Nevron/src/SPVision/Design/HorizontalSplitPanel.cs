@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Nevron.Design;
-using Nevron.System;
 
 namespace Nevron.SPVision.Design
 {

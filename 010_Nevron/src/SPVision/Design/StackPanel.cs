@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Nevron.Design;
-using Nevron.System;
 
 namespace Nevron.SPVision.Design
 {

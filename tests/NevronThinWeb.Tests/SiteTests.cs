@@ -1,0 +1,120 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Runtime.CompilerServices;
+using System.Text;
+using System.Text.RegularExpressions;
+using ThinWebSite;
+using Xunit;
+
+namespace NevronThinWeb.Tests
+{
+    /// <summary>Requests to the example site (010_Nevron/site), run by ASP.NET in an application domain of the site.</summary>
+    public class SiteTests : IClassFixture<SiteTests.Site>
+    {
+        public class Site
+        {
+            public readonly ThinWebHost Host = ThinWebHost.Create(Root());
+
+            private static string Root([CallerFilePath] string path = null)
+            {
+                return Path.Combine(Path.GetDirectoryName(path), "..", "..", "010_Nevron", "site");
+            }
+        }
+
+        private readonly ThinWebHost m_Host;
+        private string m_Cookie;
+
+        public SiteTests(Site site)
+        {
+            m_Host = site.Host;
+        }
+
+        private HostResponse Get(string url)
+        {
+            HostResponse response = m_Host.Process("GET", url, m_Cookie, null);
+            string setCookie = response.GetHeader("Set-Cookie");
+            if (setCookie != null)
+                m_Cookie = setCookie.Split(';')[0];
+            return response;
+        }
+
+        private string GetText(string url)
+        {
+            return Encoding.UTF8.GetString(Get(url).Body);
+        }
+
+        private string OpenChart()
+        {
+            Assert.Contains("<div id='Chart1'", GetText("/Chart.aspx"));
+            return GetText("/NThinChartControlHttpHandler.axd?Request=LS;Id=Chart1!GUS;");
+        }
+
+        private Bitmap GetImage(string commands, string command)
+        {
+            Match match = Regex.Match(commands, "\"" + command + "\"[^\\]]*?\"(N[A-Za-z]+HttpHandler\\.axd\\?Request=LS;Id=[^\"]*!SSI;[^\"]*)\"");
+            Assert.True(match.Success, commands);
+            HostResponse image = Get("/" + match.Groups[1].Value);
+            Assert.Equal("image/png", image.GetHeader("Content-Type"));
+            return new Bitmap(new MemoryStream(image.Body));
+        }
+
+        [Fact]
+        public void ChartImageIsDrawnFromTheChartOfThePage()
+        {
+            using (Bitmap bitmap = GetImage(OpenChart(), "CreateInstantImage"))
+            {
+                // 400 x 300 less the 23 pixel toolbar and the 1 pixel view border
+                Assert.Equal(new Size(400, 276), bitmap.Size);
+                // the fourth bar (42, the largest value) reaches the top of the plot
+                Assert.Equal(Color.SteelBlue.ToArgb(), bitmap.GetPixel(280, 40).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(80, 40).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void ToggleAutoUpdateRoundTripsThroughTheHandler()
+        {
+            Assert.Contains("\"SetAutoUpdate\",false,1000", OpenChart());
+            string url = "/NThinChartControlHttpHandler.axd?Request=LS;Id=Chart1!TAU;";
+            Assert.Contains("\"SetAutoUpdate\",true,1000", GetText(url));
+            Assert.Contains("\"SetAutoUpdate\",false,1000", GetText(url));
+        }
+
+        [Fact]
+        public void DataZoomPagesTheHorizontalAxis()
+        {
+            string commands = OpenChart();
+            Assert.Contains("new NRect(50, 258, 330, 16),\"#A0A0A0\",\"#E8E8E8\",0,330,", commands);
+            string panelId = Regex.Match(commands, "\"CreateChartPanelData\",\"([0-9a-f-]+)\"").Groups[1].Value;
+
+            // a drag to the right over half the plot zooms the x axis in: its scrollbar gets twice the length
+            string zoomed = GetText("/NThinChartControlHttpHandler.axd?Request=LS;Id=Chart1!SAP;Id=" + panelId +
+                "!DZ;X1=100|Y1=100|X2=265|Y2=150|AX=True|AY=False");
+            Assert.Contains("new NRect(50, 258, 330, 16),\"#A0A0A0\",\"#E8E8E8\",0,660,", zoomed);
+        }
+
+        [Fact]
+        public void RequestForAStateNotInTheSessionShowsAnError()
+        {
+            OpenChart();
+            Assert.StartsWith("[\"ShowError\"", GetText("/NThinChartControlHttpHandler.axd?Request=LS;Id=Other!GUS;"));
+        }
+
+        [Fact]
+        public void DiagramTileIsServedFromTheDrawing()
+        {
+            Assert.Contains("<div id='Diagram1'", GetText("/Diagram.aspx"));
+            Assert.Contains("\"CreateImage\"", GetText("/NThinDiagramControlHttpHandler.axd?Request=LS;Id=Diagram1!GUS;"));
+
+            HostResponse tile = Get("/NThinDiagramControlHttpHandler.axd?Request=LS;Id=Diagram1!DT;X=0|Y=0|Width=200|Height=150");
+            using (Bitmap bitmap = new Bitmap(new MemoryStream(tile.Body)))
+            {
+                Assert.Equal(new Size(200, 150), bitmap.Size);
+                // inside the "Order" shape (40, 40, 160 x 80) and outside it
+                Assert.Equal(Color.LightSteelBlue.ToArgb(), bitmap.GetPixel(60, 60).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), bitmap.GetPixel(20, 140).ToArgb());
+            }
+        }
+    }
+}
