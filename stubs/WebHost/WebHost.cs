@@ -19,13 +19,7 @@ namespace WebHost
         {
             string root = Path.GetFullPath(args.Length > 0 ? args[0] : ".");
             int port = args.Length > 1 ? int.Parse(args[1]) : 8080;
-            // The site's domain loads this assembly from the site's bin folder.
-            string bin = Path.Combine(root, "bin");
-            Directory.CreateDirectory(bin);
-            string self = typeof(Program).Assembly.Location;
-            File.Copy(self, Path.Combine(bin, Path.GetFileName(self)), true);
-
-            SiteHost host = (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", root);
+            SiteHost host = SiteHost.Create(root);
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             listener.Start();
@@ -75,6 +69,16 @@ namespace WebHost
         public int Status;
         public string[] Headers;
         public byte[] Body;
+
+        public string GetHeader(string name)
+        {
+            for (int i = 0; i < Headers.Length; i += 2)
+            {
+                if (string.Equals(Headers[i], name, StringComparison.OrdinalIgnoreCase))
+                    return Headers[i + 1];
+            }
+            return null;
+        }
     }
 
     /// <summary>
@@ -82,6 +86,17 @@ namespace WebHost
     /// </summary>
     public class SiteHost : MarshalByRefObject
     {
+        public static SiteHost Create(string root)
+        {
+            // The site's domain loads this assembly from the site's bin folder.
+            string bin = Path.Combine(root, "bin");
+            Directory.CreateDirectory(bin);
+            string self = typeof(Program).Assembly.Location;
+            if (!string.Equals(Path.GetDirectoryName(self), Path.GetFullPath(bin)))
+                File.Copy(self, Path.Combine(bin, Path.GetFileName(self)), true);
+            return (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", Path.GetFullPath(root));
+        }
+
         public SiteResponse Process(string verb, string page, string query, string[] headers, byte[] body)
         {
             Worker worker = new Worker(verb, page, query, headers, body);

@@ -4,7 +4,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
-using ThinWebSite;
+using WebHost;
 using Xunit;
 
 namespace NevronThinWeb.Tests
@@ -14,15 +14,20 @@ namespace NevronThinWeb.Tests
     {
         public class Site
         {
-            public readonly ThinWebHost Host = ThinWebHost.Create(Root());
+            public readonly SiteHost Host = SiteHost.Create(Root());
 
+            // The site with the built ThinWeb assemblies in its bin folder, as the README's start command lays it.
             private static string Root([CallerFilePath] string path = null)
             {
-                return Path.Combine(Path.GetDirectoryName(path), "..", "..", "010_Nevron", "site");
+                string site = Path.Combine(Path.GetDirectoryName(path), "..", "..", "010_Nevron", "site");
+                Directory.CreateDirectory(Path.Combine(site, "bin"));
+                foreach (string dll in new[] { "Nevron.ThinWeb.dll", "Nevron.Core.dll" })
+                    File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dll), Path.Combine(site, "bin", dll), true);
+                return site;
             }
         }
 
-        private readonly ThinWebHost m_Host;
+        private readonly SiteHost m_Host;
         private string m_Cookie;
 
         public SiteTests(Site site)
@@ -30,9 +35,11 @@ namespace NevronThinWeb.Tests
             m_Host = site.Host;
         }
 
-        private HostResponse Get(string url)
+        private SiteResponse Get(string url)
         {
-            HostResponse response = m_Host.Process("GET", url, m_Cookie, null);
+            string[] path = url.Split(new[] { '?' }, 2);
+            SiteResponse response = m_Host.Process("GET", path[0].TrimStart('/'), path.Length > 1 ? path[1] : "",
+                m_Cookie == null ? new string[0] : new[] { "Cookie", m_Cookie }, new byte[0]);
             string setCookie = response.GetHeader("Set-Cookie");
             if (setCookie != null)
                 m_Cookie = setCookie.Split(';')[0];
@@ -54,7 +61,7 @@ namespace NevronThinWeb.Tests
         {
             Match match = Regex.Match(commands, "\"" + command + "\"[^\\]]*?\"(N[A-Za-z]+HttpHandler\\.axd\\?Request=LS;Id=[^\"]*!SSI;[^\"]*)\"");
             Assert.True(match.Success, commands);
-            HostResponse image = Get("/" + match.Groups[1].Value);
+            SiteResponse image = Get("/" + match.Groups[1].Value);
             Assert.Equal("image/png", image.GetHeader("Content-Type"));
             return new Bitmap(new MemoryStream(image.Body));
         }
@@ -107,7 +114,7 @@ namespace NevronThinWeb.Tests
             Assert.Contains("<div id='Diagram1'", GetText("/Diagram.aspx"));
             Assert.Contains("\"CreateImage\"", GetText("/NThinDiagramControlHttpHandler.axd?Request=LS;Id=Diagram1!GUS;"));
 
-            HostResponse tile = Get("/NThinDiagramControlHttpHandler.axd?Request=LS;Id=Diagram1!DT;X=0|Y=0|Width=200|Height=150");
+            SiteResponse tile = Get("/NThinDiagramControlHttpHandler.axd?Request=LS;Id=Diagram1!DT;X=0|Y=0|Width=200|Height=150");
             using (Bitmap bitmap = new Bitmap(new MemoryStream(tile.Body)))
             {
                 Assert.Equal(new Size(200, 150), bitmap.Size);
