@@ -1085,7 +1085,7 @@ namespace GALNOTIA
                                 // A new bracket order is always sent as LIMIT with product MIS,
                                 // whatever the order-type combo shows. The target and stop-loss
                                 // texts are sent as "Absolute" offsets from the "LTP" base.
-                                TradeRequestData tradeRequestObj = new TradeRequestData((TradeType)(__buysell == GetStaticData.BuySell.Buy ? TradeType.B : TradeType.S)
+                                TradeRequestData tradeRequestObj = new TradeRequestData((TradeType)(__buysell == GetStaticData.BuySell.Buy ? TradeType.BUY : TradeType.SELL)
                                    , "0", newValidity, cbexchg.Text, tbprice.Text, OrderType.LIMIT, ProductType.MIS, tbqty.Text
                                    , m_bsi.StreamingSymbol, m_bsi.tSym, "", "-", "TX3", "Desktop", buyselection.cbequity.Text, "", "", "", "", "LTP", "Absolute",
                                    targetordertxt.Text, "Absolute", stoplosstxt.Text, "", "");
@@ -1104,7 +1104,7 @@ namespace GALNOTIA
                                 // A modify is sent with product BO and the order id. The quantity
                                 // is parsed as an integer, so a fractional quantity throws here,
                                 // and the catch below logs it.
-                                TradeRequestData tradeRequestObj2 = new TradeRequestData((TradeType)(__buysell == GetStaticData.BuySell.Buy ? TradeType.B : TradeType.S)
+                                TradeRequestData tradeRequestObj2 = new TradeRequestData((TradeType)(__buysell == GetStaticData.BuySell.Buy ? TradeType.BUY : TradeType.SELL)
                                     , "0", newValidity, cbexchg.Text, tbprice.Text, orderType, ProductType.BO, Convert.ToInt32(tbqty.Text).ToString()
                                     , m_bsi.StreamingSymbol, m_bsi.tSym, texttriggerprice.Text, "-", "TX3", "Desktop",
                                     buyselection.cbequity.Text, "0", _OID, "", "", "", "", "", "", "", "", "");

@@ -910,7 +910,7 @@ namespace GALNOTIA
             try
             {
                 Logger.Debug("SaveWatchChanges - IN");
-                if (watchlistType == WatchlistTypes.User)
+                if (watchlistType == WatchlistTypes.UserDefined)
                 {
                     Logger.Info("Saving Used Defined Watchlist with Scrips Added/Deleted");
                     Logger.Debug("SaveWatchChanges - OUT");

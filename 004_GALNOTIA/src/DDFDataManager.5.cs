@@ -36,7 +36,7 @@ namespace GALNOTIA
                     return false;
 
 
-                if (watchlistType == WatchlistTypes.Account)
+                if (watchlistType == WatchlistTypes.UserDefined)
                 {
                     // An Account list whose name was never chosen by the user is first created
                     // under a new name, but only when all three flags are set.
@@ -72,7 +72,7 @@ namespace GALNOTIA
                     return false;
 
 
-                if (watchlistType == WatchlistTypes.Account)
+                if (watchlistType == WatchlistTypes.UserDefined)
                 {
                     if (askUserForName && closeAfterSave && onlysave && !IsFileNameUserDefined)
                         return SavePredefinedWithName(askUserForName, closeAfterSave, onlysave);

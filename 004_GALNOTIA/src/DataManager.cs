@@ -61,5 +61,16 @@ namespace GALNOTIA
                 subscriber.PriceUpdate(symbol, bar.TradeDate, bar.ClosePrice, (long)bar.Volume);
             }
         }
+
+        /// <summary>
+        /// Tells every subscriber the feed's latest time stamp.
+        /// </summary>
+        protected void NewTimeStamp(DateTime timeStamp)
+        {
+            foreach (IDataSubscriber subscriber in Subscribers.ToArray())
+            {
+                subscriber.NewTimeStamp(timeStamp);
+            }
+        }
     }
 }

@@ -518,16 +518,22 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Second form of the HTTP helper, used by the quote, holdings and login screens: the body may
-        /// be any object (a string is sent as is, anything else as JSON). Report APIs
-        /// (isAPIWithErrorResponse) and bearer-token calls get the JWT, isAuthorizationRequired sends
-        /// the session as Authorization; the other flags leave the request as the first form builds it.
-        /// A string or null body binds to the first form, so existing calls are unchanged.
+        /// Second form of the HTTP helper, for the calls written against the later signature: every
+        /// argument after the URL is optional, the body may be any object (a string is sent as is,
+        /// anything else as JSON) and a call without a method is a GET, or a POST when it has a body.
+        /// The positional flags mean what they mean in the first form (session, JWT, app id, ...);
+        /// bearer-token calls also get the JWT and isAuthorizationRequired sends the session as
+        /// Authorization. The other named flags of that signature change nothing here. A string or
+        /// null body binds to the first form, so its calls are unchanged.
         /// </summary>
-        public string GetResponse(string RequestURL, object request, Methods method, bool reloadCache = false, bool isAPIWithErrorResponse = false, bool isCompression = false, bool post_via_socket = false, int time_out = 2000000, bool host_header_exclude = false, bool cookie_exclude = false, bool emfix_dump_header_item = false, bool cookie_name_exclude = false, bool origin_header_exclude = false, bool sendHostAddress = false, bool isAuthorizationRequired = false, bool sendBearerToken = false, bool IsPdfResponse = false, bool isPortTest = false)
+        public string GetResponse(string RequestURL, object request = null, Methods? method = null, bool reloadCache = false, bool isAPIWithErrorResponse = false, bool isCompression = false, bool post_via_socket = false, int timeout = 2000000, bool writeLog = false, bool isVersion = false, bool Getewjwt = false, bool considerappid = true, bool consideradmintoken = false, bool Considermwauth = false,
+            bool host_header_exclude = false, bool cookie_exclude = false, bool emfix_dump_header_item = false, bool cookie_name_exclude = false, int time_out = 2000000, bool origin_header_exclude = false, bool sendHostAddress = false, bool isAuthorizationRequired = false, bool sendBearerToken = false, bool IsPdfResponse = false, bool isPortTest = false,
+            bool MyData = false, bool GetAuthCode = false, bool returnResponse = false, bool loginchecking = false, int timeOut = 2000000, bool PrTkn = false, bool Sampco = false, bool rstpwd = false, bool IsXToken = false, bool IsOtpFlow = false, bool OtRfRsh = false)
         {
             string body = request == null ? null : request as string ?? JsonConvert.SerializeObject(request);
-            return GetResponse(RequestURL, body, method, false, isJWTRequired: isAPIWithErrorResponse || sendBearerToken, timeout: time_out, authorization: isAuthorizationRequired);
+            Methods verb = method ?? (body == null ? Methods.GET : Methods.POST);
+            return GetResponse(RequestURL, body, verb, reloadCache, isAPIWithErrorResponse || sendBearerToken, isCompression, post_via_socket, timeout, writeLog,
+                isVersion || isAuthorizationRequired, Getewjwt, considerappid, consideradmintoken, Considermwauth);
         }
 
         /// <summary>

@@ -203,6 +203,46 @@ namespace GALNOTIA
             columnChooser.Show(this, PointToClient(Cursor.Position));
         }
 
+        /// <summary>
+        /// A key that is the shortcut of an enabled SymOperations command raises SymOperation for the
+        /// current cell, marked as reached through the shortcut.
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            NCommand command = _SymOperations == null ? null : FindShortcut(_SymOperations.Commands, keyData);
+            if (command != null && SymOperation != null)
+            {
+                SymOperation(this, new SymOperationStateArgs
+                {
+                    symOperation = command,
+                    rowIndex = CurrentCell != null ? CurrentCell.RowIndex : -1,
+                    colIndex = CurrentCell != null ? CurrentCell.ColumnIndex : -1,
+                    accessedViaShortcut = true
+                });
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
+        private static NCommand FindShortcut(NCommandCollection commands, Keys keyData)
+        {
+            foreach (NCommand command in commands)
+            {
+                NShortcut shortcut = command.Properties.Shortcut;
+                if (command.Enabled && shortcut != null
+                    && (shortcut.Key | (shortcut.Modifiers == shortcut.Key ? Keys.None : shortcut.Modifiers)) == keyData)
+                {
+                    return command;
+                }
+                NCommand child = FindShortcut(command.Commands, keyData);
+                if (child != null)
+                {
+                    return child;
+                }
+            }
+            return null;
+        }
+
         private void SymOperations_CommandClick(object sender, CommandEventArgs e)
         {
             SymOperation?.Invoke(this, new SymOperationStateArgs

@@ -87,7 +87,7 @@ namespace GALNOTIA
             idnumber = id;
             SetInstrument(bsi);
             InitializeChart();
-            LoadBars(ParseReply(reply));
+            LoadBars(MergeBars(GetCachedBars(), ParseReply(reply)));
         }
 
         /// <summary>
@@ -150,12 +150,7 @@ namespace GALNOTIA
             ChartBeingLoaded = true;
             try
             {
-                List<DataManager.BarData> bars = GetCachedBars();
-                List<DataManager.BarData> served = ParseReply(RequestBars());
-                // The server's bars replace the cached ones from the first served time on.
-                if (served.Count > 0)
-                    bars = bars.Where(b => b.TradeDate < served[0].TradeDate).Concat(served).ToList();
-                LoadBars(bars);
+                LoadBars(MergeBars(GetCachedBars(), ParseReply(RequestBars())));
                 StockChartX1.ShowTimeInterval(m_frmMain.GetEquivalentInterval(m_Periodicity));
                 if (LoadTemplate)
                 {
@@ -190,6 +185,17 @@ namespace GALNOTIA
             return m_frmMain.StaticDataInstance.GetResponse(GetStaticData.ChartPath + m_Periodicity + "/" + m_bsi.Exchange + "/" + series + "/" + m_bsi.StreamingSymbol,
                 m_frmMain.StaticDataInstance.get_Chart_IRS("", DateTime.Today.ToString("yyyy-MM-dd"), "", "", Futcont, false, ""),
                 GetStaticData.Methods.POST, false, false, false, false, 2000000, false, false, false, true, false, false);
+        }
+
+        /// <summary>
+        /// The cached history followed by the server's bars, which replace the cached ones from the
+        /// first served time on.
+        /// </summary>
+        private static List<DataManager.BarData> MergeBars(List<DataManager.BarData> cached, List<DataManager.BarData> served)
+        {
+            if (served.Count == 0)
+                return cached;
+            return cached.Where(b => b.TradeDate < served[0].TradeDate).Concat(served).ToList();
         }
 
         /// <summary>

@@ -756,7 +756,6 @@ namespace GALNOTIA
             this.Controls.Add(this.statusStrip);
             this.Controls.Add(this.m_MenuBar);
             this.ForeColor = System.Drawing.Color.White;
-            this.IsMdiContainer = false;
             this.Name = "frmMain";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TX3";

@@ -85,6 +85,38 @@ namespace STOCKCHARTXLib
         psCandleVolume = 7,
         psHeikinAshi = 8,
         psLineChart = 9,
-        psBarChart = 10
+        psBarChart = 10,
+        MarketDepthByPrice = 11,
+        MarketDepthByOrder = 12
+    }
+
+    /// <summary>
+    /// The drawings (line studies) a user can place on the chart; UserDrawingComplete reports
+    /// which one was finished. Like the other enums, the numbers cross the COM boundary, so they
+    /// must not be renumbered.
+    /// </summary>
+    [Guid("2B7D8E41-6C3A-4F0E-9A51-7D2C4E8B1F63")]
+    public enum StudyType
+    {
+        lsTrendLine = 0,
+        lsEllipse = 1,
+        lsSpeedLines = 2,
+        lsGannFan = 3,
+        lsFibonacciArcs = 4,
+        lsFibonacciRetracements = 5,
+        lsFibonacciFan = 6,
+        lsFibonacciTimeZones = 7,
+        lsTironeLevels = 8,
+        lsQuadrantLines = 9,
+        lsRaffRegression = 10,
+        lsErrorChannels = 11,
+        lsRectangle = 12,
+        lsFreeHand = 13,
+        lsHorizontalLine = 14,
+        lsVerticalLine = 15,
+        lsText = 16,
+        lsBuySymbol = 17,
+        lsSellSymbol = 18,
+        lsExitSymbol = 19
     }
 }

@@ -1,0 +1,493 @@
+// Stand-in for the broker's market and order engine: a small price model per symbol (a seeded random walk on the
+// tick size, stepped by the stream's timer), the accounts of data.json with their cash, orders, trades, watchlist
+// groups and alerts, and the order rules (market orders fill at once at the model price, limit orders when the
+// price crosses, stop orders once triggered; buys need the cash).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using Newtonsoft.Json.Linq;
+
+namespace BrokerServer
+{
+    public class Symbol
+    {
+        public string Code, Exc, Sym, Name, Isin;
+        public int Lot = 1;
+        public double Tick = 0.05, Close, Ltp, Open, High, Low;
+        public long Volume;
+        public int LastQty;
+        public DateTime Ltt = DateTime.Now;
+
+        public string Key
+        {
+            get { return Code + "_" + Exc; }
+        }
+
+        public string TrdSym
+        {
+            get { return Exc == "NSE" ? Sym + "-EQ" : Sym; }
+        }
+
+        public double Bid
+        {
+            get { return Math.Round(Ltp - Tick, 2); }
+        }
+
+        public double Ask
+        {
+            get { return Math.Round(Ltp + Tick, 2); }
+        }
+    }
+
+    public class Order
+    {
+        public string OrdID, Acc, Sym, Action, OrdTyp, PrdCode, Dur, Sts = "OPEN", RjRsn = "";
+        public int Qty, FlQty;
+        public double LmPrc, TrgPrc, AvgPrc;
+        public bool Triggered;
+        public DateTime Time = DateTime.Now;
+    }
+
+    public class Fill
+    {
+        public string FlID, OrdID, Acc, Sym, Action, PrdCode;
+        public int Qty;
+        public double Prc;
+        public DateTime Time = DateTime.Now;
+    }
+
+    public class Account
+    {
+        public string Uid, AccID, Name, Password, TotpSecret, LoginFlow;
+        public double Cash;
+        public JObject Profile;
+        public readonly List<Order> Orders = new List<Order>();
+        public readonly List<Fill> Fills = new List<Fill>();
+        public readonly Dictionary<string, List<string>> Groups = new Dictionary<string, List<string>>();
+        public readonly List<JObject> Alerts = new List<JObject>();
+    }
+
+    public class Market
+    {
+        public readonly Dictionary<string, Symbol> Symbols = new Dictionary<string, Symbol>();
+        public readonly Dictionary<string, Account> Accounts = new Dictionary<string, Account>(StringComparer.OrdinalIgnoreCase);
+        private readonly Random random;
+        private int nextId = 1000;
+        private readonly object gate = new object();
+
+        /// <summary>Raised with the account id and the stream message (ORDER_UPDATE / TRADE_UPDATE).</summary>
+        public event Action<string, JObject> OrderEvent = delegate { };
+
+        public Market(JObject data, int seed)
+        {
+            random = new Random(seed);
+            foreach (JObject s in data["symbols"])
+            {
+                var sym = s.ToObject<Symbol>();
+                sym.Ltp = sym.Open = sym.High = sym.Low = sym.Close;
+                Symbols[sym.Key] = sym;
+            }
+            foreach (JObject u in data["users"])
+            {
+                var acc = new Account
+                {
+                    Uid = (string)u["uid"],
+                    AccID = (string)u["accID"],
+                    Name = (string)u["name"],
+                    Password = (string)u["password"],
+                    TotpSecret = (string)u["totpSecret"],
+                    LoginFlow = (string)u["loginFlow"] ?? "OTP",
+                    Cash = (double)u["cash"],
+                    Profile = (JObject)u["profile"] ?? new JObject()
+                };
+                foreach (JProperty g in (JObject)u["groups"] ?? new JObject())
+                {
+                    acc.Groups[g.Name] = g.Value.ToObject<List<string>>();
+                }
+                Accounts[acc.Uid] = acc;
+            }
+        }
+
+        public bool Knows(string key)
+        {
+            return Symbols.ContainsKey(key);
+        }
+
+        public bool HasAccount(string accId)
+        {
+            return accId != null && Accounts.Values.Any(a => a.AccID == accId);
+        }
+
+        public Account ByAccID(string accId)
+        {
+            return Accounts.Values.FirstOrDefault(a => a.AccID == accId);
+        }
+
+        public Symbol Find(string key)
+        {
+            if (key == null)
+            {
+                return null;
+            }
+            if (Symbols.TryGetValue(key, out Symbol s))
+            {
+                return s;
+            }
+            return Symbols.Values.FirstOrDefault(x => x.TrdSym == key || x.Sym == key || x.Code == key);
+        }
+
+        #region Price model
+
+        /// <summary>One step of the walk for every symbol, then the resting orders are matched.</summary>
+        public void Step()
+        {
+            lock (gate)
+            {
+                foreach (Symbol s in Symbols.Values)
+                {
+                    int ticks = random.Next(-3, 4);
+                    double ltp = Math.Max(s.Tick, Math.Round(s.Ltp + ticks * s.Tick, 2));
+                    if (Math.Abs(ltp - s.Close) > s.Close * 0.2)
+                    {
+                        ltp = Math.Round(s.Ltp - ticks * s.Tick, 2);
+                    }
+                    s.Ltp = ltp;
+                    s.High = Math.Max(s.High, ltp);
+                    s.Low = Math.Min(s.Low, ltp);
+                    s.LastQty = random.Next(1, 50) * s.Lot;
+                    s.Volume += s.LastQty;
+                    s.Ltt = DateTime.Now;
+                }
+                foreach (Order o in Accounts.Values.SelectMany(a => a.Orders).Where(IsOpen).ToList())
+                {
+                    TryFill(o);
+                }
+            }
+        }
+
+        public JObject StreamQuote(string key)
+        {
+            Symbol s = Symbols[key];
+            double chg = Math.Round(s.Ltp - s.Close, 2);
+            return new JObject
+            {
+                ["a0"] = F(s.Open), ["a1"] = F(s.High), ["a2"] = F(s.Low), ["a3"] = F(s.Close), ["a9"] = F(s.Ltp),
+                ["bPr"] = F(s.Bid), ["bSz"] = (s.Lot * 10).ToString(), ["aPr"] = F(s.Ask), ["aSz"] = (s.Lot * 12).ToString(),
+                ["b2"] = s.Volume.ToString(), ["b5"] = F((s.High + s.Low + s.Ltp) / 3), ["b6"] = F(chg), ["b7"] = F(chg * 100 / s.Close),
+                ["c8"] = (s.Lot * 50).ToString(), ["c9"] = (s.Lot * 60).ToString(), ["d0"] = s.LastQty.ToString(),
+                ["d5"] = s.Ltt.ToString("dd/MM/yyyy HH:mm:ss"), ["z3"] = key
+            };
+        }
+
+        public JObject Depth(string key)
+        {
+            Symbol s = Symbols[key];
+            var bids = new JArray();
+            var asks = new JArray();
+            for (int i = 0; i < 5; i++)
+            {
+                bids.Add(new JObject { ["no"] = (i + 1).ToString(), ["price"] = F(s.Bid - i * s.Tick), ["qty"] = (s.Lot * (10 + i * 5)).ToString() });
+                asks.Add(new JObject { ["no"] = (i + 1).ToString(), ["price"] = F(s.Ask + i * s.Tick), ["qty"] = (s.Lot * (12 + i * 5)).ToString() });
+            }
+            return new JObject
+            {
+                ["symbol"] = key, ["bidValues"] = bids, ["askValues"] = asks, ["ltt"] = s.Ltt.ToString("dd/MM/yyyy HH:mm:ss"),
+                ["tbq"] = (s.Lot * 150).ToString(), ["taq"] = (s.Lot * 160).ToString()
+            };
+        }
+
+        /// <summary>One row of multiquote / symbol quote (MulQtSyLst).</summary>
+        public JObject QuoteRow(Symbol s)
+        {
+            double chg = Math.Round(s.Ltp - s.Close, 2);
+            return new JObject
+            {
+                ["sym"] = s.Key, ["trdSym"] = s.TrdSym, ["exc"] = s.Exc, ["dpNm"] = s.Sym, ["desc"] = s.Name, ["isin"] = s.Isin,
+                ["dpInsTyp"] = "EQ", ["asTyp"] = "EQUITY", ["ltSz"] = s.Lot.ToString(), ["tkSz"] = F(s.Tick),
+                ["ltp"] = F(s.Ltp), ["o"] = F(s.Open), ["h"] = F(s.High), ["l"] = F(s.Low), ["c"] = F(s.Close),
+                ["chg"] = F(chg), ["chgP"] = F(chg * 100 / s.Close), ["vol"] = s.Volume.ToString(), ["ltTQty"] = s.LastQty.ToString(),
+                ["bidPr"] = F(s.Bid), ["bdSz"] = (s.Lot * 10).ToString(), ["askPr"] = F(s.Ask), ["akSz"] = (s.Lot * 12).ToString(),
+                ["atp"] = F((s.High + s.Low + s.Ltp) / 3), ["ltt"] = s.Ltt.ToString("dd/MM/yyyy HH:mm:ss"),
+                ["hiCt"] = F(Math.Round(s.Close * 1.2, 2)), ["loCt"] = F(Math.Round(s.Close * 0.8, 2)),
+                ["yrH"] = F(Math.Round(s.Close * 1.3, 2)), ["yrLw"] = F(Math.Round(s.Close * 0.7, 2)), ["isMTFEnabled"] = "false"
+            };
+        }
+
+        public static string F(double d)
+        {
+            return Math.Round(d, 2).ToString("0.00", CultureInfo.InvariantCulture);
+        }
+
+        #endregion
+
+        #region Orders
+
+        public static bool IsOpen(Order o)
+        {
+            return o.Sts == "OPEN" || o.Sts == "TRIGGER PENDING";
+        }
+
+        /// <summary>Cash left: the starting cash less bought value and what open buy orders block, plus sold value.</summary>
+        public double Available(Account acc)
+        {
+            lock (gate)
+            {
+                double spent = acc.Fills.Sum(f => (f.Action == "BUY" ? 1 : -1) * f.Qty * f.Prc);
+                double blocked = acc.Orders.Where(o => IsOpen(o) && o.Action == "BUY").Sum(o => (o.Qty - o.FlQty) * Price(o));
+                return Math.Round(acc.Cash - spent - blocked, 2);
+            }
+        }
+
+        private double Price(Order o)
+        {
+            return o.OrdTyp == "MARKET" || o.OrdTyp == "STOP_MARKET" || o.LmPrc <= 0 ? Symbols[o.Sym].Ltp : o.LmPrc;
+        }
+
+        public double Margin(Account acc, Symbol s, string action, int qty, string ordTyp, double lmPrc)
+        {
+            return action == "BUY" ? qty * (ordTyp.Contains("MARKET") || lmPrc <= 0 ? s.Ltp : lmPrc) : 0;
+        }
+
+        public Order Place(Account acc, JObject body)
+        {
+            lock (gate)
+            {
+                Symbol s = Find((string)body["sym"]) ?? Find((string)body["trdSym"]);
+                var o = new Order
+                {
+                    OrdID = (++nextId).ToString(),
+                    Acc = acc.AccID,
+                    Sym = s?.Key ?? (string)body["sym"],
+                    Action = ((string)body["action"] ?? "").ToUpper(),
+                    OrdTyp = ((string)body["ordTyp"] ?? "LIMIT").ToUpper(),
+                    PrdCode = (string)body["prdCode"] ?? "CNC",
+                    Dur = (string)body["dur"] ?? "DAY",
+                    Qty = ToInt(body["qty"]),
+                    LmPrc = ToDouble(body["lmPrc"]),
+                    TrgPrc = ToDouble(body["trgPrc"])
+                };
+                acc.Orders.Add(o);
+                if (s == null || (o.Action != "BUY" && o.Action != "SELL") || o.Qty <= 0 || o.Qty % s.Lot != 0)
+                {
+                    Reject(o, s == null ? "Unknown symbol" : "Invalid quantity or action");
+                }
+                else if (o.OrdTyp == "LIMIT" && o.LmPrc <= 0)
+                {
+                    Reject(o, "Limit price required");
+                }
+                else if (o.Action == "BUY" && Available(acc) < 0)
+                {
+                    Reject(o, "Insufficient funds");
+                }
+                else if (o.Action == "SELL" && o.PrdCode == "CNC" && NetQty(acc, o.Sym, "CNC") - PendingSell(acc, o) < o.Qty)
+                {
+                    Reject(o, "Insufficient holdings");
+                }
+                else
+                {
+                    o.Sts = o.OrdTyp.StartsWith("STOP") ? "TRIGGER PENDING" : "OPEN";
+                    Publish(o);
+                    TryFill(o);
+                }
+                return o;
+            }
+        }
+
+        public Order Modify(Account acc, JObject body)
+        {
+            lock (gate)
+            {
+                Order o = acc.Orders.FirstOrDefault(x => x.OrdID == (string)body["nstOID"]);
+                if (o == null || !IsOpen(o))
+                {
+                    return null;
+                }
+                int qty = ToInt(body["qty"]);
+                if (qty > o.FlQty)
+                {
+                    o.Qty = qty;
+                }
+                o.LmPrc = ToDouble(body["lmPrc"]);
+                o.TrgPrc = ToDouble(body["trgPrc"]);
+                o.OrdTyp = ((string)body["ordTyp"] ?? o.OrdTyp).ToUpper();
+                Publish(o);
+                TryFill(o);
+                return o;
+            }
+        }
+
+        public Order Cancel(Account acc, string ordId)
+        {
+            lock (gate)
+            {
+                Order o = acc.Orders.FirstOrDefault(x => x.OrdID == ordId);
+                if (o == null || !IsOpen(o))
+                {
+                    return null;
+                }
+                o.Sts = "CANCELLED";
+                Publish(o);
+                return o;
+            }
+        }
+
+        private void Reject(Order o, string why)
+        {
+            o.Sts = "REJECTED";
+            o.RjRsn = why;
+            Publish(o);
+        }
+
+        private int PendingSell(Account acc, Order except)
+        {
+            return acc.Orders.Where(x => x != except && IsOpen(x) && x.Action == "SELL" && x.Sym == except.Sym).Sum(x => x.Qty - x.FlQty);
+        }
+
+        public int NetQty(Account acc, string sym, string prd)
+        {
+            return acc.Fills.Where(f => f.Sym == sym && f.PrdCode == prd).Sum(f => f.Action == "BUY" ? f.Qty : -f.Qty);
+        }
+
+        private void TryFill(Order o)
+        {
+            Symbol s = Symbols[o.Sym];
+            bool buy = o.Action == "BUY";
+            if (o.Sts == "TRIGGER PENDING")
+            {
+                if (buy ? s.Ltp < o.TrgPrc : s.Ltp > o.TrgPrc)
+                {
+                    return;
+                }
+                o.Sts = "OPEN";
+                o.Triggered = true;
+                Publish(o);
+            }
+            double price;
+            if (o.OrdTyp == "MARKET" || o.OrdTyp == "STOP_MARKET")
+            {
+                price = buy ? s.Ask : s.Bid;
+            }
+            else if (buy ? s.Ltp <= o.LmPrc : s.Ltp >= o.LmPrc)
+            {
+                price = buy ? Math.Min(s.Ltp, o.LmPrc) : Math.Max(s.Ltp, o.LmPrc);
+            }
+            else
+            {
+                return;
+            }
+            Account acc = ByAccID(o.Acc);
+            int qty = o.Qty - o.FlQty;
+            var fill = new Fill { FlID = "F" + (++nextId), OrdID = o.OrdID, Acc = o.Acc, Sym = o.Sym, Action = o.Action, PrdCode = o.PrdCode, Qty = qty, Prc = price };
+            acc.Fills.Add(fill);
+            o.AvgPrc = (o.AvgPrc * o.FlQty + price * qty) / (o.FlQty + qty);
+            o.FlQty += qty;
+            o.Sts = "COMPLETE";
+            Publish(o);
+            OrderEvent(o.Acc, StreamServer.Message("orderFiler", TradeRow(fill, "TRADE_UPDATE")));
+        }
+
+        private void Publish(Order o)
+        {
+            OrderEvent(o.Acc, StreamServer.Message("orderFiler", LiveOrder(o)));
+        }
+
+        /// <summary>An order as the order book (Ord) reads it.</summary>
+        public JObject OrderRow(Order o)
+        {
+            Symbol s = Find(o.Sym);
+            bool open = IsOpen(o);
+            return new JObject
+            {
+                ["ordID"] = o.OrdID, ["nstReqID"] = o.OrdID, ["sym"] = o.Sym, ["trdSym"] = s?.TrdSym ?? o.Sym, ["exc"] = s?.Exc ?? "",
+                ["dpName"] = s?.Sym ?? o.Sym, ["cpName"] = s?.Name ?? "", ["dpInsTyp"] = "EQ", ["asTyp"] = "EQUITY",
+                ["trsTyp"] = o.Action, ["ordTyp"] = o.OrdTyp, ["prdCode"] = o.PrdCode, ["dur"] = o.Dur,
+                ["ntQty"] = o.Qty.ToString(), ["flQty"] = o.FlQty.ToString(), ["pdQty"] = (open ? o.Qty - o.FlQty : 0).ToString(), ["dsQty"] = "0",
+                ["prc"] = F(o.LmPrc), ["trgPrc"] = F(o.TrgPrc), ["avgPrc"] = F(o.AvgPrc), ["sts"] = o.Sts, ["rjRsn"] = o.RjRsn,
+                ["ltSz"] = (s?.Lot ?? 1).ToString(), ["tkSz"] = F(s?.Tick ?? 0.05), ["exONo"] = "EX" + o.OrdID,
+                ["rcvTim"] = o.Time.ToString("HH:mm:ss"), ["rcvDt"] = o.Time.ToString("dd/MM/yyyy"), ["ordTim"] = o.Time.ToString("dd/MM/yyyy HH:mm:ss"),
+                ["epochTim"] = new DateTimeOffset(o.Time).ToUnixTimeSeconds().ToString(),
+                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = "false", ["isCOSecLeg"] = "false"
+            };
+        }
+
+        /// <summary>An order as the stream's ORDER_UPDATE (LiveOrderBookData) carries it.</summary>
+        private JObject LiveOrder(Order o)
+        {
+            Symbol s = Find(o.Sym);
+            bool open = IsOpen(o);
+            return new JObject
+            {
+                ["pTyp"] = "ORDER_UPDATE", ["oID"] = o.OrdID, ["nReqID"] = o.OrdID, ["userID"] = ByAccID(o.Acc)?.Uid, ["sym"] = o.Sym,
+                ["tSym"] = s?.TrdSym ?? o.Sym, ["exc"] = s?.Exc ?? "", ["dpName"] = s?.Sym ?? o.Sym, ["cName"] = s?.Name ?? "",
+                ["tTyp"] = o.Action, ["oTyp"] = o.OrdTyp, ["pCode"] = o.PrdCode, ["dur"] = o.Dur, ["tQty"] = o.Qty.ToString(),
+                ["fQty"] = o.FlQty.ToString(), ["rQty"] = (open ? o.Qty - o.FlQty : 0).ToString(), ["prc"] = F(o.LmPrc),
+                ["trgPrc"] = F(o.TrgPrc), ["avgPrc"] = F(o.AvgPrc), ["sts"] = o.Sts, ["rRsn"] = o.RjRsn,
+                ["rcvTim"] = o.Time.ToString("HH:mm:ss"), ["rcvDt"] = o.Time.ToString("dd/MM/yyyy"),
+                ["epochTim"] = new DateTimeOffset(o.Time).ToUnixTimeSeconds().ToString(),
+                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = "false"
+            };
+        }
+
+        /// <summary>A fill as the trade book (TradeBookTrade) and, with pTyp, TRADE_UPDATE (LiveTradeBookData) read it.</summary>
+        public JObject TradeRow(Fill f, string pTyp = null)
+        {
+            Symbol s = Find(f.Sym);
+            var row = new JObject
+            {
+                ["flID"] = f.FlID, ["fID"] = f.FlID, ["ordID"] = f.OrdID, ["oID"] = f.OrdID, ["trdID"] = f.FlID, ["sym"] = f.Sym,
+                ["trdSym"] = s?.TrdSym, ["tSym"] = s?.TrdSym, ["exc"] = s?.Exc, ["dpName"] = s?.Sym, ["cpName"] = s?.Name, ["cName"] = s?.Name,
+                ["trsTyp"] = f.Action, ["tTyp"] = f.Action, ["prdCode"] = f.PrdCode, ["pCode"] = f.PrdCode,
+                ["flQty"] = f.Qty.ToString(), ["fQty"] = f.Qty.ToString(), ["qty"] = f.Qty.ToString(), ["flPrc"] = F(f.Prc), ["fPrc"] = F(f.Prc),
+                ["flTim"] = f.Time.ToString("HH:mm:ss"), ["flDt"] = f.Time.ToString("dd/MM/yyyy"), ["sts"] = "COMPLETE",
+                ["epochTim"] = new DateTimeOffset(f.Time).ToUnixTimeSeconds().ToString(), ["ltSz"] = (s?.Lot ?? 1).ToString()
+            };
+            if (pTyp != null)
+            {
+                row["pTyp"] = pTyp;
+            }
+            return row;
+        }
+
+        /// <summary>Positions per symbol and product from the fills; day = today's fills only.</summary>
+        public List<JObject> Positions(Account acc, bool dayOnly)
+        {
+            lock (gate)
+            {
+                return acc.Fills.Where(f => !dayOnly || f.Time.Date == DateTime.Today).GroupBy(f => f.Sym + "#" + f.PrdCode).Select(g =>
+                {
+                    Symbol s = Symbols[g.First().Sym];
+                    int byQty = g.Where(f => f.Action == "BUY").Sum(f => f.Qty), slQty = g.Where(f => f.Action == "SELL").Sum(f => f.Qty);
+                    double byAmt = g.Where(f => f.Action == "BUY").Sum(f => f.Qty * f.Prc), slAmt = g.Where(f => f.Action == "SELL").Sum(f => f.Qty * f.Prc);
+                    double avgBy = byQty > 0 ? byAmt / byQty : 0, avgSl = slQty > 0 ? slAmt / slQty : 0;
+                    int ntQty = byQty - slQty;
+                    double rlz = Math.Min(byQty, slQty) * (avgSl - avgBy);
+                    double urlz = ntQty * (s.Ltp - (ntQty > 0 ? avgBy : avgSl));
+                    return new JObject
+                    {
+                        ["sym"] = s.Key, ["symbol"] = s.Key, ["trdSym"] = s.TrdSym, ["exc"] = s.Exc, ["dpName"] = s.Sym, ["cpName"] = s.Name,
+                        ["dpInsTyp"] = "EQ", ["asTyp"] = "EQUITY", ["prdCode"] = g.First().PrdCode, ["ltp"] = F(s.Ltp), ["ltSz"] = s.Lot.ToString(),
+                        ["tkSz"] = F(s.Tick), ["mul"] = "1", ["prc"] = F(s.Close),
+                        ["byQty"] = byQty.ToString(), ["slQty"] = slQty.ToString(), ["byAmt"] = F(byAmt), ["slAmt"] = F(slAmt),
+                        ["avgByPrc"] = F(avgBy), ["avgSlPrc"] = F(avgSl), ["ntQty"] = ntQty.ToString(), ["ntAmt"] = F(slAmt - byAmt),
+                        ["rlzPL"] = F(rlz), ["urlzPL"] = F(urlz), ["ntPL"] = F(rlz + urlz), ["mtm"] = F(rlz + urlz),
+                        ["ntByQty"] = byQty.ToString(), ["ntSlQty"] = slQty.ToString(), ["ntByAmt"] = F(byAmt), ["ntSlAmt"] = F(slAmt),
+                        ["sqOff"] = ntQty != 0 ? "true" : "false", ["pstns"] = new JArray()
+                    };
+                }).ToList();
+            }
+        }
+
+        #endregion
+
+        public static int ToInt(JToken t)
+        {
+            return int.TryParse((string)t, NumberStyles.Any, CultureInfo.InvariantCulture, out int v) ? v : 0;
+        }
+
+        public static double ToDouble(JToken t)
+        {
+            return double.TryParse((string)t, NumberStyles.Any, CultureInfo.InvariantCulture, out double v) ? v : 0;
+        }
+    }
+}

@@ -1,0 +1,243 @@
+// Stand-in for the broker's TCP stream (stream.broker.example:9443, read by the program's SSLStreamer): requests
+// arrive as JSON lines {"request":{streaming_type,request_type,data}}; replies go out as an ASCII decimal length
+// header of three digits and a zlib body holding {"response":{streaming_type,data}}.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using Newtonsoft.Json.Linq;
+
+namespace BrokerServer
+{
+    public class StreamServer
+    {
+        private readonly TcpListener listener;
+        private readonly Market market;
+        private readonly List<Subscriber> subscribers = new List<Subscriber>();
+
+        private class Subscriber
+        {
+            public Socket Socket;
+            public readonly Dictionary<string, HashSet<string>> Symbols = new Dictionary<string, HashSet<string>>();
+            public string Account;
+            public bool News;
+        }
+
+        public StreamServer(int port, Market m)
+        {
+            listener = new TcpListener(IPAddress.Loopback, port);
+            market = m;
+            market.OrderEvent += (acc, update) => Publish(s => s.Account == acc, update);
+        }
+
+        public int Port
+        {
+            get { return ((IPEndPoint)listener.LocalEndpoint).Port; }
+        }
+
+        public void Start(int tickMs)
+        {
+            listener.Start();
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    Socket socket = listener.AcceptSocket();
+                    var sub = new Subscriber { Socket = socket };
+                    lock (subscribers)
+                    {
+                        subscribers.Add(sub);
+                    }
+                    new Thread(() => Read(sub)) { IsBackground = true }.Start();
+                }
+            }) { IsBackground = true }.Start();
+            new Timer(_ => Tick(), null, tickMs, tickMs);
+        }
+
+        /// <summary>
+        /// The framing SSLStreamer reads: the compressed length as three ASCII digits, then zlib (2-byte header,
+        /// deflate, Adler-32). SSLStreamer reads exactly three header digits, so a body must stay under 1000 bytes.
+        /// </summary>
+        public static byte[] Frame(JObject message)
+        {
+            byte[] json = Encoding.UTF8.GetBytes(message.ToString(Newtonsoft.Json.Formatting.None));
+            var body = new MemoryStream();
+            body.WriteByte(0x78);
+            body.WriteByte(0x9C);
+            using (var deflate = new DeflateStream(body, CompressionMode.Compress, true))
+            {
+                deflate.Write(json, 0, json.Length);
+            }
+            uint a = 1, b = 0;
+            foreach (byte x in json)
+            {
+                a = (a + x) % 65521;
+                b = (b + a) % 65521;
+            }
+            uint adler = (b << 16) | a;
+            body.Write(new[] { (byte)(adler >> 24), (byte)(adler >> 16), (byte)(adler >> 8), (byte)adler }, 0, 4);
+            if (body.Length > 999)
+            {
+                throw new InvalidOperationException("frame over 999 bytes");
+            }
+            byte[] header = Encoding.ASCII.GetBytes(body.Length.ToString("D3"));
+            return header.Concat(body.ToArray()).ToArray();
+        }
+
+        public static JObject Message(string type, JToken data)
+        {
+            return new JObject { ["response"] = new JObject { ["streaming_type"] = type, ["data"] = data } };
+        }
+
+        private void Read(Subscriber sub)
+        {
+            try
+            {
+                using (var reader = new StreamReader(new NetworkStream(sub.Socket), Encoding.ASCII))
+                {
+                    string line;
+                    while ((line = reader.ReadLine()) != null)
+                    {
+                        if (line.Trim().Length > 2)
+                        {
+                            Handle(sub, JObject.Parse(line));
+                        }
+                    }
+                }
+            }
+            catch (Exception ex) when (ex is IOException || ex is SocketException || ex is Newtonsoft.Json.JsonException)
+            {
+                Console.Error.WriteLine("stream: " + ex.Message);
+            }
+            lock (subscribers)
+            {
+                subscribers.Remove(sub);
+            }
+        }
+
+        private void Handle(Subscriber sub, JObject message)
+        {
+            JToken req = message["request"];
+            string type = (string)req?["streaming_type"];
+            string kind = (string)req?["request_type"];
+            JToken data = req?["data"];
+            if (type == null)
+            {
+                return;
+            }
+            Console.WriteLine($"stream {kind} {type}");
+            if (type == "orderFiler")
+            {
+                string acc = (string)data?["EqAccID"];
+                sub.Account = kind == "subscribe" && market.HasAccount(acc) ? acc : null;
+                return;
+            }
+            if (type == "news")
+            {
+                sub.News = kind == "subscribe";
+                return;
+            }
+            if (type == "totp")
+            {
+                return;
+            }
+            List<string> symbols = (data?["symbols"] as JArray ?? new JArray()).Select(s => s is JObject ? (string)s["symbol"] : (string)s).Where(s => s != null).ToList();
+            lock (sub)
+            {
+                if (kind == "unsubscribe")
+                {
+                    if (symbols.Count == 0)
+                    {
+                        sub.Symbols.Remove(type);
+                    }
+                    else if (sub.Symbols.ContainsKey(type))
+                    {
+                        sub.Symbols[type].ExceptWith(symbols);
+                    }
+                    return;
+                }
+                // A subscribe names the whole set the client wants for that type.
+                sub.Symbols[type] = new HashSet<string>(symbols.Where(market.Knows));
+            }
+            foreach (string sym in sub.Symbols[type].ToList())
+            {
+                Send(sub, Quote(type, sym));
+            }
+        }
+
+        private JObject Quote(string type, string sym)
+        {
+            switch (type)
+            {
+                case "quote2":
+                    return new JObject { ["response"] = new JObject { ["streaming_type"] = "quote2", ["data"] = market.Depth(sym) } };
+                case "events":
+                    return Message("events", new JObject { ["sym"] = sym, ["isnews"] = "0", ["isrsch"] = "0" });
+                default:
+                    return Message(type == "miniquote" ? "miniquote" : "quote3", market.StreamQuote(sym));
+            }
+        }
+
+        private void Tick()
+        {
+            try
+            {
+                market.Step();
+                List<Subscriber> all;
+                lock (subscribers)
+                {
+                    all = subscribers.ToList();
+                }
+                foreach (Subscriber sub in all)
+                {
+                    List<KeyValuePair<string, string>> wanted;
+                    lock (sub)
+                    {
+                        wanted = sub.Symbols.Where(k => k.Key != "events").SelectMany(k => k.Value.Select(s => new KeyValuePair<string, string>(k.Key, s))).ToList();
+                    }
+                    foreach (KeyValuePair<string, string> w in wanted)
+                    {
+                        Send(sub, Quote(w.Key, w.Value));
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine(ex);
+            }
+        }
+
+        private void Publish(Func<Subscriber, bool> to, JObject message)
+        {
+            List<Subscriber> all;
+            lock (subscribers)
+            {
+                all = subscribers.Where(to).ToList();
+            }
+            foreach (Subscriber sub in all)
+            {
+                Send(sub, message);
+            }
+        }
+
+        private static void Send(Subscriber sub, JObject message)
+        {
+            try
+            {
+                byte[] frame = Frame(message);
+                lock (sub.Socket)
+                {
+                    sub.Socket.Send(frame);
+                }
+            }
+            catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException)
+            {
+            }
+        }
+    }
+}
