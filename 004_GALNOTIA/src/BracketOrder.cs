@@ -234,7 +234,7 @@ namespace GALNOTIA
             }
         }
         static BracketOrder GInstance = null;
-        public static BracketOrder GetInstance(GetStaticData.BuySell buy_sell, BasicStockInformation BSI, string BuyPrice, string SellPrice, string OID, string FQTY, string pcode, string otype, OrderPlacementType OPT, GetStaticData.MarketOrderType MOT, string discqty = "", string tradedQty = "", string TriggerPrice = "", bool IsSL = false, bool Istgt = false)
+        public static BracketOrder GetInstance(GetStaticData.BuySell buy_sell, BasicStockInformation BSI, string BuyPrice = null, string SellPrice = null, string OID = null, string FQTY = null, string pcode = null, string otype = null, OrderPlacementType OPT = OrderPlacementType.NewOrder, GetStaticData.MarketOrderType MOT = GetStaticData.MarketOrderType.MO, string discqty = "", string tradedQty = "", string TriggerPrice = "", bool IsSL = false, bool Istgt = false)
         {
             // There is one shared dialog. A later call reloads it with new data and does not open
             // a second window. It returns null when the exchange is not permitted for the user,
@@ -1847,6 +1847,56 @@ namespace GALNOTIA
             }
             #endregion
         }
+        private void buyQtyTextBox_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (buySubmitButton.Text == "Enter")
+            {
+                buySubmitButton.Text = "Submit";
+                this.Text = formheading;
+            }
+        }
+
+        private void buyPriceTextBox_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (buySubmitButton.Text == "Enter")
+            {
+                buySubmitButton.Text = "Submit";
+                this.Text = formheading;
+            }
+        }
+
+        private void texttriggerprice_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (buySubmitButton.Text == "Enter")
+            {
+                buySubmitButton.Text = "Submit";
+                this.Text = formheading;
+            }
+        }
+
+        private void targetordertxt_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (buySubmitButton.Text == "Enter")
+            {
+                buySubmitButton.Text = "Submit";
+                this.Text = formheading;
+            }
+        }
+
+        private void stoplosstxt_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (buySubmitButton.Text == "Enter")
+            {
+                buySubmitButton.Text = "Submit";
+                this.Text = formheading;
+            }
+        }
+
         private void buyselection_ItemSelection_Focus(object sender, itemselectionevenargs e)
         {
             AutoPopulate = e.Trip;

@@ -276,6 +276,25 @@ namespace GALNOTIA
             }
         }
 
+        private void nTextBoxTaxRate_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // Rates are whole percentages, as the exports parse them: any other character is
+                // taken off again.
+                if (!string.IsNullOrEmpty(nTextBoxTaxRate.Text) && !System.Text.RegularExpressions.Regex.IsMatch(nTextBoxTaxRate.Text, @"^\d+$"))
+                {
+                    nTextBoxTaxRate.Text = nTextBoxTaxRate.Text.Substring(0, nTextBoxTaxRate.Text.Length - 1);
+                    nTextBoxTaxRate.SelectionStart = nTextBoxTaxRate.TextLength;
+                    nTextBoxTaxRate.SelectionLength = 0;
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.Message + ex.StackTrace);
+            }
+        }
+
         private void m4DGVFNOTaxReport_SymOperation(object sender, SymOperationStateArgs e)
         {
             // This matches on the menu text, so it must stay equal to nCommand1's text in the
@@ -315,8 +334,8 @@ namespace GALNOTIA
                     }
                     string FYearId = nComboBoxYear.SelectedItem.ToString();
                     bool isPdf = false; bool isExcel = true;
-                    // The rate must parse as a whole number here, and an empty box counts as 0. A
-                    // value like "12.5" that the grid accepts does not parse here.
+                    // The rate must parse as a whole number here, and an empty box counts as 0. The
+                    // box's TextChanged handler keeps it to digits.
                     int trate = Convert.ToInt32(String.IsNullOrEmpty(nTextBoxTaxRate.Text) ? 0 : Convert.ToInt32(nTextBoxTaxRate.Text));
                     // A fresh service per click keeps handlers from piling up on repeated clicks.
                     FNOtaxservice taxservice = new FNOtaxservice();

@@ -2973,7 +2973,7 @@ new
             return null;
         }
 
-        public string checkMargin_Rs(string productType, string qty, string Action, string orderType, string limitPrice, string triggerPrice, string sym, string slval, string sqoffval)
+        public string checkMargin_Rs(string productType, string qty, string Action, string orderType, string limitPrice, string triggerPrice, string sym, string slval = "", string sqoffval = "")
         {
             try
             {

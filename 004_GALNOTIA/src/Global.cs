@@ -234,6 +234,36 @@ namespace GALNOTIA
             return res;
         }
 
+        /// <summary>
+        /// Feeds one bar of the chart to the advisor's buy and sell alerts. Bar 0 is the oldest of
+        /// the last periods + 1 bars and starts a fresh pair of alerts for the advisor; a script
+        /// that fires on a bar reaches OnBuyAlert or OnSellAlert, which read the row it recorded.
+        /// Bars before the chart's first one are skipped.
+        /// </summary>
+        private void AppendScriptData(ExpertAdvisor ea, int bar, int periods)
+        {
+            if (bar == 0)
+            {
+                _buyAlert = new Alert() { AlertName = ea.Name, AlertScript = ea.BuyScript, License = ea.License, Symbol = _chart.m_Symbol };
+                _buyAlert.Triggered += OnBuyAlert;
+                _sellAlert = new Alert() { AlertName = ea.Name, AlertScript = ea.SellScript, License = ea.License, Symbol = _chart.m_Symbol };
+                _sellAlert.Triggered += OnSellAlert;
+            }
+
+            int record = _chart.StockChartX1.RecordCount - 1 - periods + bar;
+            if (record < 0)
+                return;
+            string s = ctlChart.PriceSeries;
+            double jdate = _chart.StockChartX1.GetJDate(record);
+            double open = _chart.StockChartX1.GetValue(s + ".open", record);
+            double high = _chart.StockChartX1.GetValue(s + ".high", record);
+            double low = _chart.StockChartX1.GetValue(s + ".low", record);
+            double close = _chart.StockChartX1.GetValue(s + ".close", record);
+            long volume = (long)_chart.StockChartX1.GetValue(s + ".volume", record);
+            _buyAlert.AppendRecord(jdate, open, high, low, close, volume);
+            _sellAlert.AppendRecord(jdate, open, high, low, close, volume);
+        }
+
         private void OnBuyAlert(string symbol, string alertName)
         {
             AddAlert(alertName, Side.Buy);

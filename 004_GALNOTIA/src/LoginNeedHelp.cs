@@ -268,8 +268,7 @@ namespace GALNOTIA
                     txtloguidpan.Select();
                     return;
                 }
-                // The mobile box has MaxLength 10 and no digit filter, so any 10 characters pass
-                // this check.
+                // The mobile box has MaxLength 10 and keeps digits only (txtloguidmobno_TextChanged).
                 if (txtloguidmobno.Text.Length < 10)
                 {
                     MyMessagebox.Show("Please enter valid mobile number");
@@ -696,8 +695,8 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// This only filters characters. The Retrive Login Id button is not enabled here, and no
-        /// code shown enables it.
+        /// This only filters characters. The Retrive Login Id button is enabled by
+        /// txtloguidmobno_TextChanged.
         /// </summary>
         private void txtloguidpan_TextChanged(object sender, EventArgs e)
         {
@@ -711,6 +710,36 @@ namespace GALNOTIA
                         txtloguidpan.SelectionStart = txtloguidpan.TextLength;
                         txtloguidpan.SelectionLength = 0;
                     }
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.Message + ex.StackTrace);
+            }
+        }
+
+        /// <summary>
+        /// Shared by the mobile and e-mail boxes: the Retrive Login Id button is enabled once the
+        /// PAN, e-mail and mobile number are all filled, as on the other tabs.
+        /// </summary>
+        private void txtloguidmobno_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!string.IsNullOrEmpty(txtloguidmobno.Text) && !System.Text.RegularExpressions.Regex.IsMatch(txtloguidmobno.Text, "^[0-9]+$"))
+                {
+                    txtloguidmobno.Text = txtloguidmobno.Text.ToString().Substring(0, txtloguidmobno.Text.Length - 1);
+                    txtloguidmobno.SelectionStart = txtloguidmobno.TextLength;
+                    txtloguidmobno.SelectionLength = 0;
+                }
+
+                if (!(string.IsNullOrEmpty(txtloguidpan.Text)) && !(string.IsNullOrEmpty(txtloguidemail.Text)) && !(string.IsNullOrEmpty(txtloguidmobno.Text)))
+                {
+                    nBtnretriveloginid.Enabled = true;
+                }
+                else
+                {
+                    nBtnretriveloginid.Enabled = false;
                 }
             }
             catch (Exception ex)

@@ -206,6 +206,40 @@ namespace GALNOTIA
             }
         }
 
+        private void nTextBoxLongTermNEquity_TextChanged_1(object sender, EventArgs e)
+        {
+            KeepWholeRate(nTextBoxLongTermNEquity);
+        }
+
+        private void nTextBoxShortTermNEquity_TextChanged(object sender, EventArgs e)
+        {
+            KeepWholeRate(nTextBoxShortTermNEquity);
+        }
+
+        private void nTextBoxLongTermEquity_TextChanged(object sender, EventArgs e)
+        {
+            KeepWholeRate(nTextBoxLongTermEquity);
+        }
+
+        private void nTextBoxShortTermEquity_TextChanged(object sender, EventArgs e)
+        {
+            KeepWholeRate(nTextBoxShortTermEquity);
+        }
+
+        /// <summary>
+        /// Rates are whole percentages, as the exports and the mail parse them: any other character
+        /// is taken off again.
+        /// </summary>
+        private void KeepWholeRate(TextBox box)
+        {
+            if (!string.IsNullOrEmpty(box.Text) && !System.Text.RegularExpressions.Regex.IsMatch(box.Text, @"^\d+$"))
+            {
+                box.Text = box.Text.Substring(0, box.Text.Length - 1);
+                box.SelectionStart = box.TextLength;
+                box.SelectionLength = 0;
+            }
+        }
+
         private void m4DGVMFTaxReport_SymOperation(object sender, SymOperationStateArgs e)
         {
             // Matches the menu command by its text, so this must stay equal to
@@ -243,9 +277,7 @@ namespace GALNOTIA
                     bool excel = false;
                     string startdate = f.FYStartDate.ToString("d", DateformatProvider);
                     string enddate = f.FYEndDate.ToString("d", DateformatProvider);
-                    // Export rates must be whole numbers. Text such as "12.5" passes in the grid,
-                    // which parses doubles, but makes Convert.ToInt32 throw here; the catch below
-                    // then shows the generic error.
+                    // Export rates must be whole numbers; KeepWholeRate keeps the boxes to digits.
                     int shorttermequity = Convert.ToInt32(nTextBoxShortTermEquity.Text.Equals("") ? 0 : Convert.ToInt32(nTextBoxShortTermEquity.Text));
                     int longtermequity = Convert.ToInt32(nTextBoxLongTermEquity.Text.Equals("") ? 0 : Convert.ToInt32(nTextBoxLongTermEquity.Text));
                     int shortterm = Convert.ToInt32(nTextBoxShortTermNEquity.Text.Equals("") ? 0 : Convert.ToInt32(nTextBoxShortTermNEquity.Text));
@@ -301,8 +333,6 @@ namespace GALNOTIA
                 this.Cursor = Cursors.Default;
                 return;
             }
-            // There is no try block in this handler, so a non-integer rate here throws out of the
-            // click handler.
             int shorttermequity = Convert.ToInt32(nTextBoxShortTermEquity.Text.Equals("") ? 0 : Convert.ToInt32(nTextBoxShortTermEquity.Text));
             int longtermequity = Convert.ToInt32(nTextBoxLongTermEquity.Text.Equals("") ? 0 : Convert.ToInt32(nTextBoxLongTermEquity.Text));
             int shortterm = Convert.ToInt32(nTextBoxShortTermNEquity.Text.Equals("") ? 0 : Convert.ToInt32(nTextBoxShortTermNEquity.Text));

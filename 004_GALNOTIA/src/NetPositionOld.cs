@@ -1424,6 +1424,42 @@ namespace GALNOTIA
             }
         }
 
+        private void txtqty_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // A character that would make the quantity non-numeric is taken off again.
+                if (!string.IsNullOrEmpty(txtqty.Text) && !System.Text.RegularExpressions.Regex.IsMatch(txtqty.Text, @"^\d+$"))
+                {
+                    txtqty.Text = txtqty.Text.Substring(0, txtqty.Text.Length - 1);
+                    txtqty.SelectionStart = txtqty.TextLength;
+                    txtqty.SelectionLength = 0;
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.Message + ex.StackTrace);
+            }
+        }
+
+        private void txtprice_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // A character that would make the price non-numeric is taken off again.
+                if (!string.IsNullOrEmpty(txtprice.Text) && !System.Text.RegularExpressions.Regex.IsMatch(txtprice.Text, @"^\d*\.?\d*$"))
+                {
+                    txtprice.Text = txtprice.Text.Substring(0, txtprice.Text.Length - 1);
+                    txtprice.SelectionStart = txtprice.TextLength;
+                    txtprice.SelectionLength = 0;
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.Message + ex.StackTrace);
+            }
+        }
+
         /// <summary>
         /// Exact-quantity mode clears the field for an absolute quantity. Percentage mode resets it
         /// to 100, which squares off the full net quantity.

@@ -1245,6 +1245,40 @@ namespace GALNOTIA
             combotype.Text = string.Join(",", combotype.Items.CheckedItems.ToArray());
         }
 
+        private void fnotax_TextChanged(object sender, EventArgs e)
+        {
+            KeepRate(fnotax);
+        }
+
+        private void nTextBoxLongTerm_TextChanged(object sender, EventArgs e)
+        {
+            KeepRate(nTextBoxLongTerm);
+        }
+
+        private void nTextBoxShortTerm_TextChanged(object sender, EventArgs e)
+        {
+            KeepRate(nTextBoxShortTerm);
+        }
+
+        private void nTextBoxIntraDay_TextChanged(object sender, EventArgs e)
+        {
+            KeepRate(nTextBoxIntraDay);
+        }
+
+        /// <summary>
+        /// The detail rows parse the rates as numbers: a character that would make one non-numeric
+        /// is taken off again.
+        /// </summary>
+        private void KeepRate(TextBox box)
+        {
+            if (!string.IsNullOrEmpty(box.Text) && !System.Text.RegularExpressions.Regex.IsMatch(box.Text, @"^\d*\.?\d*$"))
+            {
+                box.Text = box.Text.Substring(0, box.Text.Length - 1);
+                box.SelectionStart = box.TextLength;
+                box.SelectionLength = 0;
+            }
+        }
+
         private void combotype_SelectedIndexChanged(object sender, EventArgs e)
         {
             try

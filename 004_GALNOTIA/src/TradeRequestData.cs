@@ -188,7 +188,7 @@ namespace GALNOTIA {
         /// </summary>
         public TradeRequestData(TradeType tradeType, string disclosedQty, ValidityType validityType, string exchange, string limitPrice,
             OrderType orderType, ProductType productType, string quantity,string streamingSymbol, string tradingSymbol, string triggerPrice,
-             string vendorCode, string orderSource, string locatioCodeIndicator, string stockSymbol, string filledqty, string orderid,
+             string vendorCode = "", string orderSource = "", string locatioCodeIndicator = "", string stockSymbol = "", string filledqty = "", string orderid = "",
             string Reqid = "",
             string dtdays = "",
             string TRDBasedOn = "",

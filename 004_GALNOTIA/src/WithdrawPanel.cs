@@ -251,6 +251,25 @@ namespace GALNOTIA
             Logger.Info("Submit click completed");
         }
 
+        private void ntxtwithdraw_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                // The amount is parsed as a number on submit: a character that would make it
+                // non-numeric, or a third decimal, is taken off again.
+                if (!string.IsNullOrEmpty(ntxtwithdraw.Text) && !System.Text.RegularExpressions.Regex.IsMatch(ntxtwithdraw.Text, @"^\d*\.?\d{0,2}$"))
+                {
+                    ntxtwithdraw.Text = ntxtwithdraw.Text.Substring(0, ntxtwithdraw.Text.Length - 1);
+                    ntxtwithdraw.SelectionStart = ntxtwithdraw.TextLength;
+                    ntxtwithdraw.SelectionLength = 0;
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.Message + ex.StackTrace);
+            }
+        }
+
         private void cbbankaccount_KeyPress(object sender, KeyPressEventArgs e)
         {
 

@@ -247,7 +247,7 @@ namespace GALNOTIA
         /// a panel of its own. They keep their names when the instrument changes, so the studies
         /// built on Price.close carry over.
         /// </summary>
-        private const string PriceSeries = "Price";
+        internal const string PriceSeries = "Price";
 
         private void AddPriceSeries()
         {

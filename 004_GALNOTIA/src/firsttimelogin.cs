@@ -184,6 +184,27 @@ namespace GALNOTIA
 
         }
 
+        /// <summary>
+        /// Only digits are kept, and Generate OTP is enabled once a number is entered.
+        /// </summary>
+        private void txtxmob_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (!string.IsNullOrEmpty(txtxmob.Text) && !System.Text.RegularExpressions.Regex.IsMatch(txtxmob.Text, "^[0-9]+$"))
+                {
+                    txtxmob.Text = txtxmob.Text.Substring(0, txtxmob.Text.Length - 1);
+                    txtxmob.SelectionStart = txtxmob.TextLength;
+                    txtxmob.SelectionLength = 0;
+                }
+                btngenerate.Enabled = !string.IsNullOrEmpty(txtxmob.Text);
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.Message + ex.StackTrace);
+            }
+        }
+
         private void btnclosereg_Click(object sender, EventArgs e)
         {
             frmMain.GInstance.GaEventTrack("first_time_login", "first_time_login", "first_time_login", "close_button", "first_time_login", null);

@@ -560,14 +560,14 @@ namespace GALNOTIA
         /// <summary>
         /// CO
         /// </summary>
-        public void UpdateBuyCoverOrderForm(BasicStockInformation BSI, string OID, string FQTY, OrderPlacementType OPT)
+        public void UpdateBuyCoverOrderForm(BasicStockInformation BSI, string OID, string FQTY = null, OrderPlacementType markettypeSelected = OrderPlacementType.NewOrder)
         {
             Focus();
             m_bsi = BSI;
             _OID = OID;
             _FQTY = FQTY;
 
-            _OPT = OPT;
+            _OPT = markettypeSelected;
             if (frmMain.GInstance.UserInfoRootObj != null)
             {
                 cbexchg.Text = m_bsi.Exchange;
@@ -915,7 +915,7 @@ namespace GALNOTIA
                                 // A modification carries the quantity received from the order book
                                 // rather than the text box, and the order id so the server can
                                 // locate the order.
-                                TRD = new TradeRequestData(TradeType.BUY, tbdiscqty.Text, ValidityType.DAY, cbexchg.Text, tbprice.Text, ordertype, ProductType.CO, tradeQty:_theqty, symbol: m_bsi.StreamingSymbol, m_bsi.tSym, tbtriggerprice.Text, remark:"-", source:"TX3", userMode: "Desktop", CompanyName:buyselection.cbequity.Text, filledQty: "0",OID:_OID);
+                                TRD = new TradeRequestData(TradeType.BUY, tbdiscqty.Text, ValidityType.DAY, cbexchg.Text, tbprice.Text, ordertype, ProductType.CO, _theqty, m_bsi.StreamingSymbol, m_bsi.tSym, tbtriggerprice.Text, "-", "TX3", "Desktop", buyselection.cbequity.Text, "0", _OID);
 
                                 // Modifications go through the PlaceTrade_Execute event, which the
                                 // modify constructor wires to frmBuyOrder_PlaceTrade_Execute.
@@ -1338,6 +1338,46 @@ namespace GALNOTIA
 
         private void cbparticipantcode_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (btnSubmit.Text == "Enter")
+            {
+                btnSubmit.Text = "Submit";
+                this.Text = formheading;
+            }
+        }
+
+        private void tbqty_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (btnSubmit.Text == "Enter")
+            {
+                btnSubmit.Text = "Submit";
+                this.Text = formheading;
+            }
+        }
+
+        private void tbprice_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (btnSubmit.Text == "Enter")
+            {
+                btnSubmit.Text = "Submit";
+                this.Text = formheading;
+            }
+        }
+
+        private void tbtriggerprice_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (btnSubmit.Text == "Enter")
+            {
+                btnSubmit.Text = "Submit";
+                this.Text = formheading;
+            }
+        }
+
+        private void tbdiscqty_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
             if (btnSubmit.Text == "Enter")
             {
                 btnSubmit.Text = "Submit";

@@ -353,7 +353,7 @@ namespace GALNOTIA
         /// exchange. One shared window is reused. A later call reloads its data instead of creating
         /// a new form.
         /// </summary>
-        public static frmBuyOrder GetInstance(GetStaticData.BuySell buy_sell, BasicStockInformation BSI, string BuyPrice, string SellPrice, string OID, string FQTY, string pcode, string otype, OrderPlacementType OPT, GetStaticData.MarketOrderType MOT, string COType = "", bool IsCOScdLeg = false, string reqid = "", string triggerPrice = "", string discqty = "", string tradedQty = "", string dur = "", string validitydate = "", string nQty = "", bool ismtmquareoff = false)
+        public static frmBuyOrder GetInstance(GetStaticData.BuySell buy_sell, BasicStockInformation BSI, string BuyPrice = null, string SellPrice = null, string OID = null, string FQTY = null, string pcode = null, string otype = null, OrderPlacementType OPT = OrderPlacementType.NewOrder, GetStaticData.MarketOrderType markettypeSelected = GetStaticData.MarketOrderType.MO, string COType = "", bool IsCOScdLeg = false, string reqid = "", string triggerPrice = "", string discqty = "", string tradedQty = "", string dur = "", string validitydate = "", string nQty = "", bool ismtmquareoff = false)
         {
             try
             {
@@ -361,11 +361,11 @@ namespace GALNOTIA
                 {
                     if (GInstance == null)
                     {
-                        GInstance = new frmBuyOrder(buy_sell, BSI, BuyPrice, SellPrice, OID, FQTY, pcode, otype, OPT, MOT, COType, IsCOScdLeg, reqid, triggerPrice, discqty, nQty, "", tradedQty, dur, validitydate, ismtmquareoff);
+                        GInstance = new frmBuyOrder(buy_sell, BSI, BuyPrice, SellPrice, OID, FQTY, pcode, otype, OPT, markettypeSelected, COType, IsCOScdLeg, reqid, triggerPrice, discqty, nQty, "", tradedQty, dur, validitydate, ismtmquareoff);
                     }
                     else
                     {
-                        GInstance.LoadData(buy_sell, BSI, BuyPrice, SellPrice, OID, FQTY, pcode, otype, OPT, MOT, COType, IsCOScdLeg, reqid, triggerPrice, discqty, nQty, "", tradedQty, dur, validitydate, ismtmquareoff);
+                        GInstance.LoadData(buy_sell, BSI, BuyPrice, SellPrice, OID, FQTY, pcode, otype, OPT, markettypeSelected, COType, IsCOScdLeg, reqid, triggerPrice, discqty, nQty, "", tradedQty, dur, validitydate, ismtmquareoff);
                         // A hidden window is not refreshed here; ShowForm runs through
                         // VisibleChanged when it is shown. Only an already visible window needs an
                         // explicit refresh.
@@ -2863,6 +2863,46 @@ namespace GALNOTIA
         }
 
         private void buyBasketDDL_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (buySubmitButton.Text == "Enter")
+            {
+                buySubmitButton.Text = "Submit";
+                Text = formheading;
+            }
+        }
+
+        private void buyQtyTextBox_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (buySubmitButton.Text == "Enter")
+            {
+                buySubmitButton.Text = "Submit";
+                Text = formheading;
+            }
+        }
+
+        private void buyPriceTextBox_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (buySubmitButton.Text == "Enter")
+            {
+                buySubmitButton.Text = "Submit";
+                Text = formheading;
+            }
+        }
+
+        private void buyTrigPriceTextBox_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (buySubmitButton.Text == "Enter")
+            {
+                buySubmitButton.Text = "Submit";
+                Text = formheading;
+            }
+        }
+
+        private void buyDiscQtyTextBox_TextChanged(object sender, EventArgs e)
         {
             // To hide the floating error dialog when user is inserting invalid value.
             if (buySubmitButton.Text == "Enter")

@@ -532,13 +532,13 @@ namespace GALNOTIA
         }
 
         // Call after every opening of this page.
-        public void UpdatesellCoverOrderForm(BasicStockInformation BSI, string OID, string FQTY, OrderPlacementType OPT)
+        public void UpdatesellCoverOrderForm(BasicStockInformation BSI, string OID, string FQTY = null, OrderPlacementType markettypeSelected = OrderPlacementType.NewOrder)
         {
             Focus();
             m_bsi = BSI;
             _OID = OID;
             _FQTY = FQTY;
-            _OPT = OPT;
+            _OPT = markettypeSelected;
             if (frmMain.GInstance.UserInfoRootObj != null)
             {
                 cbexchg.Text = m_bsi.Exchange;
@@ -1315,6 +1315,46 @@ namespace GALNOTIA
         }
         private void cbparticipantcode_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (btnSubmit.Text == "Enter")
+            {
+                btnSubmit.Text = "Submit";
+                this.Text = formheading;
+            }
+        }
+
+        private void tbqty_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (btnSubmit.Text == "Enter")
+            {
+                btnSubmit.Text = "Submit";
+                this.Text = formheading;
+            }
+        }
+
+        private void tbprice_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (btnSubmit.Text == "Enter")
+            {
+                btnSubmit.Text = "Submit";
+                this.Text = formheading;
+            }
+        }
+
+        private void tbtriggerprice_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
+            if (btnSubmit.Text == "Enter")
+            {
+                btnSubmit.Text = "Submit";
+                this.Text = formheading;
+            }
+        }
+
+        private void tbdiscqty_TextChanged(object sender, EventArgs e)
+        {
+            // To hide the floating error dialog when user is inserting invalid value.
             if (btnSubmit.Text == "Enter")
             {
                 btnSubmit.Text = "Submit";
