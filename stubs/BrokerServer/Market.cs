@@ -101,7 +101,7 @@ namespace BrokerServer
                     Cash = (double)u["cash"],
                     Profile = (JObject)u["profile"] ?? new JObject()
                 };
-                foreach (JProperty g in (JObject)u["groups"] ?? new JObject())
+                foreach (JProperty g in ((JObject)u["groups"] ?? new JObject()).Properties())
                 {
                     acc.Groups[g.Name] = g.Value.ToObject<List<string>>();
                 }
@@ -176,7 +176,7 @@ namespace BrokerServer
                 ["bPr"] = F(s.Bid), ["bSz"] = (s.Lot * 10).ToString(), ["aPr"] = F(s.Ask), ["aSz"] = (s.Lot * 12).ToString(),
                 ["b2"] = s.Volume.ToString(), ["b5"] = F((s.High + s.Low + s.Ltp) / 3), ["b6"] = F(chg), ["b7"] = F(chg * 100 / s.Close),
                 ["c8"] = (s.Lot * 50).ToString(), ["c9"] = (s.Lot * 60).ToString(), ["d0"] = s.LastQty.ToString(),
-                ["d5"] = s.Ltt.ToString("dd/MM/yyyy HH:mm:ss"), ["z3"] = key
+                ["d5"] = s.Ltt.ToString("yyyy-MM-ddTHH:mm:ss"), ["z3"] = key
             };
         }
 
@@ -208,7 +208,7 @@ namespace BrokerServer
                 ["ltp"] = F(s.Ltp), ["o"] = F(s.Open), ["h"] = F(s.High), ["l"] = F(s.Low), ["c"] = F(s.Close),
                 ["chg"] = F(chg), ["chgP"] = F(chg * 100 / s.Close), ["vol"] = s.Volume.ToString(), ["ltTQty"] = s.LastQty.ToString(),
                 ["bidPr"] = F(s.Bid), ["bdSz"] = (s.Lot * 10).ToString(), ["askPr"] = F(s.Ask), ["akSz"] = (s.Lot * 12).ToString(),
-                ["atp"] = F((s.High + s.Low + s.Ltp) / 3), ["ltt"] = s.Ltt.ToString("dd/MM/yyyy HH:mm:ss"),
+                ["atp"] = F((s.High + s.Low + s.Ltp) / 3), ["ltt"] = s.Ltt.ToString("yyyy-MM-ddTHH:mm:ss"),
                 ["hiCt"] = F(Math.Round(s.Close * 1.2, 2)), ["loCt"] = F(Math.Round(s.Close * 0.8, 2)),
                 ["yrH"] = F(Math.Round(s.Close * 1.3, 2)), ["yrLw"] = F(Math.Round(s.Close * 0.7, 2)), ["isMTFEnabled"] = "false"
             };

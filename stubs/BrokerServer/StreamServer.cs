@@ -1,5 +1,5 @@
 // Stand-in for the broker's TCP stream (stream.broker.example:9443, read by the program's SSLStreamer): requests
-// arrive as JSON lines {"request":{streaming_type,request_type,data}}; replies go out as an ASCII decimal length
+// arrive as JSON objects {"request":{streaming_type,request_type,data}}; replies go out as an ASCII decimal length
 // header of three digits and a zlib body holding {"response":{streaming_type,data}}.
 using System;
 using System.Collections.Generic;
@@ -10,6 +10,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace BrokerServer
@@ -98,14 +99,15 @@ namespace BrokerServer
         {
             try
             {
-                using (var reader = new StreamReader(new NetworkStream(sub.Socket), Encoding.ASCII))
+                // Requests are JSON objects one after another; most end with a newline, a single-symbol subscribe
+                // (SSLStreamer.SubscribeScrip) does not, so they are read as a stream of JSON values, not as lines.
+                using (var reader = new JsonTextReader(new StreamReader(new NetworkStream(sub.Socket), Encoding.ASCII)) { SupportMultipleContent = true })
                 {
-                    string line;
-                    while ((line = reader.ReadLine()) != null)
+                    while (reader.Read())
                     {
-                        if (line.Trim().Length > 2)
+                        if (JToken.ReadFrom(reader) is JObject message && message["request"] != null)
                         {
-                            Handle(sub, JObject.Parse(line));
+                            Handle(sub, message);
                         }
                     }
                 }
@@ -161,10 +163,13 @@ namespace BrokerServer
                     }
                     return;
                 }
-                // A subscribe names the whole set the client wants for that type.
-                sub.Symbols[type] = new HashSet<string>(symbols.Where(market.Knows));
+                if (!sub.Symbols.ContainsKey(type))
+                {
+                    sub.Symbols[type] = new HashSet<string>();
+                }
+                sub.Symbols[type].UnionWith(symbols.Where(market.Knows));
             }
-            foreach (string sym in sub.Symbols[type].ToList())
+            foreach (string sym in symbols.Where(market.Knows))
             {
                 Send(sub, Quote(type, sym));
             }
