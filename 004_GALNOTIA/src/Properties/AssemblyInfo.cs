@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The panels' reply handlers are internal; their tests call them with a service's reply.
+[assembly: InternalsVisibleTo("GALNOTIA.Panels.Tests")]

@@ -1,0 +1,148 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Threading;
+using BrokerServer;
+using GALNOTIA;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>
+    /// The program's GetStaticData, ReportSynthesizer and SSLStreamer against the stand-in, reached through its
+    /// proxy (TLS checked against the test CA that make-certs.sh adds to Mono's store) and its stream port.
+    /// </summary>
+    public class BrokerServerTests
+    {
+        private static readonly BrokerHost Host = StartHost();
+
+        private static BrokerHost StartHost()
+        {
+            // data.json, make-certs.sh and hosts.txt come with the BrokerServer reference.
+            string stub = AppDomain.CurrentDomain.BaseDirectory;
+            string certs = Path.Combine(Path.GetTempPath(), "broker-stub-tests");
+            Process make = Process.Start(new ProcessStartInfo("bash", $"\"{Path.Combine(stub, "make-certs.sh")}\" \"{certs}\"") { UseShellExecute = false });
+            make.WaitForExit();
+            BrokerHost host = BrokerHost.Start(Path.Combine(stub, "data.json"), Path.Combine(certs, "server.pfx"), 0, 0, 200);
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + host.Proxy.Port);
+            frmMain.GInstance = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
+            frmMain.GInstance.StaticDataInstance = GetStaticData.getStaticDataInstance;
+            frmMain.GInstance.accType = "EQ";
+            frmMain.tcpserver = "127.0.0.1";
+            frmMain.tcpport = host.Stream.Port;
+            return host;
+        }
+
+        private static GetStaticData Api
+        {
+            get { return frmMain.GInstance.StaticDataInstance; }
+        }
+
+        /// <summary>validatepassword, then totplogin with the user's app code: the session and JWT come from the reply headers.</summary>
+        private static UserInfoRootObject Login(string uid, string pwd, string code)
+        {
+            string check = Api.GetResponse("https://api.broker.example/edelmw-login/login/account/validatepassword/" + uid, Api.Get_AuthLogin_RS(pwd, "127.0.0.1"), GetStaticData.Methods.POST, false);
+            Assert.True(JsonConvert.DeserializeObject<ValidatePwd>(check).data.sts);
+            string reply = Api.GetResponse($"https://gateway.example/mw-login/login/account/{uid}/totplogin", Api.GetTotpLogin(pwd, "TOTP", code), GetStaticData.Methods.POST, false, false, false, true, 2000000, false, false, true, true, false, false);
+            var user = JsonConvert.DeserializeObject<UserInfoRootObject>(reply);
+            frmMain.GInstance.loginResponse = frmMain.GInstance.UserInfoRootObj = user;
+            frmMain.GInstance.AccID = user.data.accs.eqAccID;
+            frmMain.GInstance.IsLoggedIn = user.data.accs.eqAccID != null;
+            return user;
+        }
+
+        private static UserInfoRootObject LoginDemo2()
+        {
+            return Login("DEMO2", "Demo@456", Totp.Code("KRSXG5CTMVRXEZLU", DateTime.UtcNow));
+        }
+
+        private static JObject Place(string sym, TradeType side, OrderType type, string qty, string limit)
+        {
+            var trd = new TradeRequestData(side, "0", ValidityType.DAY, "NSE", limit, type, ProductType.CNC, qty, sym, sym, "0");
+            // GAPI.PlaceTrade (internal): MW_API + "edelmw-eq/eq/trade/placetrade/v1/{0}".
+            string reply = Api.GetResponse("https://api.broker.example/edelmw-eq/eq/trade/placetrade/v1/" + frmMain.GInstance.AccID, Api.Get_PlaceTrade_RS(trd), GetStaticData.Methods.POST, true, true);
+            return (JObject)JObject.Parse(reply)["data"];
+        }
+
+        [Fact]
+        public void Login_WithAppCode_OpensASession()
+        {
+            UserInfoRootObject user = LoginDemo2();
+
+            Assert.Equal("EQ10002", user.data.accs.eqAccID);
+            Assert.False(string.IsNullOrEmpty(frmMain.GInstance.JSessionID));
+            Assert.StartsWith("ey", frmMain.GInstance.JWTToken);
+        }
+
+        [Fact]
+        public void Login_WrongPasswordOrCode_IsRefused()
+        {
+            string check = Api.GetResponse("https://api.broker.example/edelmw-login/login/account/validatepassword/DEMO2", Api.Get_AuthLogin_RS("wrong", "127.0.0.1"), GetStaticData.Methods.POST, false);
+            string reply = Api.GetResponse("https://gateway.example/mw-login/login/account/DEMO2/totplogin", Api.GetTotpLogin("Demo@456", "TOTP", "000000"), GetStaticData.Methods.POST, false);
+
+            Assert.False(JsonConvert.DeserializeObject<ValidatePwd>(check).data.sts);
+            UserInfoRootObject user = JsonConvert.DeserializeObject<UserInfoRootObject>(reply);
+            Assert.Null(user.data.accs.eqAccID);
+            Assert.Equal("Invalid App Code entered.", user.data.sts);
+        }
+
+        [Fact]
+        public void MarketOrder_FillsAndReachesTheTradeBook()
+        {
+            LoginDemo2();
+
+            JObject placed = Place("3045_NSE", TradeType.BUY, OrderType.MARKET, "2", "0");
+            var synth = new ReportSynthesizer();
+            typeof(ReportSynthesizer).GetMethod("LoadTradeBook", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(synth, null);
+
+            Assert.Equal("COMPLETE", (string)placed["sts"]);
+            TradeBookTrade trade = synth.GetAllTradeBookOrders().Values.Single(t => t.ordID == (string)placed["oID"]);
+            Assert.Equal("2", trade.flQty);
+        }
+
+        [Fact]
+        public void Orders_LimitRestsAndOverspendingIsRejected()
+        {
+            LoginDemo2();
+
+            JObject resting = Place("1594_NSE", TradeType.BUY, OrderType.LIMIT, "1", "1000");
+            JObject tooBig = Place("11536_NSE", TradeType.BUY, OrderType.MARKET, "100", "0");
+            string book = Api.GetResponse("https://trading-api.example/mw-eq/eq/order/book/EQ10002/v1", null, GetStaticData.Methods.GET, true);
+
+            Assert.Equal("OPEN", (string)resting["sts"]);
+            Assert.Equal("REJECTED", (string)tooBig["sts"]);
+            Ord ord = JsonConvert.DeserializeObject<OrderBookResponse>(book).data.ord.Single(o => o.ordID == (string)resting["oID"]);
+            Assert.Equal("1", ord.pdQty);
+        }
+
+        [Fact]
+        public void Stream_TicksOfASubscribedSymbolAreDecoded()
+        {
+            SSLStreamer streamer = SSLStreamer.GetStreamer();
+            QuoteStreamingDataPOCO tick = null;
+            streamer.eve_TouchlineTick += q =>
+            {
+                if (q.symbol == "2885_NSE")
+                {
+                    tick = q;
+                }
+            };
+
+            for (int i = 0; i < 50 && tick == null; i++)
+            {
+                streamer.SubscribeScrip("2885_NSE", SSLStreamer.StreamingType.quote3);
+                Thread.Sleep(200);
+            }
+
+            Assert.NotNull(tick);
+            Assert.InRange(tick.ltp, 2450 * 0.8, 2450 * 1.2);
+            Assert.Equal(2450, tick.Close);
+        }
+    }
+}
