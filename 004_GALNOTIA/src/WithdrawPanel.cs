@@ -44,10 +44,8 @@ namespace GALNOTIA
         {
             InitializeComponent();
             unpfrm = new unpostedfrm();
-            // Giving the WPF popup the main form as owner keeps it above that window.
-            System.Windows.Interop.WindowInteropHelper helper =
-            new System.Windows.Interop.WindowInteropHelper(unpfrm);
-            helper.Owner = frmMain.GInstance.Handle;
+            // Giving the popup the main form as owner keeps it above that window.
+            unpfrm.Owner = frmMain.GInstance;
 
             cbbankaccount.KeyDown += cbbankaccount_KeyDown;
             // An empty menu replaces the default edit menu, so nothing can be pasted in.
