@@ -115,7 +115,7 @@ namespace Nevron.UI.WinForm.Controls
     }
 
     /// <summary>A group box whose caption is its header item.</summary>
-    public class NGroupBoxEx : GroupBox
+    public class NGroupBoxEx : GroupBox, System.ComponentModel.ISupportInitialize
     {
         public class NHeaderItem
         {
@@ -139,6 +139,15 @@ namespace Nevron.UI.WinForm.Controls
         }
 
         public NHeaderItem HeaderItem { get; private set; }
+
+        /// <summary>The designers bracket their settings with these; nothing is deferred.</summary>
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
     }
 
     public class NTabControl : TabControl
