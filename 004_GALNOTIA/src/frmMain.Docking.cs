@@ -191,6 +191,17 @@ namespace GALNOTIA
                 outputWindowPanel.Text = "Message Log";
                 outputWindowPanel.Key = "Message Log";
                 outputWindowPanel.Controls.Add(ctlmsgs_instance);
+                NDockingPanel panel = outputWindowPanel;
+                panel.Closed += (s, e) =>
+                {
+                    // The log control outlives its panel, so a new panel can show it again.
+                    panel.Controls.Remove(ctlmsgs_instance);
+                    if (outputWindowPanel == panel)
+                    {
+                        outputWindowPanel = null;
+                        outputWindowHost = null;
+                    }
+                };
                 outputWindowHost.AddChild(outputWindowPanel);
                 outputWindowPanel.PerformDock(cont.RootZone, DockStyle.Bottom);
             }
@@ -226,8 +237,6 @@ namespace GALNOTIA
                 else
                 {
                     outputWindowPanel.Close();
-                    outputWindowPanel = null;
-                    outputWindowHost = null;
                 }
             }
             catch (Exception ex)

@@ -13,7 +13,7 @@ namespace GALNOTIA
         /// A screen named in the user's pop-up settings opens as a floating panel when its entry
         /// is true and as a document tab when false; other screens open as panels.
         /// </summary>
-        private Control ShowScreen(string title, Control ctl, int width, int height)
+        private void PlaceScreen(string title, Control ctl, int width, int height)
         {
             if (Utils.POPUPLIST_Settings.ContainsKey(title) && !Convert.ToBoolean(Utils.POPUPLIST_Settings[title]))
             {
@@ -23,7 +23,6 @@ namespace GALNOTIA
             {
                 OpeninDockPanel(title, ctl, width, height);
             }
-            return ctl;
         }
 
         /// <summary>
@@ -42,7 +41,7 @@ namespace GALNOTIA
                 {
                     instance = create();
                 }
-                ShowScreen(title, instance, width, height);
+                PlaceScreen(title, instance, width, height);
                 GaScreenViewTrack(title, typeof(T).Name, "window");
             }
             catch (Exception ex)
@@ -57,10 +56,14 @@ namespace GALNOTIA
             ShowScreen(title, ref instance, create, width, height, loginRequired);
         }
 
-        private void ShowForm(Form form, bool modal = false)
+        /// <summary>
+        /// Shows a window made by create (which may hand back one already open).
+        /// </summary>
+        private void ShowForm(Func<Form> create, bool modal = false)
         {
             try
             {
+                Form form = create();
                 if (modal)
                 {
                     form.ShowDialog(this);
@@ -108,28 +111,20 @@ namespace GALNOTIA
 
         private void LockapplicationMenuItem_Click(object sender, CommandEventArgs e)
         {
-            if (laf == null || laf.IsDisposed)
-            {
-                laf = new LockApplicationForm();
-            }
-            ShowForm(laf, true);
+            ShowForm(() => laf = laf == null || laf.IsDisposed ? new LockApplicationForm() : laf, true);
         }
 
         private void ChangePasswordMenuItem_Click(object sender, CommandEventArgs e)
         {
             if (EnsureLoggedIn())
             {
-                ShowForm(new ChangePassword(), true);
+                ShowForm(() => new ChangePassword(), true);
             }
         }
 
         private void mnuSettings_Click(object sender, CommandEventArgs e)
         {
-            if (usrsettings == null || usrsettings.IsDisposed)
-            {
-                usrsettings = new UserSettings(UserName);
-            }
-            ShowForm(usrsettings);
+            ShowForm(() => usrsettings = usrsettings == null || usrsettings.IsDisposed ? new UserSettings(UserName) : usrsettings);
         }
 
         private void mnuExit_Click(object sender, CommandEventArgs e)
@@ -148,7 +143,7 @@ namespace GALNOTIA
 
         public void mnuIndices_Click_1(object sender, CommandEventArgs e)
         {
-            ShowForm(Application.OpenForms.OfType<frmIndicesDisplay>().FirstOrDefault() ?? new frmIndicesDisplay());
+            ShowForm(() => Application.OpenForms.OfType<frmIndicesDisplay>().FirstOrDefault() ?? new frmIndicesDisplay());
         }
 
         private void mnuEquityStatistics_Click(object sender, CommandEventArgs e)
@@ -250,9 +245,8 @@ namespace GALNOTIA
             BasicStockInformation bsi = SelectedOrDefaultSymbol();
             if (bsi != null && EnsureLoggedIn())
             {
-                buyCoverOrderForm = new frmBuyCoverOrderEntry(GetStaticData.BuySell.Buy, bsi, "0", "0", "", "", "", "", "", OrderPlacementType.NewOrder, GetStaticData.MarketOrderType.MO);
+                ShowForm(() => buyCoverOrderForm = new frmBuyCoverOrderEntry(GetStaticData.BuySell.Buy, bsi, "0", "0", "", "", "", "", "", OrderPlacementType.NewOrder, GetStaticData.MarketOrderType.MO));
                 smenucoverorderbuy.Checked = true;
-                ShowForm(buyCoverOrderForm);
             }
         }
 
@@ -261,9 +255,8 @@ namespace GALNOTIA
             BasicStockInformation bsi = SelectedOrDefaultSymbol();
             if (bsi != null && EnsureLoggedIn())
             {
-                sellCoverOrderForm = new frmSellCoverOrderEntry(GetStaticData.BuySell.Sell, bsi, "0", "0", "", "", "", "", "", OrderPlacementType.NewOrder, GetStaticData.MarketOrderType.MO);
+                ShowForm(() => sellCoverOrderForm = new frmSellCoverOrderEntry(GetStaticData.BuySell.Sell, bsi, "0", "0", "", "", "", "", "", OrderPlacementType.NewOrder, GetStaticData.MarketOrderType.MO));
                 smenucoverordersell.Checked = true;
-                ShowForm(sellCoverOrderForm);
             }
         }
 
@@ -274,10 +267,9 @@ namespace GALNOTIA
             {
                 return;
             }
-            frmBuyOrder form = frmBuyOrder.GetInstance(side, bsi, "0", "0", "", "", "", "", OrderPlacementType.NewOrder, GetStaticData.MarketOrderType.MO);
+            ShowForm(() => frmBuyOrder.GetInstance(side, bsi, "0", "0", "", "", "", "", OrderPlacementType.NewOrder, GetStaticData.MarketOrderType.MO));
             smenubuy.Checked = side == GetStaticData.BuySell.Buy;
             smenusell.Checked = side == GetStaticData.BuySell.Sell;
-            ShowForm(form);
         }
 
         /// <summary>
@@ -296,37 +288,23 @@ namespace GALNOTIA
 
         public void mnuorderbook_Click(object sender, CommandEventArgs e)
         {
-            if (EnsureLoggedIn())
-            {
-                m_orderbook = OrderBook.GetInstance();
-                ShowScreen("Order Book", m_orderbook, 1200, 500);
-            }
+            ShowScreen("Order Book", ref m_orderbook, () => OrderBook.GetInstance(), 1200, 500, true);
         }
 
         public void mnutradebook_Click(object sender, CommandEventArgs e)
         {
-            if (EnsureLoggedIn())
-            {
-                m_tradebook = TradeBook.getInstance();
-                ShowScreen("Trade Book", m_tradebook, 1200, 500);
-            }
+            ShowScreen("Trade Book", ref m_tradebook, () => TradeBook.getInstance(), 1200, 500, true);
         }
 
         public void mnunetposition_Click(object sender, CommandEventArgs e)
         {
-            if (!EnsureLoggedIn())
-            {
-                return;
-            }
             if (interop_switch)
             {
-                m_netposition = NetPosition.getInstance();
-                ShowScreen("Net Position", m_netposition, 1250, 450);
+                ShowScreen("Net Position", ref m_netposition, () => NetPosition.getInstance(), 1250, 450, true);
             }
             else
             {
-                m_netpositionold = NetPositionOld.getInstance();
-                ShowScreen("Net Position", m_netpositionold, 1250, 450);
+                ShowScreen("Net Position", ref m_netpositionold, () => NetPositionOld.getInstance(), 1250, 450, true);
             }
         }
 
@@ -352,11 +330,7 @@ namespace GALNOTIA
 
         private void mnuMarginCalculator_Click(object sender, CommandEventArgs e)
         {
-            if (m_margincalform == null || m_margincalform.IsDisposed)
-            {
-                m_margincalform = new MarginCalform();
-            }
-            ShowForm(m_margincalform);
+            ShowForm(() => m_margincalform = m_margincalform == null || m_margincalform.IsDisposed ? new MarginCalform() : m_margincalform);
         }
 
         #endregion
@@ -397,7 +371,7 @@ namespace GALNOTIA
         {
             if (EnsureLoggedIn())
             {
-                ShowForm(new BankDetails());
+                ShowForm(() => new BankDetails());
             }
         }
 
@@ -492,11 +466,7 @@ namespace GALNOTIA
 
         private void mnuScreeners_Click(object sender, CommandEventArgs e)
         {
-            if (m_screenersmainform == null || m_screenersmainform.IsDisposed)
-            {
-                m_screenersmainform = new frmscreeners();
-            }
-            ShowForm(m_screenersmainform);
+            ShowForm(() => m_screenersmainform = m_screenersmainform == null || m_screenersmainform.IsDisposed ? new frmscreeners() : m_screenersmainform);
         }
 
         private void mnuScreener_Click(object sender, CommandEventArgs e)
@@ -528,22 +498,18 @@ namespace GALNOTIA
         {
             if (EnsureLoggedIn())
             {
-                ShowForm(frmUserDefinedWatchlist.GetInstance());
+                ShowForm(() => frmUserDefinedWatchlist.GetInstance());
             }
         }
 
         private void mnuPredefinedWatchlists_Click(object sender, CommandEventArgs e)
         {
-            if (predef_instance == null || predef_instance.IsDisposed)
-            {
-                predef_instance = new frmpreedef();
-            }
-            ShowForm(predef_instance);
+            ShowForm(() => predef_instance = predef_instance == null || predef_instance.IsDisposed ? new frmpreedef() : predef_instance);
         }
 
         private void mnuCreateWatchlist_Click(object sender, CommandEventArgs e)
         {
-            ShowForm(new frmcreatewatchlist(), true);
+            ShowForm(() => new frmcreatewatchlist(), true);
         }
 
         private void mnuNewChart_Click(object sender, CommandEventArgs e)
@@ -568,7 +534,7 @@ namespace GALNOTIA
         private void mnuLogInfo_Click(object sender, CommandEventArgs e)
         {
             mnuLogInfo.Checked = true;
-            ShowForm(Application.OpenForms.OfType<frmLogInfo>().FirstOrDefault() ?? new frmLogInfo());
+            ShowForm(() => Application.OpenForms.OfType<frmLogInfo>().FirstOrDefault() ?? new frmLogInfo());
         }
 
         private void mnuShortcuts_Click(object sender, CommandEventArgs e)
@@ -578,12 +544,12 @@ namespace GALNOTIA
 
         private void mnuTipTricks_Click(object sender, CommandEventArgs e)
         {
-            ShowForm(new frmTipTricks());
+            ShowForm(() => new frmTipTricks());
         }
 
         private void mnuRegistration_Click(object sender, CommandEventArgs e)
         {
-            ShowForm(new frmRegistrationCompliance(), true);
+            ShowForm(() => new frmRegistrationCompliance(), true);
         }
 
         #endregion

@@ -11,8 +11,8 @@ namespace GALNOTIA
         #region Trading
 
         /// <summary>
-        /// Underlying symbol -> largest quantity the exchange takes in one order (config key
-        /// "OrderSliceQty").
+        /// Underlying symbol (or exchange) -> largest quantity the exchange takes in one order
+        /// (config key "OrderSliceQty").
         /// </summary>
         public Dictionary<string, int> OrderSliceQty = new Dictionary<string, int>();
 
@@ -162,12 +162,13 @@ namespace GALNOTIA
             {
                 return string.Empty;
             }
-            string underlying = ContractFileCaching.sym2BSI[streamingSymbol].Symbol;
-            if (underlying == null || !OrderSliceQty.ContainsKey(underlying) || OrderSliceQty[underlying] <= 0 || quantity <= OrderSliceQty[underlying])
+            BasicStockInformation bsi = ContractFileCaching.sym2BSI[streamingSymbol];
+            string key = bsi.Symbol != null && OrderSliceQty.ContainsKey(bsi.Symbol) ? bsi.Symbol : bsi.Exchange;
+            if (key == null || !OrderSliceQty.ContainsKey(key) || OrderSliceQty[key] <= 0 || quantity <= OrderSliceQty[key])
             {
                 return string.Empty;
             }
-            int limit = OrderSliceQty[underlying];
+            int limit = OrderSliceQty[key];
             int orders = (quantity + limit - 1) / limit;
             return "Quantity is above the freeze limit of " + limit + "; the order will be placed as " + orders + " orders.";
         }

@@ -264,7 +264,8 @@ namespace GALNOTIA
             mainThreadId = Thread.CurrentThread.ManagedThreadId;
             m_StartArgument = startArgument;
 
-            appsettings = ConfigurationManager.AppSettings;
+            // A writable copy: the order windows store their positions in it, saved on close.
+            appsettings = new NameValueCollection(ConfigurationManager.AppSettings);
             AppDataPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TX3");
             Directory.CreateDirectory(AppDataPath);
             tcpserver = Utils.GetValue(appsettings["tcpserver"], GAPI.TCPClient);
@@ -408,7 +409,8 @@ namespace GALNOTIA
                 {
                     ContractFileCaching.reading_Bhavfile(Path.Combine(folder, name), name);
                 }
-                foreach (string name in new[] { "NSE", "BSE", "NFO", "CDS", "BFO", "BCD", "NSEEDEL", "BSEEDEL", "NSEMTF" })
+                // The symbol maps and the MTF list come first: the NSE and BSE readers keep only the codes they list.
+                foreach (string name in new[] { "NSEEDEL", "BSEEDEL", "NSEMTF", "NSE", "BSE", "NFO", "CDS", "BFO", "BCD" })
                 {
                     if (name.Equals("BCD") && !ISBCD)
                     {

@@ -161,6 +161,11 @@ namespace Nevron.UI.WinForm.Controls
         {
             get
             {
+                // Mono's SelectedTab throws while SelectedIndex still points past the last tab removed.
+                if (Host.SelectedIndex < 0 || Host.SelectedIndex >= Host.TabCount)
+                {
+                    return null;
+                }
                 NUIDocumentHost host = Host.SelectedTab as NUIDocumentHost;
                 return host == null ? null : host.Document;
             }

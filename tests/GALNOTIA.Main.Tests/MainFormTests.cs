@@ -1,0 +1,112 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Nevron.UI.WinForm.Controls;
+using Xunit;
+
+namespace GALNOTIA.Main.Tests
+{
+    /// <summary>
+    /// The main form with no server reachable: every request fails as the code handles it and the
+    /// window stays up.
+    /// </summary>
+    public class MainFormTests : IDisposable
+    {
+        private readonly frmMain main;
+        private readonly string dataHome = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "TX3.Main.Tests." + Guid.NewGuid().ToString("N"));
+
+        public MainFormTests()
+        {
+            // AppDataPath (LocalApplicationData/TX3) in a folder of this run, not the user's.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+            // A registered user: the first-run registration window stays closed.
+            Type settings = typeof(frmMain).Assembly.GetType("GALNOTIA.Properties.Settings");
+            object defaults = settings.GetProperty("Default", BindingFlags.Static | BindingFlags.Public).GetValue(null);
+            settings.GetProperty("UserRegister").SetValue(defaults, true);
+            main = new frmMain();
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+            try
+            {
+                System.IO.Directory.Delete(dataHome, true);
+            }
+            catch (System.IO.IOException)
+            {
+            }
+        }
+
+        private NCommand Command(string name)
+        {
+            return (NCommand)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
+        }
+
+        [Fact]
+        public void StartsToItsMainWindowAndOpensScreensFromTheMenu()
+        {
+            main.Show();
+            Application.DoEvents();
+
+            Assert.Same(main, frmMain.GInstance);
+            Assert.NotNull(main.ctlmsgs_instance);
+            Assert.NotNull(main.m_DockManager.GetPanelByKey("Message Log"));
+
+            Command("mnuEquityStatistics").PerformClick();
+            Command("mnuSectorPerformance").PerformClick();
+            Application.DoEvents();
+
+            M4DockingPanel stats = main.m_DockManager.GetPanelByKey("Equity Statistics") as M4DockingPanel;
+            M4DockingPanel sectors = main.m_DockManager.GetPanelByKey("Sector Performance") as M4DockingPanel;
+            Assert.IsType<MarketStatsEquity>(stats.Controls[0]);
+            Assert.IsType<SectorPerformance>(sectors.Controls[0]);
+            Assert.True(main.Visible);
+        }
+
+        [Fact]
+        public void ForcedLogOffClearsTheSessionAndClosesThePostLoginScreens()
+        {
+            IntPtr handle = main.Handle;
+            main.IsLoggedIn = true;
+            main.UserName = "U1";
+            main.AccID = "A1";
+            main.JSessionID = "S1";
+            main.JWTToken = "J1";
+            main.respsh = "{}";
+            main.loginMenuItem.Enabled = false;
+            main.MakePostClientMenuVisible();
+            bool closed = false;
+            main.ClosePostLogin_Event += (s, e) => closed = true;
+
+            main.StaticDataInstance_LogOffListener(true, EventArgs.Empty);
+
+            Assert.True(closed);
+            Assert.False(main.IsLoggedIn);
+            Assert.True(main.isLoggedOff);
+            Assert.Null(main.UserName);
+            Assert.Null(main.AccID);
+            Assert.Null(main.JSessionID);
+            Assert.Null(main.respsh);
+            Assert.Equal("Bearer ", main.GetJWTToken());
+            Assert.True(main.loginMenuItem.Enabled);
+            Assert.All(main.clientcommands, c => Assert.False(c.Properties.Visible));
+        }
+
+        [Fact]
+        public void ServerConfigSetsTheSwitchesByName()
+        {
+            main.ApplyConfig(new System.Collections.Generic.Dictionary<string, string>
+            {
+                { "interop_switch", "true" }, { "New_watch_list_Api_Config", "ON" }, { "ReconnectTimer", "5" }, { "ISBCD", "x" }
+            });
+
+            Assert.True(main.interop_switch);
+            Assert.Equal("ON", main.New_watch_list_Api_Config);
+            Assert.Equal(5, main.ReconnectTimer);
+            Assert.False(main.ISBCD);
+            Assert.Equal(30, main.FeedRconTimer);
+        }
+    }
+}
