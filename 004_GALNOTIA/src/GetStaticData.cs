@@ -523,7 +523,7 @@ namespace GALNOTIA
         /// anything else as JSON) and a call without a method is a GET, or a POST when it has a body.
         /// The positional flags mean what they mean in the first form (session, JWT, app id, ...);
         /// bearer-token calls also get the JWT and isAuthorizationRequired sends the session as
-        /// Authorization. The other named flags of that signature change nothing here. A string or
+        /// Authorization. The other named flags change nothing here, but for the two login flags. A string or
         /// null body binds to the first form, so its calls are unchanged.
         /// </summary>
         public string GetResponse(string RequestURL, object request = null, Methods? method = null, bool reloadCache = false, bool isAPIWithErrorResponse = false, bool isCompression = false, bool post_via_socket = false, int timeout = 2000000, bool writeLog = false, bool isVersion = false, bool Getewjwt = false, bool considerappid = true, bool consideradmintoken = false, bool Considermwauth = false,
@@ -532,8 +532,10 @@ namespace GALNOTIA
         {
             string body = request == null ? null : request as string ?? JsonConvert.SerializeObject(request);
             Methods verb = method ?? (body == null ? Methods.GET : Methods.POST);
-            return GetResponse(RequestURL, body, verb, reloadCache, isAPIWithErrorResponse || sendBearerToken, isCompression, post_via_socket, timeout, writeLog,
-                isVersion || isAuthorizationRequired, Getewjwt, considerappid, consideradmintoken, Considermwauth);
+            // The two login calls (cookie_name_exclude on 2falogin, loginchecking on totplogin) take the session and JWT from the reply.
+            bool login = cookie_name_exclude || loginchecking;
+            return GetResponse(RequestURL, body, verb, reloadCache, isAPIWithErrorResponse || sendBearerToken, isCompression, post_via_socket || login, timeout, writeLog,
+                isVersion || isAuthorizationRequired, Getewjwt || login, considerappid, consideradmintoken, Considermwauth);
         }
 
         /// <summary>

@@ -16,11 +16,11 @@ namespace GALNOTIA
         private static readonly ILog Log = LogManager.GetLogger(typeof(Logger));
 
         /// <summary>
-        /// The app-data folder (My Documents\TX3).
+        /// The app-data folder (Local AppData\TX3, frmMain.AppDataPath), whose Logs the uninstaller removes.
         /// </summary>
         public static string AppDataFolder
         {
-            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TX3"); }
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TX3"); }
         }
 
         /// <summary>

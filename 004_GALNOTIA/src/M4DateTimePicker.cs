@@ -78,7 +78,15 @@ namespace GALNOTIA
 
 
             //For drawing DropDown Button. FOR DropDown Button.
-            ComboBoxRenderer.DrawDropDownButton(g, r, ComboBoxDropDownButtonState);
+            // Where visual styles are not supported (Mono) the renderer throws; the classic button is drawn instead.
+            if (ComboBoxRenderer.IsSupported)
+            {
+                ComboBoxRenderer.DrawDropDownButton(g, r, ComboBoxDropDownButtonState);
+            }
+            else
+            {
+                ControlPaint.DrawComboButton(g, r, this.Enabled ? ButtonState.Normal : ButtonState.Inactive);
+            }
 
             // The brushes are created fresh on every paint, so all three objects are released
             // here.

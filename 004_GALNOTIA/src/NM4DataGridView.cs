@@ -24,6 +24,14 @@ namespace GALNOTIA
         /// </summary>
         protected ContextMenuStrip columnChooser;
 
+        /// <summary>
+        /// Whole rows are selected, as the callers read SelectedRows[0] (designers may set another mode).
+        /// </summary>
+        public NM4DataGridView()
+        {
+            SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+        }
+
         #region Events
         /// <summary>
         /// Raised when a command of SymOperations is clicked, with the cell the menu was opened on.

@@ -27,7 +27,8 @@ namespace GALNOTIA
             try
             {
                 string topdir = string.Empty;
-                topdir = "User";
+                // Logged in, the settings file is the user's own, where xmlusersettingstartupload writes it.
+                topdir = frmMain.GInstance.IsLoggedIn ? "User/" + frmMain.GInstance.UserName + "_UserSettings" : "User";
                 // Runs before the file is read, so mandatory values are in place even if parsing
                 // below fails part way.
                 SetMandatoryDefault();

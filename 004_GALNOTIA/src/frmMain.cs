@@ -46,6 +46,9 @@ namespace GALNOTIA
         /// </summary>
         private readonly string m_StartArgument;
 
+        private bool m_ShowingRegistration;
+        private bool m_CloseAfterRegistration;
+
         #endregion
 
         #region Session
@@ -57,7 +60,7 @@ namespace GALNOTIA
         public string AccID;
         public string accType;
         public string APPID;
-        public string appidkey;
+        public string appidkey = string.Empty;
         public string JSessionID;
         public string JWTToken;
         public string EtotpKey;
@@ -287,6 +290,8 @@ namespace GALNOTIA
             CreateOutputWindowPanel();
 
             ReportSynth = new ReportSynthesizer();
+            // The order window raises its static PlaceTrade_Execute; the main window places the order.
+            frmBuyOrder.PlaceTrade_Execute += (s, e) => Task.Run(() => PlaceTrade(e._tradeRequestData, e._OPT, e._MOT));
             Logger.Debug("frmMain - frmMain - OUT");
         }
 
@@ -320,7 +325,13 @@ namespace GALNOTIA
             {
                 if (!Properties.Settings.Default.UserRegister)
                 {
+                    m_ShowingRegistration = true;
                     new firsttimelogin().ShowDialog(this);
+                    m_ShowingRegistration = false;
+                    if (m_CloseAfterRegistration)
+                    {
+                        CloseTX3();
+                    }
                 }
             }
             catch (Exception ex)
@@ -504,6 +515,13 @@ namespace GALNOTIA
         public void CloseTX3()
         {
             Logger.Info("frmMain - CloseTX3");
+            // From the first-run registration (modal) the close waits until that window has
+            // returned: under Mono a main window closed inside a modal one leaves the program running.
+            if (m_ShowingRegistration)
+            {
+                m_CloseAfterRegistration = true;
+                return;
+            }
             this.Close();
             Application.Exit();
         }

@@ -176,7 +176,10 @@ namespace BrokerServer
                 ["bPr"] = F(s.Bid), ["bSz"] = (s.Lot * 10).ToString(), ["aPr"] = F(s.Ask), ["aSz"] = (s.Lot * 12).ToString(),
                 ["b2"] = s.Volume.ToString(), ["b5"] = F((s.High + s.Low + s.Ltp) / 3), ["b6"] = F(chg), ["b7"] = F(chg * 100 / s.Close),
                 ["c8"] = (s.Lot * 50).ToString(), ["c9"] = (s.Lot * 60).ToString(), ["d0"] = s.LastQty.ToString(),
-                ["d5"] = s.Ltt.ToString("yyyy-MM-ddTHH:mm:ss"), ["z3"] = key
+                ["d5"] = s.Ltt.ToString("yyyy-MM-ddTHH:mm:ss"), ["z3"] = key,
+                // Best five bids (b0) and asks (b1) as {z0 price, z1 qty, z2 orders}, the B0/B1 the program reads.
+                ["b0"] = new JArray(Enumerable.Range(0, 5).Select(i => new JObject { ["z0"] = F(s.Bid - i * s.Tick), ["z1"] = (s.Lot * (10 + i * 5)).ToString(), ["z2"] = (i + 1).ToString() })),
+                ["b1"] = new JArray(Enumerable.Range(0, 5).Select(i => new JObject { ["z0"] = F(s.Ask + i * s.Tick), ["z1"] = (s.Lot * (12 + i * 5)).ToString(), ["z2"] = (i + 1).ToString() }))
             };
         }
 
@@ -440,6 +443,7 @@ namespace BrokerServer
                 ["trsTyp"] = f.Action, ["tTyp"] = f.Action, ["prdCode"] = f.PrdCode, ["pCode"] = f.PrdCode,
                 ["flQty"] = f.Qty.ToString(), ["fQty"] = f.Qty.ToString(), ["qty"] = f.Qty.ToString(), ["flPrc"] = F(f.Prc), ["fPrc"] = F(f.Prc),
                 ["flTim"] = f.Time.ToString("HH:mm:ss"), ["flDt"] = f.Time.ToString("dd/MM/yyyy"), ["sts"] = "COMPLETE",
+                ["exONo"] = "EX" + f.OrdID, ["rcvTim"] = f.Time.ToString("HH:mm:ss"), ["rcvDt"] = f.Time.ToString("dd/MM/yyyy"),
                 ["epochTim"] = new DateTimeOffset(f.Time).ToUnixTimeSeconds().ToString(), ["ltSz"] = (s?.Lot ?? 1).ToString()
             };
             if (pTyp != null)
@@ -463,7 +467,7 @@ namespace BrokerServer
                     int ntQty = byQty - slQty;
                     double rlz = Math.Min(byQty, slQty) * (avgSl - avgBy);
                     double urlz = ntQty * (s.Ltp - (ntQty > 0 ? avgBy : avgSl));
-                    return new JObject
+                    var row = new JObject
                     {
                         ["sym"] = s.Key, ["symbol"] = s.Key, ["trdSym"] = s.TrdSym, ["exc"] = s.Exc, ["dpName"] = s.Sym, ["cpName"] = s.Name,
                         ["dpInsTyp"] = "EQ", ["asTyp"] = "EQUITY", ["prdCode"] = g.First().PrdCode, ["ltp"] = F(s.Ltp), ["ltSz"] = s.Lot.ToString(),
@@ -472,8 +476,15 @@ namespace BrokerServer
                         ["avgByPrc"] = F(avgBy), ["avgSlPrc"] = F(avgSl), ["ntQty"] = ntQty.ToString(), ["ntAmt"] = F(slAmt - byAmt),
                         ["rlzPL"] = F(rlz), ["urlzPL"] = F(urlz), ["ntPL"] = F(rlz + urlz), ["mtm"] = F(rlz + urlz),
                         ["ntByQty"] = byQty.ToString(), ["ntSlQty"] = slQty.ToString(), ["ntByAmt"] = F(byAmt), ["ntSlAmt"] = F(slAmt),
-                        ["sqOff"] = ntQty != 0 ? "true" : "false", ["pstns"] = new JArray()
+                        ["sqOff"] = ntQty != 0 ? "true" : "false"
                     };
+                    // The interop row's legs per exchange (Interop_Pstn): here the one exchange, with unit multipliers.
+                    var leg = (JObject)row.DeepClone();
+                    leg["GN"] = leg["GD"] = leg["PN"] = leg["PD"] = "1";
+                    leg["trsTyp"] = ntQty >= 0 ? "BUY" : "SELL";
+                    leg["uniqKey"] = s.Key + "_" + g.First().PrdCode;
+                    row["pstns"] = new JArray(leg);
+                    return row;
                 }).ToList();
             }
         }

@@ -43,6 +43,7 @@ namespace BrokerServer
             Route(@"login/account/([^/]+)/totplogin$", (r, x) => Login(r, x.Groups[1].Value, (string)r.Json["pwd"], (string)r.Json["totp"], true));
             Route(@"login/accounts/([^/]+)$", Logout);
             Route(@"/quote/multiquote(/v1)?$", (r, x) => Quotes(r, (r.Json["symLst"] as JArray ?? r.Json["syLst"] as JArray ?? new JArray()).Select(t => t is JObject ? (string)t["sym"] : (string)t)));
+            Route(@"/quote/asmgsm/([^/]+)$", (r, x) => Reply(new JObject { ["sym"] = x.Groups[1].Value, ["underSurveillance"] = false, ["message"] = "" }));
             Route(@"/quote/symbol/([^/]+)$", (r, x) => Quotes(r, new[] { x.Groups[1].Value }));
             Route(@"/eq/trade/(amo/)?(placetrade|modifytrade|canceltrade)(/v1)?/([^/]+)$", Trade);
             Route(@"/eq/order/book/([^/]+)/v1$", (r, x) => Book(r, x.Groups[1].Value, a => new JObject { ["type"] = "ORDER_BOOK", ["ord"] = new JArray(a.Orders.Select(market.OrderRow)) }));
@@ -75,10 +76,18 @@ namespace BrokerServer
                 Match m = route.Key.Match(req.Path);
                 if (m.Success)
                 {
-                    return route.Value(req, m);
+                    return WithAppIdKey(req, route.Value(req, m));
                 }
             }
-            return Feed(req) ?? Error(404, "EGN0404", "No such service: " + req.Path);
+            return WithAppIdKey(req, Feed(req) ?? Error(404, "EGN0404", "No such service: " + req.Path));
+        }
+
+        /// <summary>Every reply carries the AppIdKey header the program sends back on its next calls: the one it sent, or a new one.</summary>
+        private static HttpResp WithAppIdKey(HttpReq req, HttpResp resp)
+        {
+            string key = req.Header("AppIdKey");
+            resp.Headers["AppIdKey"] = string.IsNullOrEmpty(key) ? Guid.NewGuid().ToString("N") : key;
+            return resp;
         }
 
         #region Replies
@@ -160,7 +169,7 @@ namespace BrokerServer
             }
             if (a == null || a.Password != (string)r.Json["pwd"])
             {
-                return Reply(new JObject { ["sts"] = false, ["msg"] = "Invalid User ID or Password." });
+                return Reply(new JObject { ["sts"] = false, ["msg"] = "" });
             }
             string otp = random.Next(1000, 10000).ToString();
             lock (otps)
@@ -248,7 +257,8 @@ namespace BrokerServer
                 ["type"] = "LOGIN", ["accTyp"] = "EQ", ["prefAccTyp"] = "EQ", ["sts"] = "ACTIVE", ["gtdGtcValDays"] = "30",
                 ["accs"] = new JObject { ["uid"] = a.Uid, ["eqAccID"] = a.AccID, ["eqAccName"] = a.Name, ["eqstwt"] = true, ["rstpwd"] = false, ["rstusr"] = false, ["empOrDependent"] = "N" },
                 ["excs"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct()),
-                ["dfPrds"] = new JObject(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JProperty(e, new JObject { ["by"] = "CNC", ["sl"] = "CNC" }))),
+                ["val"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JObject { ["exc"] = e, ["validity"] = validity })),
+                ["dfPrds"] = new JObject(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JProperty(e, new JObject { ["by"] = "Delivery", ["sl"] = "Delivery" }))),
                 ["ordTypes"] = new JArray(new[] { "LIMIT", "MARKET", "STOP_LIMIT", "STOP_MARKET" }.Select(t => new JObject { ["key"] = t, ["value"] = t })),
                 ["prds"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JObject
                 {
@@ -354,14 +364,21 @@ namespace BrokerServer
             return new JObject { ["type"] = "POSITIONS", ["ntMTM"] = Market.F(mtm), ["npos"] = pos.Count.ToString(), ["opn"] = pos.Count(p => (string)p["ntQty"] != "0").ToString(), ["cls"] = pos.Count(p => (string)p["ntQty"] == "0").ToString(), ["pos"] = new JArray(pos) };
         }
 
+        /// <summary>rmssublimits in the shape of the program's LimitData (nVL, tAL, cE, mUzd ...): cash, what open orders and
+        /// bought stock hold, and the day's realised/unrealised P&amp;L.</summary>
         private JObject Limits(Account a)
         {
             double available = market.Available(a);
             double used = Math.Round(a.Cash - available, 2);
+            List<JObject> positions = market.Positions(a, false);
+            string zero = Market.F(0);
             return new JObject
             {
-                ["type"] = "LIMITS", ["accID"] = a.AccID, ["opnBal"] = Market.F(a.Cash), ["avlMrgn"] = Market.F(available), ["utlMrgn"] = Market.F(used),
-                ["cshAvl"] = Market.F(available), ["ttlCsh"] = Market.F(a.Cash), ["rlzPL"] = Market.F(market.Positions(a, false).Sum(p => Market.ToDouble(p["rlzPL"])))
+                ["nVL"] = Market.F(available), ["nVLPer"] = Market.F(a.Cash == 0 ? 0 : available * 100 / a.Cash), ["tAL"] = Market.F(a.Cash),
+                ["cE"] = new JObject { ["cCB"] = Market.F(a.Cash), ["ad"] = zero, ["pIA"] = zero, ["pOA"] = zero, ["cEV"] = zero, ["nC"] = zero },
+                ["mUzd"] = new JObject { ["mUtsd"] = Market.F(used), ["sAE"] = zero, ["oth"] = zero, ["rMTM"] = Market.F(positions.Sum(p => Market.ToDouble(p["rlzPL"]))), ["unrMTM"] = Market.F(positions.Sum(p => Market.ToDouble(p["urlzPL"]))) },
+                ["tTP"] = new JObject { ["ipA"] = zero, ["tTPV"] = zero, ["mfA"] = zero },
+                ["opPrm"] = zero, ["exp"] = zero, ["mtmMg"] = zero, ["cV"] = zero
             };
         }
 

@@ -122,6 +122,21 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void Limits_ReadAsLimitData_ShowTheCashAFillUses()
+        {
+            LoginDemo2();
+
+            Place("3045_NSE", TradeType.BUY, OrderType.MARKET, "1", "0");
+            string reply = Api.GetResponse("https://api.broker.example/edelmw-eq/eq/limits/rmssublimits/EQ10002", null, GetStaticData.Methods.GET, true);
+
+            // The limits panel reads the reply's data as LimitData.
+            LimitData limit = JObject.Parse(reply)["data"].ToObject<LimitData>();
+            Func<string, double> num = v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture);
+            Assert.True(num(limit.mUzd.mUtsd) > 0);
+            Assert.Equal(num(limit.tAL), num(limit.nVL) + num(limit.mUzd.mUtsd), 2);
+        }
+
+        [Fact]
         public void Stream_TicksOfASubscribedSymbolAreDecoded()
         {
             SSLStreamer streamer = SSLStreamer.GetStreamer();
@@ -143,6 +158,7 @@ namespace BrokerServer.Tests
             Assert.NotNull(tick);
             Assert.InRange(tick.ltp, 2450 * 0.8, 2450 * 1.2);
             Assert.Equal(2450, tick.Close);
+            Assert.Equal(tick.BID, double.Parse(tick.bVals[0].z0, System.Globalization.CultureInfo.InvariantCulture));
         }
     }
 }

@@ -54,9 +54,18 @@ namespace GALNOTIA.Main.Tests
             Assert.NotNull(main.ctlmsgs_instance);
             Assert.NotNull(main.m_DockManager.GetPanelByKey("Message Log"));
 
+            // With no server the screens' failed requests show the program's message box: close it.
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                    f.Close();
+            };
+            closer.Start();
             Command("mnuEquityStatistics").PerformClick();
             Command("mnuSectorPerformance").PerformClick();
             Application.DoEvents();
+            closer.Stop();
 
             M4DockingPanel stats = main.m_DockManager.GetPanelByKey("Equity Statistics") as M4DockingPanel;
             M4DockingPanel sectors = main.m_DockManager.GetPanelByKey("Sector Performance") as M4DockingPanel;
