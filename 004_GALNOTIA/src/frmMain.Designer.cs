@@ -462,7 +462,7 @@ namespace GALNOTIA
             // 
             // mnuWithdraw
             // 
-            this.mnuWithdraw.Properties.Text = "Withdraw Funds";
+            this.mnuWithdraw.Properties.Text = "Fund Transfer";
             this.mnuWithdraw.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnuWithdraw_Click);
             // 
             // mnuBankDetails

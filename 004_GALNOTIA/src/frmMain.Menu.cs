@@ -364,7 +364,8 @@ namespace GALNOTIA
 
         private void mnuWithdraw_Click(object sender, CommandEventArgs e)
         {
-            ShowScreen("Withdraw Funds", () => new WithdrawPanel(), 600, 450, true);
+            // The fund transfer screen hosts the add-funds and withdraw pages (WithdrawPanel reads FundsNew.GInstance).
+            ShowScreen("Fund Transfer", () => new FundsNew(), 600, 450, true);
         }
 
         private void mnuBankDetails_Click(object sender, CommandEventArgs e)
