@@ -58,7 +58,7 @@ namespace GALNOTIA.Main.Tests
             var closer = new Timer { Interval = 200 };
             closer.Tick += (s, e) =>
             {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Modal).ToList())
                     f.Close();
             };
             closer.Start();
