@@ -22,6 +22,7 @@ namespace GALNOTIA
         private Nevron.UI.WinForm.Controls.NCommand mnuFiiDii;
         private Nevron.UI.WinForm.Controls.NCommand mnuFutures;
         private Nevron.UI.WinForm.Controls.NCommand mnuOptionChain;
+        private Nevron.UI.WinForm.Controls.NCommand mnuOptionCharts;
         private Nevron.UI.WinForm.Controls.NCommand mnuMostActiveOptions;
         private Nevron.UI.WinForm.Controls.NCommand mnuOIGainer;
         private Nevron.UI.WinForm.Controls.NCommand mnuOIAnalysis;
@@ -134,6 +135,7 @@ namespace GALNOTIA
             this.mnuFiiDii = new Nevron.UI.WinForm.Controls.NCommand();
             this.mnuFutures = new Nevron.UI.WinForm.Controls.NCommand();
             this.mnuOptionChain = new Nevron.UI.WinForm.Controls.NCommand();
+            this.mnuOptionCharts = new Nevron.UI.WinForm.Controls.NCommand();
             this.mnuMostActiveOptions = new Nevron.UI.WinForm.Controls.NCommand();
             this.mnuOIGainer = new Nevron.UI.WinForm.Controls.NCommand();
             this.mnuOIAnalysis = new Nevron.UI.WinForm.Controls.NCommand();
@@ -296,6 +298,11 @@ namespace GALNOTIA
             this.mnuOptionChain.Properties.Text = "Option Chain";
             this.mnuOptionChain.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnuOptionChain_Click);
             // 
+            // mnuOptionCharts
+            // 
+            this.mnuOptionCharts.Properties.Text = "Option Charts";
+            this.mnuOptionCharts.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnuOptionCharts_Click);
+            // 
             // mnuMostActiveOptions
             // 
             this.mnuMostActiveOptions.Properties.Text = "Most Active Options";
@@ -348,6 +355,7 @@ namespace GALNOTIA
             this.mnuFiiDii,
             this.mnuFutures,
             this.mnuOptionChain,
+            this.mnuOptionCharts,
             this.mnuMostActiveOptions,
             this.mnuOIGainer,
             this.mnuOIAnalysis,

@@ -186,6 +186,11 @@ namespace GALNOTIA
             ShowScreen("Option Chain", ref m_optionchain, () => new OptionChain(), 1200, 670);
         }
 
+        private void mnuOptionCharts_Click(object sender, CommandEventArgs e)
+        {
+            ShowScreen("Option Charts", ref objoptionchart, () => new Optioncharts(), 1200, 670);
+        }
+
         private void mnuMostActiveOptions_Click(object sender, CommandEventArgs e)
         {
             ShowScreen("Most Active Options", ref m_MostActiveOptions, () => new MostActiveOptions(), 810, 640);

@@ -64,8 +64,10 @@ namespace GALNOTIA.Main.Tests
             closer.Start();
             Command("mnuEquityStatistics").PerformClick();
             Command("mnuSectorPerformance").PerformClick();
+            Command("mnuOptionCharts").PerformClick();
             Application.DoEvents();
             closer.Stop();
+            Assert.NotNull(main.objoptionchart);
 
             M4DockingPanel stats = main.m_DockManager.GetPanelByKey("Equity Statistics") as M4DockingPanel;
             M4DockingPanel sectors = main.m_DockManager.GetPanelByKey("Sector Performance") as M4DockingPanel;
