@@ -13,7 +13,7 @@ using Newtonsoft.Json.Linq;
 
 namespace BrokerServer
 {
-    public class Services
+    public partial class Services
     {
         private readonly Market market;
         private readonly JObject data;
