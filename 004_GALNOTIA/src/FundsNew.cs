@@ -41,9 +41,9 @@ namespace GALNOTIA
         {
             InitializeComponent();
             GInstance = this;
+            GetDetails();
             addfunds = new addfundcontol { Dock = DockStyle.Fill };
             frmMain.GInstance.GaScreenViewTrack("fund_transfer", "fund_transfer", "window");
-            GetDetails();
             ShowPanel(addfunds);
         }
 

@@ -1875,7 +1875,8 @@ namespace GALNOTIA
                 // LoadNP refreshes the grid by clicking Refresh, so it goes through the same
                 // unhook, reload and rehook path.
                 isrunnable = true;
-                btnrefresh.PerformClick();
+                // Called directly: PerformClick does nothing while the hosting window is not shown yet (on Load).
+                btnrefresh_Click_1(btnrefresh, EventArgs.Empty);
                 if (DGVNetPosition.Rows.Count > 0)
                 {
                     DGVNetPosition.Rows[0].Cells["ProductName"].Selected = true;

@@ -631,7 +631,9 @@ namespace GALNOTIA
             {
                 isrunnable = true;
                 this.Focus();
-                BtnRefreshOB.PerformClick();
+                // Called directly: PerformClick does nothing while the window that hosts the book
+                // is not shown yet (on Load), which left the grids empty until Refresh was pressed.
+                BtnRefreshOB_Click(BtnRefreshOB, EventArgs.Empty);
                 Utils.getgridlayout(DgvOpenOrderBook, "OrderBook_Open");
                 Utils.getgridlayout(DgvCompletedOrderBook, "OrderBook_Completed");
 

@@ -33,7 +33,7 @@ namespace GALNOTIA
                 ((NameValueCollection)client.Headers)["Content-Type"] = "application/json";
                 ((NameValueCollection)client.Headers)["Authorization"] = frmMain.GInstance.JSessionID;
 
-                client.DownloadStringCompleted += (sender, e) =>
+                client.UploadStringCompleted += (sender, e) =>
                 {
                     try
                     {
@@ -160,7 +160,7 @@ namespace GALNOTIA
                         frmMain.GInstance.ctlmsgs_instance.DisplayError(ex.Message + " " + uri, OutputListViewLog.OutputIcon.Warning, "ERROR");
                     }
                 };
-                client.DownloadStringAsync(uri);
+                client.UploadStringAsync(uri, serializer_req);
             }
         }
 

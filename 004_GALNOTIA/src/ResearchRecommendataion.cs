@@ -421,7 +421,7 @@ namespace GALNOTIA
                                     grideqty.Rows[key].Cells["Action"].Value = rd1.act.dpAct;
                                 }
                                 DataGridViewButtonCell grdcellquickbuy = (DataGridViewButtonCell)grideqty.Rows[key].Cells["Action"];
-                                grdcellquickbuy.FlatStyle = FlatStyle.Popup;
+                                grdcellquickbuy.FlatStyle = FlatStyle.Flat;
                                 grdcellquickbuy.Style.Padding = new Padding(-2, 0, -2, 0);
                                 // Button colour: dark green for Buy and re-iterate buy, red for
                                 // Sell and re-iterate sell, maroon for any other action.
@@ -1195,7 +1195,7 @@ namespace GALNOTIA
                         grideqty.Rows[key].Cells["Reco"].Style.SelectionForeColor = Color.Red;
                     }
                     DataGridViewButtonCell grdcellquickbuy = (DataGridViewButtonCell)grideqty.Rows[key].Cells["Action"];
-                    grdcellquickbuy.FlatStyle = FlatStyle.Popup;
+                    grdcellquickbuy.FlatStyle = FlatStyle.Flat;
                     grdcellquickbuy.Style.Padding = new Padding(-2, 0, -2, 0);
 
                     // Re-iterate actions have different text from "Buy" and "Sell", so here they

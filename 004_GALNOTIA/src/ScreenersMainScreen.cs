@@ -436,7 +436,7 @@ namespace GALNOTIA
 
                         int rowindex = gridscreener.Rows.Count - 1;
                         DataGridViewButtonCell dataGridViewButtonCell = (DataGridViewButtonCell)gridscreener.Rows[rowindex].Cells["btnbuy"];
-                        dataGridViewButtonCell.FlatStyle = FlatStyle.Popup;
+                        dataGridViewButtonCell.FlatStyle = FlatStyle.Flat;
                         dataGridViewButtonCell.Style.Padding = new Padding(-2, 0, -2, 0);
                         dataGridViewButtonCell.Style.BackColor = Color.Green;
                         dataGridViewButtonCell.Style.SelectionBackColor = Color.Green;
@@ -446,7 +446,7 @@ namespace GALNOTIA
 
 
                         DataGridViewButtonCell dataGridViewButtonCell2 = (DataGridViewButtonCell)gridscreener.Rows[rowindex].Cells["btnsell"];
-                        dataGridViewButtonCell2.FlatStyle = FlatStyle.Popup;
+                        dataGridViewButtonCell2.FlatStyle = FlatStyle.Flat;
                         dataGridViewButtonCell2.Style.Padding = new Padding(-2, 0, -2, 0);
                         dataGridViewButtonCell2.Style.BackColor = Color.Red;
                         dataGridViewButtonCell2.Style.SelectionBackColor = Color.Red;

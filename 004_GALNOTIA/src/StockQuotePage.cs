@@ -109,6 +109,7 @@ namespace GALNOTIA
                 // Labels and the expiry combo are filled before subscribing, because the futures
                 // block below reads the combo selection.
                 GetPrice();
+                LoadNews();
                 bool IsAdded = false;
                 if (rd.equityDetails.NSEStreamingSymbol != null)
                 {

@@ -44,6 +44,7 @@ namespace GALNOTIA
             this.DGVTradeBook.Columns.Add("TradeTime", "Time");
             this.DGVTradeBook.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGVTradeBook.Name = "DGVTradeBook";
+            this.DGVTradeBook.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGVTradeBook_CellDoubleClick);
             this.DGVTradeBook.TabIndex = 0;
             // 
             // panel1

@@ -86,6 +86,24 @@ namespace GALNOTIA
             LoadTradeBook();
         }
 
+        /// <summary>
+        /// A double-clicked trade opens the position conversion dialog for it (trade and order number).
+        /// </summary>
+        private void DGVTradeBook_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+            DataGridViewRow row = DGVTradeBook.Rows[e.RowIndex];
+            TradeBookTrade trade = frmMain.GInstance.ReportSynth.GetAllTradeBookOrders().Values.FirstOrDefault(t => t.trdID == (string)row.Cells["TradeNumber"].Value && t.ordID == (string)row.Cells["OrderNumber"].Value);
+            if (trade != null)
+            {
+                new frmPositionConversion(trade).ShowDialog(this);
+                LoadTradeBook();
+            }
+        }
+
         #endregion
 
         private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)

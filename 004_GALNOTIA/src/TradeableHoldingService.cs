@@ -24,7 +24,7 @@ namespace GALNOTIA
             if (HoldingReport.mtfhdg.Count <= 0)
             {
                 string data_EQ = string.Empty;
-                data_EQ = frmMain.GInstance.StaticDataInstance.GetResponse("https://nd.tradinghost.example/eqmw/eq/holdings/v2/rmsholdings/" + frmMain.GInstance.AccID, null, GetStaticData.Methods.GET, false);
+                data_EQ = frmMain.GInstance.StaticDataInstance.GetResponse("https://nd.tradinghost.example/eqmw/eq/holdings/v2/rmsholdings/" + frmMain.GInstance.AccID, null, GetStaticData.Methods.GET, true);
                 try
                 {
                     // This code in the response body means the account has no tradeable holdings;
@@ -67,7 +67,7 @@ namespace GALNOTIA
                 {
 
                     string data_MF = string.Empty;
-                    data_MF = frmMain.GInstance.StaticDataInstance.GetResponse("https://nd.tradinghost.example/mfmw/mf/holding/" + frmMain.GInstance.AccID, null, GetStaticData.Methods.GET, false);
+                    data_MF = frmMain.GInstance.StaticDataInstance.GetResponse("https://nd.tradinghost.example/mfmw/mf/holding/" + frmMain.GInstance.AccID, null, GetStaticData.Methods.GET, true);
                     if (data_MF != null)
                     {
                         var mutualfunds = JsonConvert.DeserializeObject<RootMFTradeableholding>(data_MF);

@@ -35,7 +35,7 @@ namespace GALNOTIA
         #endregion Members
 
         #region Callbacks
-        public event Action<IList<VolumeBuzzerListPOCO>> CallbackVolumeBuzzer;
+        public event Action<IList<VolumeBuzzerPOCO>> CallbackVolumeBuzzer;
         #endregion Callbacks
 
         #region Methods
@@ -91,7 +91,7 @@ namespace GALNOTIA
                                 }
                                 // Raising the event with no handler attached throws, and the catch
                                 // only logs it.
-                                CallbackVolumeBuzzer.Invoke(Jobj["data"]["vlBz"].ToObject<IList<VolumeBuzzerListPOCO>>());
+                                CallbackVolumeBuzzer.Invoke(Jobj["data"]["vlBz"].ToObject<IList<VolumeBuzzerPOCO>>());
                             }
                         }
                         catch (Exception ex)

@@ -33,7 +33,7 @@ namespace GALNOTIA
             }
             try
             {
-                string result = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/editpayout/", frmMain.GInstance.AccID), frmMain.GInstance.StaticDataInstance.Get_EditPayout_RS(instructionNumber, txtamount.Text.Trim(), txtremark.Text.Trim()), GetStaticData.Methods.PUT, true, false, false, false, 2000000, false, true, false, true, false, false);
+                string result = frmMain.GInstance.StaticDataInstance.GetResponse(GAPI.EditPayout + frmMain.GInstance.AccID, frmMain.GInstance.StaticDataInstance.Get_EditPayout_RS(instructionNumber, txtamount.Text.Trim(), txtremark.Text.Trim()), GetStaticData.Methods.PUT, true, false, false, false, 2000000, false, true, false, true, false, false);
                 if (result == null)
                 {
                     return;

@@ -278,11 +278,17 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// The symbol of the last chart or watchlist row the user chose (Settings.Symbol).
+        /// The selected row of the watchlist the user last clicked (Previous_DocumentName), else the
+        /// symbol of the last chart chosen from a watchlist (Settings.Symbol).
         /// </summary>
         private BasicStockInformation SelectedOrDefaultSymbol()
         {
             string sym = Properties.Settings.Default.Symbol;
+            Control watchlist = m_DocMan.GetDocumentByText(Previous_DocumentName ?? "")?.Client as Control;
+            if (watchlist?.Controls.Find("dgvPrices", true).FirstOrDefault() is SymGridView grid && grid.CurrentRow is SymGridViewRow row)
+            {
+                sym = row.Symbol;
+            }
             if (!string.IsNullOrEmpty(sym) && ContractFileCaching.sym2BSI.ContainsKey(sym))
             {
                 return ContractFileCaching.sym2BSI[sym];

@@ -171,10 +171,15 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Background post-login work: the order/trade stream and the indices.
+        /// Background post-login work: the order/trade stream, the indices, the reports' date presets, the user's
+        /// market-watch settings (the grids' refresh rate among them) and the DP accounts the holdings screens read.
         /// </summary>
         public void RunallLoginTasks()
         {
+            Utils.FinanceDates();
+            Utils.GetMarketstyle(null);
+            getdepository = StaticDataInstance.GetResponse(GAPI.GetDepositoryDetails, null, GetStaticData.Methods.GET, false, true, false, false, 2000000, false, false, false, true, false, false);
+            dpobj = getdepository == null ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<List<DPRootObject>>(getdepository);
             SSLStreamer streamer = SSLStreamer.GetStreamer();
             streamer.IsOrderFilerEnabled = true;
             streamer.SendOrderFilerRequest();
@@ -189,6 +194,8 @@ namespace GALNOTIA
                 foreach (WatchlistPOCO wlist in wLists)
                 {
                     string wID = wlist.wID;
+                    // The watchlist's grid fetches its rows on entering only for names listed here.
+                    userDefinedWatch.Add(wID);
                     this.BeginInvoke((MethodInvoker)(() => operations.loadFromAccount(wID, ctl =>
                     {
                         if (ctl != null && m_DocMan.GetDocumentByText(wID) == null)

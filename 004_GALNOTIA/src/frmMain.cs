@@ -303,6 +303,7 @@ namespace GALNOTIA
                 this.Text = "TX3 " + GetRevision() + " Ixvetra Wealth Management";
                 SetDarkTitleBar(this.Handle);
                 RestoreWindowPosition();
+                Utils.popupsettingmethod();
                 LoadServerConfig();
                 LoadContractFiles();
                 StartStreamers();

@@ -47,6 +47,9 @@ namespace BrokerServer
         public double LmPrc, TrgPrc, AvgPrc;
         public bool Triggered;
         public DateTime Time = DateTime.Now;
+        /// <summary>Cover/bracket: the exit legs placed once this order fills; legs of one Group cancel each other when one fills.</summary>
+        public List<JObject> Legs = new List<JObject>();
+        public string Group;
     }
 
     public class Fill
@@ -268,7 +271,9 @@ namespace BrokerServer
                     Dur = (string)body["dur"] ?? "DAY",
                     Qty = ToInt(body["qty"]),
                     LmPrc = ToDouble(body["lmPrc"]),
-                    TrgPrc = ToDouble(body["trgPrc"])
+                    TrgPrc = ToDouble(body["trgPrc"]),
+                    Group = (string)body["group"],
+                    Legs = (body["legs"] as JArray ?? new JArray()).OfType<JObject>().ToList()
                 };
                 acc.Orders.Add(o);
                 if (s == null || (o.Action != "BUY" && o.Action != "SELL") || o.Qty <= 0 || o.Qty % s.Lot != 0)
@@ -314,6 +319,7 @@ namespace BrokerServer
                 o.LmPrc = ToDouble(body["lmPrc"]);
                 o.TrgPrc = ToDouble(body["trgPrc"]);
                 o.OrdTyp = ((string)body["ordTyp"] ?? o.OrdTyp).ToUpper();
+                o.Sts = o.OrdTyp.StartsWith("STOP") && !o.Triggered ? "TRIGGER PENDING" : "OPEN";
                 Publish(o);
                 TryFill(o);
                 return o;
@@ -347,13 +353,20 @@ namespace BrokerServer
             return acc.Orders.Where(x => x != except && IsOpen(x) && x.Action == "SELL" && x.Sym == except.Sym).Sum(x => x.Qty - x.FlQty);
         }
 
+        /// <summary>The delivery quantity an account held before its fills (set by the reports' holdings).</summary>
+        public Func<Account, string, int> OpeningQty = (acc, sym) => 0;
+
         public int NetQty(Account acc, string sym, string prd)
         {
-            return acc.Fills.Where(f => f.Sym == sym && f.PrdCode == prd).Sum(f => f.Action == "BUY" ? f.Qty : -f.Qty);
+            return acc.Fills.Where(f => f.Sym == sym && f.PrdCode == prd).Sum(f => f.Action == "BUY" ? f.Qty : -f.Qty) + (prd == "CNC" ? OpeningQty(acc, sym) : 0);
         }
 
         private void TryFill(Order o)
         {
+            if (!IsOpen(o))
+            {
+                return;
+            }
             Symbol s = Symbols[o.Sym];
             bool buy = o.Action == "BUY";
             if (o.Sts == "TRIGGER PENDING")
@@ -388,6 +401,16 @@ namespace BrokerServer
             o.Sts = "COMPLETE";
             Publish(o);
             OrderEvent(o.Acc, StreamServer.Message("orderFiler", TradeRow(fill, "TRADE_UPDATE")));
+            foreach (Order other in acc.Orders.Where(x => x != o && o.Group != null && x.Group == o.Group && IsOpen(x)).ToList())
+            {
+                other.Sts = "CANCELLED";
+                Publish(other);
+            }
+            foreach (JObject leg in o.Legs)
+            {
+                leg["group"] = o.OrdID;
+                Place(acc, leg);
+            }
         }
 
         private void Publish(Order o)
@@ -410,7 +433,7 @@ namespace BrokerServer
                 ["ltSz"] = (s?.Lot ?? 1).ToString(), ["tkSz"] = F(s?.Tick ?? 0.05), ["exONo"] = "EX" + o.OrdID,
                 ["rcvTim"] = o.Time.ToString("HH:mm:ss"), ["rcvDt"] = o.Time.ToString("dd/MM/yyyy"), ["ordTim"] = o.Time.ToString("dd/MM/yyyy HH:mm:ss"),
                 ["epochTim"] = new DateTimeOffset(o.Time).ToUnixTimeSeconds().ToString(),
-                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = "false", ["isCOSecLeg"] = "false"
+                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = "false", ["isCOSecLeg"] = (o.Group != null && o.PrdCode == "CO").ToString().ToLower(), ["ogt"] = "--", ["syomID"] = o.Group ?? "NA", ["userCmnt"] = ""
             };
         }
 
@@ -428,7 +451,10 @@ namespace BrokerServer
                 ["trgPrc"] = F(o.TrgPrc), ["avgPrc"] = F(o.AvgPrc), ["sts"] = o.Sts, ["rRsn"] = o.RjRsn,
                 ["rcvTim"] = o.Time.ToString("HH:mm:ss"), ["rcvDt"] = o.Time.ToString("dd/MM/yyyy"),
                 ["epochTim"] = new DateTimeOffset(o.Time).ToUnixTimeSeconds().ToString(),
-                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = "false"
+                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = "false",
+                // The names ReportSynthesizer's Data_to_ord_Converter reads (extOrdTim becomes the book's epochTim).
+                ["aTyp"] = "EQUITY", ["dInsTyp"] = "EQ", ["dQty"] = "0", ["exONo"] = "EX" + o.OrdID, ["ogt"] = "--", ["lsz"] = (s?.Lot ?? 1).ToString(),
+                ["tsz"] = F(s?.Tick ?? 0.05), ["extOrdTim"] = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString(), ["isCOSecLeg"] = (o.Group != null && o.PrdCode == "CO").ToString().ToLower(), ["usrCmnt"] = ""
             };
         }
 
@@ -436,6 +462,7 @@ namespace BrokerServer
         public JObject TradeRow(Fill f, string pTyp = null)
         {
             Symbol s = Find(f.Sym);
+            string ordTyp = ByAccID(f.Acc)?.Orders.FirstOrDefault(o => o.OrdID == f.OrdID)?.OrdTyp;
             var row = new JObject
             {
                 ["flID"] = f.FlID, ["fID"] = f.FlID, ["ordID"] = f.OrdID, ["oID"] = f.OrdID, ["trdID"] = f.FlID, ["sym"] = f.Sym,
@@ -444,7 +471,10 @@ namespace BrokerServer
                 ["flQty"] = f.Qty.ToString(), ["fQty"] = f.Qty.ToString(), ["qty"] = f.Qty.ToString(), ["flPrc"] = F(f.Prc), ["fPrc"] = F(f.Prc),
                 ["flTim"] = f.Time.ToString("HH:mm:ss"), ["flDt"] = f.Time.ToString("dd/MM/yyyy"), ["sts"] = "COMPLETE",
                 ["exONo"] = "EX" + f.OrdID, ["rcvTim"] = f.Time.ToString("HH:mm:ss"), ["rcvDt"] = f.Time.ToString("dd/MM/yyyy"),
-                ["epochTim"] = new DateTimeOffset(f.Time).ToUnixTimeSeconds().ToString(), ["ltSz"] = (s?.Lot ?? 1).ToString()
+                ["epochTim"] = new DateTimeOffset(f.Time).ToUnixTimeSeconds().ToString(), ["ltSz"] = (s?.Lot ?? 1).ToString(),
+                // The rest of TradeBookTrade, and the names the live trade converter reads (aTyp, oTyp, tPrc, tsz, lsz).
+                ["asTyp"] = "EQUITY", ["aTyp"] = "EQUITY", ["dpInsTyp"] = "EQ", ["dInsTyp"] = "EQ", ["nstReqID"] = f.OrdID, ["fldQty"] = f.Qty.ToString(),
+                ["ntPrc"] = F(f.Prc), ["tPrc"] = F(f.Prc), ["ordType"] = ordTyp, ["oTyp"] = ordTyp, ["tkSz"] = F(s?.Tick ?? 0.05), ["tsz"] = F(s?.Tick ?? 0.05), ["lsz"] = (s?.Lot ?? 1).ToString()
             };
             if (pTyp != null)
             {
@@ -469,7 +499,7 @@ namespace BrokerServer
                     double urlz = ntQty * (s.Ltp - (ntQty > 0 ? avgBy : avgSl));
                     var row = new JObject
                     {
-                        ["sym"] = s.Key, ["symbol"] = s.Key, ["trdSym"] = s.TrdSym, ["exc"] = s.Exc, ["dpName"] = s.Sym, ["cpName"] = s.Name,
+                        ["sym"] = s.Key, ["symbol"] = s.Sym, ["trdSym"] = s.TrdSym, ["exc"] = s.Exc, ["dpName"] = s.Sym, ["cpName"] = s.Name,
                         ["dpInsTyp"] = "EQ", ["asTyp"] = "EQUITY", ["prdCode"] = g.First().PrdCode, ["ltp"] = F(s.Ltp), ["ltSz"] = s.Lot.ToString(),
                         ["tkSz"] = F(s.Tick), ["mul"] = "1", ["prc"] = F(s.Close),
                         ["byQty"] = byQty.ToString(), ["slQty"] = slQty.ToString(), ["byAmt"] = F(byAmt), ["slAmt"] = F(slAmt),

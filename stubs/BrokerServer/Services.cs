@@ -52,12 +52,18 @@ namespace BrokerServer
             Route(@"/eq/positions/(day|net)/([^/]+)$", (r, x) => Book(r, x.Groups[2].Value, a => PositionData(market.Positions(a, x.Groups[1].Value == "day"))));
             Route(@"/eq/limits/checkmargin/([^/]+)$", CheckMargin);
             Route(@"/(eq/limits|Limits)/(rmssublimits|RMSSubLimits)", (r, x) => Authed(r, a => Reply(Limits(a))));
-            Route(@"/eq/holdings/(v2/)?rmsholdings/([^/]+)$", (r, x) => Book(r, x.Groups[2].Value, Holdings));
+            Route(@"/eq/holdings/(v2/)?rmsholdings/([^/]+)$", (r, x) => Book(r, x.Groups[2].Value, RmsHoldings));
             Route(@"/eq/accounts/(guest/symbols)$", Groups);
             Route(@"/eq/accounts/([^/]+)/groups$", (r, x) => Book(r, x.Groups[1].Value, GroupList));
             Route(@"/eq/accounts/([^/]+)/groups/([^/]+)$", Group);
             Route(@"/content/accounts/groups()(/(symbols)|/([^/]+))?$", Groups);
             Route(@"/eq/alerts/([^/]+)$", Alerts);
+            OrdersRoutes();
+            ReportsRoutes();
+            MarketRoutes();
+            FundsRoutes();
+            ResearchRoutes();
+            ChartsRoutes();
         }
 
         private void Route(string pattern, Func<HttpReq, Match, HttpResp> handler)
@@ -203,6 +209,8 @@ namespace BrokerServer
             {
                 sessions[session] = a;
                 sessions[jwt] = a;
+                // The old-envelope trade-services calls (GetOrderDetails/GetTradeDetails) carry only the app's AppIdKey.
+                sessions["appid:" + r.Header("AppIdKey")] = a;
             }
             HttpResp resp = Reply(Profile(a));
             resp.Headers["authorization"] = session;
@@ -252,18 +260,20 @@ namespace BrokerServer
         private JObject Profile(Account a)
         {
             var validity = new JArray(new JObject { ["dpNm"] = "DAY", ["vaVal"] = "DAY" }, new JObject { ["dpNm"] = "IOC", ["vaVal"] = "IOC" });
+            var withGtc = new JArray(validity.Concat(new[] { "GTC", "GTD" }.Select(v => new JObject { ["dpNm"] = v, ["vaVal"] = v })));
             var profile = new JObject
             {
                 ["type"] = "LOGIN", ["accTyp"] = "EQ", ["prefAccTyp"] = "EQ", ["sts"] = "ACTIVE", ["gtdGtcValDays"] = "30",
                 ["accs"] = new JObject { ["uid"] = a.Uid, ["eqAccID"] = a.AccID, ["eqAccName"] = a.Name, ["eqstwt"] = true, ["rstpwd"] = false, ["rstusr"] = false, ["empOrDependent"] = "N" },
                 ["excs"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct()),
-                ["val"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JObject { ["exc"] = e, ["validity"] = validity })),
+                ["val"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JObject { ["exc"] = e, ["validity"] = withGtc })),
                 ["dfPrds"] = new JObject(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JProperty(e, new JObject { ["by"] = "Delivery", ["sl"] = "Delivery" }))),
                 ["ordTypes"] = new JArray(new[] { "LIMIT", "MARKET", "STOP_LIMIT", "STOP_MARKET" }.Select(t => new JObject { ["key"] = t, ["value"] = t })),
                 ["prds"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JObject
                 {
                     ["exc"] = e,
-                    ["prd"] = new JArray(new JObject { ["prdDpNm"] = "Delivery", ["prdVal"] = "CNC", ["validity"] = validity }, new JObject { ["prdDpNm"] = "Intraday", ["prdVal"] = "MIS", ["validity"] = validity })
+                    ["prd"] = new JArray(new JObject { ["prdDpNm"] = "Delivery", ["prdVal"] = "CNC", ["validity"] = withGtc }, new JObject { ["prdDpNm"] = "Intraday", ["prdVal"] = "MIS", ["validity"] = validity },
+                        new JObject { ["prdDpNm"] = "Cover Order", ["prdVal"] = "CO", ["validity"] = validity }, new JObject { ["prdDpNm"] = "Bracket Order", ["prdVal"] = "BO", ["validity"] = validity })
                 }))
             };
             profile.Merge(a.Profile.DeepClone(), new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
@@ -311,7 +321,8 @@ namespace BrokerServer
                 ["NSEbhavcopy"] = new[] { "F0,SERIES,SYMBOL,F3,F4,F5,F6,F7,F8,CLOSE" }.Concat(nse.Select(s => $",EQ,{s.Sym},,,,,,,{Market.F(s.Close)}")),
                 ["BSEbhavcopy"] = new[] { "CODE,F1,F2,F3,F4,F5,F6,F7,F8,F9,F10,F11,CLOSE" }.Concat(bse.Select(s => $"{s.Code},,,,,,,,,,,,{Market.F(s.Close)}"))
             };
-            foreach (string empty in new[] { "NFO", "CDS", "BFO", "BCD", "NFObhavcopy", "CDSOPTbhavcopy", "CDSFUTbhavcopy", "BFObhavcopy", "BCDOPTbhavcopy", "BCDFUTbhavcopy" })
+            files["NFO"] = NfoContracts();
+            foreach (string empty in new[] { "CDS", "BFO", "BCD", "NFObhavcopy", "CDSOPTbhavcopy", "CDSFUTbhavcopy", "BFObhavcopy", "BCDOPTbhavcopy", "BCDFUTbhavcopy" })
             {
                 files[empty] = new[] { "header" };
             }
@@ -335,12 +346,12 @@ namespace BrokerServer
 
         private HttpResp Quotes(HttpReq r, IEnumerable<string> keys)
         {
-            List<Symbol> found = keys.Select(market.Find).Where(s => s != null).ToList();
+            List<JObject> found = keys.Select(k => market.Find(k) is Symbol s ? market.QuoteRow(s) : IndexQuoteRow(k)).Where(s => s != null).ToList();
             if (found.Count == 0)
             {
                 return Error(400, "EQT0001", "No quote for the requested symbols");
             }
-            return Reply(new JObject { ["type"] = "MULTIQUOTE", ["syLst"] = new JArray(found.Select(market.QuoteRow)) });
+            return Reply(new JObject { ["type"] = "MULTIQUOTE", ["syLst"] = new JArray(found) });
         }
 
         private HttpResp Trade(HttpReq r, Match x)
@@ -395,17 +406,6 @@ namespace BrokerServer
             });
         }
 
-        private JToken Holdings(Account a)
-        {
-            var rows = market.Positions(a, false).Where(p => (string)p["prdCode"] == "CNC" && Market.ToInt(p["ntQty"]) > 0).Select(p => new JObject
-            {
-                ["sym"] = p["sym"], ["trdSym"] = p["trdSym"], ["exc"] = p["exc"], ["dpName"] = p["dpName"], ["cpName"] = p["cpName"],
-                ["qty"] = p["ntQty"], ["totalQty"] = p["ntQty"], ["sellableQty"] = p["ntQty"], ["avgPrc"] = p["avgByPrc"], ["ltp"] = p["ltp"],
-                ["isin"] = market.Find((string)p["sym"])?.Isin
-            });
-            return new JObject { ["type"] = "HOLDINGS", ["rmsHdg"] = new JArray(rows) };
-        }
-
         #endregion
 
         #region Watchlists and alerts
@@ -426,7 +426,7 @@ namespace BrokerServer
                     switch (r.Method)
                     {
                         case "GET":
-                            return exists ? Symbols(list) : null;
+                            return exists ? Symbols(list) : DefaultGroup(a, name) != null ? Symbols(DefaultGroup(a, name)) : null;
                         case "POST":
                             if (exists)
                             {
@@ -506,7 +506,8 @@ namespace BrokerServer
                 return new JObject
                 {
                     ["type"] = "GROUPS",
-                    ["usrGr"] = new JArray(a.Groups.Keys.Select(g => new JObject { ["wID"] = g, ["wName"] = g, ["grID"] = g, ["grName"] = g, ["tab"] = "USER", ["tabtype"] = "USER", ["edit"] = "true" }))
+                    ["usrGr"] = new JArray(a.Groups.Keys.Select(g => new JObject { ["wID"] = g, ["wName"] = g, ["grID"] = g, ["grName"] = g, ["tab"] = "USER", ["tabtype"] = "USER", ["edit"] = "true" })),
+                    ["defGr"] = new JArray(DefaultGroups.Select(g => new JObject { ["wID"] = g, ["wName"] = g, ["grID"] = g, ["grName"] = g, ["edit"] = "false" }))
                 };
             }
         }
@@ -557,7 +558,7 @@ namespace BrokerServer
                             found["alCmp"] = (string)b["cnd"] ?? (string)found["alCmp"];
                             return new JObject { ["type"] = "ALERT", ["msg"] = "Alert modified" };
                         case "DELETE":
-                            return new JObject { ["type"] = "ALERT", ["msg"] = a.Alerts.Remove(found) ? "Alert deleted" : "No such alert" };
+                            return new JObject { ["type"] = "ALERT", ["msg"] = a.Alerts.Remove(found) ? "Alert cancelled" : "No such alert" };
                     }
                     return new JObject
                     {
@@ -587,14 +588,17 @@ namespace BrokerServer
 
         /// <summary>
         /// Reports, research, screeners, statistics and news: data.json's "feeds" name a path pattern and rows; the
-        /// rows are filtered by the request's symbol, account and date parameters and wrapped as the feed says
-        /// ("data": {…"rows"…} or a bare array).
+        /// rows are filtered by the request's symbol, account and date parameters (query, body, or the path pattern's named
+        /// groups, e.g. fromDate/toDate; a row holding a named group's key must equal it) and wrapped as the feed says
+        /// ("data": {…"rows"…} or a bare array; "$sum:Field" in the wrap is the rows' total of that field).
         /// </summary>
         private HttpResp Feed(HttpReq r)
         {
             foreach (JObject feed in data["feeds"] ?? new JArray())
             {
-                if (!Regex.IsMatch(r.Path, (string)feed["path"], RegexOptions.IgnoreCase))
+                var rx = new Regex((string)feed["path"], RegexOptions.IgnoreCase);
+                Match pm = rx.Match(r.Path);
+                if (!pm.Success)
                 {
                     continue;
                 }
@@ -608,13 +612,18 @@ namespace BrokerServer
                 {
                     p[prop.Name] = (string)prop.Value;
                 }
+                List<string> named = rx.GetGroupNames().Where(g => !char.IsDigit(g[0]) && pm.Groups[g].Success).ToList();
+                foreach (string g in named)
+                {
+                    p[g] = Uri.UnescapeDataString(pm.Groups[g].Value);
+                }
                 string sym = new[] { "sym", "symbol", "stockCode", "isin" }.Select(k => p.TryGetValue(k, out string v) ? v : null).FirstOrDefault(v => !string.IsNullOrEmpty(v));
                 string acc = new[] { "accId", "accountId", "acc" }.Select(k => p.TryGetValue(k, out string v) ? v : null).FirstOrDefault(v => !string.IsNullOrEmpty(v)) ?? a?.AccID;
                 DateTime? from = Date(new[] { "fromDate", "sDt", "frmDt", "fromdate" }.Select(k => p.TryGetValue(k, out string v) ? v : null).FirstOrDefault(v => v != null));
                 DateTime? to = Date(new[] { "toDate", "eDt", "toDt", "todate" }.Select(k => p.TryGetValue(k, out string v) ? v : null).FirstOrDefault(v => v != null));
                 IEnumerable<JToken> rows = (feed["rows"] ?? new JArray()).Where(row =>
                     (sym == null || row["sym"] == null || (string)row["sym"] == sym || (string)row["isin"] == sym || sym.StartsWith((string)row["sym"] + "_")) &&
-                    (row["acc"] == null || (string)row["acc"] == acc) &&
+                    (row["acc"] == null || (string)row["acc"] == acc) && named.All(g => row[g] == null || string.Equals((string)row[g], p[g], StringComparison.OrdinalIgnoreCase)) &&
                     (row["date"] == null || ((from == null || Date((string)row["date"]) >= from) && (to == null || Date((string)row["date"]) <= to))));
                 var array = new JArray(rows.Select(t => t.DeepClone()));
                 JToken wrap = feed["wrap"];
@@ -636,6 +645,10 @@ namespace BrokerServer
                 if (p.Value.Type == JTokenType.String && (string)p.Value == "$rows")
                 {
                     p.Value = rows;
+                }
+                else if (p.Value.Type == JTokenType.String && ((string)p.Value).StartsWith("$sum:"))
+                {
+                    p.Value = rows.Sum(row => Market.ToDouble(row[((string)p.Value).Substring(5)])).ToString("0.00", System.Globalization.CultureInfo.InvariantCulture);
                 }
                 else
                 {

@@ -27,6 +27,7 @@ namespace BrokerServer
             public readonly Dictionary<string, HashSet<string>> Symbols = new Dictionary<string, HashSet<string>>();
             public string Account;
             public bool News;
+            public HashSet<string> ScreenerEvents;
         }
 
         public StreamServer(int port, Market m)
@@ -144,6 +145,11 @@ namespace BrokerServer
                 sub.News = kind == "subscribe";
                 return;
             }
+            if (type == "screener")
+            {
+                sub.ScreenerEvents = kind == "subscribe" ? new HashSet<string>((data?["eventTypes"] as JArray ?? new JArray()).Select(t => (string)t)) : null;
+                return;
+            }
             if (type == "totp")
             {
                 return;
@@ -192,7 +198,18 @@ namespace BrokerServer
         {
             try
             {
+                Dictionary<string, double[]> range = market.Symbols.Values.ToDictionary(s => s.Key, s => new[] { s.High, s.Low });
                 market.Step();
+                // Market Eye: a new day high / low made in this step, sent to the subscribers that asked for that event type.
+                foreach (Symbol s in market.Symbols.Values.Where(s => s.High > range[s.Key][0] || s.Low < range[s.Key][1]))
+                {
+                    string ev = s.High > range[s.Key][0] ? "DAY_HIGH" : "DAY_LOW";
+                    Publish(sub => sub.ScreenerEvents != null && sub.ScreenerEvents.Contains(ev), Message("screener", new JObject
+                    {
+                        ["sym"] = s.Key, ["dpNm"] = s.Sym, ["exc"] = s.Exc, ["evNm"] = ev, ["ltp"] = Market.F(s.Ltp), ["price"] = Market.F(s.Ltp),
+                        ["chgp"] = Market.F((s.Ltp - s.Close) * 100 / s.Close), ["ltt"] = s.Ltt.ToString("HH:mm:ss"), ["msg"] = s.Sym + (ev == "DAY_HIGH" ? " made a new day high" : " made a new day low")
+                    }));
+                }
                 List<Subscriber> all;
                 lock (subscribers)
                 {

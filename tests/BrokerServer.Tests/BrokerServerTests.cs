@@ -20,7 +20,7 @@ namespace BrokerServer.Tests
     /// </summary>
     public class BrokerServerTests
     {
-        private static readonly BrokerHost Host = StartHost();
+        internal static readonly BrokerHost Host = StartHost();
 
         private static BrokerHost StartHost()
         {
@@ -31,6 +31,9 @@ namespace BrokerServer.Tests
             make.WaitForExit();
             BrokerHost host = BrokerHost.Start(Path.Combine(stub, "data.json"), Path.Combine(certs, "server.pfx"), 0, 0, 200);
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + host.Proxy.Port);
+            // Mono's request scheduler hands each request on through a thread-pool task and waits for it; with the
+            // pool's slow start the program's background reloads and a test's own request can wait on each other.
+            ThreadPool.SetMinThreads(32, 32);
             frmMain.GInstance = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
             frmMain.GInstance.StaticDataInstance = GetStaticData.getStaticDataInstance;
             frmMain.GInstance.accType = "EQ";
@@ -39,7 +42,7 @@ namespace BrokerServer.Tests
             return host;
         }
 
-        private static GetStaticData Api
+        internal static GetStaticData Api
         {
             get { return frmMain.GInstance.StaticDataInstance; }
         }
@@ -57,12 +60,12 @@ namespace BrokerServer.Tests
             return user;
         }
 
-        private static UserInfoRootObject LoginDemo2()
+        internal static UserInfoRootObject LoginDemo2()
         {
             return Login("DEMO2", "Demo@456", Totp.Code("KRSXG5CTMVRXEZLU", DateTime.UtcNow));
         }
 
-        private static JObject Place(string sym, TradeType side, OrderType type, string qty, string limit)
+        internal static JObject Place(string sym, TradeType side, OrderType type, string qty, string limit)
         {
             var trd = new TradeRequestData(side, "0", ValidityType.DAY, "NSE", limit, type, ProductType.CNC, qty, sym, sym, "0");
             // GAPI.PlaceTrade (internal): MW_API + "edelmw-eq/eq/trade/placetrade/v1/{0}".

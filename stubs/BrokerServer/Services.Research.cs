@@ -1,0 +1,426 @@
+// Stand-in for the broker's content services behind the quote page, screeners, research, news and the watchlist
+// event icons: the equity quote page (api/quotes/equity), stock news (api/news/stock/{ISIN}), SWOT, the screener
+// catalogue, screener results and favourites, research calls / details / articles, live news and results, the
+// events/all icons and an RSS feed. Answers are computed from the price model and data.json's "companies", "news",
+// "research" and "screenerCategories"; favourites are kept per account.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Security;
+using System.Text;
+using System.Text.RegularExpressions;
+using Newtonsoft.Json.Linq;
+
+namespace BrokerServer
+{
+    public partial class Services
+    {
+        /// <summary>A blank 1x1 PNG: the screener icons (appConfig screneericonpath + img + ".png") are placeholders.</summary>
+        private const string BlankPng = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNkYPhfDwAChwGA60e6kgAAAABJRU5ErkJggg==";
+
+        private readonly Dictionary<string, Dictionary<string, long>> favourites = new Dictionary<string, Dictionary<string, long>>(StringComparer.OrdinalIgnoreCase);
+
+        private void ResearchRoutes()
+        {
+            Route(@"/api/quotes/equity/([^/]+)$", EquityQuote);
+            Route(@"/api/news/stock/([^/]+)$", (r, x) => HttpResp.Json(new JArray(NewsRows(null, null, null).Where(n => market.Find((string)n["sym"])?.Isin == x.Groups[1].Value).Select(NewsObject))));
+            Route(@"/news/trendlyne/swot$", Swot);
+            Route(@"/trendlyne/screeners/catSubCatData$", (r, x) => Reply(new JObject { ["categories"] = new JArray(Categories(Favourites(r, false)).Select(c => c.Item1)) }));
+            Route(@"/trendlyne/screeners/getScreeners$", (r, x) => Reply(new JObject { ["screeners"] = Categories(Favourites(r, false)).FirstOrDefault(c => (string)c.Item1["cid"] == ((string)r.Json["Item1"] ?? (string)r.Json["cid"]))?.Item1["screeners"] ?? new JArray() }));
+            Route(@"/trendlyne/screeners/getScreenerData$", ScreenerTable);
+            Route(@"/screeners/(getFavorites|addFavorites|delFavorites)$", FavouriteScreeners);
+            Route(@"/screeners/icons/\w+\.png$", (r, x) => new HttpResp { ContentType = "image/png", Body = Convert.FromBase64String(BlankPng) });
+            Route(@"/content/research/active$", (r, x) => ResearchList(Research().Where(c => (string)c["seg"] == r.Q("seg") && (string)c["term"] == r.Q("term")).ToList()));
+            Route(@"/content/research/active/detail/([^/]+)$", ResearchDetail);
+            Route(@"/content/research/article/([^/]+)$", ResearchArticle);
+            Route(@"/content/liveNews/(\w+)$", LiveNews);
+            Route(@"/content/events/all$", EventIcons);
+            Route(@"^/rss(/\w+)?$", Rss);
+        }
+
+        #region Quote page
+
+        private JObject Company(string isin)
+        {
+            return (data["companies"] ?? new JArray()).OfType<JObject>().FirstOrDefault(c => (string)c["id"] == isin) ?? new JObject();
+        }
+
+        private Symbol Listing(string isin, string exc)
+        {
+            return market.Symbols.Values.FirstOrDefault(s => s.Isin == isin && s.Exc == exc);
+        }
+
+        /// <summary>The company's NSE listing, or its BSE one when it has none.</summary>
+        private IEnumerable<Symbol> Companies()
+        {
+            return market.Symbols.Values.GroupBy(s => s.Isin).Select(g => g.OrderBy(s => s.Exc == "NSE" ? 0 : 1).First());
+        }
+
+        /// <summary>
+        /// RootObject of the quote page: equityDetails (the company's data.json details plus its codes and streaming
+        /// symbols), one companyMarketPrice per listing (NSE first) from the model with its pivot levels, and the
+        /// other companies as peers with market cap, P/E and P/B at their current prices.
+        /// </summary>
+        private HttpResp EquityQuote(HttpReq r, Match x)
+        {
+            Symbol s = market.Find(Uri.UnescapeDataString(x.Groups[1].Value));
+            if (s == null)
+            {
+                return Error(404, "EGN0404", "No quote for " + x.Groups[1].Value);
+            }
+            Symbol nse = Listing(s.Isin, "NSE"), bse = Listing(s.Isin, "BSE");
+            var details = new JObject
+            {
+                ["CompanyCode"] = s.Isin, ["CompanyName"] = s.Name, ["ISINCode"] = s.Isin, ["Symbol"] = s.Sym, ["LotSize"] = s.Lot.ToString(),
+                ["NSECode"] = nse?.Code, ["BSECode"] = bse?.Code, ["NSEStreamingSymbol"] = nse?.Key, ["BSEStreamingSymbol"] = bse?.Key,
+                ["IsNSE"] = nse != null, ["IsBSE"] = bse != null, ["PBV"] = Ratio(s, "bookValue")
+            };
+            details.Merge(Company(s.Isin)["details"]);
+            return HttpResp.Json(new JObject
+            {
+                ["equityDetails"] = details,
+                ["companyMarketPrice"] = new JArray(new[] { nse, bse }.Where(l => l != null).Select(MarketPrice)),
+                ["peerCompanies"] = new JArray(Companies().Where(p => p.Isin != s.Isin).Select(p => new JObject
+                {
+                    ["CompanyName"] = p.Name, ["LTP"] = Market.F(p.Ltp), ["MarketCap"] = Math.Round(p.Ltp * (double?)Company(p.Isin)["sharesCr"] ?? 0, 2),
+                    ["PE"] = Ratio(p, "eps"), ["PB"] = Ratio(p, "bookValue"), ["Exchange"] = p.Exc, ["IsNSE"] = p.Exc == "NSE", ["IsBSE"] = p.Exc == "BSE"
+                })),
+                ["fnoLatest"] = new JArray()
+            });
+        }
+
+        /// <summary>Price over a per-share figure of data.json (eps, bookValue), or null when the company has none.</summary>
+        private string Ratio(Symbol s, string perShare)
+        {
+            double? d = (double?)Company(s.Isin)[perShare];
+            return d > 0 ? Market.F(s.Ltp / d.Value) : null;
+        }
+
+        private JObject MarketPrice(Symbol s)
+        {
+            double p = (s.High + s.Low + s.Close) / 3, chg = s.Ltp - s.Close;
+            JObject co = Company(s.Isin);
+            return new JObject
+            {
+                ["Exchange"] = s.Exc, ["CompanyCode"] = s.Code, ["Symbol"] = s.Sym, ["OpenDay"] = Market.F(s.Open), ["LTP"] = Market.F(s.Ltp),
+                ["ClosePreviousDay"] = Market.F(s.Close), ["HighDay"] = Market.F(s.High), ["LowDay"] = Market.F(s.Low),
+                ["ChangeInLTPAbsolute"] = Market.F(chg), ["ChangeInLTPPercentage"] = Market.F(chg * 100 / s.Close), ["Volume"] = s.Volume.ToString(),
+                ["Value"] = Market.F(s.Volume * s.Ltp), ["MarketCap"] = Math.Round(s.Ltp * (double?)co["sharesCr"] ?? 0, 2),
+                ["MarketPE"] = Ratio(s, "eps"), ["MarketEPS"] = (string)co["eps"], ["BookValue"] = (string)co["bookValue"],
+                ["R1"] = Market.F(2 * p - s.Low), ["S1"] = Market.F(2 * p - s.High), ["R2"] = Market.F(p + s.High - s.Low), ["S2"] = Market.F(p - s.High + s.Low),
+                ["UCircuit"] = Market.F(s.Close * 1.2), ["LCircuit"] = Market.F(s.Close * 0.8), ["E52WHigh"] = market.QuoteRow(s)["yrH"], ["E52WLow"] = market.QuoteRow(s)["yrLw"], ["Timestamp"] = s.Ltt.ToString("yyyy-MM-ddTHH:mm:ss")
+            };
+        }
+
+        /// <summary>SWOT of the stock named in the body (Item1): the company's lists, head status 0; status 1 when it has none.</summary>
+        private HttpResp Swot(HttpReq r, Match x)
+        {
+            Symbol s = market.Find((string)r.Json["Item1"] ?? (string)r.Json["stockCode"]);
+            JToken swot = s == null ? null : Company(s.Isin)["swot"];
+            return Reply(new JObject
+            {
+                ["head"] = new JObject { ["status"] = swot == null ? "1" : "0", ["statusDescription"] = swot == null ? "No SWOT for this stock" : "Success", ["responseCode"] = "200" },
+                ["body"] = swot == null ? null : new JObject { ["resultType"] = "swot", ["tableData"] = swot.DeepClone() }
+            });
+        }
+
+        #endregion
+
+        #region Screeners
+
+        /// <summary>Screener categories as catSubCatData gives them ({cid,cname,descr,screeners:[{nm,scr}]}), each with its screener rules.</summary>
+        private List<Tuple<JObject, List<JObject>>> Categories(Dictionary<string, long> favs)
+        {
+            return (data["screenerCategories"] ?? new JArray()).OfType<JObject>().Select(c =>
+            {
+                List<JObject> rules = c["screeners"].OfType<JObject>().ToList();
+                var category = new JObject
+                {
+                    ["cid"] = c["id"], ["cname"] = c["cname"], ["descr"] = c["descr"],
+                    ["screeners"] = new JArray(rules.GroupBy(s => (string)s["nm"]).Select(g => new JObject
+                    {
+                        ["nm"] = g.Key,
+                        ["scr"] = new JArray(g.Select(s => new JObject { ["sid"] = s["sid"], ["sname"] = s["sname"], ["desc"] = s["desc"], ["img"] = s["img"], ["catId"] = c["id"], ["subCat"] = g.Key, ["isfav"] = favs != null && favs.ContainsKey((string)s["sid"]) }))
+                    }))
+                };
+                return Tuple.Create(category, rules);
+            }).ToList();
+        }
+
+        /// <summary>The screener's value of one field for a listing: ltp, chgP, vol, fromHigh / fromLow (% away from the day's high / low).</summary>
+        private static double ScreenValue(Symbol s, string field)
+        {
+            switch (field)
+            {
+                case "chgP": return (s.Ltp - s.Close) * 100 / s.Close;
+                case "vol": return s.Volume;
+                case "fromHigh": return (s.High - s.Ltp) * 100 / s.High;
+                case "fromLow": return (s.Ltp - s.Low) * 100 / s.Low;
+                default: return s.Ltp;
+            }
+        }
+
+        /// <summary>
+        /// getScreenerData?screenpk=&amp;groupName=&amp;perPageCount=&amp;pageNumber=: the companies whose current values pass the
+        /// screener's rule (field op value), as tableColumns / tableData rows (nseSym or bseSym, dpName, the columns).
+        /// </summary>
+        private HttpResp ScreenerTable(HttpReq r, Match x)
+        {
+            JObject rule = Categories(null).SelectMany(c => c.Item2).FirstOrDefault(s => (string)s["sid"] == r.Q("screenpk"));
+            if (rule == null)
+            {
+                return Error(404, "EGN0404", "No screener " + r.Q("screenpk"));
+            }
+            double limit = (double)rule["value"];
+            string op = (string)rule["op"];
+            List<Symbol> hits = Companies().Where(s => op == ">" ? ScreenValue(s, (string)rule["field"]) > limit : ScreenValue(s, (string)rule["field"]) < limit)
+                .OrderByDescending(s => ScreenValue(s, (string)rule["field"]) * (op == ">" ? 1 : -1)).ToList();
+            int size = int.TryParse(r.Q("perPageCount"), out int n) && n > 0 ? n : 25, page = int.TryParse(r.Q("pageNumber"), out int pg) ? pg : 0;
+            var columns = new[] { "currentPrice:LTP", "chgP:Change %", "dayHigh:Day High", "dayLow:Day Low", "volume:Volume" };
+            return Reply(new JObject
+            {
+                ["head"] = new JObject { ["status"] = "0", ["responseCode"] = "200", ["statusDescription"] = "Success", ["isNextPage"] = (hits.Count > (page + 1) * size).ToString() },
+                ["body"] = new JObject
+                {
+                    ["groupType"] = r.Q("groupType"), ["groupName"] = r.Q("groupName"), ["thisPageNumber"] = page.ToString(), ["thisPageCount"] = size.ToString(), ["isNextPage"] = hits.Count > (page + 1) * size,
+                    ["screen"] = new JObject { ["screenId"] = rule["sid"], ["title"] = rule["sname"], ["description"] = rule["desc"], ["query"] = $"{rule["field"]} {op} {limit}" },
+                    ["tableColumns"] = new JArray(columns.Select(c => new JObject { ["unique_name"] = c.Split(':')[0], ["name"] = c.Split(':')[1] })),
+                    ["tableData"] = new JArray(hits.Skip(page * size).Take(size).Select(s => new JObject
+                    {
+                        [s.Exc == "NSE" ? "nseSym" : "bseSym"] = s.Key, ["dpName"] = s.Sym, ["currentPrice"] = Market.F(s.Ltp), ["chgP"] = Market.F(ScreenValue(s, "chgP")),
+                        ["dayHigh"] = Market.F(s.High), ["dayLow"] = Market.F(s.Low), ["volume"] = s.Volume.ToString()
+                    }))
+                }
+            });
+        }
+
+        /// <summary>The favourite screeners (sid -> rank) of the account in the accCode header or the session; null without one.</summary>
+        private Dictionary<string, long> Favourites(HttpReq r, bool create)
+        {
+            string acc = r.Header("accCode");
+            acc = string.IsNullOrEmpty(acc) ? Session(r)?.AccID : acc;
+            if (acc == null || !market.HasAccount(acc))
+            {
+                return null;
+            }
+            lock (favourites)
+            {
+                if (!favourites.TryGetValue(acc, out Dictionary<string, long> favs) && create)
+                {
+                    favourites[acc] = favs = new Dictionary<string, long>();
+                }
+                return favs;
+            }
+        }
+
+        /// <summary>getFavorites lists the account's screeners by rank; addFavorites {Item1:[{rank,sid}]} and delFavorites {Item1:[sid]} change them.</summary>
+        private HttpResp FavouriteScreeners(HttpReq r, Match x)
+        {
+            Dictionary<string, long> favs = Favourites(r, true);
+            if (favs == null)
+            {
+                return Error(401, "EPS0008", "Session expired. Please log in again.");
+            }
+            List<JObject> all = Categories(favs).SelectMany(c => c.Item1["screeners"].SelectMany(g => g["scr"])).OfType<JObject>().ToList();
+            lock (favs)
+            {
+                JArray items = r.Json["Item1"] as JArray ?? new JArray();
+                switch (x.Groups[1].Value)
+                {
+                    case "addFavorites":
+                        List<JToken> known = items.Where(i => all.Any(s => (string)s["sid"] == (string)i["sid"])).ToList();
+                        known.ForEach(i => favs[(string)i["sid"]] = (long?)i["rank"] ?? 0);
+                        return Reply(new JObject { ["status"] = known.Count > 0 && known.Count == items.Count, ["addFavs"] = new JArray(known.Select(i => i["sid"])) });
+                    case "delFavorites":
+                        List<string> removed = items.Select(i => (string)i).Where(favs.Remove).ToList();
+                        return Reply(new JObject { ["status"] = removed.Count > 0, ["remFavs"] = new JArray(removed) });
+                }
+                return Reply(new JObject
+                {
+                    ["screeners"] = new JArray(all.Where(s => favs.ContainsKey((string)s["sid"])).OrderBy(s => favs[(string)s["sid"]]).Select(s =>
+                    {
+                        var f = (JObject)s.DeepClone();
+                        f["rank"] = favs[(string)s["sid"]].ToString();
+                        return f;
+                    }))
+                });
+            }
+        }
+
+        #endregion
+
+        #region Research
+
+        private List<JObject> Research()
+        {
+            return (data["research"] ?? new JArray()).OfType<JObject>().Where(c => market.Find((string)c["sym"]) != null).ToList();
+        }
+
+        /// <summary>The listing as research stock lists (stkLst) carry it, priced by the model.</summary>
+        private JObject StockRow(Symbol s, string bySlTyp = null)
+        {
+            JObject q = market.QuoteRow(s);
+            return new JObject
+            {
+                ["sym"] = s.Key, ["dpName"] = s.Sym, ["trdSym"] = s.TrdSym, ["exc"] = s.Exc, ["desc"] = s.Name, ["asTyp"] = "EQUITY", ["dpInsTyp"] = "EQ",
+                ["ltp"] = q["ltp"], ["chg"] = q["chg"], ["chgP"] = q["chgP"], ["vol"] = q["vol"], ["ltt"] = q["ltt"], ["ltSz"] = q["ltSz"], ["tkSz"] = q["tkSz"], ["bySlTyp"] = bySlTyp
+            };
+        }
+
+        /// <summary>One research call (Lst / RsCall): the data.json call with the current price and its unrealised gain in % for the call's side.</summary>
+        private JObject Call(JObject c)
+        {
+            Symbol s = market.Find((string)c["sym"]);
+            double entry = Market.ToDouble(c["entryPrc"]), side = (string)c["bySlTyp"] == "SELL" ? -1 : 1;
+            return new JObject
+            {
+                ["rsCallId"] = c["id"], ["rcTyp"] = c["rcTyp"], ["term"] = c["term"], ["active"] = true, ["sts"] = "OPEN", ["pairTrd"] = false,
+                ["act"] = new JObject { ["act"] = c["bySlTyp"], ["dpAct"] = c["bySlTyp"], ["sntmnt"] = (int)side },
+                ["stDt"] = c["stDt"], ["upDt"] = c["stDt"], ["entryPrc"] = c["entryPrc"], ["tgtPrc1"] = c["tgtPrc1"], ["slPrc"] = c["slPrc"], ["cmp"] = Market.F(s.Ltp),
+                ["unRlGL"] = Market.F(side * (s.Ltp - entry) * 100 / entry), ["expRt"] = Market.F(side * (Market.ToDouble(c["tgtPrc1"]) - entry) * 100 / entry),
+                ["stkLst"] = new JArray(StockRow(s, (string)c["bySlTyp"]))
+            };
+        }
+
+        private HttpResp ResearchList(List<JObject> calls)
+        {
+            return Reply(new JObject
+            {
+                ["type"] = "RESEARCH", ["curSz"] = calls.Count, ["lstSz"] = calls.Count, ["lst"] = new JArray(calls.Select(Call)),
+                ["rcLst"] = new JArray(calls.GroupBy(c => (string)c["rcTyp"]).Select(g => new JObject { ["rcTyp"] = g.Key, ["count"] = g.Count() }))
+            });
+        }
+
+        private HttpResp ResearchDetail(HttpReq r, Match x)
+        {
+            JObject c = Research().FirstOrDefault(k => (string)k["id"] == x.Groups[1].Value);
+            return c == null ? Error(404, "EGN0404", "Reco history not available") : Reply(new JObject
+            {
+                ["type"] = "RESEARCH_DETAIL",
+                ["lst"] = new JArray(new JObject
+                {
+                    ["act"] = c["bySlTyp"], ["actSts"] = "OPEN", ["entryPrc"] = c["entryPrc"], ["tgtPrc1"] = c["tgtPrc1"], ["rpId"] = c["rpId"],
+                    ["rpUrl"] = c["pdfPth"], ["sts"] = "OPEN", ["upDt"] = c["stDt"]
+                })
+            });
+        }
+
+        private HttpResp ResearchArticle(HttpReq r, Match x)
+        {
+            JObject c = Research().FirstOrDefault(k => (string)k["rpId"] == x.Groups[1].Value);
+            return c == null ? Error(404, "EGN0404", "No report " + x.Groups[1].Value) : Reply(new JObject
+            {
+                ["type"] = "ARTICLE", ["title"] = c["title"], ["authName"] = c["authName"], ["pbDt"] = c["stDt"], ["reco"] = c["bySlTyp"], ["artTxt"] = c["title"],
+                ["pdfPth"] = c["pdfPth"], ["pdfNm"] = ((string)c["pdfPth"])?.Split('/').Last(), ["shUrl"] = c["pdfPth"],
+                ["stkLst"] = new JArray(StockRow(market.Find((string)c["sym"]))), ["pros"] = new JArray(), ["cons"] = new JArray(), ["hlts"] = new JArray()
+            });
+        }
+
+        #endregion
+
+        #region News and events
+
+        private static readonly Dictionary<string, string> NewsCategories = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+        {
+            ["generalNews"] = "General", ["blockDealsNews"] = "Block_Details", ["results"] = "Results"
+        };
+
+        /// <summary>data.json's news of known symbols, newest first, of one category, matching the search text, older than before.</summary>
+        private List<JObject> NewsRows(string category, string search, string before)
+        {
+            DateTime.TryParse(before, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime until);
+            return (data["news"] ?? new JArray()).OfType<JObject>()
+                .Where(n => market.Find((string)n["sym"]) != null && (category == null || (string)n["category"] == category))
+                .Where(n => string.IsNullOrEmpty(search) || ((string)n["title"] + " " + (string)n["desc"] + " " + market.Find((string)n["sym"]).Sym).IndexOf(search, StringComparison.OrdinalIgnoreCase) >= 0)
+                .Where(n => string.IsNullOrEmpty(before) || (DateTime)n["date"] < until)
+                .OrderByDescending(n => (DateTime)n["date"]).ToList();
+        }
+
+        private JObject Element(JObject n)
+        {
+            Symbol s = market.Find((string)n["sym"]);
+            return new JObject { ["sym"] = s.Key, ["dpName"] = s.Sym, ["trdSym"] = s.TrdSym, ["hghlTxt"] = s.Sym };
+        }
+
+        private JObject NewsItem(JObject n, bool oneElement = false)
+        {
+            return new JObject
+            {
+                ["category"] = n["category"], ["date"] = ((DateTime)n["date"]).ToString("yyyy-MM-ddTHH:mm:ss"), ["title"] = n["title"], ["desc"] = n["desc"], ["guid"] = n["id"],
+                ["customElements"] = oneElement ? (JToken)Element(n) : new JArray(Element(n))
+            };
+        }
+
+        /// <summary>A stock news row as the quote page's NewsObject reads it.</summary>
+        private JObject NewsObject(JObject n)
+        {
+            Symbol s = market.Find((string)n["sym"]);
+            return new JObject
+            {
+                ["titleField"] = n["title"], ["nameField"] = n["title"], ["descriptionField"] = n["desc"], ["pubDateField"] = ((DateTime)n["date"]).ToString("dd-MMM-yyyy HH:mm"),
+                ["pubDateFieldSpecified"] = true, ["symbolField"] = s.Sym, ["exchangeField"] = s.Exc, ["exchangeCodeField"] = s.Code, ["uniqueGuidField"] = n["id"],
+                ["sourceField"] = "News desk", ["channelField"] = n["category"], ["linkField"] = "https://news.example/story/" + (string)n["id"]
+            };
+        }
+
+        /// <summary>
+        /// liveNews/{generalNews|blockDealsNews}: the category's items (GNData/BDData); liveNews/results: the results news
+        /// grouped by stock with its price (RNData). ?search= and ?before= filter them.
+        /// </summary>
+        private HttpResp LiveNews(HttpReq r, Match x)
+        {
+            if (!NewsCategories.TryGetValue(x.Groups[1].Value, out string category))
+            {
+                return Error(404, "EGN0404", "No news category " + x.Groups[1].Value);
+            }
+            List<JObject> rows = NewsRows(category, r.Q("search"), r.Q("before"));
+            IEnumerable<JObject> content = category != "Results" ? rows.Select(n => NewsItem(n)) : rows.GroupBy(n => (string)n["sym"]).Select(g =>
+            {
+                JObject c = StockRow(market.Find(g.Key));
+                c["symbol"] = c["sym"];
+                c["hasMoreNewsItems"] = false;
+                c["newsItems"] = new JArray(g.Select(n => NewsItem(n, true)));
+                return c;
+            });
+            var list = new JArray(content);
+            return Reply(new JObject { ["type"] = "NEWS", ["content"] = list, ["first"] = true, ["last"] = true, ["number"] = 0, ["size"] = list.Count, ["totalElements"] = list.Count, ["totalPages"] = 1 });
+        }
+
+        /// <summary>The watchlist icons: for each symbol of syLst, its news and open research calls.</summary>
+        private HttpResp EventIcons(HttpReq r, Match x)
+        {
+            List<JObject> news = NewsRows(null, null, null), calls = Research();
+            return Reply(new JObject
+            {
+                ["type"] = "EVENTS",
+                ["evLst"] = new JArray((r.Json["syLst"] as JArray ?? new JArray()).Select(t => (string)t).Where(market.Knows).Select(sym => new JObject
+                {
+                    ["sym"] = sym,
+                    ["news"] = new JArray(news.Where(n => (string)n["sym"] == sym).Select(n => NewsItem(n))),
+                    ["rsCall"] = new JArray(calls.Where(c => (string)c["sym"] == sym).Select(Call))
+                }))
+            });
+        }
+
+        /// <summary>An RSS 2.0 feed of the news (www.rssreader.example/rss[/category]), for the program's news reader.</summary>
+        private HttpResp Rss(HttpReq r, Match x)
+        {
+            string cat = x.Groups[1].Value.TrimStart('/');
+            NewsCategories.TryGetValue(cat, out string category);
+            if (cat.Length > 0 && category == null)
+            {
+                return Error(404, "EGN0404", "No feed " + cat);
+            }
+            var xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?><rss version=\"2.0\"><channel><title>Market news</title><link>https://news.example/</link><description>Market news</description>");
+            foreach (JObject n in NewsRows(category, null, null))
+            {
+                xml.Append($"<item><title>{SecurityElement.Escape((string)n["title"])}</title><description>{SecurityElement.Escape((string)n["desc"])}</description>" +
+                    $"<link>https://news.example/story/{n["id"]}</link><guid>{n["id"]}</guid><pubDate>{((DateTime)n["date"]).ToString("r")}</pubDate></item>");
+            }
+            return HttpResp.Text(xml.Append("</channel></rss>").ToString(), "application/rss+xml");
+        }
+
+        #endregion
+    }
+}

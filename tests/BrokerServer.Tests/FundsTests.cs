@@ -1,0 +1,73 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using BrokerServer;
+using GALNOTIA;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>A payout and a cover order as the program's request builders send them to the stand-in (its host is BrokerServerTests').</summary>
+    public class FundsTests
+    {
+        private static readonly BrokerHost Host = BrokerServerTests.Host;
+
+        private static GetStaticData Api
+        {
+            get { return frmMain.GInstance.StaticDataInstance; }
+        }
+
+        private static void LoginDemo2()
+        {
+            string check = Api.GetResponse("https://api.broker.example/edelmw-login/login/account/validatepassword/DEMO2", Api.Get_AuthLogin_RS("Demo@456", "127.0.0.1"), GetStaticData.Methods.POST, false);
+            string reply = Api.GetResponse("https://gateway.example/mw-login/login/account/DEMO2/totplogin", Api.GetTotpLogin("Demo@456", "TOTP", Totp.Code("KRSXG5CTMVRXEZLU", DateTime.UtcNow)), GetStaticData.Methods.POST, false, false, false, true, 2000000, false, false, true, true, false, false);
+            frmMain.GInstance.loginResponse = frmMain.GInstance.UserInfoRootObj = JsonConvert.DeserializeObject<UserInfoRootObject>(reply);
+            frmMain.GInstance.AccID = "EQ10002";
+        }
+
+        private static double TotalCash()
+        {
+            string reply = Api.GetResponse("https://api.broker.example/edelmw-eq/eq/limits/rmssublimits/EQ10002", null, GetStaticData.Methods.GET, true);
+            return double.Parse(JObject.Parse(reply)["data"].ToObject<LimitData>().tAL, CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void Payout_LowersTheLimitsCashUntilItIsCancelled()
+        {
+            LoginDemo2();
+            double before = TotalCash();
+
+            // WithdrawPanel's and FundTransferHistoryNew's calls.
+            string added = Api.GetResponse("https://api.trading.example/ixleza-eq/eq/fund/addpayout/EQ10002", Api.get_PayoutURL_RS("001122339999", "Demo Bank", "Pune", "rent", "1500", "DEMO0000789"), GetStaticData.Methods.POST, true, false, false, false, 2000000, false, false, false, true, false, false);
+            double after = TotalCash();
+            string history = Api.GetResponse("https://nd.broker.example/mw-eq/eq/fund/transferstatus/EQ10002?rTyp=PAYOUT&sDt=" + DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "&eDt=" + DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), null, GetStaticData.Methods.GET, true, false, false, false, 2000000, false, false, false, true, false, false);
+            NewFundHistoryTrnst row = JsonConvert.DeserializeObject<NewFundHistoryRootobject>(history).data.trnSt.Last();
+            string cancelled = Api.GetResponse("https://nd.broker.example/mw-eq/eq/fund/cancelpayout/EQ10002", Api.Get_CancelPayout_RS(row.instNo), GetStaticData.Methods.DELETE, true, false, false, false, 2000000, false, true, false, true, false, false);
+
+            Assert.Contains("placed", JsonConvert.DeserializeObject<FundsRootObject>(added).data.msg);
+            Assert.Equal(before - 1500, after, 2);
+            Assert.Equal("1500.00", row.trnsAmt);
+            Assert.Equal("true", row.cancel);
+            Assert.Contains("cancelled", JsonConvert.DeserializeObject<CancelPayoutRootObject>(cancelled).data.msg);
+            Assert.Equal(before, TotalCash(), 2);
+        }
+
+        [Fact]
+        public void CoverOrder_FilledMainOrderLeavesItsStopLossLegPending()
+        {
+            LoginDemo2();
+            double ltp = Host.Market.Symbols["2885_NSE"].Ltp;
+            string stop = (Math.Round(ltp * 0.9, 1) + 0.05).ToString("0.00", CultureInfo.InvariantCulture);
+
+            string reply = Api.GetResponse("https://api.broker.example/trade-services/Trade/PlaceTrade/1.0.0", Api.Get_PlaceCoverTrade_RS("BUY", "0", "DAY", "NSE", "0", "MARKET", "MIS", "1", "2885_NSE", "RELIANCE-EQ", stop), GetStaticData.Methods.POST, true, true);
+            string book = Api.GetResponse("https://trading-api.example/mw-eq/eq/order/book/EQ10002/v1", null, GetStaticData.Methods.GET, true);
+
+            Assert.Equal("COMPLETE", (string)JObject.Parse(reply)["data"]["sts"]);
+            Ord leg = JsonConvert.DeserializeObject<OrderBookResponse>(book).data.ord.Single(o => o.trgPrc == stop && o.trsTyp == "SELL");
+            Assert.Equal("TRIGGER PENDING", leg.sts);
+            Assert.Equal("STOP_MARKET", leg.ordTyp);
+        }
+    }
+}
