@@ -235,8 +235,8 @@ namespace BrokerServer
         }
 
         /// <summary>
-        /// The stand-in payment page of one pay-in: GET shows it with Pay / Cancel; only a POST from it (action=pay)
-        /// marks the pay-in paid and adds the amount to the cash, action=cancel marks it failed.
+        /// The stand-in payment page of one pay-in: a payment gateway is not rebuilt, so it takes no payment and the
+        /// pay-in stays unpaid; GET shows it with Cancel, and a POST from it (action=cancel) marks it failed.
         /// </summary>
         private HttpResp PaymentPage(HttpReq r, Match x)
         {
@@ -261,18 +261,13 @@ namespace BrokerServer
             }
             lock (Fund(a))
             {
-                if (r.Method == "POST" && t.Sts == "PENDING")
+                if (r.Method == "POST" && t.Sts == "PENDING" && (r.Body ?? "").Contains("action=cancel"))
                 {
-                    bool pay = (r.Body ?? "").Contains("action=pay");
-                    t.Sts = pay ? "SUCCESS" : "FAILED";
-                    if (pay)
-                    {
-                        a.Cash += t.Amt;
-                    }
+                    t.Sts = "FAILED";
                 }
                 string form = t.Sts == "PENDING"
-                    ? $"<form method='post'><button name='action' value='pay'>Pay Rs. {Market.F(t.Amt)}</button> <button name='action' value='cancel'>Cancel</button></form>"
-                    : "<p>Payment " + (t.Sts == "SUCCESS" ? "successful" : "failed") + ". Go back to Fund Transfer.</p>";
+                    ? "<p>This stand-in gateway takes no payment.</p><form method='post'><button name='action' value='cancel'>Cancel</button></form>"
+                    : "<p>Payment failed. Go back to Fund Transfer.</p>";
                 return HttpResp.Text($"<html><body><h3>Stand-in payment page</h3><p>{t.InstNo}: Rs. {Market.F(t.Amt)} from {t.BnkName} {t.BnkAccNo} {t.Upi} to {a.Name} ({a.AccID})</p>{form}</body></html>", "text/html");
             }
         }
