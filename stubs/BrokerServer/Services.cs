@@ -289,13 +289,15 @@ namespace BrokerServer
             }
             if (call == "getupdatestatus")
             {
-                return HttpResp.Json(new JObject { ["macId"] = r.Q("macId"), ["update"] = false });
+                // The program reads a bare true/false: whether an update is pushed to this machine (the stand-in has none).
+                return HttpResp.Text("false", "application/json");
             }
             lock (AdminLog)
             {
                 AdminLog.Add(new JObject { ["call"] = call, ["macId"] = r.Q("macId"), ["body"] = r.Body });
             }
-            return HttpResp.Json(new JObject { ["status"] = "success", ["call"] = call });
+            // postlog, postfeedback and deleteliveuser are read as a bare true/false: recorded.
+            return call == "postuser" ? HttpResp.Json(new JObject { ["status"] = "success", ["call"] = call }) : HttpResp.Text("true", "application/json");
         }
 
         #endregion
