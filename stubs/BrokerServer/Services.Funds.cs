@@ -443,9 +443,9 @@ namespace BrokerServer
             return action == "BUY" ? "SELL" : "BUY";
         }
 
-        private static JObject Placed(Order o)
+        private static JObject Placed(Order o, string what = "placed")
         {
-            return new JObject { ["oID"] = o.OrdID, ["sts"] = o.Sts, ["msg"] = o.Sts == "REJECTED" ? $"Order {o.OrdID} rejected: {o.RjRsn}" : $"Order {o.OrdID} placed: {o.Sts}" };
+            return new JObject { ["oID"] = o.OrdID, ["sts"] = o.Sts, ["msg"] = o.Sts == "REJECTED" ? $"Order {o.OrdID} rejected: {o.RjRsn}" : $"Order {o.OrdID} {what}: {o.Sts}" };
         }
 
         /// <summary>

@@ -366,8 +366,7 @@ namespace BrokerServer
                 {
                     return new JObject { ["msg"] = "Order not found or not open", ["oID"] = (string)r.Json["nstOID"] };
                 }
-                string what = verb == "placetrade" ? "placed" : verb == "modifytrade" ? "modified" : "cancelled";
-                return new JObject { ["oID"] = o.OrdID, ["sts"] = o.Sts, ["msg"] = o.Sts == "REJECTED" ? $"Order {o.OrdID} rejected: {o.RjRsn}" : $"Order {o.OrdID} {what}: {o.Sts}" };
+                return Placed(o, verb == "placetrade" ? "placed" : verb == "modifytrade" ? "modified" : "cancelled");
             });
         }
 
@@ -623,10 +622,9 @@ namespace BrokerServer
                 string acc = new[] { "accId", "accountId", "acc" }.Select(k => p.TryGetValue(k, out string v) ? v : null).FirstOrDefault(v => !string.IsNullOrEmpty(v)) ?? a?.AccID;
                 DateTime? from = Date(new[] { "fromDate", "sDt", "frmDt", "fromdate" }.Select(k => p.TryGetValue(k, out string v) ? v : null).FirstOrDefault(v => v != null));
                 DateTime? to = Date(new[] { "toDate", "eDt", "toDt", "todate" }.Select(k => p.TryGetValue(k, out string v) ? v : null).FirstOrDefault(v => v != null));
-                IEnumerable<JToken> rows = (feed["rows"] ?? new JArray()).Where(row =>
+                IEnumerable<JToken> rows = InRange((feed["rows"] ?? new JArray()).OfType<JObject>().Where(row =>
                     (sym == null || row["sym"] == null || (string)row["sym"] == sym || (string)row["isin"] == sym || sym.StartsWith((string)row["sym"] + "_")) &&
-                    (row["acc"] == null || (string)row["acc"] == acc) && named.All(g => row[g] == null || string.Equals((string)row[g], p[g], StringComparison.OrdinalIgnoreCase)) &&
-                    (row["date"] == null || ((from == null || Date((string)row["date"]) >= from) && (to == null || Date((string)row["date"]) <= to))));
+                    (row["acc"] == null || (string)row["acc"] == acc) && named.All(g => row[g] == null || string.Equals((string)row[g], p[g], StringComparison.OrdinalIgnoreCase))), from, to);
                 var array = new JArray(rows.Select(t => t.DeepClone()));
                 JToken wrap = feed["wrap"];
                 if (wrap == null)
