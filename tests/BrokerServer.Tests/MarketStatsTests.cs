@@ -37,7 +37,8 @@ namespace BrokerServer.Tests
         public void TopGainersAndLosers_AreTheModelsMoversInOrder()
         {
             frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
-            SpinWait.SpinUntil(() => Host.Market.Symbols.Values.Count(s => s.Exc == "NSE" && s.Ltp != s.Close) >= 2, 10000);
+            // The reply's change is rounded to 0.01 %: a stock counts as a mover once it has moved that much.
+            SpinWait.SpinUntil(() => Host.Market.Symbols.Values.Count(s => s.Exc == "NSE" && Math.Abs(s.Ltp - s.Close) * 10000 >= s.Close) >= 2, 10000);
 
             IList<GainersLosersPOCO> gainers = Top(true), losers = Top(false);
 

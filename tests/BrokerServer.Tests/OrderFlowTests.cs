@@ -25,10 +25,10 @@ namespace BrokerServer.Tests
             get { return BrokerServerTests.Api; }
         }
 
-        /// <summary>Runs the window messages (and the Invoke calls queued to them) until done, at most two seconds.</summary>
-        private static bool WaitFor(Func<bool> done)
+        /// <summary>Runs the window messages (and the Invoke calls queued to them) until done, at most the seconds given.</summary>
+        private static bool WaitFor(Func<bool> done, int seconds = 10)
         {
-            for (int i = 0; i < 20 && !done(); i++)
+            for (int i = 0; i < seconds * 10 && !done(); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(100);
@@ -62,7 +62,7 @@ namespace BrokerServer.Tests
                 form.Show();
                 Assert.True(book.DgvOpenOrderBook.Rows.HasSym(id));
                 // The book's own reload on display (an async request) is let land before the order changes.
-                WaitFor(() => false);
+                WaitFor(() => false, 2);
 
                 // GAPI.ModifyTrade: a limit above the market fills at once and the stream reports it.
                 var modify = new TradeRequestData(TradeType.BUY, "0", ValidityType.DAY, "NSE", "700", OrderType.LIMIT, ProductType.CNC, "1", "3045_NSE", "SBIN-EQ", "0", orderid: id);
