@@ -61,6 +61,7 @@ namespace Tests
             finally
             {
                 host.Kill();
+                host.WaitForExit();  // reaped before the test domain unloads
                 Directory.Delete(site, true);
             }
         }
