@@ -24,6 +24,9 @@ namespace GALNOTIA.Main.Tests
             Type settings = typeof(frmMain).Assembly.GetType("GALNOTIA.Properties.Settings");
             object defaults = settings.GetProperty("Default", BindingFlags.Static | BindingFlags.Public).GetValue(null);
             settings.GetProperty("UserRegister").SetValue(defaults, true);
+            // Mono runs each request through a thread-pool task and waits for it; on a machine of few cores the
+            // pool's first threads are all taken by the window's background loads and the start's own request waits.
+            System.Threading.ThreadPool.SetMinThreads(32, 32);
             main = new frmMain();
         }
 
