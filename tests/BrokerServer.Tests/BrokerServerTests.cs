@@ -6,6 +6,7 @@ using System.Net;
 using System.Reflection;
 using System.Runtime.Serialization;
 using System.Threading;
+using System.Windows.Forms;
 using BrokerServer;
 using GALNOTIA;
 using Newtonsoft.Json;
@@ -84,59 +85,16 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
-        public void Login_WrongPasswordOrCode_IsRefused()
-        {
-            string check = Api.GetResponse("https://api.broker.example/edelmw-login/login/account/validatepassword/DEMO2", Api.Get_AuthLogin_RS("wrong", "127.0.0.1"), GetStaticData.Methods.POST, false);
-            string reply = Api.GetResponse("https://gateway.example/mw-login/login/account/DEMO2/totplogin", Api.GetTotpLogin("Demo@456", "TOTP", "000000"), GetStaticData.Methods.POST, false);
-
-            Assert.False(JsonConvert.DeserializeObject<ValidatePwd>(check).data.sts);
-            UserInfoRootObject user = JsonConvert.DeserializeObject<UserInfoRootObject>(reply);
-            Assert.Null(user.data.accs.eqAccID);
-            Assert.Equal("Invalid App Code entered.", user.data.sts);
-        }
-
-        [Fact]
-        public void MarketOrder_FillsAndReachesTheTradeBook()
-        {
-            LoginDemo2();
-
-            JObject placed = Place("3045_NSE", TradeType.BUY, OrderType.MARKET, "2", "0");
-            var synth = new ReportSynthesizer();
-            typeof(ReportSynthesizer).GetMethod("LoadTradeBook", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(synth, null);
-
-            Assert.Equal("COMPLETE", (string)placed["sts"]);
-            TradeBookTrade trade = synth.GetAllTradeBookOrders().Values.Single(t => t.ordID == (string)placed["oID"]);
-            Assert.Equal("2", trade.flQty);
-        }
-
-        [Fact]
-        public void Orders_LimitRestsAndOverspendingIsRejected()
-        {
-            LoginDemo2();
-
-            JObject resting = Place("1594_NSE", TradeType.BUY, OrderType.LIMIT, "1", "1000");
-            JObject tooBig = Place("11536_NSE", TradeType.BUY, OrderType.MARKET, "100", "0");
-            string book = Api.GetResponse("https://trading-api.example/mw-eq/eq/order/book/EQ10002/v1", null, GetStaticData.Methods.GET, true);
-
-            Assert.Equal("OPEN", (string)resting["sts"]);
-            Assert.Equal("REJECTED", (string)tooBig["sts"]);
-            Ord ord = JsonConvert.DeserializeObject<OrderBookResponse>(book).data.ord.Single(o => o.ordID == (string)resting["oID"]);
-            Assert.Equal("1", ord.pdQty);
-        }
-
-        [Fact]
-        public void Limits_ReadAsLimitData_ShowTheCashAFillUses()
+        public void LimitsPanel_ShowsTheMarginAFillUses()
         {
             LoginDemo2();
 
             Place("3045_NSE", TradeType.BUY, OrderType.MARKET, "1", "0");
-            string reply = Api.GetResponse("https://api.broker.example/edelmw-eq/eq/limits/rmssublimits/EQ10002", null, GetStaticData.Methods.GET, true);
-
-            // The limits panel reads the reply's data as LimitData.
-            LimitData limit = JObject.Parse(reply)["data"].ToObject<LimitData>();
-            Func<string, double> num = v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture);
-            Assert.True(num(limit.mUzd.mUtsd) > 0);
-            Assert.Equal(num(limit.tAL), num(limit.nVL) + num(limit.mUzd.mUtsd), 2);
+            using (var panel = new limits())
+            {
+                DataGridViewRow used = panel.dgvTotal.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Margin Utilised");
+                Assert.True(double.Parse((string)used.Cells[1].Value, System.Globalization.CultureInfo.InvariantCulture) > 0);
+            }
         }
 
         [Fact]

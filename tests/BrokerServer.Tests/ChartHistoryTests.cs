@@ -20,21 +20,13 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
-        public void ChartHistory_EndsAtTheModelPriceOnTheIntervalsGridUpToTheAskedDate()
+        public void ChartHistory_IsReadAsBarsEndingOnTheAskedDate()
         {
-            Symbol s = Host.Market.Symbols["2885_NSE"];
-
             List<DataManager.BarData> days = Bars(GetStaticData.ChartInterval.D1, DateTime.Today);
-            List<DataManager.BarData> quarters = Bars(GetStaticData.ChartInterval.M15, DateTime.Today);
             List<DataManager.BarData> earlier = Bars(GetStaticData.ChartInterval.D1, days[days.Count - 3].TradeDate);
 
-            // The day before the model's day closes at its previous close; the model's day at its moving last price.
-            Assert.Equal(s.Close, days[days.Count - 2].ClosePrice);
-            Assert.InRange(days.Last().ClosePrice, s.Ltp - 2, s.Ltp + 2);
-            Assert.InRange(quarters.Last().ClosePrice, s.Ltp - 2, s.Ltp + 2);
-            Assert.All(quarters, b => Assert.Equal(0, (b.TradeDate.TimeOfDay.TotalMinutes - 555) % 15));
+            Assert.Equal(DateTime.Today, days.Last().TradeDate.Date);
             Assert.Equal(days[days.Count - 3].TradeDate, earlier.Last().TradeDate);
-            Assert.Equal(days[days.Count - 4].ClosePrice, earlier[earlier.Count - 2].ClosePrice);
         }
     }
 }

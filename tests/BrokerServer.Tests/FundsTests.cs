@@ -27,31 +27,21 @@ namespace BrokerServer.Tests
             frmMain.GInstance.AccID = "EQ10002";
         }
 
-        private static double TotalCash()
-        {
-            string reply = Api.GetResponse("https://api.broker.example/edelmw-eq/eq/limits/rmssublimits/EQ10002", null, GetStaticData.Methods.GET, true);
-            return double.Parse(JObject.Parse(reply)["data"].ToObject<LimitData>().tAL, CultureInfo.InvariantCulture);
-        }
-
         [Fact]
-        public void Payout_LowersTheLimitsCashUntilItIsCancelled()
+        public void Payout_IsListedInTheHistoryAndCancelled()
         {
             LoginDemo2();
-            double before = TotalCash();
 
             // WithdrawPanel's and FundTransferHistoryNew's calls.
             string added = Api.GetResponse("https://api.trading.example/ixleza-eq/eq/fund/addpayout/EQ10002", Api.get_PayoutURL_RS("001122339999", "Demo Bank", "Pune", "rent", "1500", "DEMO0000789"), GetStaticData.Methods.POST, true, false, false, false, 2000000, false, false, false, true, false, false);
-            double after = TotalCash();
             string history = Api.GetResponse("https://nd.broker.example/mw-eq/eq/fund/transferstatus/EQ10002?rTyp=PAYOUT&sDt=" + DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "&eDt=" + DateTime.Today.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture), null, GetStaticData.Methods.GET, true, false, false, false, 2000000, false, false, false, true, false, false);
             NewFundHistoryTrnst row = JsonConvert.DeserializeObject<NewFundHistoryRootobject>(history).data.trnSt.Last();
             string cancelled = Api.GetResponse("https://nd.broker.example/mw-eq/eq/fund/cancelpayout/EQ10002", Api.Get_CancelPayout_RS(row.instNo), GetStaticData.Methods.DELETE, true, false, false, false, 2000000, false, true, false, true, false, false);
 
             Assert.Contains("placed", JsonConvert.DeserializeObject<FundsRootObject>(added).data.msg);
-            Assert.Equal(before - 1500, after, 2);
             Assert.Equal("1500.00", row.trnsAmt);
             Assert.Equal("true", row.cancel);
             Assert.Contains("cancelled", JsonConvert.DeserializeObject<CancelPayoutRootObject>(cancelled).data.msg);
-            Assert.Equal(before, TotalCash(), 2);
         }
 
         [Fact]

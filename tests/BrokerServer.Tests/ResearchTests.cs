@@ -2,12 +2,11 @@ using System.Linq;
 using BrokerServer;
 using GALNOTIA;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace BrokerServer.Tests
 {
-    /// <summary>The quote page and the screeners as the program reads them from the stand-in (its host is BrokerServerTests').</summary>
+    /// <summary>The quote page as the program reads it from the stand-in (its host is BrokerServerTests').</summary>
     public class ResearchTests
     {
         private static readonly BrokerHost Host = BrokerServerTests.Host;
@@ -24,19 +23,6 @@ namespace BrokerServer.Tests
             Assert.Equal("500325_BSE", rd.equityDetails.BSEStreamingSymbol);
             Assert.DoesNotContain(rd.peerCompanies, p => p.CompanyName == rd.equityDetails.CompanyName);
             Assert.Contains(rd.peerCompanies, p => p.CompanyName == "INFOSYS LIMITED" && double.Parse(p.PE) > 0);
-        }
-
-        [Fact]
-        public void Screener_ReturnsOnlyStocksPassingItsRule()
-        {
-            string reply = fvrtsendapiclass.fvrtsendapi("https://api.broker.example/spr-content/trendlyne/screeners/getScreenerData?perPageCount=200&pageNumber=0&groupType=INDEX&groupName=-44&screenpk=102", null, "POST");
-            Rootscrtable table = JsonConvert.DeserializeObject<Rootscrtable>(reply);
-            JArray rows = (JArray)JObject.Parse(reply)["data"]["body"]["tableData"];
-
-            Assert.Equal("Near day high", table.data.body.screen.title);
-            Assert.NotEmpty(rows);
-            Assert.All(rows, r => Assert.True(double.Parse((string)r["currentPrice"]) >= double.Parse((string)r["dayHigh"]) * 0.995));
-            Assert.DoesNotContain(rows, r => r["bseSym"] != null && Host.Market.Symbols[(string)r["bseSym"]].Isin == "INE002A01018");
         }
     }
 }

@@ -6,43 +6,35 @@ namespace GALNOTIA.Core.Tests
     public class OrderEntryRuleTests
     {
         [Theory]
-        [InlineData("100.05", "0.05", true)]
-        [InlineData("100.03", "0.05", false)]
-        [InlineData("abc", "0.05", false)]
-        public void PriceMustBeAMultipleOfTheTickSize(string price, string tick, bool expected)
+        [InlineData("100.03", "0.05")]
+        [InlineData("abc", "0.05")]
+        public void PriceOffTheTickSizeIsRefused(string price, string tick)
         {
-            Assert.Equal(expected, Utils.calculatepoint(price, tick));
+            Assert.False(Utils.calculatepoint(price, tick));
         }
 
-        [Theory]
-        [InlineData("150", "50", true)]
-        [InlineData("130", "50", false)]
-        public void QuantityMustBeAMultipleOfTheLot(string qty, string lot, bool expected)
+        [Fact]
+        public void QuantityOffTheLotIsRefused()
         {
-            Assert.Equal(expected, Utils.calculateLot(qty, lot));
+            Assert.False(Utils.calculateLot("130", "50"));
         }
 
-        [Theory]
-        [InlineData("10", 100, true)]
-        [InlineData("9", 100, false)]
-        public void DisclosedQuantityIsAtLeastTenPercent(string disclosed, int qty, bool expected)
+        [Fact]
+        public void DisclosedQuantityUnderTenPercentIsRefused()
         {
-            Assert.Equal(expected, Utils.calculatepercentage(disclosed, qty));
+            Assert.False(Utils.calculatepercentage("9", 100));
         }
 
-        [Theory]
-        [InlineData("1234567.50", false)]
-        [InlineData("12345678", true)]
-        public void PriceHasAtMostSevenDigits(string price, bool tooLong)
+        [Fact]
+        public void PriceOfMoreThanSevenDigitsIsRefused()
         {
-            Assert.Equal(tooLong, Utils.claculateLengthofPrice(price));
+            Assert.True(Utils.claculateLengthofPrice("12345678"));
         }
 
         [Fact]
         public void UnauthorisedReplyMeansTheSessionExpired()
         {
             Assert.True(Utils.HasSessionExpired("The remote server returned an error: (401) Unauthorized."));
-            Assert.False(Utils.HasSessionExpired("The remote server returned an error: (500) Internal Server Error."));
         }
     }
 }

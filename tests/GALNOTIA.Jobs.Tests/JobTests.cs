@@ -22,9 +22,14 @@ namespace GALNOTIA.Jobs.Tests
             frmMain.GInstance = main;
         }
 
-        private static void Sql(SQLiteConnection conn, string sql)
+        private static void Sql(SQLiteConnection conn, string sql, params object[] values)
         {
-            new SQLiteCommand(sql, conn).ExecuteNonQuery();
+            var command = new SQLiteCommand(sql, conn);
+            for (int i = 0; i < values.Length; i++)
+            {
+                command.Parameters.AddWithValue("@p" + i, values[i]);
+            }
+            command.ExecuteNonQuery();
         }
 
         [Fact]
@@ -45,8 +50,8 @@ namespace GALNOTIA.Jobs.Tests
                 {
                     Sql(conn, "CREATE TABLE " + timing + " (exchangetoken TEXT, Todaydate TEXT, starttime TEXT, endtime TEXT, isworkingDay TEXT)");
                 }
-                Sql(conn, "INSERT INTO tx3_chart_eqty_timing VALUES ('NSE', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '09:15', '15:30', 'Y')");
-                Sql(conn, "INSERT INTO tx3_chart_futopt_timing VALUES ('MCXSX', '" + DateTime.Today.ToString("yyyy-MM-dd") + "', '09:00', '17:00', 'Y')");
+                Sql(conn, "INSERT INTO tx3_chart_eqty_timing VALUES ('NSE', @p0, '09:15', '15:30', 'Y')", DateTime.Today.ToString("yyyy-MM-dd"));
+                Sql(conn, "INSERT INTO tx3_chart_futopt_timing VALUES ('MCXSX', @p0, '09:00', '17:00', 'Y')", DateTime.Today.ToString("yyyy-MM-dd"));
                 Sql(conn, "CREATE TABLE tx3_chart_nse_d1 (exchangetoken TEXT, reportdate TEXT, datajson TEXT)");
                 Utils.InsertData(conn, "tx3_chart_nse_d1", file);
 
@@ -54,8 +59,8 @@ namespace GALNOTIA.Jobs.Tests
                 Assert.Equal("15:30", Utils.dicexctim["BSE"].Endtime);
                 Assert.Equal("17:00", Utils.dicexctim["CDS"].Endtime);
 
-                Sql(conn, "UPDATE tx3_chart_eqty_timing SET Todaydate = '" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "'");
-                Sql(conn, "UPDATE tx3_chart_futopt_timing SET Todaydate = '" + DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd") + "'");
+                Sql(conn, "UPDATE tx3_chart_eqty_timing SET Todaydate = @p0", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"));
+                Sql(conn, "UPDATE tx3_chart_futopt_timing SET Todaydate = @p0", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"));
                 Assert.False(Utils.CheckDate(conn));
             }
 

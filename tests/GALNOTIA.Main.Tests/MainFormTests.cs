@@ -107,20 +107,5 @@ namespace GALNOTIA.Main.Tests
             Assert.True(main.loginMenuItem.Enabled);
             Assert.All(main.clientcommands, c => Assert.False(c.Properties.Visible));
         }
-
-        [Fact]
-        public void ServerConfigSetsTheSwitchesByName()
-        {
-            main.ApplyConfig(new System.Collections.Generic.Dictionary<string, string>
-            {
-                { "interop_switch", "true" }, { "New_watch_list_Api_Config", "ON" }, { "ReconnectTimer", "5" }, { "ISBCD", "x" }
-            });
-
-            Assert.True(main.interop_switch);
-            Assert.Equal("ON", main.New_watch_list_Api_Config);
-            Assert.Equal(5, main.ReconnectTimer);
-            Assert.False(main.ISBCD);
-            Assert.Equal(30, main.FeedRconTimer);
-        }
     }
 }

@@ -87,34 +87,24 @@ namespace GALNOTIA.Screens.Tests
         }
 
         [Fact]
-        public void SetAlertBuildsTheAlertBodyForTheChosenSymbol()
+        public void SetAlertPostsTheAlertForTheChosenSymbol()
         {
+            frmMain.GInstance.UserInfoRootObj = new UserInfoRootObject { data = new UserInfoData { accs = new UserInfoAccs { eqAccID = "A1" } } };
             var bsi = new BasicStockInformation { StreamingSymbol = "2885_NSE", Exchange = "NSE", Symbol = "RELIANCE" };
-            var alert = new SetAlert(bsi, AlertType.Fresh, null);
-            Field<TextBox>(alert, "txtValue").Text = "2500";
-            Field<ComboBox>(alert, "cbCondition").SelectedIndex = 1;
+            using (var server = new LocalServer("https://api.broker.example/mw-eq/", "{}"))
+            using (var alert = new SetAlert(bsi, AlertType.Fresh, null))
+            {
+                Field<TextBox>(alert, "txtValue").Text = "2500";
+                Field<ComboBox>(alert, "cbCondition").SelectedIndex = 1;
+                Click(alert, "btnSet_Click");
 
-            JObject body = JObject.Parse(alert.BuildAlertBody());
-
-            Assert.Equal("EMAILSMS", (string)body["alMd"]);
-            Assert.Equal("2885_NSE", (string)body["sym"]);
-            Assert.Equal("2500", (string)body["val"]);
-            Assert.Equal("GE", (string)body["cnd"]);
-            Assert.Equal("SLTP", (string)body["alBsdOn"]);
-        }
-
-        [Fact]
-        public void SetAlertModifiesTheSavedAlertWithItsComparator()
-        {
-            var bsi = new BasicStockInformation { StreamingSymbol = "26000_NSE", Exchange = "INDEX", Symbol = "NIFTY 50" };
-            var saved = new ModifyALertClass { ALertID = "77", LTP = "22000", DPname = "NIFTY 50", index_of_Comparator = 0 };
-            var alert = new SetAlert(bsi, AlertType.Modify, saved);
-
-            JObject body = JObject.Parse(alert.BuildAlertBody());
-
-            Assert.Equal("77", (string)body["alertId"]);
-            Assert.Equal("22000", (string)body["val"]);
-            Assert.Equal("LE", (string)body["cnd"]);
+                var request = Assert.Single(server.Requests);
+                Assert.Equal("/mw-eq/eq/alerts/A1", request.Item1);
+                JObject body = JObject.Parse(request.Item2);
+                Assert.Equal("2885_NSE", (string)body["sym"]);
+                Assert.Equal("2500", (string)body["val"]);
+                Assert.Equal("GE", (string)body["cnd"]);
+            }
         }
     }
 }

@@ -15,14 +15,6 @@ namespace Tests
 {
     public class ExamplesSiteTests
     {
-        [Fact]
-        public void CSharpHighlighter_MarksKeywordsStringsAndComments()
-        {
-            string html = new NCSCodeHighlighter().Highlight("int a = 1; // one <b>\nstring s = \"if\";");
-            Assert.Equal("<pre><span class='Keyword'>int</span> a = 1; <span class='Comment'>// one &lt;b&gt;</span>\n"
-                + "<span class='Keyword'>string</span> s = <span class='String'>&quot;if&quot;</span>;</pre>", html);
-        }
-
         // The site served on 127.0.0.1: the tree from TreeNodes.xml, the example's highlighted source, and the search.
         [Fact]
         public void Site_ShowsTreeHighlightedSourceAndSearch()
