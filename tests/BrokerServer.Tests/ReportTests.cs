@@ -15,7 +15,7 @@ namespace BrokerServer.Tests
         private static readonly BrokerHost Host = BrokerServerTests.Host;
 
         /// <summary>Runs a service call and waits for the reply its event raises.</summary>
-        private static T Await<T>(Action<Action<T>> subscribe, Action request)
+        internal static T Await<T>(Action<Action<T>> subscribe, Action request)
         {
             T result = default(T);
             var done = new ManualResetEventSlim();
