@@ -30,5 +30,41 @@ namespace BrokerServer.Tests
             Assert.NotEmpty(rows);
             Assert.All(rows, r => Assert.EndsWith("_NSE", r.sym));
         }
+
+        [Fact]
+        public void MostActiveVolumeBuzzersAndYearHigh_AreListedForTheIndex()
+        {
+            var active = new MostActiveService();
+            var buzzers = new VolumeBuzzersService();
+            var yearly = new Fifty2HighLowService();
+
+            IList<MostActivePOCO> mostActive = ReportTests.Await<IList<MostActivePOCO>>(h => active.CallbackMostActive += h, () => active.RequestMostActive("-44", "NSE", "FTD", 0));
+            IList<VolumeBuzzerPOCO> volume = ReportTests.Await<IList<VolumeBuzzerPOCO>>(h => buzzers.CallbackVolumeBuzzer += h, () => buzzers.RequestVolumeBuzzers("-44", "NSE", "FTD"));
+            IList<Fifty2HighLowPOCO> high = ReportTests.Await<IList<Fifty2HighLowPOCO>>(h => yearly.CallbackFifty2High += h, () => yearly.RequestFifty2High("-44", "NSE"));
+
+            Assert.NotEmpty(mostActive);
+            Assert.NotEmpty(volume);
+            Assert.NotNull(high);
+        }
+
+        [Fact]
+        public void PullersAndDraggers_AreListedForTheIndex()
+        {
+            var service = new PullerDraggerService();
+
+            IList<PullerDraggerPOCONew> pullers = ReportTests.Await<IList<PullerDraggerPOCONew>>(h => service.CallbackPullers += h, () => service.requestPullers("NSE", "-29"));
+            IList<PullerDraggerPOCONew> draggers = ReportTests.Await<IList<PullerDraggerPOCONew>>(h => service.CallbackDraggers += h, () => service.requestDraggers("NSE", "-29"));
+
+            Assert.NotEmpty(pullers.Concat(draggers));
+        }
+
+        [Fact]
+        public void FiiDii_DailySeriesHasADateForEachValue()
+        {
+            FiiDiiData daily = new FiiDiiService().getFiiDiiDaily("FII");
+
+            Assert.NotEmpty(daily.price);
+            Assert.Equal(daily.timeTick.Count, daily.price.Count);
+        }
     }
 }
