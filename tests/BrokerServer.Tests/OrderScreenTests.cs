@@ -1,0 +1,69 @@
+using System;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using GALNOTIA;
+using GALNOTIA.Forms;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>The order book's cancel, the charges window and the equity SIP as the program sends them to the stand-in (its host is BrokerServerTests').</summary>
+    public class OrderScreenTests
+    {
+        private static GetStaticData Api
+        {
+            get { return BrokerServerTests.Api; }
+        }
+
+        private static Ord BookedOrder(string id)
+        {
+            string book = Api.GetResponse("https://trading-api.example/mw-eq/eq/order/book/EQ10002/v1", null, GetStaticData.Methods.GET, true);
+            return JsonConvert.DeserializeObject<OrderBookResponse>(book).data.ord.Single(o => o.ordID == id);
+        }
+
+        [Fact]
+        public void OrderBookCancel_CancelsTheRestingOrder()
+        {
+            BrokerServerTests.LoginDemo2();
+            string id = (string)BrokerServerTests.Place("1594_NSE", TradeType.BUY, OrderType.LIMIT, "1", "1000")["oID"];
+
+            OrderBook.GetInstance().Cancel("NRML", BookedOrder(id));
+
+            Assert.Equal("CANCELLED", BookedOrder(id).sts);
+        }
+
+        [Fact]
+        public void ChargesWindow_ShowsTheChargesOfTheOrder()
+        {
+            BrokerServerTests.LoginDemo2();
+            using (var charges = new frm_Charges("BUY", "2450", "10", "2885_NSE", "MIS"))
+            {
+                charges.Show();
+                Label total = (Label)typeof(frm_Charges).GetField("label_TotalChargesVal", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(charges);
+                for (int i = 0; i < 100 && total.Text.EndsWith("X"); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+
+                Assert.StartsWith("₹", total.Text);
+                Assert.False(total.Text.EndsWith("X"));
+            }
+        }
+
+        [Fact]
+        public void EquitySip_IsListedInTheSipBook()
+        {
+            BrokerServerTests.LoginDemo2();
+            string body = Api.Order_ESIP("NSE", "INFY", "MONTHLY", "12", "QTY", "QTY", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), "3", "1594");
+
+            Api.GetResponse("https://api.broker.example/edelmw-eq/eq/trade/placesip/EQ10002", body, GetStaticData.Methods.POST, true, true);
+            string book = Api.GetResponse("https://api.broker.example/trade-services/EQSIP/EQSIPBook/1.0.0", Api.Get_ESIP(), GetStaticData.Methods.POST, true);
+
+            Assert.Contains(JObject.Parse(book).SelectTokens("$..spreq[*]"), s => s.ToString().Contains("INFY"));
+        }
+    }
+}
