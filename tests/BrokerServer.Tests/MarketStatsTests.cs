@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using BrokerServer;
 using GALNOTIA;
 using Xunit;
@@ -65,6 +67,39 @@ namespace BrokerServer.Tests
 
             Assert.NotEmpty(daily.price);
             Assert.Equal(daily.timeTick.Count, daily.price.Count);
+        }
+
+        private static void WaitForRows(DataGridView grid)
+        {
+            for (int i = 0; i < 100 && grid.Rows.Count == 0; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
+
+        [Fact]
+        public void MarketMap_ListsTheExchangesStocksByRange()
+        {
+            using (var map = new MarketMap())
+            {
+                WaitForRows(map.dgvMarketMap);
+
+                Assert.NotEmpty(map.dgvMarketMap.Rows);
+            }
+        }
+
+        [Fact]
+        public void Seasonality_ListsTheSymbolsMonths()
+        {
+            using (var seasonality = new SeasonalityAnalysis())
+            {
+                ((TextBox)typeof(SeasonalityAnalysis).GetField("txtSymbol", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(seasonality)).Text = "INFY";
+                typeof(SeasonalityAnalysis).GetMethod("nButtonGo_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(seasonality, new object[] { null, EventArgs.Empty });
+                WaitForRows(seasonality.SeasonGrid);
+
+                Assert.NotEmpty(seasonality.SeasonGrid.Rows);
+            }
         }
     }
 }
