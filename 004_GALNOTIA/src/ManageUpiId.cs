@@ -32,6 +32,7 @@ namespace GALNOTIA
         private void nmanageid_Click(object sender, EventArgs e)
         {
             int selectcount = gridmanageupi.Rows.Count;
+            new frmManageUPI(upilist, fnnew).ShowDialog();
 
 
         }

@@ -25,7 +25,7 @@ namespace GALNOTIA
                 mportfolio.Rows.Add(itemmf.CompanyCode);
                 dynamic a = !double.IsNaN(Convert.ToDouble(itemmf.RealisedGLPerc)) ? Convert.ToDouble(itemmf.RealisedGLPerc) : 0;
                 dynamic b = !double.IsNaN(Convert.ToDouble(itemmf.ChangeInPerc)) ? Convert.ToDouble(itemmf.ChangeInPerc) : 0;
-                (mportfolio.Rows[itemmf.CompanyCode]).SetValues(itemmf.CompanyCode, itemmf.StockName, itemmf.Qty, Math.Round(Convert.ToDouble(itemmf.BoughtPrice), 2), itemmf.LTP, itemmf.LTPChgP, Math.Round(Convert.ToDouble(itemmf.CurrentValue), 2), Math.Round(Convert.ToDouble(itemmf.InvestedValue), 2), Math.Round(Convert.ToDouble(itemmf.DaysGL), 2), Math.Round(Convert.ToDouble(itemmf.UnRealisedGainLoss), 2), Math.Round(Convert.ToDouble(b), 2), Math.Round(Convert.ToDouble(itemmf.RealisedGL), 2), Math.Round(a, 2));
+                (mportfolio.Rows[itemmf.CompanyCode]).SetValues(itemmf.StockName, itemmf.Qty, Math.Round(Convert.ToDouble(itemmf.BoughtPrice), 2), itemmf.LTP, itemmf.LTPChgP, Math.Round(Convert.ToDouble(itemmf.CurrentValue), 2), Math.Round(Convert.ToDouble(itemmf.InvestedValue), 2), Math.Round(Convert.ToDouble(itemmf.DaysGL), 2), Math.Round(Convert.ToDouble(itemmf.UnRealisedGainLoss), 2), Math.Round(Convert.ToDouble(b), 2), Math.Round(Convert.ToDouble(itemmf.RealisedGL), 2), Math.Round(a, 2));
                 (mportfolio.Rows[itemmf.CompanyCode]).Cells["ltppchange"].Style.ForeColor = (Convert.ToDouble(itemmf.LTPChgP) > 0.0) ? Color.Green : Color.Red;
                 (mportfolio.Rows[itemmf.CompanyCode]).Cells["ltppchange"].Style.SelectionForeColor = (Convert.ToDouble(itemmf.LTPChgP) > 0.0) ? Color.Green : Color.Red;
 

@@ -433,7 +433,7 @@ namespace BrokerServer
                 ["ltSz"] = (s?.Lot ?? 1).ToString(), ["tkSz"] = F(s?.Tick ?? 0.05), ["exONo"] = "EX" + o.OrdID,
                 ["rcvTim"] = o.Time.ToString("HH:mm:ss"), ["rcvDt"] = o.Time.ToString("dd/MM/yyyy"), ["ordTim"] = o.Time.ToString("dd/MM/yyyy HH:mm:ss"),
                 ["epochTim"] = new DateTimeOffset(o.Time).ToUnixTimeSeconds().ToString(),
-                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = "false", ["isCOSecLeg"] = (o.Group != null && o.PrdCode == "CO").ToString().ToLower(), ["ogt"] = "--", ["syomID"] = o.Group ?? "NA", ["userCmnt"] = ""
+                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = open && o.Group != null ? "true" : "false", ["isCOSecLeg"] = (o.Group != null && o.PrdCode == "CO").ToString().ToLower(), ["ogt"] = "--", ["syomID"] = o.Group ?? "NA", ["userCmnt"] = ""
             };
         }
 
@@ -451,10 +451,10 @@ namespace BrokerServer
                 ["trgPrc"] = F(o.TrgPrc), ["avgPrc"] = F(o.AvgPrc), ["sts"] = o.Sts, ["rRsn"] = o.RjRsn,
                 ["rcvTim"] = o.Time.ToString("HH:mm:ss"), ["rcvDt"] = o.Time.ToString("dd/MM/yyyy"),
                 ["epochTim"] = new DateTimeOffset(o.Time).ToUnixTimeSeconds().ToString(),
-                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = "false",
+                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = open && o.Group != null ? "true" : "false",
                 // The names ReportSynthesizer's Data_to_ord_Converter reads (extOrdTim becomes the book's epochTim).
                 ["aTyp"] = "EQUITY", ["dInsTyp"] = "EQ", ["dQty"] = "0", ["exONo"] = "EX" + o.OrdID, ["ogt"] = "--", ["lsz"] = (s?.Lot ?? 1).ToString(),
-                ["tsz"] = F(s?.Tick ?? 0.05), ["extOrdTim"] = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString(), ["isCOSecLeg"] = (o.Group != null && o.PrdCode == "CO").ToString().ToLower(), ["usrCmnt"] = ""
+                ["tsz"] = F(s?.Tick ?? 0.05), ["extOrdTim"] = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString(), ["isCOSecLeg"] = (o.Group != null && o.PrdCode == "CO").ToString().ToLower(), ["syomId"] = o.Group ?? "NA", ["usrCmnt"] = ""
             };
         }
 
@@ -483,40 +483,51 @@ namespace BrokerServer
             return row;
         }
 
-        /// <summary>Positions per symbol and product from the fills; day = today's fills only.</summary>
+        /// <summary>
+        /// Positions per symbol name and product from the fills; day = today's fills only. The interop row's legs (Interop_Pstn)
+        /// are its exchanges, with unit multipliers: a name bought on NSE and sold on BSE is one row with two legs.
+        /// </summary>
         public List<JObject> Positions(Account acc, bool dayOnly)
         {
             lock (gate)
             {
-                return acc.Fills.Where(f => !dayOnly || f.Time.Date == DateTime.Today).GroupBy(f => f.Sym + "#" + f.PrdCode).Select(g =>
+                return acc.Fills.Where(f => !dayOnly || f.Time.Date == DateTime.Today).GroupBy(f => Symbols[f.Sym].Sym + "#" + f.PrdCode).Select(g =>
                 {
-                    Symbol s = Symbols[g.First().Sym];
-                    int byQty = g.Where(f => f.Action == "BUY").Sum(f => f.Qty), slQty = g.Where(f => f.Action == "SELL").Sum(f => f.Qty);
-                    double byAmt = g.Where(f => f.Action == "BUY").Sum(f => f.Qty * f.Prc), slAmt = g.Where(f => f.Action == "SELL").Sum(f => f.Qty * f.Prc);
-                    double avgBy = byQty > 0 ? byAmt / byQty : 0, avgSl = slQty > 0 ? slAmt / slQty : 0;
-                    int ntQty = byQty - slQty;
-                    double rlz = Math.Min(byQty, slQty) * (avgSl - avgBy);
-                    double urlz = ntQty * (s.Ltp - (ntQty > 0 ? avgBy : avgSl));
-                    var row = new JObject
+                    JObject row = Position(g.ToList());
+                    row["pstns"] = new JArray(g.GroupBy(f => f.Sym).Select(e =>
                     {
-                        ["sym"] = s.Key, ["symbol"] = s.Sym, ["trdSym"] = s.TrdSym, ["exc"] = s.Exc, ["dpName"] = s.Sym, ["cpName"] = s.Name,
-                        ["dpInsTyp"] = "EQ", ["asTyp"] = "EQUITY", ["prdCode"] = g.First().PrdCode, ["ltp"] = F(s.Ltp), ["ltSz"] = s.Lot.ToString(),
-                        ["tkSz"] = F(s.Tick), ["mul"] = "1", ["prc"] = F(s.Close),
-                        ["byQty"] = byQty.ToString(), ["slQty"] = slQty.ToString(), ["byAmt"] = F(byAmt), ["slAmt"] = F(slAmt),
-                        ["avgByPrc"] = F(avgBy), ["avgSlPrc"] = F(avgSl), ["ntQty"] = ntQty.ToString(), ["ntAmt"] = F(slAmt - byAmt),
-                        ["rlzPL"] = F(rlz), ["urlzPL"] = F(urlz), ["ntPL"] = F(rlz + urlz), ["mtm"] = F(rlz + urlz),
-                        ["ntByQty"] = byQty.ToString(), ["ntSlQty"] = slQty.ToString(), ["ntByAmt"] = F(byAmt), ["ntSlAmt"] = F(slAmt),
-                        ["sqOff"] = ntQty != 0 ? "true" : "false"
-                    };
-                    // The interop row's legs per exchange (Interop_Pstn): here the one exchange, with unit multipliers.
-                    var leg = (JObject)row.DeepClone();
-                    leg["GN"] = leg["GD"] = leg["PN"] = leg["PD"] = "1";
-                    leg["trsTyp"] = ntQty >= 0 ? "BUY" : "SELL";
-                    leg["uniqKey"] = s.Key + "_" + g.First().PrdCode;
-                    row["pstns"] = new JArray(leg);
+                        JObject leg = Position(e.ToList());
+                        leg["GN"] = leg["GD"] = leg["PN"] = leg["PD"] = "1";
+                        leg["trsTyp"] = ToInt(leg["ntQty"]) >= 0 ? "BUY" : "SELL";
+                        leg["uniqKey"] = e.Key + "_" + e.First().PrdCode;
+                        return leg;
+                    }));
                     return row;
                 }).ToList();
             }
+        }
+
+        /// <summary>A position's figures from its fills; the symbol fields are the first fill's exchange's.</summary>
+        private JObject Position(List<Fill> fills)
+        {
+            Symbol s = Symbols[fills[0].Sym];
+            int byQty = fills.Where(f => f.Action == "BUY").Sum(f => f.Qty), slQty = fills.Where(f => f.Action == "SELL").Sum(f => f.Qty);
+            double byAmt = fills.Where(f => f.Action == "BUY").Sum(f => f.Qty * f.Prc), slAmt = fills.Where(f => f.Action == "SELL").Sum(f => f.Qty * f.Prc);
+            double avgBy = byQty > 0 ? byAmt / byQty : 0, avgSl = slQty > 0 ? slAmt / slQty : 0;
+            int ntQty = byQty - slQty;
+            double rlz = Math.Min(byQty, slQty) * (avgSl - avgBy);
+            double urlz = ntQty * (s.Ltp - (ntQty > 0 ? avgBy : avgSl));
+            return new JObject
+            {
+                ["sym"] = s.Key, ["symbol"] = s.Sym, ["trdSym"] = s.TrdSym, ["exc"] = s.Exc, ["dpName"] = s.Sym, ["cpName"] = s.Name,
+                ["dpInsTyp"] = "EQ", ["asTyp"] = "EQUITY", ["prdCode"] = fills[0].PrdCode, ["ltp"] = F(s.Ltp), ["ltSz"] = s.Lot.ToString(),
+                ["tkSz"] = F(s.Tick), ["mul"] = "1", ["prc"] = F(s.Close),
+                ["byQty"] = byQty.ToString(), ["slQty"] = slQty.ToString(), ["byAmt"] = F(byAmt), ["slAmt"] = F(slAmt),
+                ["avgByPrc"] = F(avgBy), ["avgSlPrc"] = F(avgSl), ["ntQty"] = ntQty.ToString(), ["ntAmt"] = F(slAmt - byAmt),
+                ["rlzPL"] = F(rlz), ["urlzPL"] = F(urlz), ["ntPL"] = F(rlz + urlz), ["mtm"] = F(rlz + urlz),
+                ["ntByQty"] = byQty.ToString(), ["ntSlQty"] = slQty.ToString(), ["ntByAmt"] = F(byAmt), ["ntSlAmt"] = F(slAmt),
+                ["sqOff"] = ntQty != 0 ? "true" : "false"
+            };
         }
 
         #endregion

@@ -53,7 +53,8 @@ namespace BrokerServer
             Route(@"/trade-services/Trade/GetTriggerPriceRange/1\.0\.0$", (r, x) => TriggerRange(market.Find((string)r.Json["sym"])));
             Route(@"/eq/trade/brokerage/([^/]+)$", (r, x) => Book(r, x.Groups[1].Value, a => Charges(r.Json)));
             Route(@"/eq/trade/amostatus/([^/]+)$", (r, x) => Reply(new JObject { ["type"] = "AMO_STATUS", ["sts"] = AmoOpen(DateTime.UtcNow) ? "true" : "false" }));
-            Route(@"/trade-services/Trade/(PlaceTrade|ModifyCoverTrade|ExitCoverTrade)/1\.0\.0$", (r, x) => Authed(r, a => Reply(CoverTrade(a, x.Groups[1].Value, r.Json))));
+            Route(@"/trade-services/Trade/(PlaceTrade|ModifyCoverTrade|ExitCoverTrade)/1\.0\.0$", (r, x) => Authed(r, a => x.Groups[1].Value == "ExitCoverTrade"
+                ? Envelope("ExitCoverTrade", CoverTrade(a, x.Groups[1].Value, r.Json)) : Reply(CoverTrade(a, x.Groups[1].Value, r.Json))));
             Route(@"/eq/trade/(placebrackettrade/v1|exitbrackettrade|basketorder|placegtcgtdtrade|placesip|cancelsip)/([^/]+)$", SpecialTrade);
             Route(@"/trade-services/EQSIP/EQSIPBook/1\.0\.0$", (r, x) => Authed(r, a => Envelope("EQSIPBook", new JObject { ["spreq"] = new JArray(Fund(a).Sips) })));
         }
@@ -450,7 +451,8 @@ namespace BrokerServer
 
         /// <summary>
         /// Cover orders: PlaceTrade {action,tSym,ordType,ltp,qty,prdCode,trgPrc} places the main order with its stop-loss
-        /// leg (placed once it fills); ModifyCoverTrade {vctoID,trgPrc} moves the stop; ExitCoverTrade {vctoID} exits at market.
+        /// leg (placed once it fills); ModifyCoverTrade {vctoID,trgPrc} moves the stop; ExitCoverTrade {vctoID} exits at market (in the old envelope the
+        /// order book reads, PCTRootObject).
         /// </summary>
         private JObject CoverTrade(Account a, string verb, JObject b)
         {

@@ -42,7 +42,10 @@ namespace BrokerServer
                 : name == DefaultGroups[1] ? pos.Where(p => (string)p["prdCode"] == "CNC" && Market.ToInt(p["ntQty"]) > 0).Select(p => (string)p["sym"]).ToList() : null;
         }
 
-        /// <summary>{positions:[order…]}: each leg is placed as an order (market, opposite side) and fills at the model price.</summary>
+        /// <summary>
+        /// {positions:[order…]}: each leg is placed as an order (market, opposite side) and fills at the model price. The answer
+        /// is SquareOffOrder's data: one posSqrOffs entry per position with its order as the one slice, and the combined message.
+        /// </summary>
         private HttpResp SquareOff(HttpReq r, Match x)
         {
             return Book(r, x.Groups[1].Value, a =>
@@ -52,10 +55,11 @@ namespace BrokerServer
                 {
                     return null;
                 }
+                Func<Order, string> msg = o => o.Sts == "REJECTED" ? $"Order {o.OrdID} rejected: {o.RjRsn}" : $"Order {o.OrdID} placed: {o.Sts}";
                 return new JObject
                 {
-                    ["type"] = "SQUARE_OFF", ["ords"] = new JArray(orders.Select(o => o.OrdID)),
-                    ["msg"] = string.Join("; ", orders.Select(o => o.Sts == "REJECTED" ? $"Order {o.OrdID} rejected: {o.RjRsn}" : $"Order {o.OrdID} placed: {o.Sts}"))
+                    ["type"] = "SQUARE_OFF", ["message"] = string.Join("; ", orders.Select(msg)),
+                    ["posSqrOffs"] = new JArray(orders.Select(o => new JObject { ["slicing"] = new JArray(new JObject { ["msg"] = msg(o), ["oid"] = o.OrdID }) }))
                 };
             }, "No positions to square off");
         }

@@ -40,7 +40,8 @@ namespace BrokerServer
             Route(@"/mf/holding/([^/]+)$", (r, x) => Book(r, x.Groups[1].Value, MfHoldings));
             Route(@"/MFPNL/summary/", (r, x) => Authed(r, a => HttpResp.Json(MfPnl(a))));
             Route(@"/app-report/equity/(pnl|dashboard)$", (r, x) => EquityPnl(r));
-            Route(@"/app-report/equity/pnl/(\d+)$", (r, x) => EquityPnlTrades(r, x.Groups[1].Value));
+            Route(@"/app-report/equity/pnl/(transaction|unrealised|realised)$", (r, x) => EquityPnlTrades(r, l => l.S.Code == r.Q("scripIdentifier")));
+            Route(@"/app-report/equity/pnl/(equity|etf|ncd|mf)/(\w+)$", (r, x) => EquityPnlTrades(r, l => l.S.Isin != null && l.S.Isin.StartsWith(x.Groups[2].Value)));
             Route(@"/VariablePNLReportMongo/([^/]+)/([^/]+)/", (r, x) => Authed(r, a => HttpResp.Json(PeriodPnl(a, Date(x.Groups[1].Value), Date(x.Groups[2].Value)))));
             Route(@"/api/Profile/GetDepositoryDetails$", (r, x) => Authed(r, a => HttpResp.Json(DepositoryAccounts(a))));
             Route(@"/DPHoldings/([^/]+)$", (r, x) => Authed(r, a => HttpResp.Json(DpAccountHoldings(a, x.Groups[1].Value))));
@@ -54,6 +55,7 @@ namespace BrokerServer
                 }))
             })));
             Route(@"/Search/EquitySymbolDetails/", (r, x) => SymbolDetails(r));
+            Route(@"/reports/epledge$", (r, x) => EPledge(r));
             Route(@"/TransactionHistoryData/([^/]+)/([^/]+)/([^/]*)$", (r, x) => Authed(r, a => HttpResp.Json(new JArray(InRange(Transactions(a), Date(x.Groups[1].Value), Date(x.Groups[2].Value))))));
         }
 
@@ -128,6 +130,8 @@ namespace BrokerServer
         private class Lot
         {
             public Symbol S;
+            /// <summary>The portfolio tab it shows under: EQ, or a holding's "type" (ETF, NCD).</summary>
+            public string Type = "EQ";
             public double Qty, Cost, SoldQty, SoldValue, SoldCost;
             public DateTime Since = DateTime.Today;
             public readonly List<JObject> Trades = new List<JObject>();
@@ -164,6 +168,7 @@ namespace BrokerServer
             {
                 Lot l = lot((string)h["sym"]);
                 DateTime since = Date((string)h["date"]) ?? DateTime.Today;
+                l.Type = (string)h["type"] ?? l.Type;
                 l.Qty += (double)h["qty"];
                 l.Cost += (double)h["qty"] * (double)h["avgPrc"];
                 l.Since = since < l.Since ? since : l.Since;
@@ -217,12 +222,12 @@ namespace BrokerServer
 
         /// <summary>
         /// The portfolio (Rootnewpoftfolioapiclass): holdings with quantity (pos) and sold out (zer), valued at the model
-        /// price; equities only, so an ETF or NCD request has no stocks.
+        /// price; the equities, or with type=ETF / NCD the holdings of that type.
         /// </summary>
         private JObject Portfolio(HttpReq r, Account a)
         {
             bool pos = r.Q("pos") == "true", zer = r.Q("zer") == "true";
-            List<Lot> lots = r.Q("type") != null ? new List<Lot>() : HoldingLots(a).Where(l => (pos && l.Qty > 0) || (zer && l.Qty == 0)).ToList();
+            List<Lot> lots = HoldingLots(a).Where(l => l.Type == (r.Q("type") ?? "EQ") && ((pos && l.Qty > 0) || (zer && l.Qty == 0))).ToList();
             double inv = lots.Sum(l => l.Cost), cur = lots.Sum(l => l.Qty * l.S.Ltp), rgl = lots.Sum(l => l.Realised), day = lots.Sum(l => l.Qty * (l.S.Ltp - l.S.Close));
             Func<double, double, double> pc = (n, d) => d == 0 ? 0 : Math.Round(n * 100 / d, 2);
             return new JObject
@@ -231,18 +236,34 @@ namespace BrokerServer
                 {
                     ["StocksLists"] = new JArray(lots.Select(l => new JObject
                     {
-                        ["StockName"] = l.S.Name, ["CompanyCode"] = l.S.Code, ["Symbol"] = l.S.Sym, ["ISINCode"] = l.S.Isin, ["GaltedorCode"] = l.S.Key,
+                        ["StockName"] = l.S.Name, ["CompanyCode"] = l.S.Code, ["Symbol"] = l.S.Key, ["ISINCode"] = l.S.Isin, ["GaltedorCode"] = l.S.Key,
                         ["Qty"] = l.Qty, ["BoughtPrice"] = Math.Round(l.Avg, 2), ["InvestedValue"] = Math.Round(l.Cost, 2), ["LTP"] = l.S.Ltp, ["CurrentValue"] = Math.Round(l.Qty * l.S.Ltp, 2),
                         ["UnRealisedGainLoss"] = Math.Round(l.Qty * l.S.Ltp - l.Cost, 2), ["ChangeInPerc"] = pc(l.Qty * l.S.Ltp - l.Cost, l.Cost),
                         ["RealisedGL"] = Math.Round(l.Realised, 2), ["DaysGL"] = Math.Round(l.Qty * (l.S.Ltp - l.S.Close), 2), ["DaysGLPerc"] = pc(l.S.Ltp - l.S.Close, l.S.Close),
                         ["TGL"] = Math.Round(l.Qty * l.S.Ltp - l.Cost + l.Realised, 2), ["LTPChg"] = Math.Round(l.S.Ltp - l.S.Close, 2), ["LTPChgP"] = pc(l.S.Ltp - l.S.Close, l.S.Close)
                     })),
-                    ["StockCount"] = lots.Count, ["EQTHV"] = Math.Round(cur, 2), ["EQTCV"] = Math.Round(cur, 2), ["EQINV"] = Math.Round(inv, 2), ["EQTHBV"] = Math.Round(inv, 2),
+                    ["StockCount"] = lots.Count, ["EQTHV"] = Math.Round(inv, 2), ["EQTCV"] = Math.Round(cur, 2), ["EQINV"] = Math.Round(inv, 2), ["EQTHBV"] = Math.Round(inv, 2),
                     ["EQUGL"] = Math.Round(cur - inv, 2), ["EQUGLPerc"] = pc(cur - inv, inv), ["EQRGL"] = Math.Round(rgl, 2), ["EQRGLPerc"] = pc(rgl, inv),
                     ["EQTGL"] = Math.Round(cur - inv + rgl, 2), ["EQTGLPerc"] = pc(cur - inv + rgl, inv), ["EQDaysGL"] = Math.Round(day, 2), ["EQDaysGLPerc"] = pc(day, cur - day),
                     ["ProcessDate"] = Iso(DateTime.Today)
                 }
             };
+        }
+
+        /// <summary>The e-pledge page (appConfig E_pledge_Str), opened with the session's app id key: the holdings that can be pledged.</summary>
+        private HttpResp EPledge(HttpReq r)
+        {
+            Account a;
+            lock (sessions)
+            {
+                sessions.TryGetValue("appid:" + r.Q("appidkey"), out a);
+            }
+            if (a == null)
+            {
+                return HttpResp.Text("<html><body>Session expired. Please log in again.</body></html>", "text/html");
+            }
+            string rows = string.Concat(HoldingLots(a).Where(l => l.Qty > 0).Select(l => $"<tr><td>{l.S.Name}</td><td>{l.S.Isin}</td><td>{l.Qty}</td><td>{Market.F(l.Qty * l.S.Ltp)}</td></tr>"));
+            return HttpResp.Text($"<html><body><h3>Stand-in e-pledge page</h3><p>{a.Name} ({a.AccID})</p><table><tr><th>Security</th><th>ISIN</th><th>Qty</th><th>Value</th></tr>{rows}</table></body></html>", "text/html");
         }
 
         /// <summary>
@@ -286,7 +307,7 @@ namespace BrokerServer
                     ["symbol"] = sym, ["displayName"] = sym, ["description"] = name, ["lastTradedPrice"] = Market.F(ltp),
                     ["change"] = Market.F(ltp - close), ["changePercentage"] = Market.F(close == 0 ? 0 : (ltp - close) * 100 / close)
                 },
-                ["scripIdentifier"] = int.TryParse(code, out int id) ? id : 0, ["scripName"] = name, ["dalbedorTabShortCode"] = sym,
+                ["scripIdentifier"] = int.TryParse(code, out int id) ? id : 0, ["scripName"] = name, ["dalbedorTabShortCode"] = code == null ? "MF" : "EQ",
                 ["closingQuantity"] = qty, ["unrealisedBuyQuantity"] = qty, ["unrealisedSellQuantity"] = 0, ["unrealisedAvgBuyPrice"] = qty > 0 ? Math.Round(buyVal / qty, 2) : 0,
                 ["unrealisedBuyValue"] = Math.Round(buyVal, 2), ["unrealisedMarketValue"] = Math.Round(qty * ltp, 2), ["marketValue"] = Math.Round(qty * ltp, 2),
                 ["dayChange"] = Math.Round(qty * (ltp - close), 2), ["unrealisedPnL"] = Math.Round(qty * ltp - buyVal, 2), ["unrealisedPnLChangePercent"] = buyVal == 0 ? 0 : Math.Round((qty * ltp - buyVal) * 100 / buyVal, 2),
@@ -319,11 +340,14 @@ namespace BrokerServer
             });
         }
 
-        /// <summary>One security's trades (TransHistory pnLTransactionDetails): its opening lot and its delivery fills.</summary>
-        private HttpResp EquityPnlTrades(HttpReq r, string scrip)
+        /// <summary>
+        /// One security's trades (TransHistory pnLTransactionDetails): its opening lot and its delivery fills. The P&amp;L screen
+        /// names it by scripIdentifier (the code), the portfolio by its tab and ISIN (an equity's without its last three letters).
+        /// </summary>
+        private HttpResp EquityPnlTrades(HttpReq r, Func<Lot, bool> which)
         {
             Account a = market.Accounts.Values.FirstOrDefault(x => x.AccID == r.Q("accountId"));
-            Lot lot = a == null ? null : HoldingLots(a).FirstOrDefault(l => l.S.Code == scrip);
+            Lot lot = a == null ? null : HoldingLots(a).FirstOrDefault(which);
             if (lot == null)
             {
                 return HttpResp.Json(new JObject { ["status"] = false, ["data"] = null });
@@ -339,7 +363,7 @@ namespace BrokerServer
                     {
                         ["transactionDate"] = t["date"], ["action"] = t["action"], ["transactionType"] = t["action"], ["quantity"] = t["qty"], ["price"] = t["price"],
                         ["brokerage"] = 0, ["serviceTaxGst"] = 0, ["stt"] = 0, ["stampDuty"] = 0, ["sebiFees"] = 0, ["transactionCharge"] = 0, ["transactionChargeTax"] = 0, ["otherCharge"] = 0,
-                        ["transactionId"] = i + 1, ["scripIdentifier"] = int.Parse(scrip), ["filterFlags"] = new JObject { ["editable"] = false }
+                        ["transactionId"] = i + 1, ["scripIdentifier"] = int.TryParse(lot.S.Code, out int id) ? id : 0, ["filterFlags"] = new JObject { ["editable"] = false }
                     }))
                 }
             });
