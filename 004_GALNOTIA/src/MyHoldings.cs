@@ -265,9 +265,36 @@ namespace GALNOTIA
 
             // The worker starts only after both combo boxes are filled.
             bw.RunWorkerAsync();
+            cbholdings.SelectedIndexChanged += cbholdings_SelectedIndexChanged;
 
 
 
+        }
+
+        /// <summary>
+        /// The DP / MF choice: DP reloads the depository holdings through the worker; MF shows the folios of the
+        /// FolioWiseMFHoldings reply read in the constructor (scheme, NAV, units as free and total quantity, amount).
+        /// </summary>
+        private void cbholdings_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try {
+                if (bw.IsBusy)
+                    return;
+                dgvholdings.Rows.Clear();
+                HoldingsList.Clear();
+                RowIndex = 0;
+                if (cbholdings.Text == "MF") {
+                    foreach (IndividualHolding h in mfro.IndividualHoldings) {
+                        dgvholdings.Rows.Add(h.SchemeName + " (" + h.FolioID + ")", h.NAV, null, h.Units, null, null, null, null, h.Units, null, null, null, null, null, null, null, h.Units, Math.Round(h.Amount, 2));
+                    }
+                }
+                else {
+                    bw.RunWorkerAsync();
+                }
+            }
+            catch (Exception ex) {
+                Logger.Error(ex.Message + ex.StackTrace);
+            }
         }
 
         private void txtsearch_TextChanged(object sender, EventArgs e)
