@@ -1,0 +1,55 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BrokerServer;
+using GALNOTIA;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>The Order Book's Exit of cover and bracket legs (its own three-argument calls) against the stand-in.</summary>
+    public class OrderBookExitTests
+    {
+        private static readonly BrokerHost Host = BrokerServerTests.Host;
+
+        private static GetStaticData Api
+        {
+            get { return BrokerServerTests.Api; }
+        }
+
+        [Fact]
+        public void CoverAndBracketLegs_ExitFromTheOrderBook_AndTheSessionStays()
+        {
+            BrokerServerTests.LoginDemo2();
+            string stop = (Host.Market.Symbols["3045_NSE"].Ltp - 20).ToString("0.00", CultureInfo.InvariantCulture);
+            string co = Api.GetResponse("https://api.broker.example/trade-services/Trade/PlaceTrade/1.0.0", Api.Get_PlaceCoverTrade_RS("BUY", "0", "DAY", "NSE", "0", "MARKET", "CO", "1", "3045_NSE", "SBIN-EQ", stop), GetStaticData.Methods.POST, true, true);
+            var bracket = new JObject { ["sym"] = "3045_NSE", ["action"] = "BUY", ["qty"] = "1", ["dur"] = "DAY", ["lmtPrc"] = "0", ["sqOffValue"] = "20", ["slValue"] = "20", ["prdCode"] = "BO" };
+            string bo = Api.GetResponse("https://api.broker.example/eq/trade/placebrackettrade/v1/EQ10002", bracket.ToString(), GetStaticData.Methods.POST, true, true);
+            Account demo2 = Host.Market.Accounts["DEMO2"];
+            Order coLeg = demo2.Orders.Single(o => o.Group == (string)JObject.Parse(co)["data"]["oID"]);
+            Order boLeg = demo2.Orders.First(o => o.Group == (string)JObject.Parse(bo)["data"]["oID"]);
+            frmMain.GInstance.ReportSynth = new ReportSynthesizer();
+            typeof(ReportSynthesizer).GetMethod("LoadOrderBook", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frmMain.GInstance.ReportSynth, new object[] { false });
+            for (int i = 0; i < 100 && !frmMain.GInstance.ReportSynth.GetAllOpenOrders().ContainsKey(boLeg.OrdID); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            Ord coRow = frmMain.GInstance.ReportSynth.GetAllOpenOrders().Values.Single(o => o.ordID == coLeg.OrdID);
+            Ord boRow = frmMain.GInstance.ReportSynth.GetAllOpenOrders().Values.Single(o => o.ordID == boLeg.OrdID);
+
+            // btnexit_Click's calls for the selected leg.
+            OrderBook.GetInstance().Cancel("CO", coRow);
+            OrderBook.GetInstance().Cancel("BO", boRow);
+
+            Assert.Equal("true", coRow.exit);
+            Assert.Equal("COMPLETE", coLeg.Sts);
+            Assert.Equal("COMPLETE", boLeg.Sts);
+            Assert.NotNull(frmMain.GInstance.JSessionID);
+        }
+    }
+}

@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using BrokerServer;
+using GALNOTIA;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>The Portfolio screen's tabs and the P&amp;L screen's transaction history against the stand-in.</summary>
+    public class PortfolioTests
+    {
+        private static readonly BrokerHost Host = BrokerServerTests.Host;
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void Run(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        [Fact]
+        public void Portfolio_HeaderDiffers_RowsStreamAndSitInTheirColumns()
+        {
+            BrokerServerTests.LoginDemo2();
+            string rate = Utils.RefrashRate;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            using (var form = new Form())
+            {
+                var portfolio = new PortFolio { Dock = DockStyle.Fill };
+                form.Controls.Add(portfolio);
+                form.Show();
+
+                Run(portfolio, "GetPortFolioEquity");
+                string invested = Field<Label>(portfolio, "lblEEQTHV").Text, current = Field<Label>(portfolio, "lblEQcv").Text;
+                string equityKey = portfolio.mportfolio.Rows[0].Symbol;
+                Run(portfolio, "GetPortFolioetf");
+                string etf = (string)portfolio.mportfolio.Rows[0].Cells["colinstrumentname"].Value;
+                RootObjectMF mf = JsonConvert.DeserializeObject<RootObjectMF>(BrokerServerTests.Api.GetResponse("https://wealth.example/reports/api/reports/1.2/MFPNL/summary/true/false", null, GetStaticData.Methods.GET, false, true, false, false, 2000000, true, false, false, true, false, false));
+                portfolio.mportfolio.Rows.Clear();
+                Run(portfolio, "totalfillmf", mf.result.MFList[0]);
+
+                Assert.NotEqual(invested, current);
+                Assert.True(Host.Market.Knows(equityKey));
+                Assert.Equal("NIPPON INDIA ETF NIFTY BEES", etf);
+                Assert.Equal("DEMO LIQUID FUND - GROWTH", portfolio.mportfolio.Rows[0].Cells["colinstrumentname"].Value);
+                Assert.Equal(mf.result.MFList[0].Qty.ToString(), portfolio.mportfolio.Rows[0].Cells["colQuantity"].Value.ToString());
+            }
+            frmMain.GInstance.respsh = frmMain.GInstance.respMF = frmMain.GInstance.respshsummaryncd = frmMain.GInstance.respshsummaryetf = null;
+            Utils.RefrashRate = rate;
+        }
+
+        [Fact]
+        public void PnlTransactionHistory_OfAStock_ShowsItsTrades()
+        {
+            BrokerServerTests.LoginDemo2();
+            using (var form = new Form())
+            {
+                // ShowTransactionHsitory's opening of RELIANCE (scripIdentifier 2885, asset type EQ, held only).
+                var history = new PortFolioTransactionHistory("2885", "EQ", "unrealised") { Dock = DockStyle.Fill };
+                form.Controls.Add(history);
+                form.Show();
+                DataGridView grid = Field<DataGridView>(history, "gridpftransactiondetails");
+                for (int i = 0; i < 100 && grid.Rows.Count == 0; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                }
+
+                Assert.Equal("BUY", grid.Rows[0].Cells[1].Value);
+                Assert.Equal("4", grid.Rows[0].Cells[2].Value.ToString());
+            }
+        }
+    }
+}
