@@ -524,9 +524,10 @@ namespace GALNOTIA
         /// The positional flags mean what they mean in the first form (session, JWT, app id, ...);
         /// bearer-token calls also get the JWT and isAuthorizationRequired sends the session as
         /// Authorization. The other named flags change nothing here, but for the two login flags. A string or
-        /// null body binds to the first form, so its calls are unchanged. Once logged in, every call but the
-        /// login ones sends the session, as the first form's trade calls do (the order book's cover and
-        /// bracket exits give no flags); before login the session-less calls still go out.
+        /// null body with the session flag binds to the first form. Calls of three or fewer arguments (the order
+        /// book's cover and bracket exits, the transaction log, consent, news, quotes) name no session: once
+        /// logged in, every call but the login ones sends it, as the first form's trade calls do; before login
+        /// the session-less calls still go out.
         /// </summary>
         public string GetResponse(string RequestURL, object request = null, Methods? method = null, bool reloadCache = false, bool isAPIWithErrorResponse = false, bool isCompression = false, bool post_via_socket = false, int timeout = 2000000, bool writeLog = false, bool isVersion = false, bool Getewjwt = false, bool considerappid = true, bool consideradmintoken = false, bool Considermwauth = false,
             bool host_header_exclude = false, bool cookie_exclude = false, bool emfix_dump_header_item = false, bool cookie_name_exclude = false, int time_out = 2000000, bool origin_header_exclude = false, bool sendHostAddress = false, bool isAuthorizationRequired = false, bool sendBearerToken = false, bool IsPdfResponse = false, bool isPortTest = false,
