@@ -362,6 +362,9 @@ namespace GALNOTIA
 									}
 									SymOperations.Instance.SymDualDepth(dgvPrices, symbol);
 									break;
+								case "Depth Analysis":
+									new DepthAnalysis(ContractFileCaching.sym2BSI[symbol]).Show();
+									break;
 								case "Quote Page":
 									if (!e.accessedViaShortcut)
 									{

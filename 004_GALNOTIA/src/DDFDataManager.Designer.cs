@@ -80,6 +80,7 @@ namespace GALNOTIA
             this.nCommandSnapQuote = new Nevron.UI.WinForm.Controls.NCommand();
             this.nCommandDualDepth = new Nevron.UI.WinForm.Controls.NCommand();
             this.nCommandQuotePage = new Nevron.UI.WinForm.Controls.NCommand();
+            this.nCommandDepthAnalysis = new Nevron.UI.WinForm.Controls.NCommand();
             this.nCommandSetAlert = new Nevron.UI.WinForm.Controls.NCommand();
             this.nCommandRemove = new Nevron.UI.WinForm.Controls.NCommand();
             this.nCommandInsertBlank = new Nevron.UI.WinForm.Controls.NCommand();
@@ -227,6 +228,7 @@ namespace GALNOTIA
             this.nCommandChart,
             this.nCommandSnapQuote,
             this.nCommandDualDepth,
+            this.nCommandDepthAnalysis,
             this.nCommandQuotePage,
             this.nCommandSetAlert,
             this.nCommandRemove,
@@ -296,6 +298,10 @@ namespace GALNOTIA
             // 
             this.nCommandDualDepth.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F6, System.Windows.Forms.Keys.Shift);
             this.nCommandDualDepth.Properties.Text = "Dual Depth";
+            // 
+            // nCommandDepthAnalysis
+            // 
+            this.nCommandDepthAnalysis.Properties.Text = "Depth Analysis";
             // 
             // nCommandQuotePage
             // 
@@ -1587,5 +1593,7 @@ namespace GALNOTIA
         }
 
         #endregion
+
+        private Nevron.UI.WinForm.Controls.NCommand nCommandDepthAnalysis;
     }
 }

@@ -22,7 +22,14 @@ namespace GALNOTIA
             this.cbindex = new System.Windows.Forms.ComboBox();
             this.cbexpdate = new System.Windows.Forms.ComboBox();
             this.btnShow = new Nevron.UI.WinForm.Controls.NButton();
+            this.rdOpenInterest = new System.Windows.Forms.RadioButton();
+            this.rdOIChange = new System.Windows.Forms.RadioButton();
+            this.rdOptionPain = new System.Windows.Forms.RadioButton();
+            this.rdVolatilitySkew = new System.Windows.Forms.RadioButton();
+            this.rdCustomChart = new System.Windows.Forms.RadioButton();
+            this.cbPCR = new System.Windows.Forms.CheckBox();
             this.customOptionchart = new GALNOTIA.CustomOptionchart();
+            this.pnlOptionchartopeninterest = new GALNOTIA.PnlOptionchartopeninterest();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -32,6 +39,12 @@ namespace GALNOTIA
             this.panel1.Controls.Add(this.cbindex);
             this.panel1.Controls.Add(this.cbexpdate);
             this.panel1.Controls.Add(this.btnShow);
+            this.panel1.Controls.Add(this.rdOpenInterest);
+            this.panel1.Controls.Add(this.rdOIChange);
+            this.panel1.Controls.Add(this.rdOptionPain);
+            this.panel1.Controls.Add(this.rdVolatilitySkew);
+            this.panel1.Controls.Add(this.rdCustomChart);
+            this.panel1.Controls.Add(this.cbPCR);
             this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(900, 36);
@@ -67,6 +80,61 @@ namespace GALNOTIA
             this.btnShow.Text = "Show";
             this.btnShow.Click += new System.EventHandler(this.btnShow_Click);
             // 
+            // rdOpenInterest
+            // 
+            this.rdOpenInterest.Checked = true;
+            this.rdOpenInterest.Location = new System.Drawing.Point(494, 8);
+            this.rdOpenInterest.Name = "rdOpenInterest";
+            this.rdOpenInterest.Size = new System.Drawing.Size(100, 20);
+            this.rdOpenInterest.Text = "Open Interest";
+            this.rdOpenInterest.CheckedChanged += new System.EventHandler(this.View_CheckedChanged);
+            // 
+            // rdOIChange
+            // 
+            this.rdOIChange.Location = new System.Drawing.Point(596, 8);
+            this.rdOIChange.Name = "rdOIChange";
+            this.rdOIChange.Size = new System.Drawing.Size(84, 20);
+            this.rdOIChange.Text = "OI Change";
+            this.rdOIChange.CheckedChanged += new System.EventHandler(this.View_CheckedChanged);
+            // 
+            // rdOptionPain
+            // 
+            this.rdOptionPain.Location = new System.Drawing.Point(682, 8);
+            this.rdOptionPain.Name = "rdOptionPain";
+            this.rdOptionPain.Size = new System.Drawing.Size(90, 20);
+            this.rdOptionPain.Text = "Option Pain";
+            this.rdOptionPain.CheckedChanged += new System.EventHandler(this.View_CheckedChanged);
+            // 
+            // rdVolatilitySkew
+            // 
+            this.rdVolatilitySkew.Location = new System.Drawing.Point(774, 8);
+            this.rdVolatilitySkew.Name = "rdVolatilitySkew";
+            this.rdVolatilitySkew.Size = new System.Drawing.Size(110, 20);
+            this.rdVolatilitySkew.Text = "Volatility Skew";
+            this.rdVolatilitySkew.CheckedChanged += new System.EventHandler(this.View_CheckedChanged);
+            // 
+            // rdCustomChart
+            // 
+            this.rdCustomChart.Location = new System.Drawing.Point(886, 8);
+            this.rdCustomChart.Name = "rdCustomChart";
+            this.rdCustomChart.Size = new System.Drawing.Size(100, 20);
+            this.rdCustomChart.Text = "Custom Chart";
+            this.rdCustomChart.CheckedChanged += new System.EventHandler(this.View_CheckedChanged);
+            // 
+            // cbPCR
+            // 
+            this.cbPCR.Location = new System.Drawing.Point(990, 8);
+            this.cbPCR.Name = "cbPCR";
+            this.cbPCR.Size = new System.Drawing.Size(56, 20);
+            this.cbPCR.Text = "PCR";
+            this.cbPCR.CheckedChanged += new System.EventHandler(this.View_CheckedChanged);
+            // 
+            // pnlOptionchartopeninterest
+            // 
+            this.pnlOptionchartopeninterest.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlOptionchartopeninterest.Name = "pnlOptionchartopeninterest";
+            this.pnlOptionchartopeninterest.Visible = false;
+            // 
             // customOptionchart
             // 
             this.customOptionchart.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -76,6 +144,7 @@ namespace GALNOTIA
             // Optioncharts
             // 
             this.Controls.Add(this.customOptionchart);
+            this.Controls.Add(this.pnlOptionchartopeninterest);
             this.Controls.Add(this.panel1);
             this.Name = "Optioncharts";
             this.Size = new System.Drawing.Size(900, 500);
@@ -90,6 +159,13 @@ namespace GALNOTIA
         public System.Windows.Forms.ComboBox cbindex;
         public System.Windows.Forms.ComboBox cbexpdate;
         private Nevron.UI.WinForm.Controls.NButton btnShow;
+        private System.Windows.Forms.RadioButton rdOpenInterest;
+        private System.Windows.Forms.RadioButton rdOIChange;
+        private System.Windows.Forms.RadioButton rdOptionPain;
+        private System.Windows.Forms.RadioButton rdVolatilitySkew;
+        private System.Windows.Forms.RadioButton rdCustomChart;
+        private System.Windows.Forms.CheckBox cbPCR;
         private CustomOptionchart customOptionchart;
+        private PnlOptionchartopeninterest pnlOptionchartopeninterest;
     }
 }

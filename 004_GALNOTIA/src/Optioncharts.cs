@@ -7,12 +7,19 @@ namespace GALNOTIA
 {
     /// <summary>
     /// Option charts screen: the option type (StockName), underlying (cbindex) and expiry
-    /// (cbexpdate) chosen here load the option chain that the hosted CustomOptionchart charts.
+    /// (cbexpdate) chosen here load the option chain. The view buttons draw it by strike in the
+    /// hosted PnlOptionchartopeninterest (Open Interest with the PCR check box, OI Change, Option
+    /// Pain, Volatility Skew), or show the hosted CustomOptionchart (Custom Chart).
     /// The choices come from the contract cache.
     /// </summary>
     public partial class Optioncharts : UserControl
     {
         private static readonly log4net.ILog Logger = log4net.LogManager.GetLogger(typeof(Optioncharts));
+
+        /// <summary>
+        /// The chain that Show loaded last; the view buttons redraw it.
+        /// </summary>
+        private optinchartData chainData;
 
         public Optioncharts()
         {
@@ -64,13 +71,37 @@ namespace GALNOTIA
                 optinchartRootObject chain = JsonConvert.DeserializeObject<optinchartRootObject>(result);
                 if (chain != null && chain.data != null)
                 {
+                    chainData = chain.data;
                     customOptionchart.LoadData(chain.data, this, true);
-                    customOptionchart.Visible = true;
+                    ShowView();
                 }
             }
             catch (Exception ex)
             {
                 Logger.Error(ex.ToString());
+            }
+        }
+
+        private void View_CheckedChanged(object sender, EventArgs e)
+        {
+            if (chainData != null && (sender == cbPCR || ((RadioButton)sender).Checked))
+            {
+                ShowView();
+            }
+        }
+
+        /// <summary>
+        /// The checked view button's text names the view PnlOptionchartopeninterest draws.
+        /// </summary>
+        private void ShowView()
+        {
+            Logger.Debug("Optioncharts - ShowView - IN");
+            RadioButton view = panel1.Controls.OfType<RadioButton>().First(n => n.Checked);
+            customOptionchart.Visible = view == rdCustomChart;
+            pnlOptionchartopeninterest.Visible = view != rdCustomChart;
+            if (view != rdCustomChart)
+            {
+                pnlOptionchartopeninterest.LoadData(chainData, view.Text, cbPCR.Checked, view.Text);
             }
         }
 
@@ -80,6 +111,7 @@ namespace GALNOTIA
         public void closeedit()
         {
             customOptionchart.Visible = false;
+            pnlOptionchartopeninterest.Visible = false;
         }
     }
 }

@@ -196,10 +196,12 @@ namespace BrokerServer
                 bids.Add(new JObject { ["no"] = (i + 1).ToString(), ["price"] = F(s.Bid - i * s.Tick), ["qty"] = (s.Lot * (10 + i * 5)).ToString() });
                 asks.Add(new JObject { ["no"] = (i + 1).ToString(), ["price"] = F(s.Ask + i * s.Tick), ["qty"] = (s.Lot * (12 + i * 5)).ToString() });
             }
+            // Total buy and sell quantities lean with the day's move (a tenth of a percent a lot) and take the last trade.
+            int lean = (int)Math.Round((s.Ltp - s.Close) * 1000 / s.Close);
             return new JObject
             {
                 ["symbol"] = key, ["bidValues"] = bids, ["askValues"] = asks, ["ltt"] = s.Ltt.ToString("dd/MM/yyyy HH:mm:ss"),
-                ["tbq"] = (s.Lot * 150).ToString(), ["taq"] = (s.Lot * 160).ToString()
+                ["tbq"] = (s.Lot * Math.Max(10, 150 + lean) + s.LastQty).ToString(), ["taq"] = (s.Lot * Math.Max(10, 160 - lean) + s.LastQty / 2).ToString()
             };
         }
 

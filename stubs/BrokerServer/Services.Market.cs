@@ -460,7 +460,13 @@ namespace BrokerServer
         /// <summary>The strike at which option writers pay out least at expiry.</summary>
         private static double MaxPain(List<JObject> chain)
         {
-            return chain.Select(o => (double)o["stkPrc"]).OrderBy(k => chain.Sum(o => (double)o["cOI"] * Math.Max(0, k - (double)o["stkPrc"]) + (double)o["pOI"] * Math.Max(0, (double)o["stkPrc"] - k))).First();
+            return chain.Select(o => (double)o["stkPrc"]).OrderBy(k => Pain(chain, k)).First();
+        }
+
+        /// <summary>What option writers pay out if the underlying expires at k.</summary>
+        private static double Pain(List<JObject> chain, double k)
+        {
+            return chain.Sum(o => (double)o["cOI"] * Math.Max(0, k - (double)o["stkPrc"]) + (double)o["pOI"] * Math.Max(0, (double)o["stkPrc"] - k));
         }
 
         private HttpResp OptionChain(HttpReq r, Match x)
@@ -484,7 +490,7 @@ namespace BrokerServer
             });
         }
 
-        /// <summary>The option chart's chain (optinchartData): future, spot, PCR, max pain and the call and put quotes per strike, all as strings.</summary>
+        /// <summary>The option chart's chain (optinchartData): future, spot, PCR, max pain and per strike the call and put quotes, the pain at that strike and the mean IV (skew), all as strings.</summary>
         private HttpResp OptionChart(HttpReq r, Match x)
         {
             return Chain(x.Groups[2].Value, x.Groups[3].Value, (u, e, c) =>
@@ -500,6 +506,7 @@ namespace BrokerServer
                     ["opChn"] = new JArray(c.Select(o => new JObject
                     {
                         ["stkPrc"] = ((double)o["stkPrc"]).ToString("0.00"), ["ATM"] = o["nTM"], ["pcr"] = Math.Round((double)o["pOI"] / (double)o["cOI"], 2).ToString("0.00"),
+                        ["optPn"] = Pain(c, (double)o["stkPrc"]).ToString("0"), ["vtySkw"] = Math.Round(((double)o["cRow"]["ltpivspt"] + (double)o["pRow"]["ltpivspt"]) / 2, 2).ToString("0.00"),
                         ["ceQt"] = qt((JObject)o["cRow"]), ["peQt"] = qt((JObject)o["pRow"])
                     }))
                 });

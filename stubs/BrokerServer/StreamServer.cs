@@ -210,6 +210,12 @@ namespace BrokerServer
                         ["chgp"] = Market.F((s.Ltp - s.Close) * 100 / s.Close), ["ltt"] = s.Ltt.ToString("HH:mm:ss"), ["msg"] = s.Sym + (ev == "DAY_HIGH" ? " made a new day high" : " made a new day low")
                     }));
                 }
+                // Market breadth per exchange (advanceDecline): the program never subscribes to it, so every client gets it.
+                foreach (string exc in new[] { "NSE", "BSE" })
+                {
+                    List<Symbol> listed = market.Symbols.Values.Where(s => s.Exc == exc).ToList();
+                    Publish(sub => true, Message("advanceDecline", new JObject { ["sym"] = exc, ["ac"] = listed.Count(s => s.Ltp > s.Close), ["dc"] = listed.Count(s => s.Ltp < s.Close) }));
+                }
                 List<Subscriber> all;
                 lock (subscribers)
                 {
