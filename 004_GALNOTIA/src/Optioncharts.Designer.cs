@@ -117,13 +117,13 @@ namespace GALNOTIA
             // 
             this.rdCustomChart.Location = new System.Drawing.Point(886, 8);
             this.rdCustomChart.Name = "rdCustomChart";
-            this.rdCustomChart.Size = new System.Drawing.Size(100, 20);
+            this.rdCustomChart.Size = new System.Drawing.Size(112, 20);
             this.rdCustomChart.Text = "Custom Chart";
             this.rdCustomChart.CheckedChanged += new System.EventHandler(this.View_CheckedChanged);
             // 
             // cbPCR
             // 
-            this.cbPCR.Location = new System.Drawing.Point(990, 8);
+            this.cbPCR.Location = new System.Drawing.Point(1000, 8);
             this.cbPCR.Name = "cbPCR";
             this.cbPCR.Size = new System.Drawing.Size(56, 20);
             this.cbPCR.Text = "PCR";

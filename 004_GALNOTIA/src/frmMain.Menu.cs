@@ -188,7 +188,7 @@ namespace GALNOTIA
 
         private void mnuOptionCharts_Click(object sender, CommandEventArgs e)
         {
-            ShowScreen("Option Charts", ref objoptionchart, () => new Optioncharts(), 1200, 670);
+            ShowScreen("Option Charts", ref objoptionchart, () => new Optioncharts(), 1280, 670);
         }
 
         private void mnuMostActiveOptions_Click(object sender, CommandEventArgs e)

@@ -70,6 +70,7 @@ namespace BrokerServer
             }));
             Route(@"/content/options/optionchain$", OptionChain);
             Route(@"/content/options/optionchain/v2/([^/]+)/([^/]+)/([^/]+)/([^/]+)$", OptionChart);
+            Route(@"/content/charts/v2/main/(M1|M3|M5|M30|H1|D1|W1|MN1)/([^/]+)/([^/]+)/([^/]+)/([^/]+)$", OptionHistory);
             Route(@"/content/options/pcr/([^/]+)/([^/]+)$", (r, x) => Chain(x.Groups[1].Value, null, (u, e, c) => Reply(new JObject { ["lst"] = new JArray(new JObject { ["dt"] = DateTime.Today.ToString("yyyy-MM-dd"), ["pcr"] = Math.Round(c.Sum(o => (double)o["pOI"]) / c.Sum(o => (double)o["cOI"]), 2) }) })));
             Route(@"/content/options/optionpain/([^/]+)/([^/]+)$", (r, x) => Chain(x.Groups[1].Value, null, (u, e, c) => Reply(new JObject { ["symbol"] = u.Name, ["strkp"] = MaxPain(c) })));
             Route(@"/content/future/rollover$", (r, x) => Reply(new JObject { ["rlOvr"] = new JArray(Underlyings().Select(Rollover)) }));
@@ -509,6 +510,49 @@ namespace BrokerServer
                         ["optPn"] = Pain(c, (double)o["stkPrc"]).ToString("0"), ["vtySkw"] = Math.Round(((double)o["cRow"]["ltpivspt"] + (double)o["pRow"]["ltpivspt"]) / 2, 2).ToString("0.00"),
                         ["ceQt"] = qt((JObject)o["cRow"]), ["peQt"] = qt((JObject)o["pRow"])
                     }))
+                });
+            });
+        }
+
+        /// <summary>
+        /// The custom option chart's history of one strike (customchartData): the underlying walks back from its price
+        /// bar by bar (seeded by data.json's seed, the underlying and the interval), each bar's call and put are priced
+        /// from it as the chain prices them, and the open interest builds up to the chain's over the bars.
+        /// </summary>
+        private HttpResp OptionHistory(HttpReq r, Match x)
+        {
+            string iv = x.Groups[1].Value;
+            double strike;
+            double.TryParse(Uri.UnescapeDataString(x.Groups[5].Value), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out strike);
+            return Chain(x.Groups[3].Value, x.Groups[4].Value, (u, e, c) =>
+            {
+                int minutes = ChartMinutes[iv], n = 60;
+                var rnd = new Random((int)data["seed"] ^ (u.Name + "/" + iv).Aggregate(17, (h, ch) => h * 31 + ch));
+                var spots = new List<double> { u.Ltp };
+                var times = new List<DateTime> { ChartSlot(iv, minutes, DateTime.Now) };
+                while (spots.Count < n)
+                {
+                    spots.Insert(0, Math.Round(spots[0] * (1 + (rnd.NextDouble() - 0.5) * 0.004 * Math.Sqrt(minutes)), 2));
+                    times.Insert(0, ChartSlot(iv, minutes, times[0].AddMinutes(-1)));
+                }
+                Func<string, JObject> side = typ =>
+                {
+                    JObject now = DerivRow(u, e, strike, typ);
+                    double oi = (double)now["opInt"], oiChg = (double)now["opIntChg"];
+                    var close = spots.Select(sp => Price(sp, e, strike, typ)).ToList();
+                    double years = Math.Sqrt(((e - DateTime.Today).TotalDays + 1) / 365);
+                    return new JObject
+                    {
+                        ["open"] = new JArray(close), ["high"] = new JArray(close), ["low"] = new JArray(close), ["close"] = new JArray(close),
+                        ["iv"] = new JArray(close.Select((p, i) => Math.Round(100 * Math.Max(0.05, p - Math.Max(0, typ == "CE" ? spots[i] - strike : strike - spots[i])) / (spots[i] * 0.4 * years), 2))),
+                        ["oi"] = new JArray(close.Select((p, i) => Math.Round(oi - oiChg * (n - 1 - i) / (n - 1)))),
+                        ["vol"] = new JArray(close.Select((p, i) => rnd.Next(10, 200) * u.Lot))
+                    };
+                };
+                return Reply(new JObject
+                {
+                    ["type"] = "CHART", ["ltt"] = new JArray(times.Select(t => t.ToString("yyyy-MM-dd HH:mm:ss"))), ["ce"] = side("CE"), ["pt"] = side("PE"),
+                    ["spObj"] = new JObject { ["sym"] = u.Sym, ["ltp"] = Market.F(u.Ltp), ["chg"] = Market.F(u.Ltp - u.Close), ["chgP"] = Market.F((u.Ltp - u.Close) * 100 / u.Close) }
                 });
             });
         }

@@ -80,7 +80,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             item.Chart = Chart;
             base.InsertItem(index, item);
-            Chart?.Invalidate();
+            Chart?.Redraw();
         }
     }
     public class LegendCollection : ChartNamedElementCollection<Legend> { }
@@ -299,7 +299,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         internal void Changed()
         {
-            Chart?.Invalidate();
+            Chart?.Redraw();
         }
 
         public DataPointCollection Points { get; }
@@ -387,6 +387,19 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartColorPalette Palette { get; set; } = ChartColorPalette.BrightPastel;
 
         public event EventHandler<ToolTipEventArgs> GetToolTipText;
+
+        /// <summary>Points may change on a stream thread (as the framework allows); the repaint is asked on the control's thread.</summary>
+        internal void Redraw()
+        {
+            if (!InvokeRequired)
+            {
+                Invalidate();
+            }
+            else if (IsHandleCreated && !IsDisposed)
+            {
+                BeginInvoke(new MethodInvoker(Invalidate));
+            }
+        }
 
         public void BeginInit() { }
 
@@ -536,6 +549,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
             bool y2 = Shown(area.AxisY2, series.Any(s => s.YAxisType == AxisType.Secondary && s.Points.Count > 0));
             bool y1 = Shown(area.AxisY, true);
             Rectangle plot = Rectangle.FromLTRB(r.Left + (y1 ? 58 : 6), r.Top + 8, r.Right - (y2 ? 58 : 8), r.Bottom - (Shown(area.AxisX, true) ? 30 : 6));
+            if (bars)
+            {
+                // Bars: the categories' labels stand at the left of the plot, the values need no axis below.
+                float label = Shown(area.AxisX, true) && area.AxisX.LabelStyle.Enabled ? series.SelectMany(s => s.Points).Select(p => g.MeasureString(p.AxisLabel, area.AxisX.LabelStyle.Font).Width).DefaultIfEmpty(0).Max() : 0;
+                plot = Rectangle.FromLTRB(r.Left + (int)label + 6, r.Top + 4, r.Right - 6, r.Bottom - 4);
+            }
             if (plot.Width < 4 || plot.Height < 4)
             {
                 return;
@@ -724,7 +743,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     x += w;
                 }
                 string label = series.Where(s => i < s.Points.Count).Select(s => s.Points[i].AxisLabel).FirstOrDefault(a => !string.IsNullOrEmpty(a));
-                if (label != null && Shown(area.AxisX, true))
+                if (label != null && Shown(area.AxisX, true) && area.AxisX.LabelStyle.Enabled)
                 {
                     using (Brush b = new SolidBrush(area.AxisX.LabelStyle.ForeColor))
                     {
