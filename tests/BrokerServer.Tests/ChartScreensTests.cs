@@ -1,0 +1,144 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using GALNOTIA;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>
+    /// The four chart screens (advance/decline, option OI chart, custom option chart, depth analysis) drawn by the
+    /// chart stand-in from the broker stand-in's replies and stream.
+    /// </summary>
+    public class ChartScreensTests
+    {
+        private static readonly BrokerServer.BrokerHost Host = BrokerServerTests.Host;
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Runs the window messages (and the Invoke calls queued to them) until done, at most the seconds given.</summary>
+        private static bool WaitFor(Func<bool> done, int seconds = 15)
+        {
+            for (int i = 0; i < seconds * 10 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            return done();
+        }
+
+        /// <summary>The streamer connects on its first subscription: one is made and its first tick awaited.</summary>
+        private static SSLStreamer StreamUp()
+        {
+            SSLStreamer streamer = SSLStreamer.GetStreamer();
+            bool ticking = false;
+            streamer.eve_TouchlineTick += q => ticking = true;
+            WaitFor(() =>
+            {
+                streamer.SubscribeScrip("2885_NSE", SSLStreamer.StreamingType.quote3);
+                return ticking;
+            });
+            return streamer;
+        }
+
+        /// <summary>GAPI.Optionchart (internal): the chain the option charts draw.</summary>
+        private static optinchartData Chain(string index, string expiry)
+        {
+            string reply = BrokerServerTests.Api.GetResponse($"https://api.broker.example/edelmw-content/content/options/optionchain/v2/OPTIDX/{index}/{expiry}/NFO", null, GetStaticData.Methods.GET, false, false, false, false, 2000000, false, false, false, true, false, false);
+            return JsonConvert.DeserializeObject<optinchartRootObject>(reply).data;
+        }
+
+        /// <summary>The stand-in answers a date with the first expiry on or after it.</summary>
+        private static string Expiry()
+        {
+            return DateTime.Today.ToString("dd MMM yyyy");
+        }
+
+        [Fact]
+        public void AdvanceDecline_RowsPerIndexAndTheBarFollowsTheStream()
+        {
+            frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            AdvanceDeclineStreamingPOCO last = null;
+            StreamUp().eve_AdvanceDeclineResponse += ad => last = ad.sym == "NSE" ? ad : last;
+            using (var form = new Form())
+            {
+                var screen = new AdvanceDeclineRatio();
+                form.Controls.Add(screen);
+                form.Show();
+                SymGridView grid = screen.nadgrid;
+                Chart bar = Field<Chart>(screen, "chartglobal");
+
+                Assert.True(WaitFor(() => grid.Rows.Count == 2 && bar.Series[0].Points.Count == 1));
+                Assert.Equal(new[] { "Nifty 50", "Nifty Bank" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Index"].Value));
+                Assert.IsType<System.Drawing.Bitmap>(grid.Rows[0].Cells["advancedecline"].Value);
+                // The stream's NSE breadth replaces the overview's bar (the stand-in pushes it to every client).
+                Assert.True(WaitFor(() => last != null && bar.Series[0].Points[0].Label == last.advance.ToString() && bar.Series[1].Points[0].Label == last.decline.ToString()));
+                screen.StopAll();
+            }
+        }
+
+        [Fact]
+        public void OptionOiChart_OptionPainIsLeastAtTheChainsMaxPain()
+        {
+            optinchartData chain = Chain("NIFTY", Expiry());
+            using (var form = new Form())
+            {
+                var pnl = new PnlOptionchartopeninterest();
+                form.Controls.Add(pnl);
+                form.Show();
+                pnl.LoadData(chain, "Option Pain", false, "Option Pain");
+
+                DataPoint[] pain = pnl.optionchnchart.Series["Call"].Points.ToArray();
+                Assert.Equal(chain.opChn.Select(o => double.Parse(o.stkPrc)), pain.Select(p => p.XValue));
+                Assert.Equal(double.Parse(chain.maxPn), pain.OrderBy(p => p.YValues[0]).First().XValue);
+            }
+        }
+
+        [Fact]
+        public void CustomOptionChart_CallOpenInterestBuildsUpToTheChains()
+        {
+            optinchartData chain = Chain("BANKNIFTY", Expiry());
+            Utils.optionchartstocktype = "OPTIDX";
+            Utils.optionchartstock = "BANKNIFTY";
+            Utils.optionchartexpdate = Expiry();
+            using (var form = new Form { Width = 1300, Height = 700 })
+            {
+                var custom = new CustomOptionchart { Dock = DockStyle.Fill };
+                form.Controls.Add(custom);
+                form.Show();
+                custom.LoadData(chain, null, true);
+                Field<CheckBox>(custom, "cbcall").Checked = true;
+                Chart chart = Field<Chart>(custom, "optionchnchart");
+
+                Assert.True(WaitFor(() => chart.Series["Call"].Points.Count > 0));
+                optinchartOpChn atm = chain.opChn.Single(o => o.stkPrc == Field<ComboBox>(custom, "drstrikeprice").Text);
+                Assert.Equal(double.Parse(atm.ceQt.opInt), chart.Series["Call"].Points.Last().YValues[0]);
+                Assert.Equal("Open Interest", chart.ChartAreas[0].AxisY.Title);
+            }
+        }
+
+        [Fact]
+        public void DepthAnalysis_ChartsTheStreamsBuyAndSellTotals()
+        {
+            StreamUp();
+            var bsi = new BasicStockInformation("NSE", "RELIANCE") { StreamingSymbol = "2885_NSE", InstrumentType = "EQ" };
+            var screen = new DepthAnalysis(bsi);
+            screen.Show();
+            Chart depth = Field<Chart>(screen, "chartdepthanalysis");
+            Label buyers = Field<Label>(screen, "lbltotalbuyers");
+
+            Assert.True(WaitFor(() => depth.Series["Buyers"].Points.Count >= 3));
+            Assert.Equal(double.Parse(buyers.Text), depth.Series["Buyers"].Points.Last().YValues[0]);
+            Assert.True(WaitFor(() => Field<Chart>(screen, "ltpanalysis").Series["LTP"].Points.Count > 0));
+            screen.Close();
+        }
+    }
+}
