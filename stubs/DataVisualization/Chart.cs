@@ -1,8 +1,8 @@
 // Stand-in for System.Windows.Forms.DataVisualization.Charting (the Windows Forms Chart). Mono's copy of that
 // assembly is a placeholder whose collections throw NotImplementedException, and no registry serves one for net48.
-// This Chart is a plain Windows Forms control that keeps the chart areas, axes, series, points, legends and titles
-// it is given and draws them simply with System.Drawing (line and spline as lines, column, stacked bar; point and
-// axis labels, legend). Only the members the program (004_GALNOTIA) calls.
+// This Chart is a plain Windows Forms control that keeps the chart areas, axes (label style, grids, tick marks, scale
+// view, titles), series, points and legends it is given and draws them simply with System.Drawing (line and spline as
+// lines, column, stacked bar; point and axis labels, legend). Only the members the program (004_GALNOTIA) calls.
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
@@ -15,21 +15,20 @@ using System.Linq;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public enum SeriesChartType { Point, Line, Spline, Bar, StackedBar, StackedBar100, Column, StackedColumn, Area }
+    public enum SeriesChartType { Line, Spline, Column, StackedBar100 }
     public enum AxisEnabled { Auto, True, False }
     public enum AxisType { Primary, Secondary }
-    public enum ChartDashStyle { NotSet, Dash, DashDot, DashDotDot, Dot, Solid }
-    public enum Docking { Top, Right, Bottom, Left }
-    public enum ChartColorPalette { None, Bright, Grayscale, Excel, Light, Pastel, EarthTones, SemiTransparent, Berry, Chocolate, Fire, SeaGreen, BrightPastel }
-    public enum IntervalAutoMode { FixedCount, VariableCount }
-    public enum DateTimeIntervalType { Auto, Number, Years, Months, Weeks, Days, Hours, Minutes, Seconds, Milliseconds, NotSet }
-    public enum TextOrientation { Auto, Horizontal, Rotated90, Rotated270, Stacked }
-    public enum ChartImageFormat { Jpeg, Png, Bmp, Tiff, Gif, Emf, EmfDual, EmfPlus }
-    public enum ChartImageAlignmentStyle { TopLeft, Top, TopRight, Right, BottomRight, Bottom, BottomLeft, Left, Center }
-    public enum ChartElementType { Nothing, Title, PlottingArea, Axis, TickMarks, Gridlines, StripLines, AxisLabelImage, AxisLabels, AxisTitle, ScrollBarThumbTracker, ScrollBarSmallDecrement, ScrollBarSmallIncrement, ScrollBarLargeDecrement, ScrollBarLargeIncrement, ScrollBarZoomReset, DataPoint, DataPointLabel, LegendArea, LegendTitle, LegendHeader, LegendItem, Annotation }
-    public enum MarkerStyle { None, Square, Circle, Diamond, Triangle, Cross, Star4, Star5, Star6, Star10 }
-    public enum LegendStyle { Column, Row, Table }
-    public enum StartFromZero { Auto, Yes, No }
+    public enum ChartDashStyle { NotSet, Dot, Solid }
+    public enum Docking { Top, Right, Bottom }
+    public enum ChartColorPalette { None, Excel }
+    public enum IntervalAutoMode { VariableCount }
+    public enum DateTimeIntervalType { Number }
+    public enum TextOrientation { Auto, Rotated90, Rotated270 }
+    public enum ChartImageFormat { Jpeg }
+    public enum ChartImageAlignmentStyle { Center }
+    public enum ChartElementType { Nothing, DataPoint }
+    public enum MarkerStyle { None, Circle }
+    public enum StartFromZero { No }
 
     /// <summary>An element a collection finds by its Name.</summary>
     public abstract class ChartNamedElement
@@ -53,13 +52,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
         }
 
-        public T Add(string name)
-        {
-            T item = (T)Activator.CreateInstance(typeof(T));
-            item.Name = name;
-            Add(item);
-            return item;
-        }
 
         protected override void InsertItem(int index, T item)
         {
@@ -84,7 +76,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
     public class LegendCollection : ChartNamedElementCollection<Legend> { }
-    public class TitleCollection : ChartNamedElementCollection<Title> { }
 
     public class ElementPosition
     {
@@ -120,8 +111,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class AxisScaleView
     {
-        public double Size { get; set; } = double.NaN;
-        public double Position { get; set; } = double.NaN;
         public bool Zoomable { get; set; } = true;
         public DateTimeIntervalType SizeType { get; set; }
         public DateTimeIntervalType MinSizeType { get; set; }
@@ -147,8 +136,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Color LineColor { get; set; } = Color.Red;
         public Color SelectionColor { get; set; } = Color.LightGray;
         public bool IsUserEnabled { get; set; }
-        public bool IsUserSelectionEnabled { get; set; }
-        public double Interval { get; set; } = 1;
     }
 
     public class Axis
@@ -196,7 +183,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartDashStyle BorderDashStyle { get; set; }
         public ChartImageAlignmentStyle BackImageAlignment { get; set; }
         public ElementPosition InnerPlotPosition { get; set; } = new ElementPosition();
-        public ElementPosition Position { get; set; } = new ElementPosition();
         public ChartArea3DStyle Area3DStyle { get; set; } = new ChartArea3DStyle();
         public bool IsSameFontSizeForAllAxes { get; set; }
     }
@@ -214,18 +200,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public int BorderWidth { get; set; }
         public bool IsTextAutoFit { get; set; } = true;
         public bool IsEquallySpacedItems { get; set; }
-        public LegendStyle LegendStyle { get; set; }
         public Font TitleFont { get; set; }
         public Color TitleForeColor { get; set; }
         public Color TitleSeparatorColor { get; set; }
-    }
-
-    public class Title : ChartNamedElement
-    {
-        public string Text { get; set; } = "";
-        public Font Font { get; set; } = new Font("Segoe UI", 9F);
-        public Color ForeColor { get; set; } = Color.Black;
-        public Docking Docking { get; set; } = Docking.Top;
     }
 
     public class DataPoint
@@ -292,11 +269,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             Points = new DataPointCollection { Owner = this };
         }
 
-        public Series(string name) : this()
-        {
-            Name = name;
-        }
-
         internal void Changed()
         {
             Chart?.Redraw();
@@ -312,12 +284,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public int BorderWidth { get; set; } = 1;
         public int MarkerSize { get; set; } = 5;
         public MarkerStyle MarkerStyle { get; set; }
-        public Color MarkerColor { get; set; } = Color.Empty;
         public AxisType YAxisType { get; set; }
-        public AxisType XAxisType { get; set; }
         public bool IsVisibleInLegend { get; set; } = true;
-        public bool IsValueShownAsLabel { get; set; }
-        public string LegendText { get; set; } = "";
         public bool Enabled { get; set; } = true;
 
         /// <summary>A custom property (PixelPointWidth, DrawSideBySide …) by name.</summary>
@@ -357,7 +325,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartElementType ChartElementType { get; set; }
         public int PointIndex { get; set; } = -1;
         public Series Series { get; set; }
-        public object Object { get; set; }
     }
 
     public class ToolTipEventArgs : EventArgs
@@ -383,8 +350,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartAreaCollection ChartAreas { get; } = new ChartAreaCollection();
         public SeriesCollection Series { get; }
         public LegendCollection Legends { get; } = new LegendCollection();
-        public TitleCollection Titles { get; } = new TitleCollection();
-        public ChartColorPalette Palette { get; set; } = ChartColorPalette.BrightPastel;
+        public ChartColorPalette Palette { get; set; }
 
         public event EventHandler<ToolTipEventArgs> GetToolTipText;
 
@@ -417,7 +383,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 {
                     if (h.Item3.Contains(x, y))
                     {
-                        return new HitTestResult { ChartElementType = ChartElementType.DataPoint, Series = h.Item1, PointIndex = h.Item2, Object = h.Item1.Points[h.Item2] };
+                        return new HitTestResult { ChartElementType = ChartElementType.DataPoint, Series = h.Item1, PointIndex = h.Item2 };
                     }
                 }
             }
@@ -432,7 +398,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 {
                     Render(g, new Rectangle(0, 0, bmp.Width, bmp.Height));
                 }
-                bmp.Save(imageStream, format == ChartImageFormat.Png ? ImageFormat.Png : format == ChartImageFormat.Bmp ? ImageFormat.Bmp : format == ChartImageFormat.Gif ? ImageFormat.Gif : ImageFormat.Jpeg);
+                bmp.Save(imageStream, ImageFormat.Jpeg);
             }
         }
 
@@ -459,7 +425,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private static bool Horizontal(Series s)
         {
-            return s.ChartType == SeriesChartType.Bar || s.ChartType == SeriesChartType.StackedBar || s.ChartType == SeriesChartType.StackedBar100;
+            return s.ChartType == SeriesChartType.StackedBar100;
         }
 
         private void Render(Graphics g, Rectangle bounds)
@@ -471,15 +437,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 hits.Clear();
             }
             Rectangle rest = bounds;
-            foreach (Title t in Titles)
-            {
-                int h = (int)g.MeasureString(t.Text, t.Font).Height + 2;
-                using (Brush b = new SolidBrush(t.ForeColor))
-                {
-                    g.DrawString(t.Text, t.Font, b, new RectangleF(rest.X, rest.Y, rest.Width, h), new StringFormat { Alignment = StringAlignment.Center });
-                }
-                rest = new Rectangle(rest.X, rest.Y + h, rest.Width, rest.Height - h);
-            }
             foreach (Legend l in Legends.Where(l => l.Enabled))
             {
                 rest = DrawLegend(g, l, rest);
@@ -501,10 +458,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
             bool row = l.Docking == Docking.Top || l.Docking == Docking.Bottom;
             int lineH = (int)g.MeasureString("Ag", l.Font).Height + 2;
-            int w = row ? rest.Width : items.Max(s => (int)g.MeasureString(string.IsNullOrEmpty(s.LegendText) ? s.Name : s.LegendText, l.Font).Width) + 24;
+            int w = row ? rest.Width : items.Max(s => (int)g.MeasureString(s.Name, l.Font).Width) + 24;
             int h = row ? lineH + 4 : rest.Height;
             Rectangle box = l.Docking == Docking.Top ? new Rectangle(rest.X, rest.Y, w, h) : l.Docking == Docking.Bottom ? new Rectangle(rest.X, rest.Bottom - h, w, h)
-                : l.Docking == Docking.Left ? new Rectangle(rest.X, rest.Y, w, h) : new Rectangle(rest.Right - w, rest.Y, w, h);
+                : new Rectangle(rest.Right - w, rest.Y, w, h);
             if (!l.BackColor.IsEmpty)
             {
                 using (Brush b = new SolidBrush(l.BackColor))
@@ -517,7 +474,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             {
                 foreach (Series s in items)
                 {
-                    string text = string.IsNullOrEmpty(s.LegendText) ? s.Name : s.LegendText;
+                    string text = s.Name;
                     using (Brush b = new SolidBrush(SeriesColor(s)))
                     {
                         g.FillRectangle(b, x, y + lineH / 2 - 5, 14, 10);
@@ -534,7 +491,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 }
             }
             return l.Docking == Docking.Top ? new Rectangle(rest.X, rest.Y + h, rest.Width, rest.Height - h) : l.Docking == Docking.Bottom ? new Rectangle(rest.X, rest.Y, rest.Width, rest.Height - h)
-                : l.Docking == Docking.Left ? new Rectangle(rest.X + w, rest.Y, rest.Width - w, rest.Height) : new Rectangle(rest.X, rest.Y, rest.Width - w, rest.Height);
+                : new Rectangle(rest.X, rest.Y, rest.Width - w, rest.Height);
         }
 
         private static bool Shown(Axis a, bool used)
@@ -625,7 +582,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                         continue;
                     }
                     float x = px(xOf(p, i)), yy = py(y, s.YAxisType);
-                    if (s.ChartType == SeriesChartType.Column || s.ChartType == SeriesChartType.StackedColumn)
+                    if (s.ChartType == SeriesChartType.Column)
                     {
                         float w = PointWidth(s, plot.Width, xMax - xMin, indexed ? 1 : (xMax - xMin) / Math.Max(1, n));
                         float zero = py(Math.Max(0, (s.YAxisType == AxisType.Primary ? yr1 : yr2).Item1), s.YAxisType);
@@ -643,7 +600,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                     pts.Add(new PointF(x, yy));
                     DrawLabel(g, s, p, x, yy);
                 }
-                if ((s.ChartType == SeriesChartType.Line || s.ChartType == SeriesChartType.Spline || s.ChartType == SeriesChartType.Area) && pts.Count > 1)
+                if (s.ChartType != SeriesChartType.Column && pts.Count > 1)
                 {
                     using (Pen pen = new Pen(c, Math.Max(1, s.BorderWidth)))
                     {
@@ -657,9 +614,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
                         }
                     }
                 }
-                if (s.MarkerStyle != MarkerStyle.None || s.ChartType == SeriesChartType.Point)
+                if (s.MarkerStyle != MarkerStyle.None)
                 {
-                    using (Brush b = new SolidBrush(s.MarkerColor.IsEmpty ? c : s.MarkerColor))
+                    using (Brush b = new SolidBrush(c))
                     {
                         foreach (PointF pt in pts)
                         {
@@ -695,15 +652,14 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         private static void DrawLabel(Graphics g, Series s, DataPoint p, float x, float y)
         {
-            string text = !string.IsNullOrEmpty(p.Label) ? p.Label : s.IsValueShownAsLabel ? p.YValues[0].ToString(CultureInfo.CurrentCulture) : null;
-            if (text == null)
+            if (string.IsNullOrEmpty(p.Label))
             {
                 return;
             }
-            SizeF size = g.MeasureString(text, s.Font);
+            SizeF size = g.MeasureString(p.Label, s.Font);
             using (Brush b = new SolidBrush(s.LabelForeColor))
             {
-                g.DrawString(text, s.Font, b, x - size.Width / 2, y - size.Height - 1);
+                g.DrawString(p.Label, s.Font, b, x - size.Width / 2, y - size.Height - 1);
             }
         }
 
@@ -731,13 +687,12 @@ namespace System.Windows.Forms.DataVisualization.Charting
                         g.FillRectangle(b, x, top, w, thick);
                     }
                     AddHit(s, i, new RectangleF(x, top, w, thick));
-                    string text = !string.IsNullOrEmpty(p.Label) ? p.Label : s.IsValueShownAsLabel ? p.YValues[0].ToString(CultureInfo.CurrentCulture) : null;
-                    if (text != null)
+                    if (!string.IsNullOrEmpty(p.Label))
                     {
-                        SizeF size = g.MeasureString(text, s.Font);
+                        SizeF size = g.MeasureString(p.Label, s.Font);
                         using (Brush b = new SolidBrush(s.LabelForeColor))
                         {
-                            g.DrawString(text, s.Font, b, x + (w - size.Width) / 2, top + (thick - size.Height) / 2);
+                            g.DrawString(p.Label, s.Font, b, x + (w - size.Width) / 2, top + (thick - size.Height) / 2);
                         }
                     }
                     x += w;
@@ -757,7 +712,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         private static Tuple<double, double> Range(IEnumerable<Series> series, Axis axis)
         {
             List<double> ys = series.SelectMany(s => s.Points.Select(p => p.YValues.Length > 0 ? p.YValues[0] : 0)).Where(v => !double.IsNaN(v) && !double.IsInfinity(v)).ToList();
-            bool columns = series.Any(s => s.ChartType == SeriesChartType.Column || s.ChartType == SeriesChartType.StackedColumn);
+            bool columns = series.Any(s => s.ChartType == SeriesChartType.Column);
             double min = ys.Count > 0 ? ys.Min() : 0, max = ys.Count > 0 ? ys.Max() : 1;
             if (columns && min > 0)
             {
@@ -779,10 +734,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             if (grid.LineDashStyle == ChartDashStyle.Dot)
             {
                 pen.DashStyle = DashStyle.Dot;
-            }
-            else if (grid.LineDashStyle == ChartDashStyle.Dash)
-            {
-                pen.DashStyle = DashStyle.Dash;
             }
             return pen;
         }
