@@ -279,10 +279,11 @@ namespace GALNOTIA
 
                             switch (columnName)
                             {
-                                // This case sets only the colour: positive is green, while zero
-                                // and negative are red. The cell value is not written here.
+                                // The value is written and coloured: positive is green, while zero
+                                // and negative are red.
                                 case "Changep":
                                     double val = Convert.ToDouble(pocoType.GetProperty(columnName).GetValue(stockItem));
+                                    row.Cells[columnName].Value = val;
                                     row.Cells[columnName].Style.ForeColor = val > 0 ? Color.Chartreuse : Color.Red;
                                     row.Cells[columnName].Style.SelectionForeColor = val > 0 ? Color.Chartreuse : Color.Red;
                                     break;

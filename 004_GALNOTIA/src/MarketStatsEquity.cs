@@ -468,10 +468,11 @@ namespace GALNOTIA
                                 if (data.Count > 0)
                                 {
                                     Logger.Info("AllTimeHigh Data Reteived Successfully.");
-                                    // Only the All Time High branch changes row 2 of the layout
-                                    // table to absolute height 0 before filling the grid.
-                                    tableLayoutPanel2.RowStyles[2].SizeType = System.Windows.Forms.SizeType.Absolute;
-                                    tableLayoutPanel2.RowStyles[2].Height = 0;
+                                    // Only the All Time High branch folds row 3 of the layout
+                                    // table, the empty strip under the grid, to height 0 before
+                                    // filling the grid.
+                                    tableLayoutPanel2.RowStyles[3].SizeType = System.Windows.Forms.SizeType.Absolute;
+                                    tableLayoutPanel2.RowStyles[3].Height = 0;
                                     UpdateGrid(pocoType, data, exchange, shouldfocus);
                                 }
 

@@ -379,7 +379,7 @@ namespace GALNOTIA
                             {
                                 dateslistA.Add(string.Format("{0:yyyy-MM-dd}", DateTime.Parse(sortdate.ToString())));
                             }
-                            expiry = dateslistA.ElementAt(0);
+                            expiry = dateslistA.ElementAt(1);
                             break;
                         default:
                             List<DateTime> dicB = new List<DateTime>();
@@ -390,7 +390,7 @@ namespace GALNOTIA
                             {
                                 dateslistB.Add(string.Format("{0:yyyy-MM-dd}", DateTime.Parse(sortdate.ToString())));
                             }
-                            expiry = dateslistB.ElementAt(0);
+                            expiry = dateslistB.ElementAt(2);
                             break;
                     }
                 }
@@ -418,7 +418,7 @@ namespace GALNOTIA
                             {
                                 dateslist1.Add(string.Format("{0:yyyy-MM-dd}", DateTime.Parse(sortdate.ToString())));
                             }
-                            expiry = dateslist1.ElementAt(0);
+                            expiry = dateslist1.ElementAt(1);
                             break;
                         default:
                             List<DateTime> dic2 = new List<DateTime>();
@@ -429,7 +429,7 @@ namespace GALNOTIA
                             {
                                 dateslist2.Add(string.Format("{0:yyyy-MM-dd}", DateTime.Parse(sortdate.ToString())));
                             }
-                            expiry = dateslist2.ElementAt(0);
+                            expiry = dateslist2.ElementAt(2);
                             break;
                     }
                 }
@@ -494,7 +494,7 @@ namespace GALNOTIA
                             {
                                 dateslistA.Add(string.Format("{0:yyyy-MM-dd}", DateTime.Parse(sortdate.ToString())));
                             }
-                            expiry = dateslistA.ElementAt(0);
+                            expiry = dateslistA.ElementAt(1);
                             break;
                         default:
                             List<DateTime> dicB = new List<DateTime>();
@@ -505,7 +505,7 @@ namespace GALNOTIA
                             {
                                 dateslistB.Add(string.Format("{0:yyyy-MM-dd}", DateTime.Parse(sortdate.ToString())));
                             }
-                            expiry = dateslistB.ElementAt(0);
+                            expiry = dateslistB.ElementAt(2);
                             break;
                     }
                 }
@@ -533,7 +533,7 @@ namespace GALNOTIA
                             {
                                 dateslist1.Add(string.Format("{0:yyyy-MM-dd}", DateTime.Parse(sortdate.ToString())));
                             }
-                            expiry = dateslist1.ElementAt(0);
+                            expiry = dateslist1.ElementAt(1);
                             break;
                         default:
                             List<DateTime> dic2 = new List<DateTime>();
@@ -544,7 +544,7 @@ namespace GALNOTIA
                             {
                                 dateslist2.Add(string.Format("{0:yyyy-MM-dd}", DateTime.Parse(sortdate.ToString())));
                             }
-                            expiry = dateslist2.ElementAt(0);
+                            expiry = dateslist2.ElementAt(2);
                             break;
                     }
                 }

@@ -232,7 +232,8 @@ namespace GALNOTIA
             string table = Utils.GetchartTableName(category, m_Periodicity);
             if (table == null)
                 return bars;
-            ChartCaching cached = Utils.Getdata(table, m_bsi.StreamingSymbol);
+            // The cache keys a symbol by its exchange token, the part of the streaming symbol before '_'.
+            ChartCaching cached = Utils.Getdata(table, m_bsi.StreamingSymbol.Split('_')[0]);
             if (cached == null)
                 return bars;
             Datajson d = cached.datajson;

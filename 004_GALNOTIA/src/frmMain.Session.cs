@@ -172,7 +172,8 @@ namespace GALNOTIA
 
         /// <summary>
         /// Background post-login work: the order/trade stream, the indices, the reports' date presets, the user's
-        /// market-watch settings (the grids' refresh rate among them) and the DP accounts the holdings screens read.
+        /// market-watch settings (the grids' refresh rate among them), the DP accounts the holdings screens read and the
+        /// chart cache (Chart.db, downloaded again when its session timings are not today's), which ctlChart reads.
         /// </summary>
         public void RunallLoginTasks()
         {
@@ -183,6 +184,7 @@ namespace GALNOTIA
             SSLStreamer streamer = SSLStreamer.GetStreamer();
             streamer.IsOrderFilerEnabled = true;
             streamer.SendOrderFilerRequest();
+            Utils.ReadChartData();
         }
 
         public void OpenAllUserWatchLists()

@@ -5,6 +5,8 @@
 // pick where the bars end and how many there are.
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Newtonsoft.Json.Linq;
@@ -16,6 +18,7 @@ namespace BrokerServer
         private void ChartsRoutes()
         {
             Route(@"/content/chart/(D1|M1|M3|M5|M15|M30|H1|W1|MN1)/([^/]*)/([^/]*)/([^/]+)$", Chart);
+            Route(@"/app/charts/tx3_chart_dump\.zip$", (r, x) => new HttpResp { ContentType = "application/zip", Body = ChartDump() });
         }
 
         private static readonly Dictionary<string, int> ChartMinutes = new Dictionary<string, int>
@@ -36,6 +39,18 @@ namespace BrokerServer
             DateTime? lDate = last == null || last.Type == JTokenType.Null ? null : last.Type == JTokenType.Date ? (DateTime)last : Date((string)last);
             DateTime end = lDate != null && lDate.Value.Date < DateTime.Today ? lDate.Value.Date.AddDays(1) : DateTime.MaxValue;
             int count = Market.ToInt(b["count"]) > 0 ? Market.ToInt(b["count"]) : 250;
+            List<JObject> bars = ChartBars(s, iv, end, count);
+            Func<string, JArray> column = k => new JArray(bars.Select(bar => bar[k]));
+            var points = new JObject { ["ltt"] = column("ltt"), ["open"] = column("open"), ["high"] = column("high"), ["low"] = column("low"), ["close"] = column("close"), ["vol"] = column("vol"), ["oi"] = new JArray() };
+            return Reply(new JObject { ["type"] = "CHART", ["futCurMonExp"] = false, ["isLst"] = true, ["pltPnts"] = points });
+        }
+
+        /// <summary>
+        /// The bars of s at interval iv that start before end, the last count of them, oldest first: the walk back
+        /// from the model's current price.
+        /// </summary>
+        private List<JObject> ChartBars(Symbol s, string iv, DateTime end, int count)
+        {
             int minutes = ChartMinutes[iv];
             double sd = 0.012 * Math.Sqrt(minutes / 375.0);
             uint hash = 2166136261;
@@ -71,9 +86,50 @@ namespace BrokerServer
                 t = ChartSlot(iv, minutes, t.AddMinutes(-1));
             }
             bars.Reverse();
-            Func<string, JArray> column = k => new JArray(bars.Select(bar => bar[k]));
-            var points = new JObject { ["ltt"] = column("ltt"), ["open"] = column("open"), ["high"] = column("high"), ["low"] = column("low"), ["close"] = column("close"), ["vol"] = column("vol"), ["oi"] = new JArray() };
-            return Reply(new JObject { ["type"] = "CHART", ["futCurMonExp"] = false, ["isLst"] = true, ["pltPnts"] = points });
+            return bars;
+        }
+
+        /// <summary>
+        /// The chart cache's archive (Utils.DownloadFile/insertChartData): the session timings of today, which the
+        /// program's CheckDate compares with today, and per NSE symbol and cached interval its bars up to yesterday,
+        /// one JSON line per day (per month for days) with the series newest first, as Utils.loaddata reads them.
+        /// </summary>
+        private byte[] ChartDump()
+        {
+            var files = new Dictionary<string, IEnumerable<string>>();
+            string today = DateTime.Today.ToString("yyyy-MM-dd");
+            foreach (var timing in new[] { new[] { "tx3_chart_eqty_timing", "NSE" }, new[] { "tx3_chart_futopt_timing", "MCXSX" } })
+            {
+                files[timing[0]] = new[] { new JObject { ["exchange"] = timing[1], ["market_open"] = "1", ["tradedate"] = today, ["tradestarttime"] = "09:15:00", ["tradeendtime"] = "15:30:00" }.ToString(Newtonsoft.Json.Formatting.None) };
+            }
+            foreach (string iv in new[] { "D1", "H1", "M1", "M3", "M5", "M15", "M30" })
+            {
+                var lines = new List<string>();
+                foreach (Symbol s in market.Symbols.Values.Where(v => v.Exc == "NSE"))
+                {
+                    foreach (var day in ChartBars(s, iv, DateTime.Today, iv == "D1" ? 500 : 250).GroupBy(bar => ((string)bar["ltt"]).Substring(0, iv == "D1" ? 7 : 10)))
+                    {
+                        Func<string, JArray> column = k => new JArray(day.Reverse().Select(bar => Convert.ToString(bar[k], System.Globalization.CultureInfo.InvariantCulture)));
+                        var datajson = new JObject { ["open"] = column("open"), ["vol"] = column("vol"), ["high"] = column("high"), ["oi"] = new JArray(day.Select(bar => "0")), ["low"] = column("low"), ["ltt"] = column("ltt"), ["close"] = column("close") };
+                        lines.Add(new JObject { ["exchangetoken"] = s.Code, ["reportdate"] = day.Key, ["datajson"] = datajson }.ToString(Newtonsoft.Json.Formatting.None));
+                    }
+                }
+                files["tx3_chart_nse_" + iv.ToLower()] = lines;
+            }
+            using (var buffer = new MemoryStream())
+            {
+                using (var zip = new ZipArchive(buffer, ZipArchiveMode.Create))
+                {
+                    foreach (var file in files)
+                    {
+                        using (var writer = new StreamWriter(zip.CreateEntry(file.Key + ".json").Open()))
+                        {
+                            writer.Write(string.Join("\n", file.Value));
+                        }
+                    }
+                }
+                return buffer.ToArray();
+            }
         }
 
         /// <summary>

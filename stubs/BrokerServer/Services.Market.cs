@@ -75,6 +75,9 @@ namespace BrokerServer
             Route(@"/content/future/rollover$", (r, x) => Reply(new JObject { ["rlOvr"] = new JArray(Underlyings().Select(Rollover)) }));
             Route(@"/content/future/(mostactive|gainers|losers)/(FUTSTK|FUTIDX)/([^/]+)$", FutureList);
             Route(@"/content/future/oianalysis$", OiAnalysis);
+            // Each future at the expiry (exp) with its premium (+) or discount (-) to the spot in %.
+            Route(@"/content/future/premiumdiscount$", (r, x) => Reply(new JObject { ["pd"] = new JArray(Underlyings().Select(u => new { u, f = DerivRow(u, Expiry(r.Q("exp")), null, null) }).Select(v => new JObject(v.f) { ["prDsP"] = Math.Round(((double)v.f["ltp"] - v.u.Ltp) * 100 / v.u.Ltp, 2) })) }));
+            Route(@"/content/future/oitrend$", OiTrend);
             Route(@"/content/options/oigainers/([^/]+)/([^/]+)/(CE|PE)$", (r, x) => Reply(new JObject { ["oigLst"] = new JArray(Options(Expiry(x.Groups[2].Value), x.Groups[3].Value, null).Where(o => (double)o["opIntChg"] > 0).OrderByDescending(o => (double)o["opIntChgP"])) }));
             Route(@"/content/options/mostactive/([^/]+)/(OPTIDX|OPTSTK)/([^/]+)/([^/]+)$", (r, x) =>
             {
@@ -434,6 +437,37 @@ namespace BrokerServer
             return kinds.ContainsKey(r.Q("oiTyp") ?? "") ? Reply(new JObject { ["oi"] = kind(r.Q("oiTyp")) }) : Error(400, "EOI0001", "Unknown oiTyp " + r.Q("oiTyp"));
         }
 
+        /// <summary>
+        /// The future of one underlying (an F&amp;O name, or an index's display name as SENSEX) at an expiry (exp), day by
+        /// day over the last ten weekdays: its open interest, which grew by the day's change each day, and its price at
+        /// cost of carry on the spot of that day (the close before today).
+        /// </summary>
+        private HttpResp OiTrend(HttpReq r, Match x)
+        {
+            string name = r.Q("underlying") ?? "";
+            Underlying u = Underlyings().FirstOrDefault(v => v.Name.Equals(name, StringComparison.OrdinalIgnoreCase))
+                ?? Indices().Where(i => ((string)i["dpName"]).Equals(name, StringComparison.OrdinalIgnoreCase)).Select(i => IndexValue(i, 90)).FirstOrDefault();
+            if (u == null)
+            {
+                return Error(404, "EOT0001", "No future OI trend for " + name);
+            }
+            DateTime expiry = Expiry(r.Q("exp"));
+            JObject fut = DerivRow(u, expiry, null, null);
+            var rows = new JArray();
+            DateTime day = DateTime.Today;
+            for (int k = 0; rows.Count < 10; day = day.AddDays(-1))
+            {
+                if (day.DayOfWeek == DayOfWeek.Saturday || day.DayOfWeek == DayOfWeek.Sunday)
+                {
+                    continue;
+                }
+                double oi = Math.Max(u.Lot, (double)fut["opInt"] - k * (double)fut["opIntChg"]);
+                rows.Insert(0, new JObject { ["dt"] = day.ToString("yyyy-MM-dd"), ["opInt"] = oi, ["prc"] = k == 0 ? (double)fut["ltp"] : Price(u.Close, expiry, 0, null, (DateTime.Today - day).Days) });
+                k++;
+            }
+            return Reply(new JObject { ["oiTrnd"] = rows });
+        }
+
         /// <summary>The chain of one underlying (by F&O name, stock name or symbol) at an expiry, one row per strike as OptOpChn reads it.</summary>
         private HttpResp Chain(string name, string date, Func<Underlying, DateTime, List<JObject>, HttpResp> then)
         {
@@ -525,6 +559,33 @@ namespace BrokerServer
                         }
                     }
                 }
+            }
+            return rows;
+        }
+
+        /// <summary>
+        /// The BFO part of the contract file (ContractFileCaching.getBFO_data): the Sensex futures (IF) of the three
+        /// expiries, one comma row of 55 columns each: code, type, name, expiry dd-MMM-yyyy, strike in paise, XX, lot,
+        /// tick in paise and trading symbol at the columns the program reads.
+        /// </summary>
+        private IEnumerable<string> BfoContracts()
+        {
+            var rows = new List<string> { "header" };
+            List<DateTime> expiries = Expiries();
+            for (int n = 0; n < expiries.Count; n++)
+            {
+                var f = new string[55];
+                f[0] = (1100001 + n).ToString();
+                f[2] = "IF";
+                f[4] = "SENSEX";
+                f[6] = expiries[n].ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture).ToUpper();
+                f[7] = "0";
+                f[8] = "XX";
+                f[30] = "10";
+                f[32] = "5";
+                f[53] = "SENSEX" + expiries[n].ToString("yyMMM", System.Globalization.CultureInfo.InvariantCulture).ToUpper() + "FUT";
+                f[54] = "N";
+                rows.Add(string.Join(",", f));
             }
             return rows;
         }
