@@ -240,6 +240,7 @@ namespace GALNOTIA
             for (int i = 0; i < d.ltt.Count; i++)
                 bars.Add(new DataManager.BarData(Convert.ToDateTime(d.ltt[i]), Convert.ToDouble(d.open[i], CultureInfo.InvariantCulture), Convert.ToDouble(d.high[i], CultureInfo.InvariantCulture),
                     Convert.ToDouble(d.low[i], CultureInfo.InvariantCulture), Convert.ToDouble(d.close[i], CultureInfo.InvariantCulture), Convert.ToDouble(d.vol[i], CultureInfo.InvariantCulture)));
+            Logger.Debug("ctlChart - GetCachedBars - " + bars.Count + " bars from " + table);
             return bars.OrderBy(b => b.TradeDate).ToList();
         }
 
@@ -457,6 +458,43 @@ namespace GALNOTIA
         {
             if (File.Exists(ObjectTemplatePath()))
                 StockChartX1.LoadObjectTemplate(ObjectTemplatePath());
+        }
+
+        /// <summary>
+        /// A .chart file (the toolbar's Save Layout/Template and Load Chart): the streaming symbol and the interval on
+        /// the first two lines, then the general template (price style, studies), a "[Drawings]" line and the drawings.
+        /// </summary>
+        public void SaveChartFile(string file)
+        {
+            string general = Path.GetTempFileName(), drawings = Path.GetTempFileName();
+            StockChartX1.SaveGeneralTemplate(general);
+            StockChartX1.SaveObjectTemplate(drawings);
+            File.WriteAllLines(file, new[] { m_StreamingSymbol, m_Periodicity.ToString() }.Concat(File.ReadAllLines(general)).Concat(new[] { "[Drawings]" }).Concat(File.ReadAllLines(drawings)));
+            File.Delete(general);
+            File.Delete(drawings);
+        }
+
+        /// <summary>
+        /// Opens the chart a .chart file holds as a new chart at its interval, then applies its studies and drawings.
+        /// </summary>
+        public static void LoadChartFile(string file)
+        {
+            string[] lines = File.ReadAllLines(file);
+            int split = Array.IndexOf(lines, "[Drawings]");
+            ctlChart before = frmMain.GInstance.m_ActiveChart;
+            frmMain.GInstance.JumboPeriodicity = (GetStaticData.ChartInterval)Enum.Parse(typeof(GetStaticData.ChartInterval), lines[1]);
+            frmMain.GInstance.CreateNewChart(ContractFileCaching.sym2BSI[lines[0]]);
+            ctlChart chart = frmMain.GInstance.m_ActiveChart;
+            if (chart == before)
+                return;
+            string general = Path.GetTempFileName(), drawings = Path.GetTempFileName();
+            File.WriteAllLines(general, lines.Skip(2).Take(split - 2));
+            File.WriteAllLines(drawings, lines.Skip(split + 1));
+            chart.StockChartX1.LoadGeneralTemplate(general);
+            chart.StockChartX1.LoadObjectTemplate(drawings);
+            chart.StockChartX1.Update();
+            File.Delete(general);
+            File.Delete(drawings);
         }
         #endregion
 

@@ -836,6 +836,7 @@ namespace GALNOTIA
             // 
             this.mnuSaveTmplt.Properties.BeginGroup = true;
             this.mnuSaveTmplt.Properties.Text = "Save Layout/Template";
+            this.mnuSaveTmplt.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnuSaveTmplt_Click);
             // 
             // mnuLoadTemp
             // 
@@ -870,6 +871,7 @@ namespace GALNOTIA
             // mnuLoadChart
             // 
             this.mnuLoadChart.Properties.Text = "Load Chart";
+            this.mnuLoadChart.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnuLoadChart_Click);
             // 
             // mnuRefreshBroadcast
             // 
@@ -1257,7 +1259,9 @@ namespace GALNOTIA
             this.nsavebuton,
             this.nsavetemp,
             this.nload,
-            this.nexport});
+            this.nexport,
+            this.mnuSaveTmplt,
+            this.mnuLoadChart});
             this.mnumore.Properties.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.mnumore.Properties.ImageIndex = 26;
             this.mnumore.Properties.ImageInfo.DrawMode = Nevron.UI.WinForm.Controls.ImageDrawMode.Default;

@@ -1233,6 +1233,28 @@ namespace GALNOTIA
 
         }
 
+        /// <summary>
+        /// Saves the active chart (instrument, interval, studies and drawings) to a .chart file.
+        /// </summary>
+        private void mnuSaveTmplt_Click(object sender, CommandEventArgs e)
+        {
+            if (frmMain.GInstance.m_ActiveChart == null)
+                return;
+            string file = Utils.SaveDialog("");
+            if (file != string.Empty)
+                frmMain.GInstance.m_ActiveChart.SaveChartFile(file);
+        }
+
+        /// <summary>
+        /// Opens the chart a .chart file holds.
+        /// </summary>
+        private void mnuLoadChart_Click(object sender, CommandEventArgs e)
+        {
+            string file = Utils.OpenDialog("", "");
+            if (file != string.Empty)
+                ctlChart.LoadChartFile(file);
+        }
+
         private void mnumore_Click(object sender, CommandEventArgs e)
         {
 

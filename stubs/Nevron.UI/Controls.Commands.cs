@@ -327,6 +327,12 @@ namespace Nevron.UI.WinForm.Controls
             return item;
         }
 
+        /// <summary>Whether item shows this command.</summary>
+        internal bool Shows(ToolStripItem item)
+        {
+            return m_Items.Contains(item as ToolStripMenuItem);
+        }
+
         internal void UpdateItems()
         {
             foreach (ToolStripMenuItem item in m_Items.ToArray())
@@ -447,12 +453,90 @@ namespace Nevron.UI.WinForm.Controls
         }
     }
 
+    /// <summary>
+    /// A bar whose commands don't fit shows the rest behind an overflow button at its end, as the toolbar does: it is
+    /// no wider than its parents leave it, and the commands the tool strip's layout leaves out for want of room are
+    /// listed in the drop-down of a "»" button.
+    /// </summary>
     public class NToolbar : NCommandParent
     {
+        private ToolStripMenuItem m_Overflow;
+
         public bool HasGripper
         {
             get { return GripStyle == ToolStripGripStyle.Visible; }
             set { GripStyle = value ? ToolStripGripStyle.Visible : ToolStripGripStyle.Hidden; }
+        }
+
+        public override Size GetPreferredSize(Size proposedSize)
+        {
+            Size size = base.GetPreferredSize(proposedSize);
+            int left = 0;
+            for (Control c = this; c.Parent != null; c = c.Parent)
+            {
+                left += c.Left;
+                Control p = c.Parent;
+                if (!p.AutoSize)
+                {
+                    size.Width = Math.Min(size.Width, p.ClientSize.Width - left);
+                }
+                if (p.MaximumSize.Width > 0)
+                {
+                    size.Width = Math.Min(size.Width, p.MaximumSize.Width - (p.Width - p.ClientSize.Width) - left);
+                }
+            }
+            size.Width = Math.Max(0, size.Width);
+            return size;
+        }
+
+        /// <summary>The commands whose items the layout left out for want of room.</summary>
+        private List<NCommand> Hidden()
+        {
+            var hidden = new List<NCommand>();
+            foreach (ToolStripItem item in Items)
+            {
+                if (item != m_Overflow && item.Available && item.Placement == ToolStripItemPlacement.None)
+                {
+                    foreach (NCommand command in Commands)
+                    {
+                        if (command.Shows(item))
+                        {
+                            hidden.Add(command);
+                        }
+                    }
+                }
+            }
+            return hidden;
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            bool shown = m_Overflow != null && !m_Overflow.IsDisposed && Items.Contains(m_Overflow);
+            bool needed = Hidden().Count > 0;
+            if (needed && !shown)
+            {
+                m_Overflow = new ToolStripMenuItem("\u00BB") { Alignment = ToolStripItemAlignment.Right, Overflow = ToolStripItemOverflow.Never };
+                // A place holder makes it a drop-down; opening fills it with the commands left out at that moment.
+                m_Overflow.DropDownItems.Add(new ToolStripMenuItem());
+                m_Overflow.DropDownOpening += (s, a) =>
+                {
+                    foreach (ToolStripItem old in new ArrayList(m_Overflow.DropDownItems))
+                    {
+                        old.Dispose();
+                    }
+                    m_Overflow.DropDownItems.Clear();
+                    foreach (NCommand command in Hidden())
+                    {
+                        m_Overflow.DropDownItems.Add(command.CreateItem(null));
+                    }
+                };
+                Items.Insert(0, m_Overflow);
+            }
+            else if (!needed && shown)
+            {
+                Items.Remove(m_Overflow);
+            }
         }
     }
 
