@@ -147,7 +147,6 @@ namespace GALNOTIA
             dataGridViewCellStyle4.Font = new System.Drawing.Font("Segoe UI", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             dataGridViewCellStyle4.ForeColor = System.Drawing.Color.White;
             dataGridViewCellStyle4.Format = "N2";
-            dataGridViewCellStyle4.Padding = new System.Windows.Forms.Padding(3);
             dataGridViewCellStyle4.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(91)))), ((int)(((byte)(93)))), ((int)(((byte)(97)))));
             dataGridViewCellStyle4.SelectionForeColor = System.Drawing.Color.White;
             this.LTP.DefaultCellStyle = dataGridViewCellStyle4;

@@ -39,6 +39,9 @@ namespace GALNOTIA
         {
             string exchange = nComboExchange.Text;
             frmMain.GInstance.GaEventTrack("sector_performance", "market_stats", "sector_performance", exchange, "sector_performance");
+            // The service raises nothing for an empty list, so the previous exchange's rows go now.
+            dgvsector.Rows.Clear();
+            dgvConstituents.Rows.Clear();
             // The service blocks while it waits, so it runs off the UI thread.
             Task.Run(() => sectorPerformanceService.requestSectorPerformance(exchange));
         }
