@@ -477,22 +477,29 @@ namespace GALNOTIA
         /// <summary>
         /// Opens the chart a .chart file holds as a new chart at its interval, then applies its studies and drawings.
         /// </summary>
-        public static void LoadChartFile(string file)
+        public static void OpenChartFile(string file)
         {
             string[] lines = File.ReadAllLines(file);
-            int split = Array.IndexOf(lines, "[Drawings]");
             ctlChart before = frmMain.GInstance.m_ActiveChart;
             frmMain.GInstance.JumboPeriodicity = (GetStaticData.ChartInterval)Enum.Parse(typeof(GetStaticData.ChartInterval), lines[1]);
             frmMain.GInstance.CreateNewChart(ContractFileCaching.sym2BSI[lines[0]]);
-            ctlChart chart = frmMain.GInstance.m_ActiveChart;
-            if (chart == before)
-                return;
+            if (frmMain.GInstance.m_ActiveChart != before)
+                frmMain.GInstance.m_ActiveChart.LoadChartFile(file);
+        }
+
+        /// <summary>
+        /// Applies the studies (general template) and the drawings of a .chart file to this chart.
+        /// </summary>
+        public void LoadChartFile(string file)
+        {
+            string[] lines = File.ReadAllLines(file);
+            int split = Array.IndexOf(lines, "[Drawings]");
             string general = Path.GetTempFileName(), drawings = Path.GetTempFileName();
             File.WriteAllLines(general, lines.Skip(2).Take(split - 2));
             File.WriteAllLines(drawings, lines.Skip(split + 1));
-            chart.StockChartX1.LoadGeneralTemplate(general);
-            chart.StockChartX1.LoadObjectTemplate(drawings);
-            chart.StockChartX1.Update();
+            StockChartX1.LoadGeneralTemplate(general);
+            StockChartX1.LoadObjectTemplate(drawings);
+            StockChartX1.Update();
             File.Delete(general);
             File.Delete(drawings);
         }

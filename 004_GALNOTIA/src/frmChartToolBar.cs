@@ -1252,7 +1252,7 @@ namespace GALNOTIA
         {
             string file = Utils.OpenDialog("", "");
             if (file != string.Empty)
-                ctlChart.LoadChartFile(file);
+                ctlChart.OpenChartFile(file);
         }
 
         private void mnumore_Click(object sender, CommandEventArgs e)

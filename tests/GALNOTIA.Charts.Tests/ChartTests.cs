@@ -76,8 +76,8 @@ namespace GALNOTIA.Charts.Tests
             {
                 conn.Open();
                 new SQLiteCommand("CREATE TABLE tx3_chart_nse_d1 (exchangetoken TEXT, reportdate TEXT, datajson TEXT)", conn).ExecuteNonQuery();
-                var insert = new SQLiteCommand("INSERT INTO tx3_chart_nse_d1 VALUES ('2885_NSE', '2024-03-01', @json)", conn);
-                insert.Parameters.AddWithValue("@json", "{\"exchangetoken\":\"2885_NSE\",\"reportdate\":\"2024-03-01\",\"datajson\":{"
+                var insert = new SQLiteCommand("INSERT INTO tx3_chart_nse_d1 VALUES ('2885', '2024-03-01', @json)", conn);
+                insert.Parameters.AddWithValue("@json", "{\"exchangetoken\":\"2885\",\"reportdate\":\"2024-03-01\",\"datajson\":{"
                     + "\"ltt\":[\"2024-03-01 09:15:00\",\"2024-02-29 09:15:00\",\"2024-02-28 09:15:00\"],\"open\":[\"1\",\"90\",\"80\"],"
                     + "\"high\":[\"1\",\"92\",\"82\"],\"low\":[\"1\",\"88\",\"78\"],\"close\":[\"1\",\"91\",\"81\"],\"vol\":[\"1\",\"500\",\"400\"],\"oi\":[\"0\",\"0\",\"0\"]}}");
                 insert.ExecuteNonQuery();

@@ -1,0 +1,39 @@
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using BrokerServer;
+using GALNOTIA;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>The equity statistics screen on the stand-in's replies (its host is BrokerServerTests').</summary>
+    public class EquityStatsTests
+    {
+        private static readonly BrokerHost Host = BrokerServerTests.Host;
+
+        [Fact]
+        public void AllTimeHigh_ShowsItsRowsOnScreen()
+        {
+            using (var screen = new MarketStatsEquity { Dock = DockStyle.Fill })
+            using (var form = new Form { Width = 1400, Height = 800 })
+            {
+                form.Controls.Add(screen);
+                form.Show();
+                DataGridView grid = (DataGridView)screen.Controls.Find("symGridView1", true).Single();
+                ((RadioButton)screen.Controls.Find("nRadioButtonAllHigh", true).Single()).Checked = true;
+                for (int i = 0; i < 200 && (grid.Rows.Count == 0 || !grid.Columns.Cast<DataGridViewColumn>().Any(c => c.HeaderText == "Day High")); i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(50);
+                }
+                Application.DoEvents();
+
+                // The stand-in's RELIANCE opens at its all time high.
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value as string == "RELIANCE");
+                Assert.True(grid.Height > 100, "grid height " + grid.Height);
+                form.Close();
+            }
+        }
+    }
+}
