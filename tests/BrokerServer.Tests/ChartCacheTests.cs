@@ -2,7 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
+using System.Reflection;
 using BrokerServer;
 using GALNOTIA;
 using Xunit;
@@ -28,7 +28,8 @@ namespace BrokerServer.Tests
                 var served = ctlChart.ParseReply(reply);
 
                 Utils.ReadChartData();
-                ChartCaching cached = Utils.Getdata("tx3_chart_nse_d1", "2885");
+                // Utils.Getdata (internal): the rows of a cache table for an exchange token, merged oldest first.
+                var cached = (ChartCaching)typeof(Utils).GetMethod("Getdata", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { "tx3_chart_nse_d1", "2885" });
                 var bsi = new BasicStockInformation { Exchange = "NSE", Symbol = "RELIANCE", StreamingSymbol = "2885_NSE", Series = "EQ", InstrumentType = "EQ" };
                 ctlChart chart = new ctlChart(frmMain.GInstance, bsi, GetStaticData.ChartInterval.D1, reply, 1);
 

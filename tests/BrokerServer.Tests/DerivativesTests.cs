@@ -21,11 +21,14 @@ namespace BrokerServer.Tests
         /// <summary>The NFO and BFO parts of the contract file read as frmMain.LoadContractFiles reads them; undone by Unload.</summary>
         private static void LoadContracts()
         {
+            frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
             string folder = Path.Combine(Path.GetTempPath(), "TX3Derivatives", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             using (var client = new WebClient())
             {
-                client.DownloadFile(GAPI.DownloadContract, Path.Combine(folder, "contract_tx3.zip"));
+                // GAPI.DownloadContract (internal): MW_API + "app/contracts/contract_tx3.zip".
+                client.DownloadFile("https://api.broker.example/app/contracts/contract_tx3.zip", Path.Combine(folder, "contract_tx3.zip"));
             }
             ZipFile.ExtractToDirectory(Path.Combine(folder, "contract_tx3.zip"), folder);
             ContractFileCaching.reading_file(Path.Combine(folder, "NFO"), "NFO");
@@ -47,10 +50,10 @@ namespace BrokerServer.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
-        /// <summary>The first column of the grid's rows once a reply has filled it.</summary>
-        private static List<string> Rows(DataGridView grid)
+        /// <summary>The first column of the grid's rows once a reply has filled it as ready tells (a late earlier reply may come first).</summary>
+        private static List<string> Rows(DataGridView grid, Func<DataGridView, bool> ready)
         {
-            for (int i = 0; i < 200 && grid.Rows.Count == 0; i++)
+            for (int i = 0; i < 200 && !(grid.Rows.Count > 0 && ready(grid)); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(50);
@@ -68,12 +71,14 @@ namespace BrokerServer.Tests
                 using (var screen = new OpenInterestGainer())
                 {
                     DataGridView grid = Find<DataGridView>(screen, "gridoigainer");
+                    Func<string, Func<DataGridView, bool>> month = m => g => g.Rows.Cast<DataGridViewRow>().All(r => Convert.ToString(r.Cells[0].Value).Contains(m));
+                    Rows(grid, month(months[0]));
                     Find<RadioButton>(screen, "m4nextmon").Checked = true;
-                    List<string> next = Rows(grid);
+                    List<string> next = Rows(grid, month(months[1]));
                     Find<RadioButton>(screen, "m4RadioButton7").Checked = true;
-                    List<string> far = Rows(grid);
+                    List<string> far = Rows(grid, month(months[2]));
                     Find<RadioButton>(screen, "mBFO").Checked = true;
-                    List<string> bfo = Rows(grid);
+                    List<string> bfo = Rows(grid, g => true);
 
                     Assert.NotEmpty(next);
                     Assert.All(next, s => Assert.Contains(months[1], s));
@@ -96,20 +101,24 @@ namespace BrokerServer.Tests
             try
             {
                 IList<FutureUITrendPOCO> trend = null;
-                var done = new ManualResetEventSlim();
                 var trends = new FutureUITrendsResp();
-                trends.CallbackFutureTrends += t => { trend = t; done.Set(); };
+                trends.CallbackFutureTrends += t => trend = t;
                 using (var screen = new FuturesUI())
                 {
                     DataGridView grid = Find<DataGridView>(screen, "m4DataGridViewopeninterest");
                     Find<RadioButton>(screen, "npredis").Checked = true;
-                    Rows(grid);
+                    Rows(grid, g => g.Columns.Contains("prDsP"));
                     trends.requestFutureTrend(ContractFileCaching.NFOdick["FUTIDX"]["NIFTY"].Item2.Keys.First(), "NIFTY", null);
+                    // The reply comes back through the screen thread's message loop.
+                    for (int i = 0; i < 200 && trend == null; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
 
                     Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["dpNm"].Value).StartsWith("NIFTY"));
                     Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.IsType<double>(r.Cells["Changep"].Value));
                     Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.InRange((double)r.Cells["prDsP"].Value, 0.0, 5.0));
-                    Assert.True(done.Wait(10000));
                     Assert.Equal(10, trend.Count);
                     Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), trend.Last().dt);
                 }
@@ -123,6 +132,8 @@ namespace BrokerServer.Tests
         [Fact]
         public void OiAnalysis_ShowsTheLtpOfItsRows()
         {
+            frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
             using (var screen = new OpenInterestanalysis())
             using (var form = new Form { Width = 1400, Height = 700 })
             {
@@ -136,8 +147,9 @@ namespace BrokerServer.Tests
                         Find<RadioButton>(screen, kind).Checked = true;
                     }
                 }
+                grid.ClearSelection();
                 Application.DoEvents();
-                Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["LTP"].Index, 0, false);
+                Rectangle cell = Rectangle.Inflate(grid.GetCellDisplayRectangle(grid.Columns["LTP"].Index, 0, false), -2, -2);
                 using (var image = new System.Drawing.Bitmap(grid.Width, grid.Height))
                 {
                     grid.DrawToBitmap(image, new Rectangle(0, 0, grid.Width, grid.Height));

@@ -15,6 +15,8 @@ namespace BrokerServer.Tests
         [Fact]
         public void AllTimeHigh_ShowsItsRowsOnScreen()
         {
+            frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
             using (var screen = new MarketStatsEquity { Dock = DockStyle.Fill })
             using (var form = new Form { Width = 1400, Height = 800 })
             {
