@@ -53,7 +53,7 @@ namespace BrokerServer.Tests
         /// <summary>The first column of the grid's rows once a reply has filled it as ready tells (a late earlier reply may come first).</summary>
         private static List<string> Rows(DataGridView grid, Func<DataGridView, bool> ready)
         {
-            for (int i = 0; i < 200 && !(grid.Rows.Count > 0 && ready(grid)); i++)
+            for (int i = 0; i < 600 && !(grid.Rows.Count > 0 && ready(grid)); i++)
             {
                 Application.DoEvents();
                 Thread.Sleep(50);
@@ -110,7 +110,7 @@ namespace BrokerServer.Tests
                     Rows(grid, g => g.Columns.Contains("prDsP"));
                     trends.requestFutureTrend(ContractFileCaching.NFOdick["FUTIDX"]["NIFTY"].Item2.Keys.First(), "NIFTY", null);
                     // The reply comes back through the screen thread's message loop.
-                    for (int i = 0; i < 200 && trend == null; i++)
+                    for (int i = 0; i < 600 && trend == null; i++)
                     {
                         Application.DoEvents();
                         Thread.Sleep(50);

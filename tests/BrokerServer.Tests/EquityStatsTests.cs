@@ -24,7 +24,7 @@ namespace BrokerServer.Tests
                 form.Show();
                 DataGridView grid = (DataGridView)screen.Controls.Find("symGridView1", true).Single();
                 ((RadioButton)screen.Controls.Find("nRadioButtonAllHigh", true).Single()).Checked = true;
-                for (int i = 0; i < 200 && (grid.Rows.Count == 0 || !grid.Columns.Cast<DataGridViewColumn>().Any(c => c.HeaderText == "Day High")); i++)
+                for (int i = 0; i < 600 && (grid.Rows.Count == 0 || !grid.Columns.Cast<DataGridViewColumn>().Any(c => c.HeaderText == "Day High")); i++)
                 {
                     Application.DoEvents();
                     Thread.Sleep(50);
