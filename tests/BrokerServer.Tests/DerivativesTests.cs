@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Drawing;
+using System.Windows.Forms;
+using BrokerServer;
+using GALNOTIA;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>The derivatives screens on the stand-in's contract file and replies (its host is BrokerServerTests').</summary>
+    public class DerivativesTests
+    {
+        private static readonly BrokerHost Host = BrokerServerTests.Host;
+
+        /// <summary>The NFO and BFO parts of the contract file read as frmMain.LoadContractFiles reads them; undone by Unload.</summary>
+        private static void LoadContracts()
+        {
+            frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            string folder = Path.Combine(Path.GetTempPath(), "TX3Derivatives", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            using (var client = new WebClient())
+            {
+                // GAPI.DownloadContract (internal): MW_API + "app/contracts/contract_tx3.zip".
+                client.DownloadFile("https://api.broker.example/app/contracts/contract_tx3.zip", Path.Combine(folder, "contract_tx3.zip"));
+            }
+            ZipFile.ExtractToDirectory(Path.Combine(folder, "contract_tx3.zip"), folder);
+            ContractFileCaching.reading_file(Path.Combine(folder, "NFO"), "NFO");
+            ContractFileCaching.reading_file(Path.Combine(folder, "BFO"), "BFO");
+        }
+
+        private static void Unload()
+        {
+            ContractFileCaching.NFOdick.Clear();
+            ContractFileCaching.BFOdick.Clear();
+            foreach (string key in ContractFileCaching.sym2BSI.Keys.Where(k => k.EndsWith("_NFO") || k.EndsWith("_BFO")).ToList())
+            {
+                ContractFileCaching.sym2BSI.Remove(key);
+            }
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>The first column of the grid's rows once a reply has filled it as ready tells (a late earlier reply may come first).</summary>
+        private static List<string> Rows(DataGridView grid, Func<DataGridView, bool> ready)
+        {
+            for (int i = 0; i < 600 && !(grid.Rows.Count > 0 && ready(grid)); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToList();
+        }
+
+        [Fact]
+        public void OiGainer_NextAndFarMonthsShowTheirOwnExpiries_BfoTheSensexOnes()
+        {
+            LoadContracts();
+            try
+            {
+                List<string> months = ContractFileCaching.NFOdick["FUTIDX"]["NIFTY"].Item2.Keys.Select(DateTime.Parse).OrderBy(d => d).Select(d => d.ToString("yyMMM").ToUpper()).ToList();
+                using (var screen = new OpenInterestGainer())
+                {
+                    DataGridView grid = Find<DataGridView>(screen, "gridoigainer");
+                    Func<string, Func<DataGridView, bool>> month = m => g => g.Rows.Cast<DataGridViewRow>().All(r => Convert.ToString(r.Cells[0].Value).Contains(m));
+                    Rows(grid, month(months[0]));
+                    Find<RadioButton>(screen, "m4nextmon").Checked = true;
+                    List<string> next = Rows(grid, month(months[1]));
+                    Find<RadioButton>(screen, "m4RadioButton7").Checked = true;
+                    List<string> far = Rows(grid, month(months[2]));
+                    Find<RadioButton>(screen, "mBFO").Checked = true;
+                    List<string> bfo = Rows(grid, g => true);
+
+                    Assert.NotEmpty(next);
+                    Assert.All(next, s => Assert.Contains(months[1], s));
+                    Assert.NotEmpty(far);
+                    Assert.All(far, s => Assert.Contains(months[2], s));
+                    Assert.Equal(3, ContractFileCaching.BFOdick["IF"]["SENSEX"].Item2.Count);
+                    Assert.NotEmpty(bfo);
+                }
+            }
+            finally
+            {
+                Unload();
+            }
+        }
+
+        [Fact]
+        public void Futures_PremiumDiscountRowsShowTheirChange_OiTrendItsDays()
+        {
+            LoadContracts();
+            try
+            {
+                IList<FutureUITrendPOCO> trend = null;
+                var trends = new FutureUITrendsResp();
+                trends.CallbackFutureTrends += t => trend = t;
+                using (var screen = new FuturesUI())
+                {
+                    DataGridView grid = Find<DataGridView>(screen, "m4DataGridViewopeninterest");
+                    Find<RadioButton>(screen, "npredis").Checked = true;
+                    Rows(grid, g => g.Columns.Contains("prDsP"));
+                    trends.requestFutureTrend(ContractFileCaching.NFOdick["FUTIDX"]["NIFTY"].Item2.Keys.First(), "NIFTY", null);
+                    // The reply comes back through the screen thread's message loop.
+                    for (int i = 0; i < 600 && trend == null; i++)
+                    {
+                        Application.DoEvents();
+                        Thread.Sleep(50);
+                    }
+
+                    Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["dpNm"].Value).StartsWith("NIFTY"));
+                    Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.IsType<double>(r.Cells["Changep"].Value));
+                    Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.InRange((double)r.Cells["prDsP"].Value, 0.0, 5.0));
+                    Assert.Equal(10, trend.Count);
+                    Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), trend.Last().dt);
+                }
+            }
+            finally
+            {
+                Unload();
+            }
+        }
+
+        [Fact]
+        public void OiAnalysis_ShowsTheLtpOfItsRows()
+        {
+            frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            using (var screen = new OpenInterestanalysis())
+            using (var form = new Form { Width = 1400, Height = 700 })
+            {
+                form.Controls.Add(screen);
+                form.Show();
+                DataGridView grid = Find<DataGridView>(screen, "m4DataGridViewopeninterest");
+                foreach (string kind in new[] { "nBtnlongbuildup", "nBtnLongunwing", "nbtnshortbiuldup", "nBtnShortCovering" })
+                {
+                    if (grid.Rows.Count == 0)
+                    {
+                        Find<RadioButton>(screen, kind).Checked = true;
+                    }
+                }
+                grid.ClearSelection();
+                Application.DoEvents();
+                Rectangle cell = Rectangle.Inflate(grid.GetCellDisplayRectangle(grid.Columns["LTP"].Index, 0, false), -2, -2);
+                using (var image = new System.Drawing.Bitmap(grid.Width, grid.Height))
+                {
+                    grid.DrawToBitmap(image, new Rectangle(0, 0, grid.Width, grid.Height));
+                    System.Drawing.Color back = image.GetPixel(cell.X + 1, cell.Y + 1);
+                    bool text = Enumerable.Range(cell.X, cell.Width).Any(x => Enumerable.Range(cell.Y, cell.Height).Any(y => image.GetPixel(x, y) != back));
+
+                    Assert.True(grid.Rows.Count > 0);
+                    Assert.True(text, "no LTP drawn in " + cell);
+                }
+                form.Close();
+            }
+        }
+    }
+}
