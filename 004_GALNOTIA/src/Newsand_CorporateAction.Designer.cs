@@ -5,17 +5,11 @@ namespace GALNOTIA
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
-        public NM4DataGridView gridnews;
-        private M4ContextMenu m4CMgridnews;
-        private Nevron.UI.WinForm.Controls.NCommand nCommandgridnews;
-        private M4DataGridViewTextBoxColumn colNewsDate;
-        private M4DataGridViewTextBoxColumn colTitle;
-        private M4DataGridViewTextBoxColumn colSource;
-        public NM4DataGridView gridevents;
-        private M4ContextMenu m4CMgridevents;
-        private Nevron.UI.WinForm.Controls.NCommand nCommandgridevents;
-        private M4DataGridViewTextBoxColumn colEventDate;
-        private M4DataGridViewTextBoxColumn colEvent;
+        private System.Windows.Forms.RadioButton rdnews;
+        private System.Windows.Forms.RadioButton rdinsider;
+        private System.Windows.Forms.RadioButton rdsubstantial;
+        private System.Windows.Forms.RadioButton rdbulkblock;
+        private System.Windows.Forms.Panel pnlcontent;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -33,24 +27,15 @@ namespace GALNOTIA
 
         private void InitializeComponent()
         {
-            this.components = new System.ComponentModel.Container();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            this.gridnews = new GALNOTIA.NM4DataGridView();
-            this.m4CMgridnews = new GALNOTIA.M4ContextMenu(this.components);
-            this.nCommandgridnews = new Nevron.UI.WinForm.Controls.NCommand();
-            this.colNewsDate = new GALNOTIA.M4DataGridViewTextBoxColumn();
-            this.colTitle = new GALNOTIA.M4DataGridViewTextBoxColumn();
-            this.colSource = new GALNOTIA.M4DataGridViewTextBoxColumn();
-            this.gridevents = new GALNOTIA.NM4DataGridView();
-            this.m4CMgridevents = new GALNOTIA.M4ContextMenu(this.components);
-            this.nCommandgridevents = new Nevron.UI.WinForm.Controls.NCommand();
-            this.colEventDate = new GALNOTIA.M4DataGridViewTextBoxColumn();
-            this.colEvent = new GALNOTIA.M4DataGridViewTextBoxColumn();
+            this.rdnews = new System.Windows.Forms.RadioButton();
+            this.rdinsider = new System.Windows.Forms.RadioButton();
+            this.rdsubstantial = new System.Windows.Forms.RadioButton();
+            this.rdbulkblock = new System.Windows.Forms.RadioButton();
+            this.pnlcontent = new System.Windows.Forms.Panel();
             this.tableLayoutPanel1.SuspendLayout();
             this.flowLayoutPanel1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.gridnews)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridevents)).BeginInit();
             this.SuspendLayout();
             // 
             // tableLayoutPanel1
@@ -58,79 +43,63 @@ namespace GALNOTIA
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.Controls.Add(this.flowLayoutPanel1, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.gridnews, 0, 1);
-            this.tableLayoutPanel1.Controls.Add(this.gridevents, 0, 2);
+            this.tableLayoutPanel1.Controls.Add(this.pnlcontent, 0, 1);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.RowCount = 3;
+            this.tableLayoutPanel1.RowCount = 2;
             this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.TabIndex = 0;
             // 
             // flowLayoutPanel1
             // 
             this.flowLayoutPanel1.AutoSize = true;
+            this.flowLayoutPanel1.Controls.Add(this.rdnews);
+            this.flowLayoutPanel1.Controls.Add(this.rdinsider);
+            this.flowLayoutPanel1.Controls.Add(this.rdsubstantial);
+            this.flowLayoutPanel1.Controls.Add(this.rdbulkblock);
             this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             // 
-            // gridnews
+            // rdnews
             // 
-            this.gridnews.AllowUserToAddRows = false;
-            this.gridnews.AllowUserToDeleteRows = false;
-            this.gridnews.AllowUserToResizeRows = false;
-            this.gridnews.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.gridnews.BackgroundColor = System.Drawing.Color.Black;
-            this.gridnews.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridnews.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colNewsDate,
-            this.colTitle,
-            this.colSource});
-            this.gridnews.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridnews.GridColor = System.Drawing.Color.FromArgb(39, 39, 39);
-            this.gridnews.Name = "gridnews";
-            this.gridnews.ReadOnly = true;
-            this.gridnews.RowHeadersVisible = false;
-            this.gridnews.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gridnews.ShowColumnChooser = true;
-            this.gridnews.SymOperations = this.m4CMgridnews;
-            this.gridnews.SymOperation += new System.EventHandler<GALNOTIA.SymOperationStateArgs>(this.gridnews_SymOperation);
-            this.gridnews.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridnews_CellContentClick);
-            this.m4CMgridnews.Commands.AddRange(new Nevron.UI.WinForm.Controls.NCommand[] { this.nCommandgridnews });
-            this.nCommandgridnews.Properties.Text = "Show / Hide Gridlines";
-            this.colNewsDate.HeaderText = "Date";
-            this.colNewsDate.Name = "colNewsDate";
-            this.colTitle.HeaderText = "Headline";
-            this.colTitle.Name = "colTitle";
-            this.colSource.HeaderText = "Source";
-            this.colSource.Name = "colSource";
+            this.rdnews.AutoSize = true;
+            this.rdnews.ForeColor = System.Drawing.Color.White;
+            this.rdnews.Name = "rdnews";
+            this.rdnews.Text = "News and Events";
+            this.rdnews.CheckedChanged += new System.EventHandler(this.rd_CheckedChanged);
             // 
-            // gridevents
+            // rdinsider
             // 
-            this.gridevents.AllowUserToAddRows = false;
-            this.gridevents.AllowUserToDeleteRows = false;
-            this.gridevents.AllowUserToResizeRows = false;
-            this.gridevents.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.gridevents.BackgroundColor = System.Drawing.Color.Black;
-            this.gridevents.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.gridevents.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colEventDate,
-            this.colEvent});
-            this.gridevents.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gridevents.GridColor = System.Drawing.Color.FromArgb(39, 39, 39);
-            this.gridevents.Name = "gridevents";
-            this.gridevents.ReadOnly = true;
-            this.gridevents.RowHeadersVisible = false;
-            this.gridevents.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.gridevents.ShowColumnChooser = true;
-            this.gridevents.SymOperations = this.m4CMgridevents;
-            this.gridevents.SymOperation += new System.EventHandler<GALNOTIA.SymOperationStateArgs>(this.gridevents_SymOperation);
-            this.m4CMgridevents.Commands.AddRange(new Nevron.UI.WinForm.Controls.NCommand[] { this.nCommandgridevents });
-            this.nCommandgridevents.Properties.Text = "Show / Hide Gridlines";
-            this.colEventDate.HeaderText = "Date";
-            this.colEventDate.Name = "colEventDate";
-            this.colEvent.HeaderText = "Corporate Action";
-            this.colEvent.Name = "colEvent";
+            this.rdinsider.AutoSize = true;
+            this.rdinsider.ForeColor = System.Drawing.Color.White;
+            this.rdinsider.Name = "rdinsider";
+            this.rdinsider.Tag = "Insider";
+            this.rdinsider.Text = "Insider";
+            this.rdinsider.CheckedChanged += new System.EventHandler(this.rd_CheckedChanged);
+            // 
+            // rdsubstantial
+            // 
+            this.rdsubstantial.AutoSize = true;
+            this.rdsubstantial.ForeColor = System.Drawing.Color.White;
+            this.rdsubstantial.Name = "rdsubstantial";
+            this.rdsubstantial.Tag = "Substantial";
+            this.rdsubstantial.Text = "Substantial";
+            this.rdsubstantial.CheckedChanged += new System.EventHandler(this.rd_CheckedChanged);
+            // 
+            // rdbulkblock
+            // 
+            this.rdbulkblock.AutoSize = true;
+            this.rdbulkblock.ForeColor = System.Drawing.Color.White;
+            this.rdbulkblock.Name = "rdbulkblock";
+            this.rdbulkblock.Tag = "Bulk/Block Deals";
+            this.rdbulkblock.Text = "Bulk/Block Deals";
+            this.rdbulkblock.CheckedChanged += new System.EventHandler(this.rd_CheckedChanged);
+            // 
+            // pnlcontent
+            // 
+            this.pnlcontent.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlcontent.Name = "pnlcontent";
             // 
             // Newsand_CorporateAction
             // 
@@ -140,8 +109,6 @@ namespace GALNOTIA
             this.Controls.Add(this.tableLayoutPanel1);
             this.Name = "Newsand_CorporateAction";
             this.Size = new System.Drawing.Size(1030, 342);
-            ((System.ComponentModel.ISupportInitialize)(this.gridnews)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridevents)).EndInit();
             this.flowLayoutPanel1.ResumeLayout(false);
             this.flowLayoutPanel1.PerformLayout();
             this.tableLayoutPanel1.ResumeLayout(false);

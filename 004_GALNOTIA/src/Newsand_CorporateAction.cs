@@ -4,12 +4,13 @@ using System.Windows.Forms;
 namespace GALNOTIA
 {
     /// <summary>
-    /// News and events tab of the quote page: the company's news (clicking a headline opens it)
-    /// and its corporate actions.
+    /// News and events tab of the quote page: the stock's news and corporate events (NewsEventsControls), or its
+    /// insider, substantial-acquisition and bulk/block deals (sastbulkdeals), one at a time.
     /// </summary>
     public partial class Newsand_CorporateAction : UserControl
     {
         private static readonly log4net.ILog Logger = log4net.LogManager.GetLogger(typeof(Newsand_CorporateAction));
+
         private RootObject rd;
 
         public Newsand_CorporateAction(RootObject rd)
@@ -18,22 +19,7 @@ namespace GALNOTIA
             {
                 InitializeComponent();
                 this.rd = rd;
-                gridnews.UpdateStyle(false, false, false);
-                gridevents.UpdateStyle(false, false, false);
-                if (rd.NewsObject != null)
-                {
-                    foreach (NewsObject n in rd.NewsObject)
-                    {
-                        gridnews.Rows.Add(n.pubDateField, n.titleField, n.sourceField);
-                    }
-                }
-                if (rd.equityDetails.Events != null)
-                {
-                    foreach (Event ev in rd.equityDetails.Events)
-                    {
-                        gridevents.Rows.Add(ev.Date, ev.Desc);
-                    }
-                }
+                rdnews.Checked = true;
             }
             catch (Exception ex)
             {
@@ -41,22 +27,30 @@ namespace GALNOTIA
             }
         }
 
-        private void gridnews_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        /// <summary>
+        /// Shows the view of the checked button: the news and events, or the deals of the kind in its Tag.
+        /// </summary>
+        private void rd_CheckedChanged(object sender, EventArgs e)
         {
-            if (e.RowIndex >= 0 && e.ColumnIndex == 1 && !string.IsNullOrEmpty(rd.NewsObject[e.RowIndex].linkField))
+            RadioButton button = sender as RadioButton;
+            if (button == null || !button.Checked)
             {
-                frmMain.GInstance.OpenURL(rd.NewsObject[e.RowIndex].linkField, rd.NewsObject[e.RowIndex].titleField);
+                return;
             }
-        }
-
-        private void gridnews_SymOperation(object sender, SymOperationStateArgs e)
-        {
-            ReportPanels.GridCommand(sender, e);
-        }
-
-        private void gridevents_SymOperation(object sender, SymOperationStateArgs e)
-        {
-            ReportPanels.GridCommand(sender, e);
+            try
+            {
+                Control view = button.Tag == null ? (Control)new NewsEventsControls(rd) : new sastbulkdeals((string)button.Tag, rd);
+                view.Dock = DockStyle.Fill;
+                while (pnlcontent.Controls.Count > 0)
+                {
+                    pnlcontent.Controls[0].Dispose();
+                }
+                pnlcontent.Controls.Add(view);
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.Message + ex.StackTrace);
+            }
         }
     }
 }

@@ -1196,6 +1196,9 @@ namespace GALNOTIA
                 Marketstat ts = new Marketstat(rd, cbnfo.SelectedIndex);
                 this.mainpnl.Controls.Add(ts);
                 ts.Dock = DockStyle.Fill;
+                // The expiry's derivatives statistics sit beside its market data.
+                this.mainpnl.Controls.Add(obj2);
+                obj2.Dock = DockStyle.Right;
             }
             catch (Exception ex)
             {

@@ -18,6 +18,8 @@ namespace GALNOTIA
         private frmBasketOrder()
         {
             InitializeComponent();
+            // checkifamo, set by the after-market basket, holds for this window only.
+            FormClosed += (s, e) => frmMain.checkifamo = false;
         }
 
         private static frmBasketOrder Instance()
@@ -120,6 +122,24 @@ namespace GALNOTIA
             }
             try
             {
+                if (frmMain.checkifamo)
+                {
+                    // An after-market basket (SymAfterMarketBaksetOrder): the basket body has no AMO form, so each
+                    // row goes out as an AMO order through Get_PlaceAMOTrade_RS.
+                    int placed = 0;
+                    foreach (DataGridViewRow row in dgvBasket.Rows)
+                    {
+                        BasicStockInformation bsi = (BasicStockInformation)row.Tag;
+                        Enum.TryParse(Cell(row, "colAction"), true, out TradeType action);
+                        Enum.TryParse(Cell(row, "colValidity"), true, out ValidityType validity);
+                        Enum.TryParse(Cell(row, "colOrderType"), true, out OrderType ordType);
+                        Enum.TryParse(Cell(row, "colProduct"), true, out ProductType product);
+                        TradeRequestData trd = new TradeRequestData(action, Cell(row, "colDiscQty"), validity, bsi.Exchange, Cell(row, "colPrice"), ordType, product, Cell(row, "colQty"), bsi.StreamingSymbol, bsi.tSym, Cell(row, "colTrigger"), "-", "TX3", "Desktop");
+                        placed += frmMain.GInstance.PlaceTrade(trd, OrderPlacementType.NewOrder, GetStaticData.MarketOrderType.AMO) ? 1 : 0;
+                    }
+                    MyMessagebox.Show(placed + " of " + dgvBasket.Rows.Count + " after market orders sent.");
+                    return;
+                }
                 string result = frmMain.GInstance.StaticDataInstance.GetResponse(string.Format(GAPI.BasketOrder, frmMain.GInstance.AccID), frmMain.GInstance.StaticDataInstance.Get_BasketOrder_RS(GetOrders()), GetStaticData.Methods.POST, true, false, false, false, 2000000, false, false, false, true, false, false);
                 if (result == null)
                 {

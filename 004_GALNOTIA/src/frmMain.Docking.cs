@@ -75,6 +75,11 @@ namespace GALNOTIA
                 panel.Key = title;
                 ctl.Dock = DockStyle.Fill;
                 panel.Controls.Add(ctl);
+                if (ctl == m_orderbook || ctl == m_tradebook || ctl == m_netposition || ctl == m_netpositionold)
+                {
+                    // The session's books (LoadEODInstances) outlive their panel, as the log does: closing hides them.
+                    panel.Closed += (s, e) => panel.Controls.Remove(ctl);
+                }
                 host.AddChild(panel);
                 panel.Float();
                 Form window = panel.FindForm();

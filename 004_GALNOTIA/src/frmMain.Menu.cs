@@ -250,8 +250,12 @@ namespace GALNOTIA
             BasicStockInformation bsi = SelectedOrDefaultSymbol();
             if (bsi != null && EnsureLoggedIn())
             {
-                ShowForm(() => buyCoverOrderForm = new frmBuyCoverOrderEntry(GetStaticData.BuySell.Buy, bsi, "0", "0", "", "", "", "", "", OrderPlacementType.NewOrder, GetStaticData.MarketOrderType.MO));
-                smenucoverorderbuy.Checked = true;
+                buyCoverOrderForm = new frmBuyCoverOrderEntry(bsi, "", null, OrderPlacementType.NewOrder, out bool allowed);
+                if (allowed)
+                {
+                    ShowForm(() => buyCoverOrderForm);
+                    smenucoverorderbuy.Checked = true;
+                }
             }
         }
 
@@ -260,8 +264,12 @@ namespace GALNOTIA
             BasicStockInformation bsi = SelectedOrDefaultSymbol();
             if (bsi != null && EnsureLoggedIn())
             {
-                ShowForm(() => sellCoverOrderForm = new frmSellCoverOrderEntry(GetStaticData.BuySell.Sell, bsi, "0", "0", "", "", "", "", "", OrderPlacementType.NewOrder, GetStaticData.MarketOrderType.MO));
-                smenucoverordersell.Checked = true;
+                sellCoverOrderForm = new frmSellCoverOrderEntry(bsi, "", null, OrderPlacementType.NewOrder, out bool allowed);
+                if (allowed)
+                {
+                    ShowForm(() => sellCoverOrderForm);
+                    smenucoverordersell.Checked = true;
+                }
             }
         }
 

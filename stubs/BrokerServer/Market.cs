@@ -46,6 +46,8 @@ namespace BrokerServer
         public int Qty, FlQty;
         public double LmPrc, TrgPrc, AvgPrc;
         public bool Triggered;
+        /// <summary>An after-market order: kept pending (AmoStatus) until the next session, never matched here.</summary>
+        public bool Amo;
         public DateTime Time = DateTime.Now;
         /// <summary>Cover/bracket: the exit legs placed once this order fills; legs of one Group cancel each other when one fills.</summary>
         public List<JObject> Legs = new List<JObject>();
@@ -229,9 +231,11 @@ namespace BrokerServer
 
         #region Orders
 
+        public const string AmoStatus = "AMO REQ RECEIVED";
+
         public static bool IsOpen(Order o)
         {
-            return o.Sts == "OPEN" || o.Sts == "TRIGGER PENDING";
+            return o.Sts == "OPEN" || o.Sts == "TRIGGER PENDING" || o.Sts == AmoStatus;
         }
 
         /// <summary>Cash left: the starting cash less bought value and what open buy orders block, plus sold value.</summary>
@@ -273,6 +277,7 @@ namespace BrokerServer
                     LmPrc = ToDouble(body["lmPrc"]),
                     TrgPrc = ToDouble(body["trgPrc"]),
                     Group = (string)body["group"],
+                    Amo = (bool?)body["amo"] ?? false,
                     Legs = (body["legs"] as JArray ?? new JArray()).OfType<JObject>().ToList()
                 };
                 acc.Orders.Add(o);
@@ -294,7 +299,7 @@ namespace BrokerServer
                 }
                 else
                 {
-                    o.Sts = o.OrdTyp.StartsWith("STOP") ? "TRIGGER PENDING" : "OPEN";
+                    o.Sts = o.Amo ? AmoStatus : o.OrdTyp.StartsWith("STOP") ? "TRIGGER PENDING" : "OPEN";
                     Publish(o);
                     TryFill(o);
                 }
@@ -319,7 +324,7 @@ namespace BrokerServer
                 o.LmPrc = ToDouble(body["lmPrc"]);
                 o.TrgPrc = ToDouble(body["trgPrc"]);
                 o.OrdTyp = ((string)body["ordTyp"] ?? o.OrdTyp).ToUpper();
-                o.Sts = o.OrdTyp.StartsWith("STOP") && !o.Triggered ? "TRIGGER PENDING" : "OPEN";
+                o.Sts = o.Amo ? AmoStatus : o.OrdTyp.StartsWith("STOP") && !o.Triggered ? "TRIGGER PENDING" : "OPEN";
                 Publish(o);
                 TryFill(o);
                 return o;
@@ -363,7 +368,7 @@ namespace BrokerServer
 
         private void TryFill(Order o)
         {
-            if (!IsOpen(o))
+            if (!IsOpen(o) || o.Amo)
             {
                 return;
             }
@@ -433,7 +438,7 @@ namespace BrokerServer
                 ["ltSz"] = (s?.Lot ?? 1).ToString(), ["tkSz"] = F(s?.Tick ?? 0.05), ["exONo"] = "EX" + o.OrdID,
                 ["rcvTim"] = o.Time.ToString("HH:mm:ss"), ["rcvDt"] = o.Time.ToString("dd/MM/yyyy"), ["ordTim"] = o.Time.ToString("dd/MM/yyyy HH:mm:ss"),
                 ["epochTim"] = new DateTimeOffset(o.Time).ToUnixTimeSeconds().ToString(),
-                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = "false", ["isCOSecLeg"] = (o.Group != null && o.PrdCode == "CO").ToString().ToLower(), ["ogt"] = "--", ["syomID"] = o.Group ?? "NA", ["userCmnt"] = ""
+                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = "false", ["isCOSecLeg"] = (o.Group != null && o.PrdCode == "CO").ToString().ToLower(), ["ogt"] = o.Amo ? "AMO" : "--", ["syomID"] = o.Group ?? "NA", ["userCmnt"] = ""
             };
         }
 
@@ -453,7 +458,7 @@ namespace BrokerServer
                 ["epochTim"] = new DateTimeOffset(o.Time).ToUnixTimeSeconds().ToString(),
                 ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = "false",
                 // The names ReportSynthesizer's Data_to_ord_Converter reads (extOrdTim becomes the book's epochTim).
-                ["aTyp"] = "EQUITY", ["dInsTyp"] = "EQ", ["dQty"] = "0", ["exONo"] = "EX" + o.OrdID, ["ogt"] = "--", ["lsz"] = (s?.Lot ?? 1).ToString(),
+                ["aTyp"] = "EQUITY", ["dInsTyp"] = "EQ", ["dQty"] = "0", ["exONo"] = "EX" + o.OrdID, ["ogt"] = o.Amo ? "AMO" : "--", ["lsz"] = (s?.Lot ?? 1).ToString(),
                 ["tsz"] = F(s?.Tick ?? 0.05), ["extOrdTim"] = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString(), ["isCOSecLeg"] = (o.Group != null && o.PrdCode == "CO").ToString().ToLower(), ["usrCmnt"] = ""
             };
         }

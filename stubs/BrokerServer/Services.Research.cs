@@ -24,6 +24,8 @@ namespace BrokerServer
         private void ResearchRoutes()
         {
             Route(@"/api/quotes/equity/([^/]+)$", EquityQuote);
+            Route(@"/trade-services/Trade/SnapQuote/1\.0\.0$", SnapQuote);
+            Route(@"/trendlyne/screeners/(getInsiderTradingAndSastDeals|getBulkBlockDeals)$", Deals);
             Route(@"/api/news/stock/([^/]+)$", (r, x) => HttpResp.Json(new JArray(NewsRows(null, null, null).Where(n => market.Find((string)n["sym"])?.Isin == x.Groups[1].Value).Select(NewsObject))));
             Route(@"/news/trendlyne/swot$", Swot);
             Route(@"/trendlyne/screeners/catSubCatData$", (r, x) => Reply(new JObject { ["categories"] = new JArray(Categories(Favourites(r, false)).Select(c => c.Item1)) }));
@@ -74,8 +76,9 @@ namespace BrokerServer
             {
                 ["CompanyCode"] = s.Isin, ["CompanyName"] = s.Name, ["ISINCode"] = s.Isin, ["Symbol"] = s.Sym, ["LotSize"] = s.Lot.ToString(),
                 ["NSECode"] = nse?.Code, ["BSECode"] = bse?.Code, ["NSEStreamingSymbol"] = nse?.Key, ["BSEStreamingSymbol"] = bse?.Key,
-                ["IsNSE"] = nse != null, ["IsBSE"] = bse != null, ["PBV"] = Ratio(s, "bookValue")
+                ["IsNSE"] = nse != null, ["IsBSE"] = bse != null, ["PBV"] = Ratio(s, "bookValue"), ["IsFNO"] = nse != null
             };
+            details.Merge(Financials(s));
             details.Merge(Company(s.Isin)["details"]);
             return HttpResp.Json(new JObject
             {
@@ -86,7 +89,160 @@ namespace BrokerServer
                     ["CompanyName"] = p.Name, ["LTP"] = Market.F(p.Ltp), ["MarketCap"] = Math.Round(p.Ltp * (double?)Company(p.Isin)["sharesCr"] ?? 0, 2),
                     ["PE"] = Ratio(p, "eps"), ["PB"] = Ratio(p, "bookValue"), ["Exchange"] = p.Exc, ["IsNSE"] = p.Exc == "NSE", ["IsBSE"] = p.Exc == "BSE"
                 })),
-                ["fnoLatest"] = new JArray()
+                ["fnoLatest"] = FnoLatest(nse)
+            });
+        }
+
+        /// <summary>
+        /// The balance sheet (BS), P&amp;L (PNL) and cash flow (CF) the Financial Health tab reads, in crore, latest year first,
+        /// consolidated and standalone: worked out from the company's shares, EPS and book value in data.json, each
+        /// earlier year 8 % smaller, each field a fixed share of net worth (BS, CF) or of sales (PNL).
+        /// </summary>
+        private JObject Financials(Symbol s)
+        {
+            JObject co = Company(s.Isin);
+            double shares = (double?)co["sharesCr"] ?? 0, pat = shares * ((double?)co["eps"] ?? 0), worth = shares * ((double?)co["bookValue"] ?? 0), sales = pat * 8;
+            int fy = DateTime.Today.Month > 3 ? DateTime.Today.Year : DateTime.Today.Year - 1;
+            List<string> years = Enumerable.Range(0, 4).Select(i => (fy - i).ToString()).ToList();
+            // term, periods in a year, month names (latest first) for the half-years / quarters.
+            var terms = new[] { Tuple.Create("Yearly", 1, new[] { "Mar" }), Tuple.Create("HalfYearly", 2, new[] { "Sep", "Mar" }), Tuple.Create("Quarterly", 4, new[] { "Dec", "Sep", "Jun", "Mar" }) };
+            Func<string, string, double, string, int, IEnumerable<JObject>> rows = (list, field, amount, term, per) =>
+                new[] { true, false }.SelectMany(cnsld => years.Select((y, i) =>
+                {
+                    var row = new JObject { [field] = Math.Round(amount / per * Math.Pow(0.92, i) * (cnsld ? 1.1 : 1), 2), ["IsCnsld"] = cnsld };
+                    if (term != null)
+                    {
+                        row["TP"] = term;
+                        row["yrc"] = int.Parse(y);
+                    }
+                    return row;
+                }));
+            var bs = new JObject { ["Years"] = new JArray(years), ["YearsCnd"] = new JArray(years) };
+            foreach (var f in new[] { Tuple.Create("Sc", "Sc", 0.02), Tuple.Create("Rs", "Rs", 0.98), Tuple.Create("Br", "Br", 0.4), Tuple.Create("Td", "TD", 0.1), Tuple.Create("Ol", "Ol", 0.3),
+                Tuple.Create("Tl", "Tl", 1.8), Tuple.Create("Fa", "Fa", 0.9), Tuple.Create("CWIP", "CWIP", 0.1), Tuple.Create("Ce", "CE", 0.15), Tuple.Create("Oa", "Oa", 0.35),
+                Tuple.Create("Inv", "Inv", 0.3), Tuple.Create("Ta", "Ta", 1.8) })
+            {
+                bs[f.Item1] = new JArray(rows(f.Item1, f.Item2, worth * f.Item3, null, 1));
+            }
+            var pnl = new JObject();
+            foreach (var t in terms)
+            {
+                string suffix = t.Item1 == "Yearly" ? "Y" : t.Item1 == "HalfYearly" ? "HY" : "Q";
+                pnl["Years_" + suffix] = pnl["Years_" + suffix + "Cnd"] = new JArray(years);
+                if (suffix != "Y")
+                {
+                    pnl["Months_" + suffix] = pnl["Months_" + suffix + "Cnd"] = new JArray(years.Select((y, i) => t.Item3[i % t.Item3.Length]));
+                }
+            }
+            double eps = shares == 0 ? 0 : pat / shares;
+            foreach (var f in new[] { Tuple.Create("Sl", "Sl", sales), Tuple.Create("Ex", "Ex", sales * 0.8), Tuple.Create("Ii", "Ii", sales * 0.05), Tuple.Create("Nii", "Nii", sales * 0.04),
+                Tuple.Create("Nr", "nR", sales * 0.01), Tuple.Create("Pfll", "Pfll", sales * 0.01), Tuple.Create("Nrp", "Nrp", sales * 0.01), Tuple.Create("Npi", "Npi", sales * 0.02),
+                Tuple.Create("Gp", "Gp", sales * 0.35), Tuple.Create("Sga", "Sga", sales * 0.1), Tuple.Create("Onop", "Onop", sales * 0.02), Tuple.Create("Op", "Op", sales * 0.2),
+                Tuple.Create("Opm", "Opm", 20.0), Tuple.Create("Oi", "Oi", sales * 0.03), Tuple.Create("Int", "Int", sales * 0.02), Tuple.Create("Dp", "Dp", sales * 0.04),
+                Tuple.Create("PBT", "PBT", pat * 4 / 3), Tuple.Create("Tax", "Tax", pat / 3), Tuple.Create("Pat", "Pat", pat), Tuple.Create("De", "De", eps), Tuple.Create("EPS", "EPS", eps), Tuple.Create("Div", "Div", eps * 0.3) })
+            {
+                // The margin (Opm) is a percentage: the same in every term.
+                pnl[f.Item1] = new JArray(terms.SelectMany(t => rows(f.Item1, f.Item2, f.Item3, t.Item1, f.Item1 == "Opm" ? 1 : t.Item2)));
+            }
+            var cf = new JObject { ["Years"] = new JArray(years), ["isCnsdYrs"] = new JArray(years), ["NotCnsdYrs"] = new JArray(years) };
+            foreach (var f in new[] { Tuple.Create("CBOY", 0.05), Tuple.Create("CFOA", 0.15), Tuple.Create("CFIA", -0.09), Tuple.Create("CFFA", -0.04), Tuple.Create("NCE", 0.02), Tuple.Create("CEOY", 0.07) })
+            {
+                cf[f.Item1] = new JArray(rows(f.Item1, f.Item1, worth * f.Item2, null, 1));
+            }
+            return new JObject { ["BS"] = bs, ["PNL"] = pnl, ["CF"] = cf };
+        }
+
+        /// <summary>
+        /// The stock's futures (fnoLatest), one per expiry of the contract file, from the derivatives model: price, OI,
+        /// premium over spot, lot and margin, the option chain's put-call ratio and max pain, and the OI rolled to the next
+        /// expiry. Empty for a stock without an NSE listing.
+        /// </summary>
+        private JArray FnoLatest(Symbol nse)
+        {
+            Underlying u = Underlyings().FirstOrDefault(x => nse != null && x.Sym == nse.Key);
+            if (u == null)
+            {
+                return new JArray();
+            }
+            List<DateTime> expiries = Expiries();
+            return new JArray(expiries.Select((e, i) =>
+            {
+                JObject f = DerivRow(u, e, null, null);
+                var chain = Strikes(u).Select(k => new JObject { ["stkPrc"] = k, ["cOI"] = DerivRow(u, e, k, "CE")["opInt"], ["pOI"] = DerivRow(u, e, k, "PE")["opInt"] }).ToList();
+                double next = i + 1 < expiries.Count ? (double)DerivRow(u, expiries[i + 1], null, null)["opInt"] : 0;
+                return new JObject
+                {
+                    ["ExpiryDate"] = e.ToString("dd MMM yyyy", CultureInfo.InvariantCulture), ["Symbol"] = u.Name, ["InstrumentName"] = "FUTSTK", ["StreamingSymbol"] = f["sym"], ["OptionType"] = "XX",
+                    ["LTP"] = Market.F((double)f["ltp"]), ["ChangeInLTP"] = Market.F((double)f["chg"]), ["ChangeInLTPPer"] = Market.F((double)f["chgP"]), ["OpenDay"] = Market.F((double)f["o"]),
+                    ["HighDay"] = Market.F((double)f["h"]), ["LowDay"] = Market.F((double)f["l"]), ["CloseDay"] = Market.F((double)f["c"]), ["Volume"] = f["vol"].ToString(),
+                    ["OI"] = f["opInt"].ToString(), ["ChangeInOI"] = f["opIntChg"].ToString(), ["PremiumOrDiscount"] = Market.F((double)f["ltp"] - u.Ltp), ["MarketLot"] = u.Lot.ToString(),
+                    ["MarginPerLot"] = Market.F((double)f["ltp"] * u.Lot * MarginRates["FUT"].Sum()), ["IVs"] = "0",
+                    ["PCR"] = Math.Round(chain.Sum(o => (double)o["pOI"]) / chain.Sum(o => (double)o["cOI"]), 2), ["OptionPainLevel"] = MaxPain(chain),
+                    ["Rollover"] = Market.F(next * 100 / ((double)f["opInt"] + next))
+                };
+            }));
+        }
+
+        /// <summary>
+        /// Insider / SAST and bulk / block deals of one stock (stockCode = its symbol), from data.json's "deals": the
+        /// holding figures as a share of the company's shares.
+        /// </summary>
+        private HttpResp Deals(HttpReq r, Match x)
+        {
+            bool bulk = x.Groups[1].Value == "getBulkBlockDeals";
+            Symbol s = market.Find(r.Q("stockCode"));
+            double shares = s == null ? 0 : ((double?)Company(s.Isin)["sharesCr"] ?? 0) * 1e7;
+            Func<double, string> pct = q => shares == 0 ? "0" : Math.Round(q * 100 / shares, 4).ToString(CultureInfo.InvariantCulture);
+            var rows = (data["deals"] ?? new JArray()).OfType<JObject>().Where(d => s != null && (string)d["sym"] == s.Sym && ((string)d["kind"] == "Bulk" || (string)d["kind"] == "Block") == bulk).Select(d =>
+            {
+                double qty = (double)d["qty"], after = (double?)d["holdingAfter"] ?? 0;
+                return bulk
+                    ? new JObject
+                    {
+                        ["exchange"] = d["exchange"], ["get_action_display"] = d["action"], ["client_name"] = d["actor"], ["price"] = d["price"], ["quantity"] = qty.ToString(CultureInfo.InvariantCulture),
+                        ["traded_percent"] = pct(qty), ["get_deal_type_display"] = d["kind"] + " Deal", ["date"] = d["date"]
+                    }
+                    : new JObject
+                    {
+                        ["get_sast_type_display"] = d["kind"], ["transaction_type_text"] = d["action"], ["actor"] = d["actor"], ["actor_category_text"] = d["category"], ["average_price"] = d["price"],
+                        ["holding_change"] = qty.ToString(CultureInfo.InvariantCulture), ["holdingP_change"] = pct(qty), ["holding_after"] = after.ToString(CultureInfo.InvariantCulture), ["holdingP_after"] = pct(after),
+                        ["security_type_text"] = "Equity Shares", ["report_date"] = d["date"], ["start_date"] = d["date"], ["end_date"] = d["date"], ["mode"] = d["mode"] ?? "Market Purchase", ["regulation_text"] = "Reg. 7(2)"
+                    };
+            }).ToList();
+            return Reply(new JObject
+            {
+                ["head"] = new JObject { ["status"] = "0", ["statusDescription"] = "Success", ["responseCode"] = "200" },
+                ["body"] = new JObject { ["tableData"] = new JArray(rows), ["isCurtail"] = false, ["insight"] = new JArray() }
+            });
+        }
+
+        /// <summary>
+        /// SnapQuote {request:{data:{exc,tSym}}}: the touchline (tI) and the best five bids (bFB) and asks (bFA) of the
+        /// contract at the model's current price, with the account's net position in it.
+        /// </summary>
+        private HttpResp SnapQuote(HttpReq r, Match x)
+        {
+            return Authed(r, a =>
+            {
+                JObject d = r.Json;
+                Symbol s = market.Symbols.Values.FirstOrDefault(c => c.TrdSym == (string)d["tSym"] && c.Exc == (string)d["exc"]) ?? market.Find((string)d["tSym"]);
+                if (s == null)
+                {
+                    return Error(404, "EGN0404", "No quote for " + (string)d["tSym"]);
+                }
+                JObject q = market.StreamQuote(s.Key);
+                var ti = new JObject
+                {
+                    ["ltp"] = q["a9"], ["chg"] = q["b6"], ["chgP"] = q["b7"], ["o"] = q["a0"], ["h"] = q["a1"], ["l"] = q["a2"], ["c"] = q["a3"], ["vol"] = q["b2"], ["avg"] = q["b5"],
+                    ["ltq"] = q["d0"], ["ltt"] = s.Ltt.ToString("dd/MM/yyyy HH:mm:ss"), ["tBQ"] = q["c8"], ["tSQ"] = q["c9"], ["hCL"] = Market.F(s.Close * 1.2), ["lCL"] = Market.F(s.Close * 0.8), ["oI"] = "0", ["chgInOI"] = "0"
+                };
+                return Envelope("SnapQuote", new JObject
+                {
+                    ["tI"] = ti,
+                    ["bFB"] = new JArray(q["b0"].Select(b => new JObject { ["bBPr"] = b["z0"], ["bBSz"] = b["z1"], ["bBNoO"] = b["z2"] })),
+                    ["bFA"] = new JArray(q["b1"].Select(b => new JObject { ["bAPr"] = b["z0"], ["bASz"] = b["z1"], ["bANoO"] = b["z2"] })),
+                    ["nPos"] = market.Positions(a, false).Where(p => (string)p["sym"] == s.Key).Sum(p => Market.ToInt(p["ntQty"])).ToString()
+                });
             });
         }
 
@@ -101,6 +257,9 @@ namespace BrokerServer
         {
             double p = (s.High + s.Low + s.Close) / 3, chg = s.Ltp - s.Close;
             JObject co = Company(s.Isin);
+            // The daily closes of the chart service (its D1 series ends at today's price).
+            HttpResp daily = Chart(new HttpReq { Body = "{\"count\":200}" }, Regex.Match("/content/chart/D1///" + s.Key, @"/content/chart/(D1)/([^/]*)/([^/]*)/([^/]+)$"));
+            List<double> closes = JObject.Parse(Encoding.UTF8.GetString(daily.Body))["data"]["pltPnts"]["close"].Select(c => (double)c).ToList();
             return new JObject
             {
                 ["Exchange"] = s.Exc, ["CompanyCode"] = s.Code, ["Symbol"] = s.Sym, ["OpenDay"] = Market.F(s.Open), ["LTP"] = Market.F(s.Ltp),
@@ -109,8 +268,15 @@ namespace BrokerServer
                 ["Value"] = Market.F(s.Volume * s.Ltp), ["MarketCap"] = Math.Round(s.Ltp * (double?)co["sharesCr"] ?? 0, 2),
                 ["MarketPE"] = Ratio(s, "eps"), ["MarketEPS"] = (string)co["eps"], ["BookValue"] = (string)co["bookValue"],
                 ["R1"] = Market.F(2 * p - s.Low), ["S1"] = Market.F(2 * p - s.High), ["R2"] = Market.F(p + s.High - s.Low), ["S2"] = Market.F(p - s.High + s.Low),
+                ["MA_30D"] = MovingAverage(closes, 30), ["MA_50D"] = MovingAverage(closes, 50), ["MA_100D"] = MovingAverage(closes, 100), ["MA_200D"] = MovingAverage(closes, 200),
                 ["UCircuit"] = Market.F(s.Close * 1.2), ["LCircuit"] = Market.F(s.Close * 0.8), ["E52WHigh"] = market.QuoteRow(s)["yrH"], ["E52WLow"] = market.QuoteRow(s)["yrLw"], ["Timestamp"] = s.Ltt.ToString("yyyy-MM-ddTHH:mm:ss")
             };
+        }
+
+        /// <summary>The mean of the last n closes.</summary>
+        private static string MovingAverage(List<double> closes, int n)
+        {
+            return Market.F(closes.Skip(Math.Max(0, closes.Count - n)).Average());
         }
 
         /// <summary>SWOT of the stock named in the body (Item1): the company's lists, head status 0; status 1 when it has none.</summary>

@@ -268,7 +268,7 @@ namespace BrokerServer
                 ["excs"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct()),
                 ["val"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JObject { ["exc"] = e, ["validity"] = withGtc })),
                 ["dfPrds"] = new JObject(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JProperty(e, new JObject { ["by"] = "Delivery", ["sl"] = "Delivery" }))),
-                ["ordTypes"] = new JArray(new[] { "LIMIT", "MARKET", "STOP_LIMIT", "STOP_MARKET" }.Select(t => new JObject { ["key"] = t, ["value"] = t })),
+                ["ordTypes"] = new JArray(new[] { "LIMIT", "MARKET", "SL", "SL-M" }.Zip(new[] { "LIMIT", "MARKET", "STOP_LIMIT", "STOP_MARKET" }, (k, v) => new JObject { ["key"] = k, ["value"] = v })),
                 ["prds"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JObject
                 {
                     ["exc"] = e,
@@ -361,7 +361,9 @@ namespace BrokerServer
             string verb = x.Groups[2].Value.ToLower();
             return Book(r, x.Groups[4].Value, a =>
             {
-                Order o = verb == "placetrade" ? market.Place(a, r.Json) : verb == "modifytrade" ? market.Modify(a, r.Json) : market.Cancel(a, (string)r.Json["nstOID"]);
+                JObject b = r.Json;
+                b["amo"] = x.Groups[1].Success;
+                Order o = verb == "placetrade" ? market.Place(a, b) : verb == "modifytrade" ? market.Modify(a, b) : market.Cancel(a, (string)b["nstOID"]);
                 if (o == null)
                 {
                     return new JObject { ["msg"] = "Order not found or not open", ["oID"] = (string)r.Json["nstOID"] };
