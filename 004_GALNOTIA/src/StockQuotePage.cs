@@ -1006,6 +1006,9 @@ namespace GALNOTIA
 
         private void StockQuotePage_Load(object sender, EventArgs e)
         {
+            // Mono runs Invoke on the calling thread for a control that has no window handle yet (.NET marshals
+            // through its parent): the expiry combo sits in the hidden futures panel, so it gets its handle here.
+            IntPtr handle = this.cbnfo.Handle;
             // The quote request runs off the UI thread so the page can paint while it waits. Every
             // control access after this point goes through Invoke.
             Task.Run(() =>
@@ -1198,6 +1201,7 @@ namespace GALNOTIA
                 ts.Dock = DockStyle.Fill;
                 // The expiry's derivatives statistics sit beside its market data.
                 this.mainpnl.Controls.Add(obj2);
+                obj2.Width = this.mainpnl.Width / 3;
                 obj2.Dock = DockStyle.Right;
             }
             catch (Exception ex)

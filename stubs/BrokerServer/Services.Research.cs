@@ -26,6 +26,7 @@ namespace BrokerServer
             Route(@"/api/quotes/equity/([^/]+)$", EquityQuote);
             Route(@"/trade-services/Trade/SnapQuote/1\.0\.0$", SnapQuote);
             Route(@"/trendlyne/screeners/(getInsiderTradingAndSastDeals|getBulkBlockDeals)$", Deals);
+            Route(@"/api/quotes/currency/([^/]+)$", CurrencyQuote);
             Route(@"/api/news/stock/([^/]+)$", (r, x) => HttpResp.Json(new JArray(NewsRows(null, null, null).Where(n => market.Find((string)n["sym"])?.Isin == x.Groups[1].Value).Select(NewsObject))));
             Route(@"/news/trendlyne/swot$", Swot);
             Route(@"/trendlyne/screeners/catSubCatData$", (r, x) => Reply(new JObject { ["categories"] = new JArray(Categories(Favourites(r, false)).Select(c => c.Item1)) }));
@@ -56,7 +57,7 @@ namespace BrokerServer
         /// <summary>The company's NSE listing, or its BSE one when it has none.</summary>
         private IEnumerable<Symbol> Companies()
         {
-            return market.Symbols.Values.GroupBy(s => s.Isin).Select(g => g.OrderBy(s => s.Exc == "NSE" ? 0 : 1).First());
+            return market.Symbols.Values.Where(s => s.Exc == "NSE" || s.Exc == "BSE").GroupBy(s => s.Isin).Select(g => g.OrderBy(s => s.Exc == "NSE" ? 0 : 1).First());
         }
 
         /// <summary>
@@ -139,7 +140,7 @@ namespace BrokerServer
                 Tuple.Create("Nr", "nR", sales * 0.01), Tuple.Create("Pfll", "Pfll", sales * 0.01), Tuple.Create("Nrp", "Nrp", sales * 0.01), Tuple.Create("Npi", "Npi", sales * 0.02),
                 Tuple.Create("Gp", "Gp", sales * 0.35), Tuple.Create("Sga", "Sga", sales * 0.1), Tuple.Create("Onop", "Onop", sales * 0.02), Tuple.Create("Op", "Op", sales * 0.2),
                 Tuple.Create("Opm", "Opm", 20.0), Tuple.Create("Oi", "Oi", sales * 0.03), Tuple.Create("Int", "Int", sales * 0.02), Tuple.Create("Dp", "Dp", sales * 0.04),
-                Tuple.Create("PBT", "PBT", pat * 4 / 3), Tuple.Create("Tax", "Tax", pat / 3), Tuple.Create("Pat", "Pat", pat), Tuple.Create("De", "De", eps), Tuple.Create("EPS", "EPS", eps), Tuple.Create("Div", "Div", eps * 0.3) })
+                Tuple.Create("PBT", "PBT", pat * 4 / 3), Tuple.Create("Tax", "Tax", pat / 3), Tuple.Create("Pat", "Pat", pat), Tuple.Create("De", "De", sales * 0.65), Tuple.Create("EPS", "EPS", eps), Tuple.Create("Div", "Div", eps * 0.3) })
             {
                 // The margin (Opm) is a percentage: the same in every term.
                 pnl[f.Item1] = new JArray(terms.SelectMany(t => rows(f.Item1, f.Item2, f.Item3, t.Item1, f.Item1 == "Opm" ? 1 : t.Item2)));
@@ -272,6 +273,103 @@ namespace BrokerServer
                 ["UCircuit"] = Market.F(s.Close * 1.2), ["LCircuit"] = Market.F(s.Close * 0.8), ["E52WHigh"] = market.QuoteRow(s)["yrH"], ["E52WLow"] = market.QuoteRow(s)["yrLw"], ["Timestamp"] = s.Ltt.ToString("yyyy-MM-ddTHH:mm:ss")
             };
         }
+
+        #region Currency quote page
+
+        /// <summary>The currency futures of data.json's symbols (exchange CDS, sym the pair, e.g. USDINR).</summary>
+        private List<Symbol> CurrencyFutures()
+        {
+            return market.Symbols.Values.Where(s => s.Exc == "CDS").ToList();
+        }
+
+        /// <summary>Currency futures expire two business days before the month's last business day: this month's, or next month's once it has passed.</summary>
+        private static DateTime CurrencyExpiry()
+        {
+            Func<DateTime, DateTime> previousWorkday = d => d.DayOfWeek == DayOfWeek.Saturday ? d.AddDays(-1) : d.DayOfWeek == DayOfWeek.Sunday ? d.AddDays(-2) : d;
+            for (DateTime m = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1); ; m = m.AddMonths(1))
+            {
+                DateTime d = previousWorkday(m.AddMonths(1).AddDays(-1));
+                d = previousWorkday(previousWorkday(d.AddDays(-1)).AddDays(-1));
+                if (d >= DateTime.Today)
+                {
+                    return d;
+                }
+            }
+        }
+
+        private static string CurrencyTrdSym(Symbol s)
+        {
+            return s.Sym + CurrencyExpiry().ToString("yyMMM", CultureInfo.InvariantCulture).ToUpper() + "FUT";
+        }
+
+        /// <summary>
+        /// The CDS part of the contract file (ContractFileCaching.getCDS_data, pipe-separated): code, type FUTCUR, pair,
+        /// expiry in seconds from 1980, no strike, lot, tick in 1/10^7 and the trading symbol in column 53.
+        /// </summary>
+        private IEnumerable<string> CdsContracts()
+        {
+            long secs = (long)(CurrencyExpiry() - new DateTime(1980, 1, 1)).TotalSeconds;
+            return new[] { "header" }.Concat(CurrencyFutures().Select(s =>
+            {
+                string[] row = Enumerable.Repeat("", 55).ToArray();
+                row[0] = s.Code;
+                row[2] = "FUTCUR";
+                row[3] = s.Sym;
+                row[6] = secs.ToString();
+                row[7] = "0";
+                row[8] = "XX";
+                row[31] = s.Lot.ToString();
+                row[32] = Math.Round(s.Tick * 1e7).ToString(CultureInfo.InvariantCulture);
+                row[53] = CurrencyTrdSym(s);
+                row[54] = s.Name;
+                return string.Join("|", row);
+            }));
+        }
+
+        /// <summary>
+        /// The currency quote page (RootObject) of a pair: its future from the price model with the spot rate the
+        /// interest parity gives (6.5 % a year to expiry), the cross rates of EUR, GBP, INR, JPY and USD from the
+        /// futures' prices (JPYINR is quoted per 100 yen), and data.json's "currencyNews" of the pair.
+        /// </summary>
+        private HttpResp CurrencyQuote(HttpReq r, Match x)
+        {
+            string pair = Uri.UnescapeDataString(x.Groups[1].Value);
+            List<Symbol> futures = CurrencyFutures();
+            if (!futures.Any(s => s.Sym == pair))
+            {
+                return Error(404, "EGN0404", "No currency quote for " + pair);
+            }
+            DateTime expiry = CurrencyExpiry();
+            double carry = 1 + 0.065 * ((expiry - DateTime.Today).TotalDays + 1) / 365;
+            var rows = futures.Where(s => s.Sym == pair).Select(s => new JObject
+            {
+                ["Symbol"] = CurrencyTrdSym(s), ["InstrumentName"] = "FUTCUR", ["ExpiryDate"] = expiry.ToString("dd MMM yyyy", CultureInfo.InvariantCulture), ["StreamingSymbol"] = s.Key,
+                ["LTP"] = s.Ltp.ToString("0.0000", CultureInfo.InvariantCulture), ["ChangeInLTPAbsolute"] = (s.Ltp - s.Close).ToString("0.0000", CultureInfo.InvariantCulture),
+                ["ChangeInLTPPercentage"] = Market.F((s.Ltp - s.Close) * 100 / s.Close), ["ClosePreviousDay"] = s.Close.ToString("0.0000", CultureInfo.InvariantCulture),
+                ["HighDay"] = s.High.ToString("0.0000", CultureInfo.InvariantCulture), ["LowDay"] = s.Low.ToString("0.0000", CultureInfo.InvariantCulture), ["Volume"] = s.Volume.ToString(),
+                ["SpotRate"] = (s.Ltp / carry).ToString("0.0000", CultureInfo.InvariantCulture), ["LotSize"] = s.Lot.ToString(), ["MarginPerLot"] = Market.F(s.Ltp * s.Lot * 0.03)
+            });
+            // One currency in rupees: the future of its pair against INR (JPY per 100).
+            string[] order = { "EUR", "GBP", "INR", "JPY", "USD" };
+            Func<string, double> inr = c => c == "INR" ? 1 : (futures.FirstOrDefault(s => s.Sym == c + "INR")?.Ltp ?? 0) / (c == "JPY" ? 100 : 1);
+            var cross = new JObject();
+            foreach (string to in order)
+            {
+                cross[to] = new JArray(order.Select(from => new JObject { ["toSymbol"] = from, ["crossCurrrate"] = inr(to) == 0 ? 0 : Math.Round(inr(from) / inr(to), 4) }));
+            }
+            var news = (data["currencyNews"] ?? new JArray()).OfType<JObject>().Where(n => (string)n["pair"] == pair).Select(n => new JObject
+            {
+                ["titleField"] = n["title"], ["descriptionField"] = n["desc"], ["pubDateField"] = ((DateTime)n["date"]).ToString("dd-MMM-yyyy HH:mm"), ["sourceField"] = "News desk",
+                ["channelField"] = "Currency", ["linkField"] = "https://news.example/story/" + (string)n["id"]
+            });
+            return HttpResp.Json(new JObject
+            {
+                ["CurrencyData"] = new JArray(rows), ["CrossCurrencyRatioData"] = cross,
+                ["RootObjectnews"] = new JObject { ["Result"] = new JObject { ["companyNewsClustersField"] = new JArray(news) } }
+            });
+        }
+
+        #endregion
 
         /// <summary>The mean of the last n closes.</summary>
         private static string MovingAverage(List<double> closes, int n)

@@ -324,7 +324,8 @@ namespace BrokerServer
                 ["BSEbhavcopy"] = new[] { "CODE,F1,F2,F3,F4,F5,F6,F7,F8,F9,F10,F11,CLOSE" }.Concat(bse.Select(s => $"{s.Code},,,,,,,,,,,,{Market.F(s.Close)}"))
             };
             files["NFO"] = NfoContracts();
-            foreach (string empty in new[] { "CDS", "BFO", "BCD", "NFObhavcopy", "CDSOPTbhavcopy", "CDSFUTbhavcopy", "BFObhavcopy", "BCDOPTbhavcopy", "BCDFUTbhavcopy" })
+            files["CDS"] = CdsContracts();
+            foreach (string empty in new[] { "BFO", "BCD", "NFObhavcopy", "CDSOPTbhavcopy", "CDSFUTbhavcopy", "BFObhavcopy", "BCDOPTbhavcopy", "BCDFUTbhavcopy" })
             {
                 files[empty] = new[] { "header" };
             }
