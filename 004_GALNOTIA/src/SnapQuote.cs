@@ -21,12 +21,43 @@ namespace GALNOTIA
 
         private readonly BasicStockInformation m_bsi;
 
+        private readonly SSLStreamer streamer = SSLStreamer.GetStreamer();
+
+        /// <summary>
+        /// The quote is asked for once; its depth then follows the stream's quote2 ticks until the window closes.
+        /// </summary>
         private SnapQuote(BasicStockInformation bsi)
         {
             InitializeComponent();
             m_bsi = bsi;
             this.Text = "Snap Quote - " + bsi.tSym + " (" + bsi.Exchange + ")";
             LoadQuote();
+            streamer.eve_MarketDepthTick += Streamer_eve_MarketDepthTick;
+            if (streamer.AddStreamingSymbol(m_bsi.StreamingSymbol, SSLStreamer.StreamingType.quote2, this.GetType().Name))
+            {
+                streamer.SendMarketDepthRequest();
+            }
+            this.FormClosed += (s, e) =>
+            {
+                streamer.eve_MarketDepthTick -= Streamer_eve_MarketDepthTick;
+                if (streamer.RemoveStreamingSymbol(m_bsi.StreamingSymbol, SSLStreamer.StreamingType.quote2, this.GetType().Name))
+                {
+                    streamer.SendMarketDepthRequest();
+                }
+            };
+        }
+
+        private void Streamer_eve_MarketDepthTick(SQSRootObject depth)
+        {
+            if (depth?.response?.data == null || depth.response.data.symbol != m_bsi.StreamingSymbol || !IsHandleCreated)
+            {
+                return;
+            }
+            BeginInvoke((MethodInvoker)(() => ShowQuote(new SnapQuoteData
+            {
+                bFB = depth.response.data.bidValues.Select(b => new BFB { bBNoO = b.no, bBSz = b.qty, bBPr = b.price }).ToList(),
+                bFA = depth.response.data.askValues.Select(a => new BFA { bANoO = a.no, bASz = a.qty, bAPr = a.price }).ToList()
+            })));
         }
 
         public static SnapQuote GetSnapQuote(BasicStockInformation bsi)
