@@ -95,7 +95,7 @@ namespace BrokerServer
         }
 
         /// <summary>
-        /// The balance sheet (BS), P&amp;L (PNL) and cash flow (CF) the Financial Health tab reads, in crore, latest year first,
+        /// The balance sheet (BS), P&amp;L (PNL) and cash flow (CF) the Financial Health tab reads, in crore, five years, latest first,
         /// consolidated and standalone: worked out from the company's shares, EPS and book value in data.json, each
         /// earlier year 8 % smaller, each field a fixed share of net worth (BS, CF) or of sales (PNL).
         /// </summary>
@@ -104,7 +104,7 @@ namespace BrokerServer
             JObject co = Company(s.Isin);
             double shares = (double?)co["sharesCr"] ?? 0, pat = shares * ((double?)co["eps"] ?? 0), worth = shares * ((double?)co["bookValue"] ?? 0), sales = pat * 8;
             int fy = DateTime.Today.Month > 3 ? DateTime.Today.Year : DateTime.Today.Year - 1;
-            List<string> years = Enumerable.Range(0, 4).Select(i => (fy - i).ToString()).ToList();
+            List<string> years = Enumerable.Range(0, 5).Select(i => (fy - i).ToString()).ToList();
             // term, periods in a year, month names (latest first) for the half-years / quarters.
             var terms = new[] { Tuple.Create("Yearly", 1, new[] { "Mar" }), Tuple.Create("HalfYearly", 2, new[] { "Sep", "Mar" }), Tuple.Create("Quarterly", 4, new[] { "Dec", "Sep", "Jun", "Mar" }) };
             Func<string, string, double, string, int, IEnumerable<JObject>> rows = (list, field, amount, term, per) =>
