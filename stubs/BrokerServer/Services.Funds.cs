@@ -48,7 +48,7 @@ namespace BrokerServer
             Route(@"/eq/fund/paymentgatewayurl/([^/]+)$", (r, x) => Book(r, x.Groups[1].Value, a => PayinUrl(a, r)));
             Route(@"/payin/([^/]+)$", PaymentPage);
             Route(@"/eq/fund/upi/(primary/)?([^/]+)$", (r, x) => Book(r, x.Groups[2].Value, a => UpiChange(a, r, x.Groups[1].Length > 0)));
-            Route(@"/eq/span/calculate$", (r, x) => Authed(r, a => Reply(Span(r.Json))));
+            Route(@"/eq/span/calculate$", (r, x) => Reply(Span(r.Json)));
             Route(@"/api/margintradingfiles/getdata$", (r, x) => Authed(r, a => HttpResp.Json(MarginFile(r.Q("filetype")))));
             Route(@"/trade-services/Trade/GetTriggerPriceRange/1\.0\.0$", (r, x) => TriggerRange(market.Find((string)r.Json["sym"])));
             Route(@"/eq/trade/brokerage/([^/]+)$", (r, x) => Book(r, x.Groups[1].Value, a => Charges(r.Json)));
@@ -331,7 +331,8 @@ namespace BrokerServer
 
         /// <summary>
         /// span/calculate {scripdet:{symbol,quantity,MType}, marginlistadd:[{sym,qty,action}]}: the legs are netted per
-        /// symbol, then SPAN and exposure are price * net qty * the kind's rates (MargincalcData).
+        /// symbol, then SPAN and exposure are price * net qty * the kind's rates (MargincalcData). The Margin Calculator asks without a
+        /// session (Margincal.adddata), so none is needed.
         /// </summary>
         private JObject Span(JObject b)
         {
