@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Reflection;
+using System.Windows.Forms;
+using GALNOTIA;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>The Margin Calculator's Add path (Margincal.adddata, as btnaddmain calls it) priced by the stand-in's span/calculate.</summary>
+    public class MarginCalculatorTests
+    {
+        private static readonly BrokerHost Host = BrokerServerTests.Host;
+
+        private static string Text(Margincal calc, string label)
+        {
+            return ((Label)typeof(Margincal).GetField(label, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(calc)).Text;
+        }
+
+        private static double Number(string text)
+        {
+            return double.Parse(text.Replace("₹", "").Replace(",", ""), CultureInfo.InvariantCulture);
+        }
+
+        [Fact]
+        public void AddedLeg_ShowsTheMarginTheServerComputes()
+        {
+            string rate = Utils.RefrashRate;
+            // The grid's rows refresh on this many seconds.
+            Utils.RefrashRate = "2";
+            try
+            {
+                using (var form = new Form())
+                {
+                    var calc = new Margincal();
+                    form.Controls.Add(calc);
+                    form.Show();
+                    var leg = new Margincalgetdata { margsym = "2885_NSE", margcontract = "RELIANCE-EQ", margcompany = "RELIANCE", marginstumenttype = "EQ", margcepe = "XX", margexpdate = "", marglotsize = "1", margqty = "10", margaction = "BUY", margactionshort = "B" };
+                    calc.adddata(leg, new List<Marginlistadd> { new Marginlistadd { sym = leg.margsym, qty = leg.margqty, action = leg.margaction } }, 0);
+                    DateTime until = DateTime.Now.AddSeconds(20);
+                    while (Text(calc, "lbtotalmargin") == "-" && DateTime.Now < until)
+                    {
+                        Application.DoEvents();
+                    }
+
+                    // RELIANCE at the model's price, 10 shares, at the equity rates: SPAN 20 %, exposure 5 % of the value.
+                    double value = Host.Market.Symbols["2885_NSE"].Ltp * 10;
+                    Assert.Equal(1, calc.gridmargin.Rows.Count);
+                    Assert.InRange(Number((string)calc.gridmargin.Rows[0].Cells["Span"].Value), value * 0.2 * 0.98, value * 0.2 * 1.02);
+                    Assert.InRange(Number((string)calc.gridmargin.Rows[0].Cells["ExposureMargin"].Value), value * 0.05 * 0.98, value * 0.05 * 1.02);
+                    // One leg: the combined total is the leg's own.
+                    Assert.Equal(Text(calc, "lbtotalmarginvalue"), Text(calc, "lbtotalmargin"));
+                    Assert.Equal("Strategies Added 1", Text(calc, "lbstatergy"));
+                }
+            }
+            finally
+            {
+                Utils.RefrashRate = rate;
+            }
+        }
+    }
+}
