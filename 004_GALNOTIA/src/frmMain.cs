@@ -405,7 +405,7 @@ namespace GALNOTIA
         {
             try
             {
-                string folder = Path.Combine(AppDataPath, "Contracts");
+                string folder = Path.Combine(AppDataPath, "ContractFile");
                 Directory.CreateDirectory(folder);
                 string zip = Path.Combine(folder, "contract_tx3.zip");
                 using (WebClient client = new WebClient())

@@ -4,6 +4,7 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
+using Jint;
 using WebHost;
 using Xunit;
 
@@ -99,6 +100,23 @@ namespace NevronThinWeb.Tests
             string zoomed = GetText("/NThinChartControlHttpHandler.axd?Request=LS;Id=Chart1!SAP;Id=" + panelId +
                 "!DZ;X1=100|Y1=100|X2=265|Y2=150|AX=True|AY=False");
             Assert.Contains("new NRect(50, 258, 330, 16),\"#A0A0A0\",\"#E8E8E8\",0,660,", zoomed);
+        }
+
+        [Fact]
+        public void DataZoomRequestOfTheClientScriptZoomsTheChart()
+        {
+            string script = GetText("/NThinChartControlHttpHandler.axd?Request=SRT;AssemblyName=Nevron.ThinWeb|Path=Nevron.ThinWeb.Minified.NJScriptAll.js");
+            Engine engine = new Engine().Execute("var $ = { extend: function (a, b, c) { for (var k in b) a[k] = b[k]; for (var k in c) a[k] = c[k]; return a; } };").Execute(script);
+            engine.SetValue("update", OpenChart());
+
+            // the chart control as the page creates it, with the panel of the update; then a drag to the right over half the plot
+            string url = engine.Execute(@"var host = Object.create(NThinChartControl.prototype);
+                host.Id = 'Chart1'; host.ServiceUrl = 'NThinChartControlHttpHandler.axd'; host.Panels = [];
+                var list = eval('(' + update + ')'); var i = list.indexOf('CreateChartPanelData');
+                host.CreateChartPanelData.apply(host, list.slice(i + 1, i + 6));
+                host.GetRequestUrl(host.GetDataZoomRequest(new NPoint(100, 100), new NPoint(265, 150), true, false));").GetCompletionValue().AsString();
+
+            Assert.Contains("new NRect(50, 258, 330, 16),\"#A0A0A0\",\"#E8E8E8\",0,660,", GetText("/" + url));
         }
 
         [Fact]
