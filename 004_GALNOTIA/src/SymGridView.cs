@@ -580,7 +580,9 @@ namespace GALNOTIA
             if (dict_Symbol2Row.ContainsKey(this[index].Symbol))
             {
                 dict_Symbol2Row.Remove(this[index].Symbol);
-                base.RemoveAt(index);
+                // Mono's RemoveAt removes through the virtual Remove(DataGridViewRow), which this
+                // collection makes a no-op, so the row is removed through the base's Remove.
+                base.Remove(this[index]);
             }
         }
 
