@@ -10,6 +10,7 @@ namespace GALNOTIA
         public Nevron.UI.WinForm.Controls.NCommand logoutMenuItem;
         public Nevron.UI.WinForm.Controls.NCommand LockapplicationMenuItem;
         public Nevron.UI.WinForm.Controls.NCommand ChangePasswordMenuItem;
+        private Nevron.UI.WinForm.Controls.NCommand DisableTOTPMenuItem;
         private Nevron.UI.WinForm.Controls.NCommand mnuSettings;
         private Nevron.UI.WinForm.Controls.NCommand mnuExit;
         private Nevron.UI.WinForm.Controls.NCommand mnuFile;
@@ -123,6 +124,7 @@ namespace GALNOTIA
             this.logoutMenuItem = new Nevron.UI.WinForm.Controls.NCommand();
             this.LockapplicationMenuItem = new Nevron.UI.WinForm.Controls.NCommand();
             this.ChangePasswordMenuItem = new Nevron.UI.WinForm.Controls.NCommand();
+            this.DisableTOTPMenuItem = new Nevron.UI.WinForm.Controls.NCommand();
             this.mnuSettings = new Nevron.UI.WinForm.Controls.NCommand();
             this.mnuExit = new Nevron.UI.WinForm.Controls.NCommand();
             this.mnuFile = new Nevron.UI.WinForm.Controls.NCommand();
@@ -232,6 +234,11 @@ namespace GALNOTIA
             this.ChangePasswordMenuItem.Properties.Text = "Change Password";
             this.ChangePasswordMenuItem.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.ChangePasswordMenuItem_Click);
             // 
+            // DisableTOTPMenuItem
+            // 
+            this.DisableTOTPMenuItem.Properties.Text = "Disable TOTP";
+            this.DisableTOTPMenuItem.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.DisableTOTPMenuItem_Click);
+            // 
             // mnuSettings
             // 
             this.mnuSettings.Properties.Text = "Settings";
@@ -249,6 +256,7 @@ namespace GALNOTIA
             this.logoutMenuItem,
             this.LockapplicationMenuItem,
             this.ChangePasswordMenuItem,
+            this.DisableTOTPMenuItem,
             this.mnuSettings,
             this.mnuExit});
             this.mnuFile.Properties.Text = "File";

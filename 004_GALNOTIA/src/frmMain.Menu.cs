@@ -5,7 +5,7 @@ using Nevron.UI.WinForm.Controls;
 
 namespace GALNOTIA
 {
-    public partial class frmMain
+    public partial class frmMain : IMessageFilter
     {
         #region Opening screens
 
@@ -121,6 +121,48 @@ namespace GALNOTIA
                 ShowForm(() => new ChangePassword(), true);
             }
         }
+
+        private void DisableTOTPMenuItem_Click(object sender, CommandEventArgs e)
+        {
+            if (EnsureLoggedIn())
+            {
+                ShowForm(() => new ExternalTOTP.frmDisableTOTP(), true);
+            }
+        }
+
+        #region Idle lock
+
+        /// <summary>Milliseconds without keyboard or mouse input after which a logged-in session locks (GAPI.ApplicationLocktime).</summary>
+        public int ApplicationLockTime = Convert.ToInt32(GAPI.ApplicationLocktime);
+        private DateTime lastInput = DateTime.Now;
+        private Timer idleLockTimer;
+
+        private void StartIdleLock()
+        {
+            Application.AddMessageFilter(this);
+            idleLockTimer = new Timer { Interval = 1000 };
+            idleLockTimer.Tick += (s, e) =>
+            {
+                if (IsLoggedIn && (laf == null || laf.IsDisposed) && (DateTime.Now - lastInput).TotalMilliseconds >= ApplicationLockTime)
+                {
+                    LockapplicationMenuItem_Click(this, null);
+                    lastInput = DateTime.Now;
+                }
+            };
+            idleLockTimer.Start();
+        }
+
+        /// <summary>Keyboard and mouse messages (WM_KEYDOWN .. WM_MOUSEWHEEL, but for WM_MOUSEMOVE's repeats) count as input.</summary>
+        public bool PreFilterMessage(ref Message m)
+        {
+            if ((m.Msg >= 0x100 && m.Msg <= 0x109) || (m.Msg > 0x200 && m.Msg <= 0x20A))
+            {
+                lastInput = DateTime.Now;
+            }
+            return false;
+        }
+
+        #endregion
 
         private void mnuSettings_Click(object sender, CommandEventArgs e)
         {

@@ -288,6 +288,7 @@ namespace GALNOTIA
             InitializeComponent();
             CreateDockingManagers();
             CreateOutputWindowPanel();
+            StartIdleLock();
 
             ReportSynth = new ReportSynthesizer();
             // The order window raises its static PlaceTrade_Execute; the main window places the order.

@@ -31,7 +31,7 @@ namespace BrokerServer
             Route(@"/tx3data/(\w+)$", Admin);
             Route(@"/app/contracts/contract_tx3\.zip$", (r, x) => new HttpResp { ContentType = "application/zip", Body = ContractZip() });
             Route(@"/app/FAQ/autotut\.txt$", (r, x) => HttpResp.Text(string.Join("\n", data["tips"].Select(t => (string)t))));
-            Route(@"/Init/Base/1\.0\.0$", (r, x) => Envelope("Init", new JObject { ["appID"] = Guid.NewGuid().ToString("N"), ["otp"] = new JObject { ["rsndTmt"] = "30", ["rsndBlk"] = "3" } }));
+            Route(@"/Init/Base/1\.0\.0$", (r, x) => Envelope("Init", new JObject { ["appID"] = Guid.NewGuid().ToString("N"), ["otp"] = new JObject { ["rsndTmt"] = "30", ["rsndBlk"] = "3", ["ctryLst"] = data["countries"] } }));
             Route(@"/Config/Base/1\.0\.0$", (r, x) => Envelope("Config", new JObject
             {
                 ["cTime"] = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"),
@@ -64,6 +64,7 @@ namespace BrokerServer
             FundsRoutes();
             ResearchRoutes();
             ChartsRoutes();
+            LoginRoutes();
         }
 
         private void Route(string pattern, Func<HttpReq, Match, HttpResp> handler)

@@ -122,7 +122,7 @@ namespace GALNOTIA.ExternalTOTP
                                         // Tab index 1 of the help dialog is opened for this error,
                                         // and the password-change path below opens tab 0.
                                         LoginNeedHelp.Instance.nTabLoginNeed.SelectedIndex = 1;
-                                        LoginNeedHelp.Instance.ShowDialog(Owner);
+                                        LoginNeedHelp.Instance.ShowDialog(frmMain.GInstance);
 
                                         frmMain.GInstance.SESSION_EXPIRED = true;
                                         frmMain.GInstance.IsLoggedIn = false;
@@ -305,7 +305,7 @@ namespace GALNOTIA.ExternalTOTP
                                             }
                                             frmMain.GInstance.GaEventTrack("login_need_help", "login_popup", "login_need_help", "login_need_help", "login_need_help");
                                             LoginNeedHelp.Instance.nTabLoginNeed.SelectedIndex = 0;
-                                            LoginNeedHelp.Instance.ShowDialog(Owner);
+                                            LoginNeedHelp.Instance.ShowDialog(frmMain.GInstance);
 
                                             frmMain.GInstance.SESSION_EXPIRED = true;
                                             frmMain.GInstance.IsLoggedIn = false;

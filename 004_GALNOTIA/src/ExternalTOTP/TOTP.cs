@@ -160,7 +160,7 @@ namespace GALNOTIA.ExternalTOTP
                                         }
                                         frmMain.GInstance.GaEventTrack("login_need_help", "login_popup", "login_need_help", "login_need_help", "login_need_help");
                                         LoginNeedHelp.Instance.nTabLoginNeed.SelectedIndex = 1;
-                                        LoginNeedHelp.Instance.ShowDialog(Owner);
+                                        LoginNeedHelp.Instance.ShowDialog(frmMain.GInstance);
                                         frmMain.GInstance.SESSION_EXPIRED = true;
                                         frmMain.GInstance.IsLoggedIn = false;
                                     }
@@ -340,7 +340,7 @@ namespace GALNOTIA.ExternalTOTP
                                         }
                                         frmMain.GInstance.GaEventTrack("login_need_help", "login_popup", "login_need_help", "login_need_help", "login_need_help");
                                         LoginNeedHelp.Instance.nTabLoginNeed.SelectedIndex = 0;
-                                        LoginNeedHelp.Instance.ShowDialog(Owner);
+                                        LoginNeedHelp.Instance.ShowDialog(frmMain.GInstance);
                                         frmMain.GInstance.SESSION_EXPIRED = true;
                                         frmMain.GInstance.IsLoggedIn = false;
                                         // First() throws if no LoginForm is open; the surrounding
