@@ -100,11 +100,13 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Closing the main window also closes this owned form.
+        /// Closes this window, then the main window once the modal loop has ended (Mono refuses
+        /// to close a window that a modal dialog keeps disabled).
         /// </summary>
         private void btnexittx3_Click(object sender, EventArgs e)
         {
-            ((Form)frmMain.GInstance).Close();
+            this.Close();
+            frmMain.GInstance.BeginInvoke((MethodInvoker)(() => ((Form)frmMain.GInstance).Close()));
         }
     }
 

@@ -41,16 +41,10 @@ namespace BrokerServer
             return data["users"].OfType<JObject>().First(u => (string)u["accID"] == a.AccID);
         }
 
-        private string Email(Account a)
-        {
-            JObject u = UserData(a);
-            return (string)u["email"] ?? (string)u["profile"]?["accs"]?["eml"];
-        }
-
         /// <summary>Whether the e-mail and PAN typed match the user's (the e-mail without regard to case).</summary>
         private bool Matches(Account a, JToken email, JToken pan)
         {
-            return a != null && string.Equals(Email(a), ((string)email ?? "").Trim(), StringComparison.OrdinalIgnoreCase)
+            return a != null && string.Equals((string)UserData(a)["email"], ((string)email ?? "").Trim(), StringComparison.OrdinalIgnoreCase)
                 && string.Equals((string)UserData(a)["pan"], ((string)pan ?? "").Trim(), StringComparison.OrdinalIgnoreCase);
         }
 
