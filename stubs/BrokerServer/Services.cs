@@ -38,7 +38,7 @@ namespace BrokerServer
                 ["app"] = new JObject { ["tstamp"] = 1, ["config"] = new JArray(((JObject)data["appConfig"]).Properties().Select(p => new JObject { ["key"] = p.Name, ["value"] = p.Value.Type == JTokenType.String ? p.Value : p.Value.ToString(Newtonsoft.Json.Formatting.None) })) }
             }));
             Route(@"login/account/(validatepassword|validateuser|verifyuidpwd)/([^/]+)$", ValidatePassword);
-            Route(@"login/account/validateuidpwd$", (r, x) => Reply(new JObject { ["sts"] = Session(r) != null && Session(r).Password == (string)r.Json["pwd"], ["msg"] = "" }));
+            Route(@"login/account/validateuidpwd(/[^/]+)?$", (r, x) => Reply(new JObject { ["sts"] = Session(r) != null && Session(r).Password == (string)r.Json["pwd"], ["msg"] = "" }));
             Route(@"login/account/2falogin/([^/]+)$", (r, x) => Login(r, x.Groups[1].Value, (string)r.Json["passw"] ?? (string)r.Json["pwd"], (string)r.Json["otp"], false));
             Route(@"login/account/([^/]+)/totplogin$", (r, x) => Login(r, x.Groups[1].Value, (string)r.Json["pwd"], (string)r.Json["totp"], true));
             Route(@"login/accounts/([^/]+)$", Logout);
