@@ -1,0 +1,54 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace GALNOTIA.Main.Tests
+{
+    /// <summary>The idle lock of a logged-in session (GAPI.ApplicationLocktime) and the lock window's Exit.</summary>
+    public class LockTests
+    {
+        [Fact]
+        public void IdleSessionLocksAndTheLockWindowsExitClosesTheProgram()
+        {
+            string dataHome = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "TX3.Lock.Tests." + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+            Type settings = typeof(frmMain).Assembly.GetType("GALNOTIA.Properties.Settings");
+            settings.GetProperty("UserRegister").SetValue(settings.GetProperty("Default", BindingFlags.Static | BindingFlags.Public).GetValue(null), true);
+            ThreadPool.SetMinThreads(32, 32);
+            var main = new frmMain();
+            main.Show();
+            main.ApplicationLockTime = 500;
+            main.IsLoggedIn = true;
+            LockApplicationForm locked = null;
+            var exit = new System.Windows.Forms.Timer { Interval = 100 };
+            exit.Tick += (s, e) =>
+            {
+                if (locked == null && main.laf != null && main.laf.Visible)
+                {
+                    locked = main.laf;
+                    main.IsLoggedIn = false;
+                    typeof(LockApplicationForm).GetMethod("btnexittx3_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(locked, new object[] { null, EventArgs.Empty });
+                }
+                else if (locked != null && locked.Visible)
+                {
+                    // Exit left the program locked: end the test.
+                    locked.Close();
+                }
+            };
+            exit.Start();
+
+            for (int i = 0; i < 50 && !main.IsDisposed; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            exit.Stop();
+
+            Assert.NotNull(locked);
+            Assert.False(locked.Visible);
+            Assert.True(main.IsDisposed);
+        }
+    }
+}
