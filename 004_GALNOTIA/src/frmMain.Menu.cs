@@ -140,7 +140,7 @@ namespace GALNOTIA
         private void StartIdleLock()
         {
             Application.AddMessageFilter(this);
-            idleLockTimer = new Timer { Interval = 1000 };
+            idleLockTimer = new Timer(components) { Interval = 1000 };
             idleLockTimer.Tick += (s, e) =>
             {
                 if (IsLoggedIn && (laf == null || laf.IsDisposed) && (DateTime.Now - lastInput).TotalMilliseconds >= ApplicationLockTime)

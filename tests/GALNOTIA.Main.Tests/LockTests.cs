@@ -4,6 +4,9 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
+// The main form sets the one frmMain.GInstance: its tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GALNOTIA.Main.Tests
 {
     /// <summary>The idle lock of a logged-in session (GAPI.ApplicationLocktime) and the lock window's Exit.</summary>
