@@ -94,7 +94,7 @@ namespace BrokerServer
 
         #region Password, unlock and 2FA questions
 
-        /// <summary>The password check of the lock window and the legacy login: the user's question list, or a refusal.</summary>
+        /// <summary>The password check of the lock window and the legacy login (frmOTP shows the first entry over its OTP boxes), or a refusal.</summary>
         private HttpResp TwoFAQuestions(HttpReq r, Match x)
         {
             Account a = User(x.Groups[1].Value);
@@ -102,7 +102,9 @@ namespace BrokerServer
             {
                 return Error(400, "ELGN0015", "Invalid User ID or Password.");
             }
-            return Reply(new JObject { ["type"] = "2FA_QUESTIONS", ["qnLst"] = data["twoFAQuestions"].DeepClone() });
+            string mobile = (string)UserData(a)["mobile"] ?? "";
+            string prompt = "Enter the OTP sent to your mobile number ending " + mobile.Substring(Math.Max(0, mobile.Length - 4));
+            return Reply(new JObject { ["type"] = "2FA_QUESTIONS", ["qnLst"] = new JArray(new JObject { ["idx"] = "1", ["ques"] = prompt }) });
         }
 
         /// <summary>changepassword {oldPwd,newPwd,consPwd}: the old password must be the user's; the new one differ from it.</summary>
