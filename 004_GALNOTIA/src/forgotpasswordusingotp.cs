@@ -141,8 +141,9 @@ namespace GALNOTIA
                 if (LoginNeedHelp.Instance != null)
                 {
                     Logger.Info("Close Loginhelp Window");
-                    // This ends the whole login-help flow, not just the password dialog.
-                    LoginNeedHelp.Instance.Close();
+                    // This ends the whole login-help flow, not just the password dialog: once this
+                    // dialog's modal loop has ended (Mono does not close a window a modal one disables).
+                    LoginNeedHelp.Instance.BeginInvoke((MethodInvoker)(() => LoginNeedHelp.Instance.Close()));
                 }
             }
             catch (Exception ex)
