@@ -161,6 +161,21 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void LegacyLogin_FrmOtpShowsThePromptOf2faquestions()
+        {
+            // LoginForm's legacy 2FA path (Is2FAMigration): the 2faquestions post, then frmOTP with its list.
+            string reply = Api.GetResponse("https://api.broker.example/edelmw-login/login/accounts/DEMO1/2faquestions", Api.Get_AuthLogin_RS("Demo@123", "127.0.0.1"), GetStaticData.Methods.POST, false);
+            var list = JsonConvert.DeserializeObject<GetQuestionRootObject>(reply).data.qnLst.ConvertAll(n => Tuple.Create(n.idx, n.ques));
+            using (var form = new GALNOTIA.Login2FA.frmOTP(list, "DEMO1", "Demo@123", null))
+            {
+                frmMain.GInstance.isMsg2FAShown = false;
+                var label = (System.Windows.Forms.Label)typeof(GALNOTIA.Login2FA.frmOTP).GetField("questionLabel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+
+                Assert.Equal("Enter the OTP sent to your mobile number ending 3210", label.Text);
+            }
+        }
+
+        [Fact]
         public void DisableTotp_TheSmsOtpSwitchesDemo2ToTheOtpLogin()
         {
             BrokerServerTests.LoginDemo2();
