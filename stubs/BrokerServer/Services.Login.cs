@@ -16,6 +16,9 @@ namespace BrokerServer
         /// <summary>Mobile numbers ("+code number") whose registration OTP was verified.</summary>
         private readonly HashSet<string> registeredMobiles = new HashSet<string>();
 
+        /// <summary>Failed second login steps (password and code) per user since the last login or unblock; the third blocks the user.</summary>
+        private readonly Dictionary<string, int> wrongCodes = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+
         private void LoginRoutes()
         {
             Route(@"login/accounts/([^/]+)/2faquestions$", TwoFAQuestions);
@@ -88,6 +91,24 @@ namespace BrokerServer
         {
             market.Accounts.TryGetValue(uid ?? "", out Account a);
             return a;
+        }
+
+        /// <summary>Counts a failed attempt (or clears the count on a good one while not blocked); whether the user is blocked.</summary>
+        private bool Blocked(string uid, bool wrong)
+        {
+            lock (wrongCodes)
+            {
+                wrongCodes.TryGetValue(uid, out int n);
+                if (wrong)
+                {
+                    wrongCodes[uid] = ++n;
+                }
+                else if (n < 3)
+                {
+                    wrongCodes.Remove(uid);
+                }
+                return n >= 3;
+            }
         }
 
         #endregion
@@ -204,7 +225,7 @@ namespace BrokerServer
             return Msg("Your Login ID has been sent to your registered e-mail id and mobile number.");
         }
 
-        /// <summary>unblockuser {Item1: e-mail, Item2: PAN}: a matching user's wrong-OTP block is lifted.</summary>
+        /// <summary>unblockuser {Item1: e-mail, Item2: PAN}: a matching user's block (three failed attempts) is lifted.</summary>
         private HttpResp Unblock(HttpReq r, string uid)
         {
             Account a = User(uid);
@@ -212,9 +233,9 @@ namespace BrokerServer
             {
                 return Msg("The Login ID, e-mail id and PAN do not match our records.");
             }
-            lock (otps)
+            lock (wrongCodes)
             {
-                otps.Remove(a.Uid);
+                wrongCodes.Remove(a.Uid);
             }
             return Msg("Your account " + a.Uid + " has been unblocked. Please log in again.");
         }

@@ -200,6 +200,10 @@ namespace BrokerServer
             {
                 failure = totp ? "Invalid App Code entered." : "Invalid OTP entered.";
             }
+            if (a != null && Blocked(a.Uid, failure != null))
+            {
+                return Error(403, "ELGN0004", "Your account is blocked after 3 wrong attempts. Use Login Help to unblock it.");
+            }
             if (failure != null)
             {
                 return Reply(new JObject { ["accs"] = new JObject { ["uid"] = uid }, ["sts"] = failure });

@@ -78,6 +78,25 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void ThreeWrongOtpsBlockUntilLoginHelpUnblocks()
+        {
+            Func<string, string> twoFaLogin = otp => Api.GetResponse("https://login.tradeapi.example/ixleza-login/login/account/2falogin/DEMO1", Api.GetVerifyAns("EQ", "Demo@123", otp), GetStaticData.Methods.POST, cookie_name_exclude: true, isAuthorizationRequired: true, sendBearerToken: true);
+            PasswordWorks("DEMO1", "Demo@123");
+            twoFaLogin("0");
+            twoFaLogin("0");
+            string blocked = twoFaLogin("0");
+            string stillBlocked = twoFaLogin(Otp("DEMO1"));
+            string unblocked = Msg(Post(Login + "loginhelp/unblockuser/v1/DEMO1", new u<string, string, string>("demo1@example.org", "ABCDE1234F", "EQ")));
+            PasswordWorks("DEMO1", "Demo@123");
+            string login = twoFaLogin(Otp("DEMO1"));
+
+            Assert.Null(blocked);
+            Assert.Null(stillBlocked);
+            Assert.Contains("has been unblocked", unblocked);
+            Assert.Equal("EQ10001", JsonConvert.DeserializeObject<UserInfoRootObject>(login).data.accs.eqAccID);
+        }
+
+        [Fact]
         public void ForgotPasswordWithOtp_SetsTheNewPasswordOnlyWithThePrintedOtp()
         {
             string ok = JsonConvert.DeserializeObject<forgot_Root>(Post("https://login.example/mw-login/login/loginhelp/otp/v1/DEMO4", new Panreq("WXYZA9876B", "EQ"))).data.msg;
