@@ -31,14 +31,14 @@ namespace BrokerServer
             Route(@"/tx3data/(\w+)$", Admin);
             Route(@"/app/contracts/contract_tx3\.zip$", (r, x) => new HttpResp { ContentType = "application/zip", Body = ContractZip() });
             Route(@"/app/FAQ/autotut\.txt$", (r, x) => HttpResp.Text(string.Join("\n", data["tips"].Select(t => (string)t))));
-            Route(@"/Init/Base/1\.0\.0$", (r, x) => Envelope("Init", new JObject { ["appID"] = Guid.NewGuid().ToString("N"), ["otp"] = new JObject { ["rsndTmt"] = "30", ["rsndBlk"] = "3" } }));
+            Route(@"/Init/Base/1\.0\.0$", (r, x) => Envelope("Init", new JObject { ["appID"] = Guid.NewGuid().ToString("N"), ["otp"] = new JObject { ["rsndTmt"] = "30", ["rsndBlk"] = "3", ["ctryLst"] = data["countries"] } }));
             Route(@"/Config/Base/1\.0\.0$", (r, x) => Envelope("Config", new JObject
             {
                 ["cTime"] = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"),
                 ["app"] = new JObject { ["tstamp"] = 1, ["config"] = new JArray(((JObject)data["appConfig"]).Properties().Select(p => new JObject { ["key"] = p.Name, ["value"] = p.Value.Type == JTokenType.String ? p.Value : p.Value.ToString(Newtonsoft.Json.Formatting.None) })) }
             }));
             Route(@"login/account/(validatepassword|validateuser|verifyuidpwd)/([^/]+)$", ValidatePassword);
-            Route(@"login/account/validateuidpwd$", (r, x) => Reply(new JObject { ["sts"] = Session(r) != null && Session(r).Password == (string)r.Json["pwd"], ["msg"] = "" }));
+            Route(@"login/account/validateuidpwd(/[^/]+)?$", (r, x) => Reply(new JObject { ["sts"] = Session(r) != null && Session(r).Password == (string)r.Json["pwd"], ["msg"] = "" }));
             Route(@"login/account/2falogin/([^/]+)$", (r, x) => Login(r, x.Groups[1].Value, (string)r.Json["passw"] ?? (string)r.Json["pwd"], (string)r.Json["otp"], false));
             Route(@"login/account/([^/]+)/totplogin$", (r, x) => Login(r, x.Groups[1].Value, (string)r.Json["pwd"], (string)r.Json["totp"], true));
             Route(@"login/accounts/([^/]+)$", Logout);
@@ -64,6 +64,7 @@ namespace BrokerServer
             FundsRoutes();
             ResearchRoutes();
             ChartsRoutes();
+            LoginRoutes();
         }
 
         private void Route(string pattern, Func<HttpReq, Match, HttpResp> handler)
@@ -198,6 +199,10 @@ namespace BrokerServer
             else if (totp ? !Totp.Verify(a.TotpSecret, code, DateTime.UtcNow) : !ConsumeOtp(a.Uid, code))
             {
                 failure = totp ? "Invalid App Code entered." : "Invalid OTP entered.";
+            }
+            if (a != null && Blocked(a.Uid, failure != null))
+            {
+                return Error(403, "ELGN0004", "Your account is blocked after 3 wrong attempts. Use Login Help to unblock it.");
             }
             if (failure != null)
             {
