@@ -4,7 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
-// The main form sets the one frmMain.GInstance: its tests run one at a time.
+// Each test class makes the one frmMain.GInstance: the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace GALNOTIA.Main.Tests

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json;
 using Xunit;
 
-// This class and MainFormTests each make the one frmMain.GInstance: they run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace GALNOTIA.Main.Tests
 {
     /// <summary>The Orders menu's screens: the session's books outlive their docking panel; a cover order opens as a new order.</summary>
