@@ -270,8 +270,8 @@ namespace GALNOTIA
                 // row.
                 if (e.RowIndex < 0)
                 {
-                    if (frmMain.GInstance.mtmwindow.IsVisible)
-                        frmMain.GInstance.mtmwindow.Hide();
+                    if (frmMain.GInstance.mtmwindowCreated)
+                        HideMtmWindow();
                     return;
                 }
                 if (dgvPrices.Columns[e.ColumnIndex].Name.Equals("Symbol") || dgvPrices.Columns[e.ColumnIndex].Name.Equals("TradingSymbol"))
@@ -378,59 +378,78 @@ namespace GALNOTIA
                         LoadDefaultMTMList(_Symbol, ltp);
                     }
                     mtmvalues m = frmMain.GInstance.ReportSynth.dict_MTMList[_Symbol];
-                    frmMain.GInstance.mtmwindow.sym = _Symbol;
-                    frmMain.GInstance.mtmwindow.symbol = _Symbol.Contains("NSE") || _Symbol.Contains("BSE") ? ContractFileCaching.sym2BSI[_Symbol].Symbol : ContractFileCaching.sym2BSI[_Symbol].tSym;
-                    frmMain.GInstance.mtmwindow.qty = m.qty;
-                    // Zero quantities and "NaN" averages are shown as "-". Both markers come from
-                    // how the values are formatted, for example an average string computed as NaN.
-                    frmMain.GInstance.mtmwindow.batp = m.batp.Equals("NaN") ? "-" : m.batp;
-                    frmMain.GInstance.mtmwindow.satp = m.satp.Equals("NaN") ? "-" : m.satp;
-                    frmMain.GInstance.mtmwindow.bqty = m.bqty.Equals("0") ? "-" : m.bqty;
-                    frmMain.GInstance.mtmwindow.sqty = m.sqty.Equals("0") ? "-" : m.sqty;
-                    frmMain.GInstance.mtmwindow.mtm = m.mtm;
-
-                    // The popup normally opens 3 px right of the cursor. It flips left or up when
-                    // it would cross the primary screen's working area. For example, with a
-                    // 1920-wide area, a 300-wide popup and the cursor at X=1700, 1700+300+3 >
-                    // 1920, so Left = 1700−300−3 = 1397. Only the primary screen is checked, so on
-                    // other monitors the flip depends on primary-screen bounds.
-                    bool horizontal = Cursor.Position.X + frmMain.GInstance.mtmwindow.Width + 3 > System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width;
-                    bool vertical = Cursor.Position.Y + frmMain.GInstance.mtmwindow.Height + 3 > System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height;
-
-                    if (horizontal && vertical)
-                    {
-                        frmMain.GInstance.mtmwindow.Left = Cursor.Position.X - frmMain.GInstance.mtmwindow.Width - 3;
-                        frmMain.GInstance.mtmwindow.Top = Cursor.Position.Y - frmMain.GInstance.mtmwindow.Height - 3;
-                    }
-                    else if (horizontal)
-                    {
-                        frmMain.GInstance.mtmwindow.Left = Cursor.Position.X - frmMain.GInstance.mtmwindow.Width - 3;
-                        frmMain.GInstance.mtmwindow.Top = Cursor.Position.Y;
-                    }
-                    else if (vertical)
-                    {
-                        frmMain.GInstance.mtmwindow.Left = Cursor.Position.X + 3;
-                        frmMain.GInstance.mtmwindow.Top = Cursor.Position.Y - frmMain.GInstance.mtmwindow.Height - 3;
-                    }
-                    else
-                    {
-                        frmMain.GInstance.mtmwindow.Left = Cursor.Position.X + 3;
-                        frmMain.GInstance.mtmwindow.Top = Cursor.Position.Y;
-                    }
-                    // A qty that is not an integer string throws here; the exception is caught and
-                    // logged, and the popup visibility stays as it was.
-                    if (int.Parse(frmMain.GInstance.mtmwindow.qty) != 0)
-                        frmMain.GInstance.mtmwindow.Show();
-                    else
-                        frmMain.GInstance.mtmwindow.Hide();
+                    ShowMtmWindow(_Symbol, m);
                 }
-                else
-                    frmMain.GInstance.mtmwindow.Hide();
+                else if (frmMain.GInstance.mtmwindowCreated)
+                    HideMtmWindow();
             }
             catch (Exception e)
             {
                 Logger.Error(e.ToString());
             }
+        }
+
+        /// <summary>
+        /// Fills the MTM window with a symbol's figures and places it beside the cursor. Kept
+        /// apart from the grid's handlers because the window is WPF: where WPF is absent only this
+        /// step fails.
+        /// </summary>
+        private void ShowMtmWindow(String _Symbol, mtmvalues m)
+        {
+            frmMain.GInstance.mtmwindow.sym = _Symbol;
+            frmMain.GInstance.mtmwindow.symbol = _Symbol.Contains("NSE") || _Symbol.Contains("BSE") ? ContractFileCaching.sym2BSI[_Symbol].Symbol : ContractFileCaching.sym2BSI[_Symbol].tSym;
+            frmMain.GInstance.mtmwindow.qty = m.qty;
+            // Zero quantities and "NaN" averages are shown as "-". Both markers come from
+            // how the values are formatted, for example an average string computed as NaN.
+            frmMain.GInstance.mtmwindow.batp = m.batp.Equals("NaN") ? "-" : m.batp;
+            frmMain.GInstance.mtmwindow.satp = m.satp.Equals("NaN") ? "-" : m.satp;
+            frmMain.GInstance.mtmwindow.bqty = m.bqty.Equals("0") ? "-" : m.bqty;
+            frmMain.GInstance.mtmwindow.sqty = m.sqty.Equals("0") ? "-" : m.sqty;
+            frmMain.GInstance.mtmwindow.mtm = m.mtm;
+
+            // The popup normally opens 3 px right of the cursor. It flips left or up when
+            // it would cross the primary screen's working area. For example, with a
+            // 1920-wide area, a 300-wide popup and the cursor at X=1700, 1700+300+3 >
+            // 1920, so Left = 1700−300−3 = 1397. Only the primary screen is checked, so on
+            // other monitors the flip depends on primary-screen bounds.
+            bool horizontal = Cursor.Position.X + frmMain.GInstance.mtmwindow.Width + 3 > System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width;
+            bool vertical = Cursor.Position.Y + frmMain.GInstance.mtmwindow.Height + 3 > System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height;
+
+            if (horizontal && vertical)
+            {
+                frmMain.GInstance.mtmwindow.Left = Cursor.Position.X - frmMain.GInstance.mtmwindow.Width - 3;
+                frmMain.GInstance.mtmwindow.Top = Cursor.Position.Y - frmMain.GInstance.mtmwindow.Height - 3;
+            }
+            else if (horizontal)
+            {
+                frmMain.GInstance.mtmwindow.Left = Cursor.Position.X - frmMain.GInstance.mtmwindow.Width - 3;
+                frmMain.GInstance.mtmwindow.Top = Cursor.Position.Y;
+            }
+            else if (vertical)
+            {
+                frmMain.GInstance.mtmwindow.Left = Cursor.Position.X + 3;
+                frmMain.GInstance.mtmwindow.Top = Cursor.Position.Y - frmMain.GInstance.mtmwindow.Height - 3;
+            }
+            else
+            {
+                frmMain.GInstance.mtmwindow.Left = Cursor.Position.X + 3;
+                frmMain.GInstance.mtmwindow.Top = Cursor.Position.Y;
+            }
+            // A qty that is not an integer string throws here; the exception is caught and
+            // logged, and the popup visibility stays as it was.
+            if (int.Parse(frmMain.GInstance.mtmwindow.qty) != 0)
+                frmMain.GInstance.mtmwindow.Show();
+            else
+                frmMain.GInstance.mtmwindow.Hide();
+        }
+
+        /// <summary>
+        /// Hides the MTM window (WPF, kept apart from the grid's handlers as ShowMtmWindow is).
+        /// </summary>
+        private void HideMtmWindow()
+        {
+            if (frmMain.GInstance.mtmwindow.IsVisible)
+                frmMain.GInstance.mtmwindow.Hide();
         }
 
         /// <summary>

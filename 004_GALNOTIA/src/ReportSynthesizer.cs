@@ -886,17 +886,9 @@ namespace GALNOTIA
                     }
                 }
 
-                // Only the symbol open in the MTM window is pushed to it. A zero quantity shows as
-                // "-", and so would a NaN average.
-                if (frmMain.GInstance.mtmwindow.sym != null && frmMain.GInstance.mtmwindow.sym.Equals(pass_sym))
+                if (frmMain.GInstance.mtmwindowCreated)
                 {
-                    frmMain.GInstance.mtmwindow.symbol = frmMain.GInstance.mtmwindow.sym.Contains("NSE") || frmMain.GInstance.mtmwindow.sym.Contains("BSE") ? ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].Symbol : ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].tSym;
-                    frmMain.GInstance.mtmwindow.qty = fpass_netq;
-                    frmMain.GInstance.mtmwindow.batp = fpass_bt.Equals("NaN") ? "-" : fpass_bt;
-                    frmMain.GInstance.mtmwindow.satp = fpass_sltp.Equals("NaN") ? "-" : fpass_sltp;
-                    frmMain.GInstance.mtmwindow.bqty = Convert.ToInt32(pass_buyqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(pass_buyqty).ToString("0");
-                    frmMain.GInstance.mtmwindow.sqty = Convert.ToInt32(pass_sellqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(pass_sellqty).ToString("0");
-                    frmMain.GInstance.mtmwindow.mtm = fpass_mtm;
+                    UpdateMtmWindow(pass_sym, fpass_netq, fpass_bt, fpass_sltp, pass_buyqty, pass_sellqty, fpass_mtm);
                 }
             }
 
@@ -1005,15 +997,9 @@ namespace GALNOTIA
                     }
                 }
 
-                if (frmMain.GInstance.mtmwindow.sym != null && frmMain.GInstance.mtmwindow.sym.Equals(pass_sym))
+                if (frmMain.GInstance.mtmwindowCreated)
                 {
-                    frmMain.GInstance.mtmwindow.symbol = frmMain.GInstance.mtmwindow.sym.Contains("NSE") || frmMain.GInstance.mtmwindow.sym.Contains("BSE") ? ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].Symbol : ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].tSym;
-                    frmMain.GInstance.mtmwindow.qty = fpass_netq;
-                    frmMain.GInstance.mtmwindow.batp = fpass_bt.Equals("NaN") ? "-" : fpass_bt;
-                    frmMain.GInstance.mtmwindow.satp = fpass_sltp.Equals("NaN") ? "-" : fpass_sltp;
-                    frmMain.GInstance.mtmwindow.bqty = Convert.ToInt32(pass_buyqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(pass_buyqty).ToString("0");
-                    frmMain.GInstance.mtmwindow.sqty = Convert.ToInt32(pass_sellqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(pass_sellqty).ToString("0");
-                    frmMain.GInstance.mtmwindow.mtm = fpass_mtm;
+                    UpdateMtmWindow(pass_sym, fpass_netq, fpass_bt, fpass_sltp, pass_buyqty, pass_sellqty, fpass_mtm);
                 }
             }
             catch (Exception ex)
@@ -1122,14 +1108,9 @@ namespace GALNOTIA
                         }
                     }
 
-                    if (frmMain.GInstance.mtmwindow.sym != null && frmMain.GInstance.mtmwindow.sym.Equals(_TickData.sym))
+                    if (frmMain.GInstance.mtmwindowCreated)
                     {
-                        frmMain.GInstance.mtmwindow.symbol = frmMain.GInstance.mtmwindow.sym.Contains("NSE") || frmMain.GInstance.mtmwindow.sym.Contains("BSE") ? ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].Symbol : ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].tSym;
-                        frmMain.GInstance.mtmwindow.qty = fpass_netq;
-                        frmMain.GInstance.mtmwindow.batp = fpass_bt.Equals("NaN") ? "-" : fpass_bt;
-                        frmMain.GInstance.mtmwindow.satp = fpass_sltp.Equals("NaN") ? "-" : fpass_sltp;
-                        frmMain.GInstance.mtmwindow.bqty = Convert.ToInt32(tot_buyqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(tot_buyqty).ToString("0");
-                        frmMain.GInstance.mtmwindow.sqty = Convert.ToInt32(tot_sellqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(tot_sellqty).ToString("0");
+                        UpdateMtmWindow(_TickData, fpass_netq, fpass_bt, fpass_sltp, tot_buyqty, tot_sellqty);
                     }
 
                     Netposition_Event.Invoke("NetPosition", new RS_NetPosition_EventArgs(null, null, null));
@@ -1251,14 +1232,9 @@ namespace GALNOTIA
                         }
                     }
 
-                    if (frmMain.GInstance.mtmwindow.sym != null && frmMain.GInstance.mtmwindow.sym.Equals(_TickData.sym))
+                    if (frmMain.GInstance.mtmwindowCreated)
                     {
-                        frmMain.GInstance.mtmwindow.symbol = frmMain.GInstance.mtmwindow.sym.Contains("NSE") || frmMain.GInstance.mtmwindow.sym.Contains("BSE") ? ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].Symbol : ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].tSym;
-                        frmMain.GInstance.mtmwindow.qty = fpass_netq;
-                        frmMain.GInstance.mtmwindow.batp = fpass_bt.Equals("NaN") ? "-" : fpass_bt;
-                        frmMain.GInstance.mtmwindow.satp = fpass_sltp.Equals("NaN") ? "-" : fpass_sltp;
-                        frmMain.GInstance.mtmwindow.bqty = Convert.ToInt32(tot_buyqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(tot_buyqty).ToString("0");
-                        frmMain.GInstance.mtmwindow.sqty = Convert.ToInt32(tot_sellqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(tot_sellqty).ToString("0");
+                        UpdateMtmWindow(_TickData, fpass_netq, fpass_bt, fpass_sltp, tot_buyqty, tot_sellqty);
                     }
 
                     // Passes the trade on to subscribers after the cached figures are updated.
@@ -1364,14 +1340,9 @@ namespace GALNOTIA
                         }
                     }
 
-                    if (frmMain.GInstance.mtmwindow.sym != null && frmMain.GInstance.mtmwindow.sym.Equals(_TickData.sym))
+                    if (frmMain.GInstance.mtmwindowCreated)
                     {
-                        frmMain.GInstance.mtmwindow.symbol = frmMain.GInstance.mtmwindow.sym.Contains("NSE") || frmMain.GInstance.mtmwindow.sym.Contains("BSE") ? ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].Symbol : ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].tSym;
-                        frmMain.GInstance.mtmwindow.qty = fpass_netq;
-                        frmMain.GInstance.mtmwindow.batp = fpass_bt.Equals("NaN") ? "-" : fpass_bt;
-                        frmMain.GInstance.mtmwindow.satp = fpass_sltp.Equals("NaN") ? "-" : fpass_sltp;
-                        frmMain.GInstance.mtmwindow.bqty = Convert.ToInt32(tot_buyqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(tot_buyqty).ToString("0");
-                        frmMain.GInstance.mtmwindow.sqty = Convert.ToInt32(tot_sellqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(tot_sellqty).ToString("0");
+                        UpdateMtmWindow(_TickData, fpass_netq, fpass_bt, fpass_sltp, tot_buyqty, tot_sellqty);
                     }
 
                     Netposition_Event.Invoke("NetPosition", new RS_NetPosition_EventArgs(null, null, null));
@@ -1473,14 +1444,9 @@ namespace GALNOTIA
                         }
                     }
 
-                    if (frmMain.GInstance.mtmwindow.sym != null && frmMain.GInstance.mtmwindow.sym.Equals(_TickData.sym))
+                    if (frmMain.GInstance.mtmwindowCreated)
                     {
-                        frmMain.GInstance.mtmwindow.symbol = frmMain.GInstance.mtmwindow.sym.Contains("NSE") || frmMain.GInstance.mtmwindow.sym.Contains("BSE") ? ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].Symbol : ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].tSym;
-                        frmMain.GInstance.mtmwindow.qty = fpass_netq;
-                        frmMain.GInstance.mtmwindow.batp = fpass_bt.Equals("NaN") ? "-" : fpass_bt;
-                        frmMain.GInstance.mtmwindow.satp = fpass_sltp.Equals("NaN") ? "-" : fpass_sltp;
-                        frmMain.GInstance.mtmwindow.bqty = Convert.ToInt32(tot_buyqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(tot_buyqty).ToString("0");
-                        frmMain.GInstance.mtmwindow.sqty = Convert.ToInt32(tot_sellqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(tot_sellqty).ToString("0");
+                        UpdateMtmWindow(_TickData, fpass_netq, fpass_bt, fpass_sltp, tot_buyqty, tot_sellqty);
                     }
 
                     Netposition_TradeUpdate_Event.Invoke(_TickData);
@@ -1634,15 +1600,9 @@ namespace GALNOTIA
                     }
                 }
 
-                if (frmMain.GInstance.mtmwindow.sym != null && frmMain.GInstance.mtmwindow.sym.Equals(pass_sym))
+                if (frmMain.GInstance.mtmwindowCreated)
                 {
-                    frmMain.GInstance.mtmwindow.symbol = frmMain.GInstance.mtmwindow.sym.Contains("NSE") || frmMain.GInstance.mtmwindow.sym.Contains("BSE") ? ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].Symbol : ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].tSym;
-                    frmMain.GInstance.mtmwindow.qty = fpass_netq;
-                    frmMain.GInstance.mtmwindow.batp = fpass_bt.Equals("NaN") ? "-" : fpass_bt;
-                    frmMain.GInstance.mtmwindow.satp = fpass_sltp.Equals("NaN") ? "-" : fpass_sltp;
-                    frmMain.GInstance.mtmwindow.bqty = Convert.ToInt32(pass_buyqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(pass_buyqty).ToString("0");
-                    frmMain.GInstance.mtmwindow.sqty = Convert.ToInt32(pass_sellqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(pass_sellqty).ToString("0");
-                    frmMain.GInstance.mtmwindow.mtm = fpass_mtm;
+                    UpdateMtmWindow(pass_sym, fpass_netq, fpass_bt, fpass_sltp, pass_buyqty, pass_sellqty, fpass_mtm);
                 }
             }
 
@@ -1793,15 +1753,9 @@ namespace GALNOTIA
                                 }
                             }
 
-                            if (frmMain.GInstance.mtmwindow.sym != null && frmMain.GInstance.mtmwindow.sym.Equals(pass_sym))
+                            if (frmMain.GInstance.mtmwindowCreated)
                             {
-                                frmMain.GInstance.mtmwindow.symbol = frmMain.GInstance.mtmwindow.sym.Contains("NSE") || frmMain.GInstance.mtmwindow.sym.Contains("BSE") ? ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].Symbol : ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].tSym;
-                                frmMain.GInstance.mtmwindow.qty = Convert.ToString(pass_totalnetqty);
-                                frmMain.GInstance.mtmwindow.batp = (pass_total_buyprc / tot_buyqty).ToString("0.00").Equals("NaN") ? "-" : (pass_total_buyprc / tot_buyqty).ToString("0.00");
-                                frmMain.GInstance.mtmwindow.satp = ((pass_total_sellprc) / tot_sellqty).ToString("0.00").Equals("NaN") ? "-" : ((pass_total_sellprc) / tot_sellqty).ToString("0.00");
-                                frmMain.GInstance.mtmwindow.bqty = tot_buyqty.ToString("0").Equals("0") ? "-" : tot_buyqty.ToString("0");
-                                frmMain.GInstance.mtmwindow.sqty = tot_sellqty.ToString("0").Equals("0") ? "-" : tot_sellqty.ToString("0");
-                                frmMain.GInstance.mtmwindow.mtm = Convert.ToString(Math.Round(mtmval, 2));
+                                UpdateMtmWindow(pass_sym, pass_totalnetqty, pass_total_buyprc, pass_total_sellprc, tot_buyqty, tot_sellqty, mtmval);
                             }
                         }
                         catch (Exception ex)
@@ -1911,15 +1865,9 @@ namespace GALNOTIA
                                 }
                             }
 
-                            if (frmMain.GInstance.mtmwindow.sym != null && frmMain.GInstance.mtmwindow.sym.Equals(pass_sym))
+                            if (frmMain.GInstance.mtmwindowCreated)
                             {
-                                frmMain.GInstance.mtmwindow.symbol = frmMain.GInstance.mtmwindow.sym.Contains("NSE") || frmMain.GInstance.mtmwindow.sym.Contains("BSE") ? ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].Symbol : ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].tSym;
-                                frmMain.GInstance.mtmwindow.qty = Convert.ToString(pass_totalnetqty);
-                                frmMain.GInstance.mtmwindow.batp = (pass_total_buyprc / tot_buyqty).ToString("0.00").Equals("NaN") ? "-" : (pass_total_buyprc / tot_buyqty).ToString("0.00");
-                                frmMain.GInstance.mtmwindow.satp = ((pass_total_sellprc) / tot_sellqty).ToString("0.00").Equals("NaN") ? "-" : ((pass_total_sellprc) / tot_sellqty).ToString("0.00");
-                                frmMain.GInstance.mtmwindow.bqty = tot_buyqty.ToString("0").Equals("0") ? "-" : tot_buyqty.ToString("0");
-                                frmMain.GInstance.mtmwindow.sqty = tot_sellqty.ToString("0").Equals("0") ? "-" : tot_sellqty.ToString("0");
-                                frmMain.GInstance.mtmwindow.mtm = Convert.ToString(Math.Round(mtmval, 2));
+                                UpdateMtmWindow(pass_sym, pass_totalnetqty, pass_total_buyprc, pass_total_sellprc, tot_buyqty, tot_sellqty, mtmval);
                             }
                         }
                         catch (Exception ex)
@@ -2961,6 +2909,60 @@ namespace GALNOTIA
             catch (Exception ex)
             {
                 Logger.Error(ex.ToString());
+            }
+        }
+
+        /// <summary>
+        /// Pushes a symbol's figures to the MTM window when that symbol is the one open in it. Kept
+        /// apart from the stream handlers because the window is WPF: where WPF is absent only this
+        /// step fails.
+        /// </summary>
+        private void UpdateMtmWindow(string pass_sym, string fpass_netq, string fpass_bt, string fpass_sltp, int pass_buyqty, int pass_sellqty, string fpass_mtm)
+        {
+            // Only the symbol open in the MTM window is pushed to it. A zero quantity shows as
+            // "-", and so would a NaN average.
+            if (frmMain.GInstance.mtmwindow.sym != null && frmMain.GInstance.mtmwindow.sym.Equals(pass_sym))
+            {
+                frmMain.GInstance.mtmwindow.symbol = frmMain.GInstance.mtmwindow.sym.Contains("NSE") || frmMain.GInstance.mtmwindow.sym.Contains("BSE") ? ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].Symbol : ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].tSym;
+                frmMain.GInstance.mtmwindow.qty = fpass_netq;
+                frmMain.GInstance.mtmwindow.batp = fpass_bt.Equals("NaN") ? "-" : fpass_bt;
+                frmMain.GInstance.mtmwindow.satp = fpass_sltp.Equals("NaN") ? "-" : fpass_sltp;
+                frmMain.GInstance.mtmwindow.bqty = Convert.ToInt32(pass_buyqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(pass_buyqty).ToString("0");
+                frmMain.GInstance.mtmwindow.sqty = Convert.ToInt32(pass_sellqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(pass_sellqty).ToString("0");
+                frmMain.GInstance.mtmwindow.mtm = fpass_mtm;
+            }
+        }
+
+        /// <summary>
+        /// The trade updates' step of the MTM window: quantities and averages, no MTM.
+        /// </summary>
+        private void UpdateMtmWindow(TradeBookTrade _TickData, string fpass_netq, string fpass_bt, string fpass_sltp, int tot_buyqty, int tot_sellqty)
+        {
+            if (frmMain.GInstance.mtmwindow.sym != null && frmMain.GInstance.mtmwindow.sym.Equals(_TickData.sym))
+            {
+                frmMain.GInstance.mtmwindow.symbol = frmMain.GInstance.mtmwindow.sym.Contains("NSE") || frmMain.GInstance.mtmwindow.sym.Contains("BSE") ? ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].Symbol : ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].tSym;
+                frmMain.GInstance.mtmwindow.qty = fpass_netq;
+                frmMain.GInstance.mtmwindow.batp = fpass_bt.Equals("NaN") ? "-" : fpass_bt;
+                frmMain.GInstance.mtmwindow.satp = fpass_sltp.Equals("NaN") ? "-" : fpass_sltp;
+                frmMain.GInstance.mtmwindow.bqty = Convert.ToInt32(tot_buyqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(tot_buyqty).ToString("0");
+                frmMain.GInstance.mtmwindow.sqty = Convert.ToInt32(tot_sellqty).ToString("0").Equals("0") ? "-" : Convert.ToInt32(tot_sellqty).ToString("0");
+            }
+        }
+
+        /// <summary>
+        /// The raw snap-quote payloads' step of the MTM window, from the summed totals.
+        /// </summary>
+        private void UpdateMtmWindow(string pass_sym, double pass_totalnetqty, double pass_total_buyprc, double pass_total_sellprc, int tot_buyqty, int tot_sellqty, double mtmval)
+        {
+            if (frmMain.GInstance.mtmwindow.sym != null && frmMain.GInstance.mtmwindow.sym.Equals(pass_sym))
+            {
+                frmMain.GInstance.mtmwindow.symbol = frmMain.GInstance.mtmwindow.sym.Contains("NSE") || frmMain.GInstance.mtmwindow.sym.Contains("BSE") ? ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].Symbol : ContractFileCaching.sym2BSI[frmMain.GInstance.mtmwindow.sym].tSym;
+                frmMain.GInstance.mtmwindow.qty = Convert.ToString(pass_totalnetqty);
+                frmMain.GInstance.mtmwindow.batp = (pass_total_buyprc / tot_buyqty).ToString("0.00").Equals("NaN") ? "-" : (pass_total_buyprc / tot_buyqty).ToString("0.00");
+                frmMain.GInstance.mtmwindow.satp = ((pass_total_sellprc) / tot_sellqty).ToString("0.00").Equals("NaN") ? "-" : ((pass_total_sellprc) / tot_sellqty).ToString("0.00");
+                frmMain.GInstance.mtmwindow.bqty = tot_buyqty.ToString("0").Equals("0") ? "-" : tot_buyqty.ToString("0");
+                frmMain.GInstance.mtmwindow.sqty = tot_sellqty.ToString("0").Equals("0") ? "-" : tot_sellqty.ToString("0");
+                frmMain.GInstance.mtmwindow.mtm = Convert.ToString(Math.Round(mtmval, 2));
             }
         }
     }

@@ -252,6 +252,15 @@ namespace GALNOTIA
             set { m_mtmwindow = value; }
         }
 
+        /// <summary>
+        /// Whether the MTM window has been made; asked before a handler steps into the window, so
+        /// that a handler names no WPF type until the window is there.
+        /// </summary>
+        public bool mtmwindowCreated
+        {
+            get { return m_mtmwindow != null; }
+        }
+
         #endregion
 
         #region Construction and start-up

@@ -1,0 +1,100 @@
+using System;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GALNOTIA;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>
+    /// The position figures that the stream moves: ReportSynthesizer's quote-tick handler and the Net Position
+    /// screen's trade update. Both pass a step into the WPF MTM window, which must not stop them where WPF is absent.
+    /// </summary>
+    public class NetPositionStreamTests
+    {
+        private static bool WaitFor(Func<bool> done, int seconds = 10)
+        {
+            for (int i = 0; i < seconds * 10 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            return done();
+        }
+
+        /// <summary>
+        /// Logs in with a position in SBIN, SBIN in the contract cache and the position layout the settings turn on,
+        /// and opens a Net Position screen as the login's LoadEODInstances does; then puts the shared state back.
+        /// </summary>
+        private static void WithSbinHeld(Action<ReportSynthesizer, NetPosition> test)
+        {
+            FieldInfo single = typeof(NetPosition).GetField("GInstance", BindingFlags.Static | BindingFlags.NonPublic);
+            object before = single.GetValue(null);
+            BrokerServerTests.LoginDemo2();
+            frmMain.GInstance.interop_switch = true;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            ContractFileCaching.sym2BSI["3045_NSE"] = new BasicStockInformation { StreamingSymbol = "3045_NSE", Symbol = "SBIN", tSym = "SBIN-EQ", Exchange = "NSE" };
+            BrokerServerTests.Place("3045_NSE", TradeType.BUY, OrderType.MARKET, "1", "0");
+            var synth = frmMain.GInstance.ReportSynth = new ReportSynthesizer();
+            single.SetValue(null, null);
+            try
+            {
+                using (NetPosition screen = frmMain.GInstance.m_netposition = NetPosition.getInstance())
+                using (var form = new Form())
+                {
+                    form.Controls.Add(screen);
+                    form.Show();
+                    screen.LoadNP();
+                    test(synth, screen);
+                    form.Controls.Remove(screen);
+                }
+            }
+            finally
+            {
+                frmMain.GInstance.m_netposition = null;
+                single.SetValue(null, before);
+                frmMain.GInstance.interop_switch = false;
+                ContractFileCaching.sym2BSI.Remove("3045_NSE");
+            }
+        }
+
+        [Fact]
+        public void QuoteTick_OnAHeldSymbol_GivesItsMtm()
+        {
+            WithSbinHeld((synth, screen) =>
+            {
+                SnapQuote_EventArgs shown = null;
+                synth.SnapQuote_Event += (s, e) => shown = e;
+                Assert.True(WaitFor(() =>
+                {
+                    SSLStreamer.GetStreamer().SubscribeScrip("3045_NSE", SSLStreamer.StreamingType.quote3);
+                    return shown != null;
+                }));
+                Assert.Equal("3045_NSE", shown.Symbol);
+                Assert.Equal(shown.MTM, synth.dict_MTMList["3045_NSE"].mtm);
+            });
+        }
+
+        [Fact]
+        public void StreamedTrade_MovesTheOpenNetPosition()
+        {
+            WithSbinHeld((synth, screen) =>
+            {
+                SSLStreamer streamer = SSLStreamer.GetStreamer();
+                typeof(SSLStreamer).GetMethod("SendOrderFilerRequest", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(streamer, null);
+                Func<int> bought = () =>
+                {
+                    SymGridViewRow row;
+                    return screen.DGVNetPosition.Rows.Fetch("SBIN#CNC", out row) ? Convert.ToInt32(row.Cells["netbuyqty"].Value) : -1;
+                };
+                int before = bought();
+                Assert.True(before > 0);
+
+                BrokerServerTests.Place("3045_NSE", TradeType.BUY, OrderType.MARKET, "2", "0");
+
+                Assert.True(WaitFor(() => bought() == before + 2, 5));
+            });
+        }
+    }
+}
