@@ -882,6 +882,12 @@ namespace GALNOTIA
 
 		protected override void Dispose(bool disposing)
 		{
+			// The reader closes: the splitter, news.xml and its read/favourite flags are kept for
+			// the next start.
+			if (disposing && !IsDisposed)
+			{
+				SaveSettings();
+			}
 			if (disposing && (components != null))
 			{
 				components.Dispose();
@@ -1225,7 +1231,7 @@ namespace GALNOTIA
 			this.listView1.SmallImageList = this.imageList;
 			this.listView1.TabIndex = 22;
 			this.listView1.UseCompatibleStateImageBehavior = false;
-			this.listView1.View = System.Windows.Forms.View.List;
+			this.listView1.View = System.Windows.Forms.View.Details;
 			this.listView1.VirtualMode = true;
 			this.listView1.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.listView1_ItemSelectionChanged);
 			this.listView1.RetrieveVirtualItem += new System.Windows.Forms.RetrieveVirtualItemEventHandler(this.objectListView_RetrieveVirtualItem);

@@ -116,7 +116,6 @@ namespace GALNOTIA
                 // and the initial grid comes from loadfisttime instead.
                 indicesDropDown1_SelectedIndexChanged(indicesDropDown1, new EventArgs());
                 nPpCmbIndx.Visible = false;
-                firsttimeload = false;
             }
             catch (Exception ex)
             {

@@ -42,7 +42,7 @@ namespace GALNOTIA
                 m4DataGridPlans.Rows.Clear();
                 // Cells are filled by position, in this array's order.
                 foreach (SPLConsuption spp in lstSPCdata)
-                    m4DataGridPlans.Rows.Add(new object[] { spp.Date, spp.SchemeRefNo, spp.Balance, spp.VolId, spp.VolOpt, spp.VolDel, spp.VolFut, spp.VolCDS, spp.VolCDSOPT, spp.TotVol });
+                    m4DataGridPlans.Rows.Add(new object[] { spp.Date, spp.VolDel, spp.VolId, spp.VolFut, spp.VolOpt, spp.VolCDS, spp.VolCDSOPT, spp.TotVol, spp.Balance });
                 m4DataGridPlans.BestFitColumn(4);
                 m4DataGridPlans.BestFitColumn(7);
             }

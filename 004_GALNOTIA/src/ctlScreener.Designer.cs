@@ -5,6 +5,7 @@ namespace GALNOTIA
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
+        private GALNOTIA.manucommnd manucommnd1;
         private Nevron.UI.WinForm.Controls.NButton nButtonEvents;
         private Nevron.UI.WinForm.Controls.NButton nButtonClear;
         public NM4DataGridView descsymGridViem;
@@ -36,6 +37,7 @@ namespace GALNOTIA
             this.components = new System.ComponentModel.Container();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
+            this.manucommnd1 = new GALNOTIA.manucommnd();
             this.nButtonEvents = new Nevron.UI.WinForm.Controls.NButton();
             this.nButtonClear = new Nevron.UI.WinForm.Controls.NButton();
             this.descsymGridViem = new GALNOTIA.NM4DataGridView();
@@ -86,6 +88,7 @@ namespace GALNOTIA
             this.flowLayoutPanel1.AutoSize = true;
             this.flowLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
+            this.flowLayoutPanel1.Controls.Add(this.manucommnd1);
             this.flowLayoutPanel1.Controls.Add(this.nButtonEvents);
             this.flowLayoutPanel1.Controls.Add(this.nButtonClear);
             // 

@@ -488,7 +488,7 @@ namespace GALNOTIA
 
         private void mnuMarketEye_Click(object sender, CommandEventArgs e)
         {
-            ShowScreen("Market Eye", () => new screener(), 605, 609);
+            ShowScreen("Market Eye", () => new ctlScreener(), 605, 609);
         }
 
         private void mnuLiveSquawk_Click(object sender, CommandEventArgs e)

@@ -191,6 +191,7 @@ namespace GALNOTIA
                     }
                     // Saved after every click, so the file follows the current ticks.
                     SavetoFile();
+                    eventsubcriber(this, new Screener_EventsArgs(this.SelectedEvents));
                 }
             }
         }

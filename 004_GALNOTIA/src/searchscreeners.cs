@@ -50,17 +50,17 @@ namespace GALNOTIA
             }
             // The icon is fetched only when no cached file named after img exists; later loads
             // reuse the file.
-            if (!File.Exists(Path.Combine(frmMain.GInstance.AppDataPath, @"Screeners\" + subcat.img + ".png")))
+            if (!File.Exists(Path.Combine(frmMain.GInstance.AppDataPath, "Screeners", subcat.img + ".png")))
             {
                 using (WebClient drx = new WebClient())
                 {
                     drx.DownloadFile(frmMain.GInstance.screneericonpath +
-                       subcat.img + ".png", frmMain.GInstance.AppDataPath + "\\Screeners\\" + subcat.img + ".png");
+                       subcat.img + ".png", Path.Combine(frmMain.GInstance.AppDataPath, "Screeners", subcat.img + ".png"));
                 }
             }
 
-            pbscreener.Image = System.Drawing.Image.FromFile(frmMain.GInstance.AppDataPath + "\\Screeners\\" +
-                subcat.img + ".png");
+            pbscreener.Image = System.Drawing.Image.FromFile(Path.Combine(frmMain.GInstance.AppDataPath, "Screeners",
+                subcat.img + ".png"));
             // The button's Name carries the screener id. subcaclick sends it as screenpk, and both
             // star handlers send it as sid, so it must not be renamed.
             this.btnsubcategory.Name = subcat.sid;

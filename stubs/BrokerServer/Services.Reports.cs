@@ -29,7 +29,7 @@ namespace BrokerServer
             Route(@"/GetHoldingReportYears$", (r, x) => HttpResp.Json(HoldingYears(DateTime.Today)));
             Route(@"/ExportTo(PDF|Excel)FromEMT$", (r, x) => Authed(r, a => Export(r, a, x.Groups[1].Value == "PDF")));
             Route(@"/ViewStatementsPDFForContracts$", (r, x) => Authed(r, a => StatementPdf(r, a)));
-            Route(@"/(EmailFromEMT|EmailStatementsPDF)$", (r, x) => Authed(r, a => Email(r, a)));
+            Route(@"/(EmailFromEMT|EmailStatementsPDF)$", (r, x) => Authed(r, a => Email(r, a, x.Groups[1].Value == "EmailStatementsPDF")));
             Route(@"/Profile/GetPersonalDetails$", (r, x) => Authed(r, a => HttpResp.Json(new JObject
             {
                 ["nameField"] = a.Name, ["accountCodeField"] = a.AccID, ["usernameField"] = a.Uid, ["emailAddressField"] = (string)a.Profile?.SelectToken("accs.eml")
@@ -486,6 +486,14 @@ namespace BrokerServer
             {
                 return InRange(Transactions(a), from, to).ToList();
             }
+            if (words.Contains("variablePNLReport"))
+            {
+                return PeriodPnl(a, from, to)["EQTotalPNLList"].OfType<JObject>().ToList();
+            }
+            if (words.Contains("daysPendingLTCG"))
+            {
+                return DaysPendingLtcg(a).OfType<JObject>().ToList();
+            }
             JObject feed = (data["feeds"] ?? new JArray()).OfType<JObject>().FirstOrDefault(f => f["report"] != null && f["report"].Any(c => words.Contains((string)c)));
             if (feed == null)
             {
@@ -519,8 +527,11 @@ namespace BrokerServer
             return HttpResp.Text(Convert.ToBase64String(Pdf((string)row["FileName"], row.Properties().Where(p => p.Name != "acc").Select(p => p.Name + ": " + p.Value))));
         }
 
-        /// <summary>Records the report e-mail for the address the body names; sts is false when it names none.</summary>
-        private HttpResp Email(HttpReq r, Account a)
+        /// <summary>
+        /// Records the report e-mail for the address the body names; sts is false when it names none. A statement
+        /// e-mail that is sent is answered with an empty body, as the contract-note e-mail reads it.
+        /// </summary>
+        private HttpResp Email(HttpReq r, Account a, bool statement)
         {
             string to = Strings(r.Json).FirstOrDefault(s => Regex.IsMatch(s, @"^[^@\s,;]+@[^@\s,;]+\.[^@\s,;]+$"));
             ReportRows(r, a, out string title);
@@ -531,6 +542,10 @@ namespace BrokerServer
                     ReportMails.Add(a.AccID + " " + title + " " + to);
                 }
                 Console.WriteLine($"Report mail for {a.AccID}: {title} to {to}");
+                if (statement)
+                {
+                    return HttpResp.Text("");
+                }
             }
             return HttpResp.Json(new JObject { ["sts"] = to != null, ["msg"] = to != null ? "Report sent to " + to : "No e-mail address" });
         }

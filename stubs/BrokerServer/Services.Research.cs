@@ -34,6 +34,7 @@ namespace BrokerServer
             Route(@"/content/research/active$", (r, x) => ResearchList(Research().Where(c => (string)c["seg"] == r.Q("seg") && (string)c["term"] == r.Q("term")).ToList()));
             Route(@"/content/research/active/detail/([^/]+)$", ResearchDetail);
             Route(@"/content/research/article/([^/]+)$", ResearchArticle);
+            Route(@"/reports/(\w+)\.pdf$", ResearchPdf);
             Route(@"/content/liveNews/(\w+)$", LiveNews);
             Route(@"/content/events/all$", EventIcons);
             Route(@"^/rss(/\w+)?$", Rss);
@@ -231,7 +232,7 @@ namespace BrokerServer
                     case "addFavorites":
                         List<JToken> known = items.Where(i => all.Any(s => (string)s["sid"] == (string)i["sid"])).ToList();
                         known.ForEach(i => favs[(string)i["sid"]] = (long?)i["rank"] ?? 0);
-                        return Reply(new JObject { ["status"] = known.Count > 0 && known.Count == items.Count, ["addFavs"] = new JArray(known.Select(i => i["sid"])) });
+                        return Reply(new JObject { ["status"] = known.Count > 0 && known.Count == items.Count, ["addFavs"] = new JArray(known.Select(i => new JObject { ["sid"] = i["sid"], ["rank"] = favs[(string)i["sid"]].ToString() })) });
                     case "delFavorites":
                         List<string> removed = items.Select(i => (string)i).Where(favs.Remove).ToList();
                         return Reply(new JObject { ["status"] = removed.Count > 0, ["remFavs"] = new JArray(removed) });
@@ -279,8 +280,22 @@ namespace BrokerServer
                 ["act"] = new JObject { ["act"] = c["bySlTyp"], ["dpAct"] = c["bySlTyp"], ["sntmnt"] = (int)side },
                 ["stDt"] = c["stDt"], ["upDt"] = c["stDt"], ["entryPrc"] = c["entryPrc"], ["tgtPrc1"] = c["tgtPrc1"], ["slPrc"] = c["slPrc"], ["cmp"] = Market.F(s.Ltp),
                 ["unRlGL"] = Market.F(side * (s.Ltp - entry) * 100 / entry), ["expRt"] = Market.F(side * (Market.ToDouble(c["tgtPrc1"]) - entry) * 100 / entry),
-                ["stkLst"] = new JArray(StockRow(s, (string)c["bySlTyp"]))
+                ["stkLst"] = new JArray((string)c["seg"] == "FNO" ? FutureRow(s, (string)c["bySlTyp"]) : StockRow(s, (string)c["bySlTyp"]))
             };
+        }
+
+        /// <summary>An FNO call's listing: the near-month future of the call's stock, priced at the stock as the stand-in prices futures.</summary>
+        private JObject FutureRow(Symbol s, string bySlTyp)
+        {
+            Underlying u = Underlyings().First(x => x.Sym == s.Key);
+            DateTime e = Expiries()[0];
+            JObject row = StockRow(s, bySlTyp);
+            row["sym"] = Code(u, e, 0, null, Strikes(u)) + "_NFO";
+            row["dpName"] = row["trdSym"] = TrdSym(u, e, 0, null);
+            row["exc"] = "NFO";
+            row["asTyp"] = "FUTURE";
+            row["dpInsTyp"] = "FUTSTK";
+            return row;
         }
 
         private HttpResp ResearchList(List<JObject> calls)
@@ -315,6 +330,17 @@ namespace BrokerServer
                 ["pdfPth"] = c["pdfPth"], ["pdfNm"] = ((string)c["pdfPth"])?.Split('/').Last(), ["shUrl"] = c["pdfPth"],
                 ["stkLst"] = new JArray(StockRow(market.Find((string)c["sym"]))), ["pros"] = new JArray(), ["cons"] = new JArray(), ["hlts"] = new JArray()
             });
+        }
+
+        /// <summary>The report file an article's pdfPth names: a PDF of the call it belongs to.</summary>
+        private HttpResp ResearchPdf(HttpReq r, Match x)
+        {
+            JObject c = Research().FirstOrDefault(k => (string)k["rpId"] == x.Groups[1].Value);
+            return c == null ? Error(404, "EGN0404", "No report " + x.Groups[1].Value) : new HttpResp
+            {
+                ContentType = "application/pdf",
+                Body = Pdf((string)c["title"], new[] { (string)c["authName"] + ", " + (string)c["stDt"], (string)c["bySlTyp"] + " " + market.Find((string)c["sym"]).Sym + " at " + (string)c["entryPrc"] + ", target " + (string)c["tgtPrc1"] + ", stop loss " + (string)c["slPrc"] })
+            };
         }
 
         #endregion
