@@ -33,7 +33,8 @@ namespace GALNOTIA
         {
             try
             {
-                System.Diagnostics.Process.Start(pdfurl);
+                // Opened as the recommendations' own Report column opens a call's PDF.
+                frmMain.GInstance.OpenURL(pdfurl, "PDF Report");
             }
             catch (Exception ex)
             {

@@ -278,10 +278,18 @@ namespace BrokerServer
             {
                 ["rsCallId"] = c["id"], ["rcTyp"] = c["rcTyp"], ["term"] = c["term"], ["active"] = true, ["sts"] = "OPEN", ["pairTrd"] = false,
                 ["act"] = new JObject { ["act"] = c["bySlTyp"], ["dpAct"] = c["bySlTyp"], ["sntmnt"] = (int)side },
-                ["stDt"] = c["stDt"], ["upDt"] = c["stDt"], ["entryPrc"] = c["entryPrc"], ["tgtPrc1"] = c["tgtPrc1"], ["slPrc"] = c["slPrc"], ["cmp"] = Market.F(s.Ltp),
+                ["stDt"] = c["stDt"], ["upDt"] = c["stDt"], ["clDt"] = CallEnd(c), ["entryPrc"] = c["entryPrc"], ["tgtPrc1"] = c["tgtPrc1"], ["slPrc"] = c["slPrc"], ["cmp"] = Market.F(s.Ltp),
                 ["unRlGL"] = Market.F(side * (s.Ltp - entry) * 100 / entry), ["expRt"] = Market.F(side * (Market.ToDouble(c["tgtPrc1"]) - entry) * 100 / entry),
                 ["stkLst"] = new JArray((string)c["seg"] == "FNO" ? FutureRow(s, (string)c["bySlTyp"]) : StockRow(s, (string)c["bySlTyp"]))
             };
+        }
+
+        /// <summary>The day a call's horizon ends: two weeks, six months or two years from its start.</summary>
+        private static string CallEnd(JObject c)
+        {
+            DateTime start = DateTime.Parse((string)c["stDt"], CultureInfo.InvariantCulture);
+            string term = (string)c["term"];
+            return (term == "SHORTTERM" ? start.AddDays(14) : term == "MIDTERM" ? start.AddMonths(6) : start.AddYears(2)).ToString("yyyy-MM-dd");
         }
 
         /// <summary>An FNO call's listing: the near-month future of the call's stock, priced at the stock as the stand-in prices futures.</summary>

@@ -1,0 +1,138 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using GALNOTIA;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>Screener favourites and search, research reports and Market Eye's event picks against the stand-in.</summary>
+    public class ScreenerResearchTests
+    {
+        private static GetStaticData Api
+        {
+            get { return BrokerServerTests.Api; }
+        }
+
+        private static bool WaitFor(Func<bool> done, int seconds = 10)
+        {
+            for (int i = 0; i < seconds * 10 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            return done();
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        /// <summary>Shows a screener row as the Screeners window lists it (its icon kept under a temporary AppData).</summary>
+        private static void Shown(Control row, Action test)
+        {
+            string appData = frmMain.GInstance.AppDataPath;
+            frmMain.GInstance.AppDataPath = Path.Combine(Path.GetTempPath(), "screener-tests");
+            frmMain.GInstance.screneericonpath = "https://screener-api.example/spr-content/trendlyne/screeners/icons/";
+            try
+            {
+                using (var form = new Form())
+                {
+                    form.Controls.Add(row);
+                    form.Show();
+                    test();
+                }
+            }
+            finally
+            {
+                frmMain.GInstance.AppDataPath = appData;
+            }
+        }
+
+        private static string[] Favourites()
+        {
+            string reply = Api.GetResponse("https://content.broker.example/screeners/getFavorites", null, GetStaticData.Methods.GET, true);
+            return JObject.Parse(reply)["data"]["screeners"].Select(s => (string)s["sid"]).ToArray();
+        }
+
+        [Fact]
+        public void Screener_IsAddedToAndRemovedFromFavourites()
+        {
+            BrokerServerTests.LoginDemo2();
+            var row = new screenerssubcategory(new Scrmergescreener { sid = "101", sname = "Gainers today", img = "gainers", catId = "pv", subCat = "Bullish" });
+            Shown(row, () =>
+            {
+                row.fvrtornot();
+                Assert.Contains("101", Favourites());
+
+                typeof(screenerssubcategory).GetMethod("pbwhitestar_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(row, new object[] { null, EventArgs.Empty });
+                Assert.DoesNotContain("101", Favourites());
+            });
+        }
+
+        [Fact]
+        public void SearchResult_CarriesItsScreenerToTheClick()
+        {
+            BrokerServerTests.LoginDemo2();
+            var found = new searchscreeners(new Scrmergescreener { sid = "101", sname = "Gainers today", img = "gainers", catId = "pv", subCat = "Bullish" });
+            Shown(found, () => Assert.Equal("101", Field<Control>(found, "btnsubcategory").Name));
+        }
+
+        [Theory]
+        [InlineData("RC101", "EQ")]
+        [InlineData("RC103", "FNO")]
+        public void ResearchCall_LeadsToItsReportPdf(string call, string seg)
+        {
+            BrokerServerTests.LoginDemo2();
+            // ResearchRecommendataion.recohistory: the call's detail names the report, whose article holds the PDF path.
+            var detail = JsonConvert.DeserializeObject<PDFRootObject>(Api.GetResponse("https://research.example/content/research/active/detail/" + call + "?seg=" + seg + "&term=SHORTTERM", null));
+            var article = JsonConvert.DeserializeObject<PDFRootObject>(Api.GetResponse("https://research.example/content/research/article/" + detail.data.lst[0].rpId, null));
+            byte[] pdf = new System.Net.WebClient().DownloadData(article.data.pdfPth);
+
+            Assert.StartsWith("%PDF-1.4", Encoding.ASCII.GetString(pdf));
+        }
+
+        [Fact]
+        public void MarketEye_AppliesAChangedPickAtOnce()
+        {
+            BrokerServerTests.LoginDemo2();
+            string saved = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TX3", "Screener");
+            string before = File.Exists(saved) ? File.ReadAllText(saved) : null;
+            IEnumerable subscribers = (IEnumerable)typeof(StreamServer).GetField("subscribers", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(BrokerServerTests.Host.Stream);
+            Func<string, bool> scanned = ev => subscribers.Cast<object>().Any(s => (s.GetType().GetField("ScreenerEvents").GetValue(s) as System.Collections.Generic.HashSet<string>)?.Contains(ev) == true);
+            try
+            {
+                using (var eye = new ctlScreener())
+                {
+                    screener picks = Field<screener>(eye, "eventSelection");
+                    Assert.True(WaitFor(() => scanned("DAY_LOW") || !picks.SelectedEvents.Contains("DAY_LOW")));
+                    bool wasPicked = picks.SelectedEvents.Contains("DAY_LOW");
+
+                    // A click on DAY LOW's box (row 1, column 2) toggles it.
+                    typeof(screener).GetMethod("m4scanner_CellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picks, new object[] { null, new DataGridViewCellEventArgs(2, 1) });
+
+                    Assert.True(WaitFor(() => scanned("DAY_LOW") != wasPicked));
+                }
+            }
+            finally
+            {
+                if (before == null)
+                {
+                    File.Delete(saved);
+                }
+                else
+                {
+                    File.WriteAllText(saved, before);
+                }
+            }
+        }
+    }
+}
