@@ -42,7 +42,9 @@ namespace GALNOTIA
                     fillIndex = rule.Key;
                     continue;
                 }
-                if (rule.Value.AutoResizeMode != ColumnHeaderAutoResizeStyle.None)
+                // Mono measures a column's content by enumerating Items, which a virtual list refuses
+                // (InvalidOperationException); there the column keeps its width and minimum.
+                if (rule.Value.AutoResizeMode != ColumnHeaderAutoResizeStyle.None && !VirtualMode)
                 {
                     Columns[rule.Key].AutoResize(rule.Value.AutoResizeMode);
                 }
