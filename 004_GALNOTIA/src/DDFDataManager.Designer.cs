@@ -100,6 +100,10 @@ namespace GALNOTIA
             this.nCommandCoverSell = new Nevron.UI.WinForm.Controls.NCommand();
             this.nCommandAMOBuy = new Nevron.UI.WinForm.Controls.NCommand();
             this.nCommandAMOSell = new Nevron.UI.WinForm.Controls.NCommand();
+            this.nCommandBuyBracketOrder = new Nevron.UI.WinForm.Controls.NCommand();
+            this.nCommandSellBracketOrder = new Nevron.UI.WinForm.Controls.NCommand();
+            this.nCommandOptionCalculator = new Nevron.UI.WinForm.Controls.NCommand();
+            this.cmdOpen = new Nevron.UI.WinForm.Controls.NCommand();
             this.nCommandBuyPlus = new Nevron.UI.WinForm.Controls.NCommand();
             this.nCommandBuyMinus = new Nevron.UI.WinForm.Controls.NCommand();
             this.nimpliedvolitility = new Nevron.UI.WinForm.Controls.NCommand();
@@ -233,6 +237,7 @@ namespace GALNOTIA
             this.nCommandInsertBlank,
             this.nCommandGridLines,
             this.nCommandSave,
+            this.cmdOpen,
             this.nCommandOrderBook,
             this.nCommandTradeBook,
             this.nCommandNetPosition,
@@ -248,6 +253,9 @@ namespace GALNOTIA
             this.nCommandCoverSell,
             this.nCommandAMOBuy,
             this.nCommandAMOSell,
+            this.nCommandBuyBracketOrder,
+            this.nCommandSellBracketOrder,
+            this.nCommandOptionCalculator,
             this.nCommandBuyPlus,
             this.nCommandBuyMinus,
             this.nimpliedvolitility,
@@ -401,6 +409,23 @@ namespace GALNOTIA
             this.nCommandAMOSell.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F2, System.Windows.Forms.Keys.Control);
             this.nCommandAMOSell.Properties.Text = "After Market Sell Order";
             this.nCommandAMOSell.Properties.Visible = false;
+            // 
+            // nCommandBuyBracketOrder
+            // 
+            this.nCommandBuyBracketOrder.Properties.Text = "Buy Bracket Order Entry";
+            // 
+            // nCommandSellBracketOrder
+            // 
+            this.nCommandSellBracketOrder.Properties.Text = "Sell Bracket Order Entry";
+            // 
+            // nCommandOptionCalculator
+            // 
+            this.nCommandOptionCalculator.Properties.Text = "Option Calculator";
+            // 
+            // cmdOpen
+            // 
+            this.cmdOpen.Properties.Text = "Open Watchlist";
+            this.cmdOpen.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.cmdOpen_Click);
             // 
             // nCommandBuyPlus
             // 

@@ -352,6 +352,14 @@ namespace GALNOTIA
 
 		private NCommand nCommandAMOSell;
 
+		private NCommand nCommandBuyBracketOrder;
+
+		private NCommand nCommandSellBracketOrder;
+
+		private NCommand nCommandOptionCalculator;
+
+		private NCommand cmdOpen;
+
 		private NCommand nCommandSetAlert;
 
 		private NCommand nCommandSave;

@@ -9,7 +9,7 @@ namespace GALNOTIA
     /// List of the NSE and BSE indices (from GetStaticData.Indices) shown in the index pop-ups. A click
     /// selects an index and raises SelectedIndexChanged. Names are shown with '&amp;' doubled, as labels
     /// need, and SelectedIndex returns that text. The F&amp;O stocks list is offered only for predefined
-    /// watchlists.
+    /// watchlists, whose items carry the list id (the index's code, which LoadPredefined takes) as their streaming symbol.
     /// </summary>
     public class IndicesDropDown : UserControl
     {
@@ -80,7 +80,7 @@ namespace GALNOTIA
                     {
                         continue;
                     }
-                    items.Add(new IndexItem { Exchange = exchange.Item1, Name = entry.dpName?.Replace("&", "&&"), StreamingSymbol = entry.sym });
+                    items.Add(new IndexItem { Exchange = exchange.Item1, Name = entry.dpName?.Replace("&", "&&"), StreamingSymbol = withFnOStocks && entry.code != null ? entry.code : entry.sym });
                 }
             }
             return items;

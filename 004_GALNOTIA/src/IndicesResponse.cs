@@ -34,5 +34,7 @@ namespace GALNOTIA
     {
         public string sym { get; set; }
         public string dpName { get; set; }
+        /// <summary>The index's predefined watchlist id (for example "-29" for Nifty 50).</summary>
+        public string code { get; set; }
     }
 }

@@ -220,6 +220,8 @@ namespace GALNOTIA
             NCommand command = _SymOperations == null ? null : FindShortcut(_SymOperations.Commands, keyData);
             if (command != null && SymOperation != null)
             {
+                // The watchlist opens an order from a shortcut only while this flag is up (it lowers it on use).
+                frmMain.shortcutsflag = true;
                 SymOperation(this, new SymOperationStateArgs
                 {
                     symOperation = command,
@@ -227,6 +229,7 @@ namespace GALNOTIA
                     colIndex = CurrentCell != null ? CurrentCell.ColumnIndex : -1,
                     accessedViaShortcut = true
                 });
+                frmMain.shortcutsflag = false;
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);

@@ -551,8 +551,9 @@ namespace GALNOTIA
             if (!dict_Symbol2Row.ContainsKey(_Symbol)) return;
 
             // A symbol that is not in the dictionary is silently ignored, so only rows added
-            // through this collection's own Add or Insert can be removed by symbol.
-            base.Remove(dict_Symbol2Row[_Symbol]);            
+            // through this collection's own Add or Insert can be removed by symbol. RemoveAt drops
+            // the dictionary entry too (Mono's base Remove does not go through RemoveAt).
+            this.RemoveAt(dict_Symbol2Row[_Symbol].Index);
         }
 
         /// <summary>

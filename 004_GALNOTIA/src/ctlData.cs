@@ -1,9 +1,14 @@
 namespace GALNOTIA
 {
     /// <summary>
-    /// A watchlist document: the data manager's grid shown as a docked control.
+    /// A watchlist document: the data manager's grid shown as a docked control. Its Name is the one the layout
+    /// persistency saves and restores watchlists by.
     /// </summary>
     public class ctlData : DDFDataManager
     {
+        public ctlData()
+        {
+            Name = "ctlData";
+        }
     }
 }

@@ -43,10 +43,6 @@ namespace GALNOTIA
             InitializeComponent();
             frmMain.GInstance.GaScreenViewTrack("index_add_replace", "index_add_replace", "popup");
 
-            VisualStyleRenderer renderer = new VisualStyleRenderer(VisualStyleElement.Button.GroupBox.Disabled);
-            Color headerColor = renderer.GetColor(ColorProperty.TextColor);
-
-            label2.ForeColor = headerColor;
             // The warning stays hidden until Add is chosen while the window is full.
             label2.Visible = false;
             label2.ForeColor = Color.Red;

@@ -521,7 +521,12 @@ namespace GALNOTIA
 
         private void mnuCreateWatchlist_Click(object sender, CommandEventArgs e)
         {
-            ShowForm(() => new frmcreatewatchlist(), true);
+            var form = new frmcreatewatchlist();
+            ShowForm(() => form, true);
+            if (form.DialogResult == DialogResult.OK)
+            {
+                new WatchlistOperations().CreateWatchlist(form.watchlistname);
+            }
         }
 
         private void mnuNewChart_Click(object sender, CommandEventArgs e)

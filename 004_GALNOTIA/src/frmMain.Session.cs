@@ -196,13 +196,25 @@ namespace GALNOTIA
                     string wID = wlist.wID;
                     // The watchlist's grid fetches its rows on entering only for names listed here.
                     userDefinedWatch.Add(wID);
-                    this.BeginInvoke((MethodInvoker)(() => operations.loadFromAccount(wID, ctl =>
+                    this.BeginInvoke((MethodInvoker)(() =>
                     {
-                        if (ctl != null && m_DocMan.GetDocumentByText(wID) == null)
+                        // A tab the layout restored without its list (an account list has no device file) is
+                        // opened again from the account.
+                        NUIDocument restored = m_DocMan.GetDocumentByText(wID);
+                        if (restored != null && !(restored.Client is ctlData))
                         {
-                            m_DocMan.AddDocument(new NUIDocument(wID, -1, ctl));
+                            m_DocMan.RemoveDocument(restored);
                         }
-                    })));
+                        operations.loadFromAccount(wID, ctl =>
+                        {
+                            if (ctl != null && m_DocMan.GetDocumentByText(wID) == null)
+                            {
+                                m_DocMan.AddDocument(new NUIDocument(wID, -1, ctl));
+                                // The grid fetches its rows on entering, as a click on the tab would.
+                                ctl.Controls.Find("dgvPrices", true).FirstOrDefault()?.Select();
+                            }
+                        });
+                    }));
                 }
             };
             service.requestWatchlists();

@@ -93,6 +93,9 @@ namespace GALNOTIA
                         // unique; a duplicate ID would tag only one entry.
                         nLBWatchlists.Items[def.wID].Tag = def.wID;
                         userdefgroup.Add(def.wID);
+                        // A default group's rows are fetched on entering its grid only when its ID is listed here.
+                        if (frmMain.GInstance.userDefinedWatch != null)
+                            frmMain.GInstance.userDefinedWatch.Add(def.wID);
                         // This inner loop runs once per default group, so each user group name is
                         // added to userDefinedWatch once for every default group.
                         foreach (WLUsrGr user in Details.data.usrGr)

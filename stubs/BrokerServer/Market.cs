@@ -114,7 +114,28 @@ namespace BrokerServer
 
         public bool Knows(string key)
         {
-            return Symbols.ContainsKey(key);
+            return Symbols.ContainsKey(key) || Listed(key) != null;
+        }
+
+        /// <summary>An index's stream quote (the fields of StreamQuote) by its key, or null; set by the indices area.</summary>
+        public Func<string, JObject> IndexQuote = key => null;
+
+        /// <summary>A contract of the contract file (its code_NFO key) as the model's symbol, set by the derivatives area.</summary>
+        public Func<string, Symbol> Contract = key => null;
+
+        /// <summary>A contract the model does not quote yet joins it at its close and from then on walks like the rest.</summary>
+        private Symbol Listed(string key)
+        {
+            Symbol s = key == null ? null : Contract(key);
+            if (s != null)
+            {
+                lock (gate)
+                {
+                    s.Ltp = s.Open = s.High = s.Low = s.Close;
+                    Symbols[s.Key] = s;
+                }
+            }
+            return s;
         }
 
         public bool HasAccount(string accId)
@@ -137,7 +158,7 @@ namespace BrokerServer
             {
                 return s;
             }
-            return Symbols.Values.FirstOrDefault(x => x.TrdSym == key || x.Sym == key || x.Code == key);
+            return Symbols.Values.FirstOrDefault(x => x.TrdSym == key || x.Sym == key || x.Code == key) ?? Listed(key);
         }
 
         #region Price model

@@ -16,6 +16,8 @@ namespace BrokerServer
     {
         private void MarketRoutes()
         {
+            market.Contract = Contract;
+            market.IndexQuote = IndexStreamQuote;
             Route(@"/content/market/topgainerslosers/([^/]+)/([^/]+)/(gain|loss)$", (r, x) => Reply(new JObject { ["topGnrsLsrs"] = Ranked(x.Groups[1].Value, x.Groups[2].Value, x.Groups[3].Value == "gain" ? 1 : -1) }));
             Route(@"/content/market/mostactive/([^/]+)/([^/]+)$", (r, x) => Reply(new JObject { ["maList"] = new JArray(StatRows(x.Groups[1].Value, x.Groups[2].Value).OrderByDescending(o => (double)o["tV"])) }));
             Route(@"/content/market/volumebuzzers$", (r, x) => Reply(new JObject { ["vlBz"] = new JArray(StatRows(r.Q("idx"), r.Q("ped")).OrderByDescending(o => (double)o["xTime"])) }));
@@ -41,7 +43,9 @@ namespace BrokerServer
             {
                 ["idx"] = new JObject(new[] { "nse", "bse" }.Select(e => new JProperty(e, new JObject
                 {
-                    ["keyInd"] = new JArray(Indices().Where(i => ((string)i["sym"]).EndsWith("_" + e.ToUpper())).Select(i => new JObject { ["sym"] = i["sym"], ["dpName"] = i["dpName"] })), ["secInd"] = new JArray()
+                    ["keyInd"] = new JArray(Indices().Where(i => ((string)i["sym"]).EndsWith("_" + e.ToUpper())).Select(i => new JObject { ["sym"] = i["sym"], ["dpName"] = i["dpName"], ["code"] = i["code"] })),
+                    // The predefined list of the stocks with futures and options (every NSE stock of the derivatives area).
+                    ["secInd"] = new JArray(new JObject[] { e == "nse" ? new JObject { ["sym"] = "FNO_NSE", ["dpName"] = "F&O Stocks", ["code"] = "FNO" } : null }.Where(o => o != null))
                 })))
             }));
             Route(@"/content/quote/contributors$", Contributors);
@@ -293,6 +297,22 @@ namespace BrokerServer
             };
         }
 
+        /// <summary>An index's touchline as the stream's quote3 / miniquote carry it.</summary>
+        private JObject IndexStreamQuote(string key)
+        {
+            JToken i = Indices().FirstOrDefault(x => (string)x["sym"] == key);
+            if (i == null)
+            {
+                return null;
+            }
+            Underlying u = IndexValue(i, 0);
+            return new JObject
+            {
+                ["a0"] = Market.F(u.Close), ["a1"] = Market.F(u.High), ["a2"] = Market.F(u.Low), ["a3"] = Market.F(u.Close), ["a9"] = Market.F(u.Ltp), ["b2"] = u.Volume.ToString(),
+                ["b6"] = Market.F(u.Ltp - u.Close), ["b7"] = Market.F((u.Ltp - u.Close) * 100 / u.Close), ["d5"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss"), ["z3"] = key
+            };
+        }
+
         /// <summary>The last Thursdays of this month (or the next, once it has passed) and the two months after.</summary>
         private static List<DateTime> Expiries()
         {
@@ -504,6 +524,34 @@ namespace BrokerServer
                     }))
                 });
             });
+        }
+
+        /// <summary>The contract file's NFO row of a code_NFO key as a symbol of the price model, at the close DerivRow gives it.</summary>
+        private Symbol Contract(string key)
+        {
+            if (!key.EndsWith("_NFO"))
+            {
+                return null;
+            }
+            foreach (Underlying u in Underlyings())
+            {
+                List<double> strikes = Strikes(u);
+                foreach (DateTime e in Expiries())
+                {
+                    foreach (double? k in new double?[] { null }.Concat(strikes.Select(s => (double?)s)))
+                    {
+                        foreach (string typ in k == null ? new string[] { null } : new[] { "CE", "PE" })
+                        {
+                            int code = Code(u, e, k ?? 0, typ, strikes);
+                            if (code + "_NFO" == key)
+                            {
+                                return new Symbol { Code = code.ToString(), Exc = "NFO", Sym = TrdSym(u, e, k ?? 0, typ), Name = u.Name, Lot = u.Lot, Close = Price(u.Close, e, k ?? 0, typ, 1) };
+                            }
+                        }
+                    }
+                }
+            }
+            return null;
         }
 
         /// <summary>The NFO part of the contract file (ContractFileCaching.getNFO_data): type, name, expiry in seconds from 1980, CE/PE/XX, code, strike and tick in paise, trading symbol, lot.</summary>

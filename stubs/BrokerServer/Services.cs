@@ -469,7 +469,10 @@ namespace BrokerServer
         {
             if (x.Groups[1].Value == "guest/symbols")
             {
-                return Reply(Symbols((r.Json["syms"] as JArray ?? new JArray()).Select(t => (string)t).Where(market.Knows).ToList()));
+                // By symbols, or with none by the predefined list wId: an index's code or symbol (its members), else all NSE stocks.
+                List<string> syms = (r.Json["syms"] as JArray ?? new JArray()).Select(t => (string)t).Where(market.Knows).ToList();
+                string wId = (string)r.Json["wId"];
+                return Reply(Symbols(syms.Count == 0 && !string.IsNullOrEmpty(wId) ? Members(wId).Select(s => s.Key).ToList() : syms));
             }
             return Authed(r, a =>
             {
@@ -515,7 +518,7 @@ namespace BrokerServer
 
         private JObject Symbols(List<string> list)
         {
-            return new JObject { ["type"] = "SYMBOLS", ["syLst"] = new JArray(list.Select(s => market.QuoteRow(market.Symbols[s]))), ["updatedOn"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") };
+            return new JObject { ["type"] = "SYMBOLS", ["syLst"] = new JArray(list.Select(s => market.QuoteRow(market.Find(s)))), ["updatedOn"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") };
         }
 
         private static JObject Status(bool ok, string msg)

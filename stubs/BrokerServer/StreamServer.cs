@@ -173,12 +173,18 @@ namespace BrokerServer
                 {
                     sub.Symbols[type] = new HashSet<string>();
                 }
-                sub.Symbols[type].UnionWith(symbols.Where(market.Knows));
+                sub.Symbols[type].UnionWith(symbols.Where(sym => Streams(type, sym)));
             }
-            foreach (string sym in symbols.Where(market.Knows))
+            foreach (string sym in symbols.Where(sym => Streams(type, sym)))
             {
                 Send(sub, Quote(type, sym));
             }
+        }
+
+        /// <summary>A symbol of the price model, or an index for the touchline feeds (its value moves with its members).</summary>
+        private bool Streams(string type, string sym)
+        {
+            return market.Knows(sym) || (type == "quote3" || type == "miniquote") && market.IndexQuote(sym) != null;
         }
 
         private JObject Quote(string type, string sym)
@@ -190,7 +196,7 @@ namespace BrokerServer
                 case "events":
                     return Message("events", new JObject { ["sym"] = sym, ["isnews"] = "0", ["isrsch"] = "0" });
                 default:
-                    return Message(type == "miniquote" ? "miniquote" : "quote3", market.StreamQuote(sym));
+                    return Message(type == "miniquote" ? "miniquote" : "quote3", market.Knows(sym) ? market.StreamQuote(sym) : market.IndexQuote(sym));
             }
         }
 
