@@ -533,12 +533,14 @@ namespace GALNOTIA
                         string[] keyDoc = a.Key.Split(new string[] { "&|" }, StringSplitOptions.RemoveEmptyEntries);
                         var watchlist = new WatchlistOperations();
                     bool userlocation = Convert.ToBoolean(keyDoc[2]);
-                    var ctlData = watchlist.loadFromDevice(keyDoc[1], userlocation);
-                        // If loading returns null, the document keeps its current text and client.
+                    // A list with no device file is the account's: its tab gets the list's grid and
+                    // columns, and the login fills its rows.
+                    var ctlData = watchlist.loadFromDevice(keyDoc[1], userlocation) ?? watchlist.displayWatchlist(DDFDataManager.WatchlistTypes.UserDefined, keyDoc[1], userlocation);
                         if (ctlData != null)
                         {
                             a.Text = keyDoc[1];
                             a.Client = ctlData;
+                            ctlData.getgridlayout(keyDoc[1], Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TX3"));
                         }
                     }
                     else if (a.Key.Contains("ctlWeb"))

@@ -198,26 +198,38 @@ namespace GALNOTIA
                     userDefinedWatch.Add(wID);
                     this.BeginInvoke((MethodInvoker)(() =>
                     {
-                        // A tab the layout restored without its list (an account list has no device file) is
-                        // opened again from the account.
-                        NUIDocument restored = m_DocMan.GetDocumentByText(wID);
-                        if (restored != null && !(restored.Client is ctlData))
+                        // A tab the layout restored is filled from the account; another list opens in a new tab.
+                        if (m_DocMan.GetDocumentByText(wID)?.Client is ctlData restored)
                         {
-                            m_DocMan.RemoveDocument(restored);
+                            FillFromAccount(restored, wID);
+                            return;
                         }
                         operations.loadFromAccount(wID, ctl =>
                         {
                             if (ctl != null && m_DocMan.GetDocumentByText(wID) == null)
                             {
                                 m_DocMan.AddDocument(new NUIDocument(wID, -1, ctl));
-                                // The grid fetches its rows on entering, as a click on the tab would.
-                                ctl.Controls.Find("dgvPrices", true).FirstOrDefault()?.Select();
+                                FillFromAccount(ctl, wID);
                             }
                         });
                     }));
                 }
             };
             service.requestWatchlists();
+        }
+
+        /// <summary>The list's rows from the account, as a click on its tab fetches them.</summary>
+        private void FillFromAccount(ctlData watchlist, string wID)
+        {
+            WatchlistService service = new WatchlistService();
+            service.CallbackUserSymbolData += (status, stocks, fetchMsg, updatedOn) =>
+            {
+                if (status)
+                {
+                    watchlist.AddGridRecords(stocks, true);
+                }
+            };
+            service.requestUserSymbolData(wID);
         }
 
         public void AlertChecker()
