@@ -417,7 +417,7 @@ namespace BrokerServer
         /// </summary>
         private HttpResp Group(HttpReq r, Match x)
         {
-            return Book(r, x.Groups[1].Value, a =>
+            HttpResp resp = Book(r, x.Groups[1].Value, a =>
             {
                 string name = x.Groups[2].Value;
                 List<string> syms = (r.Json["syms"] as JArray ?? new JArray()).Select(t => (string)t).Where(market.Knows).ToList();
@@ -427,7 +427,8 @@ namespace BrokerServer
                     switch (r.Method)
                     {
                         case "GET":
-                            return exists ? Symbols(list) : DefaultGroup(a, name) != null ? Symbols(DefaultGroup(a, name)) : null;
+                            List<string> found = exists ? list : DefaultGroup(a, name);
+                            return found != null && found.Count > 0 ? Symbols(found) : null;
                         case "POST":
                             if (exists)
                             {
@@ -462,6 +463,12 @@ namespace BrokerServer
                     return Status(true, "Watchlist " + name + " updated");
                 }
             }, "No Scrips are added to group, click on settings to add scrip.");
+            // A group without symbols is answered with that error text and status 200, which the watchlist reads as an empty list.
+            if (r.Method == "GET" && resp.Status == 404)
+            {
+                resp.Status = 200;
+            }
+            return resp;
         }
 
         /// <summary>The group list (usrGr), the new API's group symbols (grpNm), its group creation, and the guest list.</summary>
