@@ -413,7 +413,7 @@ namespace BrokerServer
 
         /// <summary>
         /// One group: GET lists its symbols (syLst), POST creates it, PUT adds / removes (del) / reorders
-        /// (rearrange) syms, DELETE drops it; the changes answer {sts,msg}.
+        /// (rearrange: the list becomes syms) syms, DELETE drops it; the changes answer {sts,msg}.
         /// </summary>
         private HttpResp Group(HttpReq r, Match x)
         {
@@ -452,9 +452,10 @@ namespace BrokerServer
                     {
                         list.RemoveAll(syms.Contains);
                     }
-                    else if (action == "rearrange" && syms.Count == list.Count && !syms.Except(list).Any())
+                    else if (action == "rearrange")
                     {
-                        a.Groups[name] = syms;
+                        // The list becomes the given order; the watchlist's save sends its whole grid this way.
+                        a.Groups[name] = syms.Distinct().ToList();
                     }
                     else
                     {
