@@ -6,7 +6,8 @@ using ObroVik.RTD;
 namespace RtdExample
 {
 	/// <summary>
-	/// Plays Excel with two cells, =RTD(..,"NSE","RELIANCE","ltp") and =RTD(..,"NSE","INFY","ltp"), over the
+	/// Plays Excel with two cells of the sheet the watchlist's Link to Excel writes, =RTD("tx3.livefeed",,"2885_NSE@Price")
+	/// and =RTD("tx3.livefeed",,"1594_NSE@Bid"), over the
 	/// RTDXML.xml given as the argument (default: a new one in a temporary folder, which this example rewrites as the
 	/// watchlist would).
 	/// </summary>
@@ -26,8 +27,8 @@ namespace RtdExample
 			using (ADXRTDServerModule module = new ADXRTDServerModule(file))
 			{
 				module.ServerStart(() => updated.Set());
-				Console.WriteLine("A1 NSE RELIANCE ltp = " + module.ConnectData(1, new[] { "NSE", "RELIANCE", "ltp" }, true));
-				Console.WriteLine("A2 NSE INFY ltp     = " + module.ConnectData(2, new[] { "NSE", "INFY", "ltp" }, true));
+				Console.WriteLine("A1 2885_NSE@Price = " + module.ConnectData(1, new[] { "2885_NSE@Price" }, true));
+				Console.WriteLine("A2 1594_NSE@Bid   = " + module.ConnectData(2, new[] { "1594_NSE@Bid" }, true));
 
 				if (writeFile)
 				{
@@ -54,7 +55,7 @@ namespace RtdExample
 		private static void WriteQuotes(string file, double reliance, double infy)
 		{
 			File.WriteAllText(file, "[\n  { \"exc\": \"NSE\", \"trdSym\": \"RELIANCE\", \"sym\": \"2885_NSE\", \"ltp\": " + reliance.ToString(System.Globalization.CultureInfo.InvariantCulture)
-				+ " },\n  { \"exc\": \"NSE\", \"trdSym\": \"INFY\", \"sym\": \"1594_NSE\", \"ltp\": " + infy.ToString(System.Globalization.CultureInfo.InvariantCulture) + " }\n]");
+				+ " },\n  { \"exc\": \"NSE\", \"trdSym\": \"INFY\", \"sym\": \"1594_NSE\", \"bidPr\": " + infy.ToString(System.Globalization.CultureInfo.InvariantCulture) + " }\n]");
 		}
 	}
 }

@@ -12,7 +12,8 @@ namespace ObroVik.RTD
 	/// <summary>
 	/// The RTD server module Excel talks to: it creates a topic for each =RTD(...) string set, answers the topics'
 	/// RefreshData from the watchlist quotes that the trading program writes to RTDXML.xml, and disconnects them.
-	/// The strings are exchange, symbol and field, e.g. "NSE", "RELIANCE", "ltp"; the field is a key of the file.
+	/// The topic is the one string the watchlist's Link to Excel writes, =RTD("tx3.livefeed",,"2885_NSE@Price"): the
+	/// streaming symbol and a field (Price, Bid, BidSize, Ask, AskSize, PercentageChange, High, Low, ATP, Volume, ...).
 	/// </summary>
 	public class ADXRTDServerModule : ADXBaseModule
 	{
@@ -102,10 +103,22 @@ namespace ObroVik.RTD
 			updateNotify = null;
 		}
 
+		/// <summary>
+		/// The fields of the watchlist's Link to Excel formulas and the keys RTDXML.xml holds them under.
+		/// </summary>
+		private static readonly Dictionary<string, string> Fields = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
+		{
+			{ "BidSize", "bdSz" }, { "Bid", "bidPr" }, { "Ask", "askPr" }, { "AskSize", "akSz" }, { "Price", "ltp" },
+			{ "PercentageChange", "chgP" }, { "High", "h" }, { "Low", "l" }, { "ATP", "atp" }, { "Volume", "vol" },
+			{ "change", "chg" }, { "lasttradedqty", "ltTQty" }, { "altt", "altt" }, { "futPrc", "futPrc" },
+			{ "hCL", "hiCt" }, { "lCL", "loCt" }, { "ltt", "ltt" }
+		};
+
 		private object ReadValue(object sender)
 		{
 			ADXRTDTopic topic = (ADXRTDTopic)sender;
-			if (topic.ParamCount < 3 || !File.Exists(dataFile))
+			string[] parts = (topic[0] ?? string.Empty).Split('@');
+			if (parts.Length != 2 || !Fields.ContainsKey(parts[1]) || !File.Exists(dataFile))
 				return topic.DefaultValue;
 			JArray quotes;
 			try
@@ -119,11 +132,9 @@ namespace ObroVik.RTD
 			}
 			foreach (JObject quote in quotes)
 			{
-				if (string.Equals((string)quote["exc"], topic[0], StringComparison.OrdinalIgnoreCase)
-					&& (string.Equals((string)quote["trdSym"], topic[1], StringComparison.OrdinalIgnoreCase)
-						|| string.Equals((string)quote["sym"], topic[1], StringComparison.OrdinalIgnoreCase)))
+				if (string.Equals((string)quote["sym"], parts[0], StringComparison.OrdinalIgnoreCase))
 				{
-					JValue value = quote[topic[2]] as JValue;
+					JValue value = quote[Fields[parts[1]]] as JValue;
 					return value == null || value.Value == null ? topic.DefaultValue : value.Value;
 				}
 			}

@@ -21,8 +21,8 @@ namespace Tests
             Write(file, "2850.5");
             using (var module = new ADXRTDServerModule(file))
             {
-                Assert.Equal(2850.5, module.ConnectData(901, new[] { "NSE", "RELIANCE", "ltp" }, true));
-                Assert.Equal("", module.ConnectData(902, new[] { "NSE", "UNKNOWN", "ltp" }, true));
+                Assert.Equal(2850.5, module.ConnectData(901, new[] { "2885_NSE@Price" }, true));
+                Assert.Equal("", module.ConnectData(902, new[] { "9999_NSE@Price" }, true));
 
                 int count = -1;
                 module.RefreshData(ref count);

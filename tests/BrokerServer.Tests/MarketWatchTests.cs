@@ -1,0 +1,123 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using GALNOTIA;
+using Xunit;
+using static BrokerServer.Tests.BrokerServerTests;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>The program's WatchlistService and SSLStreamer for the market watch's lists, contracts and indices.</summary>
+    public class MarketWatchTests
+    {
+        static MarketWatchTests()
+        {
+            // The stand-in and the program's main form (frmMain.GInstance) come up with the first use of the host.
+            Assert.NotNull(Host);
+        }
+
+        private static IList<BSIPOCO> Guest(Action<WatchlistService> request)
+        {
+            frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
+            IList<BSIPOCO> rows = null;
+            var done = new ManualResetEventSlim();
+            var service = new WatchlistService();
+            service.CallbackSymbolData += (list, ok) =>
+            {
+                rows = list;
+                done.Set();
+            };
+            request(service);
+            Assert.True(done.Wait(10000));
+            return rows;
+        }
+
+        private static Tuple<bool, List<BSIPOCO>> Account(string wID)
+        {
+            Tuple<bool, List<BSIPOCO>> result = null;
+            var done = new ManualResetEventSlim();
+            var service = new WatchlistService();
+            service.CallbackUserSymbolData += (ok, list, msg, updatedOn) =>
+            {
+                result = Tuple.Create(ok, list);
+                done.Set();
+            };
+            service.requestUserSymbolData(wID);
+            Assert.True(done.Wait(10000));
+            return result;
+        }
+
+        [Fact]
+        public void PredefinedList_ByItsId_HoldsTheIndexMembers()
+        {
+            IList<BSIPOCO> nifty = Guest(s => s.requestSymbolData("-29"));
+
+            Assert.Equal(new[] { "2885_NSE", "1594_NSE", "11536_NSE", "3045_NSE" }.OrderBy(x => x), nifty.Select(r => r.streamingSymbol).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void FutureOfTheContractFile_IsQuotedByThePriceModel()
+        {
+            IList<BSIPOCO> rows = Guest(s => s.requestSymbolData(new List<string> { "50000_NFO" }));
+
+            BSIPOCO future = Assert.Single(rows);
+            Assert.StartsWith("NIFTY", future.tradingSymbol);
+            Assert.EndsWith("FUT", future.tradingSymbol);
+            Assert.InRange(future.lastTradedPrice.Value, 22000 * 0.8, 22000 * 1.3);
+        }
+
+        [Fact]
+        public void CreatedList_ReadsEmpty_ThenHoldsTheSavedGrid_AndMyPositionsTheTrade()
+        {
+            LoginDemo2();
+            string config = frmMain.GInstance.New_watch_list_Api_Config;
+            frmMain.GInstance.New_watch_list_Api_Config = "OFF";
+            var done = new ManualResetEventSlim();
+            var service = new WatchlistService();
+            service.CallbackCreateWatchlist += (ok, msg) => done.Set();
+            string name = "Fresh" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            service.requestCreateWatchlist(new List<string> { "15119_NSE" }, name);
+            Assert.True(done.Wait(10000));
+
+            Tuple<bool, List<BSIPOCO>> empty = Account(name);
+            done.Reset();
+            service.CallbackRearrangeSymbols += (ok, msg) => done.Set();
+            // The save of a new list sends its whole grid as a rearrange.
+            service.requestRearrangeSymbols(new List<string> { "50000_NFO", "1594_NSE" }, name);
+            Assert.True(done.Wait(10000));
+            Place("11536_NSE", TradeType.BUY, OrderType.MARKET, "1", "0");
+            Tuple<bool, List<BSIPOCO>> saved = Account(name), positions = Account("My Positions");
+            frmMain.GInstance.New_watch_list_Api_Config = config;
+
+            Assert.True(empty.Item1);
+            Assert.Empty(empty.Item2);
+            Assert.Equal(new[] { "50000_NFO", "1594_NSE" }, saved.Item2.Select(r => r.streamingSymbol));
+            Assert.Contains(positions.Item2, r => r.streamingSymbol == "11536_NSE");
+        }
+
+        [Fact]
+        public void IndexOfTheStrip_TicksOnTheStream()
+        {
+            SSLStreamer streamer = SSLStreamer.GetStreamer();
+            QuoteStreamingDataPOCO tick = null;
+            streamer.eve_TouchlineTick += q =>
+            {
+                if (q.symbol == "26000_NSE")
+                {
+                    tick = q;
+                }
+            };
+
+            for (int i = 0; i < 50 && tick == null; i++)
+            {
+                streamer.SubscribeScrip("26000_NSE", SSLStreamer.StreamingType.quote3);
+                Thread.Sleep(200);
+            }
+
+            Assert.NotNull(tick);
+            Assert.Equal(22000, tick.Close);
+            Assert.InRange(tick.ltp, 22000 * 0.8, 22000 * 1.2);
+        }
+    }
+}
