@@ -551,9 +551,11 @@ namespace GALNOTIA
             if (!dict_Symbol2Row.ContainsKey(_Symbol)) return;
 
             // A symbol that is not in the dictionary is silently ignored, so only rows added
-            // through this collection's own Add or Insert can be removed by symbol. RemoveAt drops
-            // the dictionary entry too (Mono's base Remove does not go through RemoveAt).
-            this.RemoveAt(dict_Symbol2Row[_Symbol].Index);
+            // through this collection's own Add or Insert can be removed by symbol. The entry is
+            // dropped here, as RemoveAt does: Mono's base Remove does not go through RemoveAt.
+            SymGridViewRow row = dict_Symbol2Row[_Symbol];
+            dict_Symbol2Row.Remove(_Symbol);
+            base.Remove(row);
         }
 
         /// <summary>
