@@ -183,6 +183,15 @@ namespace GALNOTIA
                 }
                    },
 
+                   {"Event Calendar",new ControlInfo
+                {
+                    userControl=typeof(frmCorporateActions),
+                    width=1100,
+                    height=600
+
+                }
+                   },
+
                    {"Screener",new ControlInfo
                 {
                     userControl=typeof(ctlScreener),
@@ -242,6 +251,11 @@ namespace GALNOTIA
                             M4DockingPanel ad = ReOpeninDockPanel(panelText, frmMain.GInstance.m_ActiveChart, parentZone, dockstate, dockAutoHideLocation, id, panels[i].Key);
                             frmMain.GInstance.m_ActiveChart.pnl = ad;
                         }
+                    }
+                    else if (panels[i].Key == "Order Book")
+                    {
+                        // The order book is the one instance the login loads, so it is taken, not created.
+                        ReOpeninDockPanel(panels[i].Key, OrderBook.GetInstance(), parentZone, dockstate, dockAutoHideLocation, id, panels[i].Key, 1200, 500);
                     }
                     else if (layout.ContainsKey(panels[i].Key))
                     {
