@@ -86,7 +86,9 @@ namespace BrokerServer.Tests
             // The save of a new list sends its whole grid as a rearrange.
             service.requestRearrangeSymbols(new List<string> { "50000_NFO", "1594_NSE" }, name);
             Assert.True(done.Wait(10000));
-            Place("11536_NSE", TradeType.BUY, OrderType.MARKET, "1", "0");
+            // An intraday buy, so that the holdings and cash other tests read stay as they were.
+            var trd = new TradeRequestData(TradeType.BUY, "0", ValidityType.DAY, "NSE", "0", OrderType.MARKET, ProductType.MIS, "1", "11536_NSE", "11536_NSE", "0");
+            Api.GetResponse("https://api.broker.example/edelmw-eq/eq/trade/placetrade/v1/" + frmMain.GInstance.AccID, Api.Get_PlaceTrade_RS(trd), GetStaticData.Methods.POST, true, true);
             Tuple<bool, List<BSIPOCO>> saved = Account(name), positions = Account("My Positions");
             frmMain.GInstance.New_watch_list_Api_Config = config;
 
