@@ -252,11 +252,6 @@ namespace GALNOTIA
                             frmMain.GInstance.m_ActiveChart.pnl = ad;
                         }
                     }
-                    else if (panels[i].Key == "Order Book")
-                    {
-                        // The order book is the one instance the login loads, so it is taken, not created.
-                        ReOpeninDockPanel(panels[i].Key, OrderBook.GetInstance(), parentZone, dockstate, dockAutoHideLocation, id, panels[i].Key, 1200, 500);
-                    }
                     else if (layout.ContainsKey(panels[i].Key))
                     {
                         // The control is created by reflection, so each listed type needs a public
