@@ -32,14 +32,14 @@ namespace BrokerServer
             return a == null ? Authed(r, then) : then(a);
         }
 
-        /// <summary>The account's default watchlists (defGr), computed from its positions and holdings.</summary>
+        /// <summary>The account's default watchlists (defGr): its open positions, and its holdings (data.json's lots with the delivery fills).</summary>
         private static readonly string[] DefaultGroups = { "My Positions", "My Holdings" };
 
         private List<string> DefaultGroup(Account a, string name)
         {
             IEnumerable<JObject> pos = market.Positions(a, false).Where(p => Market.ToInt(p["ntQty"]) != 0);
             return name == DefaultGroups[0] ? pos.Select(p => (string)p["sym"]).Distinct().ToList()
-                : name == DefaultGroups[1] ? pos.Where(p => (string)p["prdCode"] == "CNC" && Market.ToInt(p["ntQty"]) > 0).Select(p => (string)p["sym"]).ToList() : null;
+                : name == DefaultGroups[1] ? market.Symbols.Values.Where(s => market.NetQty(a, s.Key, "CNC") > 0).Select(s => s.Key).ToList() : null;
         }
 
         /// <summary>{positions:[order…]}: each leg is placed as an order (market, opposite side) and fills at the model price.</summary>

@@ -68,7 +68,7 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
-        public void CreatedList_ReadsEmpty_ThenHoldsTheSavedGrid_AndMyPositionsTheTrade()
+        public void CreatedList_ReadsEmpty_ThenHoldsTheSavedGrid_AndTheDefaultListsThePositionsAndHoldings()
         {
             LoginDemo2();
             string config = frmMain.GInstance.New_watch_list_Api_Config;
@@ -89,13 +89,14 @@ namespace BrokerServer.Tests
             // An intraday buy, so that the holdings and cash other tests read stay as they were.
             var trd = new TradeRequestData(TradeType.BUY, "0", ValidityType.DAY, "NSE", "0", OrderType.MARKET, ProductType.MIS, "1", "11536_NSE", "11536_NSE", "0");
             Api.GetResponse("https://api.broker.example/edelmw-eq/eq/trade/placetrade/v1/" + frmMain.GInstance.AccID, Api.Get_PlaceTrade_RS(trd), GetStaticData.Methods.POST, true, true);
-            Tuple<bool, List<BSIPOCO>> saved = Account(name), positions = Account("My Positions");
+            Tuple<bool, List<BSIPOCO>> saved = Account(name), positions = Account("My Positions"), holdings = Account("My Holdings");
             frmMain.GInstance.New_watch_list_Api_Config = config;
 
             Assert.True(empty.Item1);
             Assert.Empty(empty.Item2);
             Assert.Equal(new[] { "50000_NFO", "1594_NSE" }, saved.Item2.Select(r => r.streamingSymbol));
             Assert.Contains(positions.Item2, r => r.streamingSymbol == "11536_NSE");
+            Assert.Contains(holdings.Item2, r => r.streamingSymbol == "2885_NSE");
         }
 
         [Fact]
