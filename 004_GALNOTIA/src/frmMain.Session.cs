@@ -198,16 +198,40 @@ namespace GALNOTIA
                     string wID = wlist.wID;
                     // The watchlist's grid fetches its rows on entering only for names listed here.
                     userDefinedWatch.Add(wID);
-                    this.BeginInvoke((MethodInvoker)(() => operations.loadFromAccount(wID, ctl =>
+                    this.BeginInvoke((MethodInvoker)(() =>
                     {
-                        if (ctl != null && m_DocMan.GetDocumentByText(wID) == null)
+                        // A tab the layout restored is filled from the account; another list opens in a new tab.
+                        if (m_DocMan.GetDocumentByText(wID)?.Client is ctlData restored)
                         {
-                            m_DocMan.AddDocument(new NUIDocument(wID, -1, ctl));
+                            FillFromAccount(restored, wID);
+                            return;
                         }
-                    })));
+                        operations.loadFromAccount(wID, ctl =>
+                        {
+                            if (ctl != null && m_DocMan.GetDocumentByText(wID) == null)
+                            {
+                                m_DocMan.AddDocument(new NUIDocument(wID, -1, ctl));
+                                FillFromAccount(ctl, wID);
+                            }
+                        });
+                    }));
                 }
             };
             service.requestWatchlists();
+        }
+
+        /// <summary>The list's rows from the account, as a click on its tab fetches them.</summary>
+        private void FillFromAccount(ctlData watchlist, string wID)
+        {
+            WatchlistService service = new WatchlistService();
+            service.CallbackUserSymbolData += (status, stocks, fetchMsg, updatedOn) =>
+            {
+                if (status)
+                {
+                    watchlist.AddGridRecords(stocks, true);
+                }
+            };
+            service.requestUserSymbolData(wID);
         }
 
         public void AlertChecker()

@@ -422,11 +422,11 @@ namespace BrokerServer
 
         /// <summary>
         /// One group: GET lists its symbols (syLst), POST creates it, PUT adds / removes (del) / reorders
-        /// (rearrange) syms, DELETE drops it; the changes answer {sts,msg}.
+        /// (rearrange: the list becomes syms) syms, DELETE drops it; the changes answer {sts,msg}.
         /// </summary>
         private HttpResp Group(HttpReq r, Match x)
         {
-            return Book(r, x.Groups[1].Value, a =>
+            HttpResp resp = Book(r, x.Groups[1].Value, a =>
             {
                 string name = x.Groups[2].Value;
                 List<string> syms = (r.Json["syms"] as JArray ?? new JArray()).Select(t => (string)t).Where(market.Knows).ToList();
@@ -436,7 +436,8 @@ namespace BrokerServer
                     switch (r.Method)
                     {
                         case "GET":
-                            return exists ? Symbols(list) : DefaultGroup(a, name) != null ? Symbols(DefaultGroup(a, name)) : null;
+                            List<string> found = exists ? list : DefaultGroup(a, name);
+                            return found != null && found.Count > 0 ? Symbols(found) : null;
                         case "POST":
                             if (exists)
                             {
@@ -460,9 +461,10 @@ namespace BrokerServer
                     {
                         list.RemoveAll(syms.Contains);
                     }
-                    else if (action == "rearrange" && syms.Count == list.Count && !syms.Except(list).Any())
+                    else if (action == "rearrange")
                     {
-                        a.Groups[name] = syms;
+                        // The list becomes the given order; the watchlist's save sends its whole grid this way.
+                        a.Groups[name] = syms.Distinct().ToList();
                     }
                     else
                     {
@@ -471,6 +473,12 @@ namespace BrokerServer
                     return Status(true, "Watchlist " + name + " updated");
                 }
             }, "No Scrips are added to group, click on settings to add scrip.");
+            // A group without symbols is answered with that error text and status 200, which the watchlist reads as an empty list.
+            if (r.Method == "GET" && resp.Status == 404)
+            {
+                resp.Status = 200;
+            }
+            return resp;
         }
 
         /// <summary>The group list (usrGr), the new API's group symbols (grpNm), its group creation, and the guest list.</summary>
@@ -478,7 +486,10 @@ namespace BrokerServer
         {
             if (x.Groups[1].Value == "guest/symbols")
             {
-                return Reply(Symbols((r.Json["syms"] as JArray ?? new JArray()).Select(t => (string)t).Where(market.Knows).ToList()));
+                // By symbols, or with none by the predefined list wId: an index's code or symbol (its members), else all NSE stocks.
+                List<string> syms = (r.Json["syms"] as JArray ?? new JArray()).Select(t => (string)t).Where(market.Knows).ToList();
+                string wId = (string)r.Json["wId"];
+                return Reply(Symbols(syms.Count == 0 && !string.IsNullOrEmpty(wId) ? Members(wId).Select(s => s.Key).ToList() : syms));
             }
             return Authed(r, a =>
             {
@@ -524,7 +535,7 @@ namespace BrokerServer
 
         private JObject Symbols(List<string> list)
         {
-            return new JObject { ["type"] = "SYMBOLS", ["syLst"] = new JArray(list.Select(s => market.QuoteRow(market.Symbols[s]))), ["updatedOn"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") };
+            return new JObject { ["type"] = "SYMBOLS", ["syLst"] = new JArray(list.Select(s => market.QuoteRow(market.Find(s)))), ["updatedOn"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") };
         }
 
         private static JObject Status(bool ok, string msg)
