@@ -177,15 +177,17 @@ namespace BrokerServer
         {
             bool results = x.Groups[1].Value == "results";
             DateTime from = Date(r.Q("start")) ?? DateTime.MinValue, to = Date(r.Q("end")) ?? DateTime.MaxValue;
-            var days = (data["corpEvents"]?[x.Groups[1].Value] ?? new JArray()).Where(e => Date((string)e["date"]) >= from && Date((string)e["date"]) <= to && market.Find((string)e["sym"]) != null)
-                .GroupBy(e => (string)e["date"]).OrderBy(g => g.Key).Select(g => new JObject
+            // Each event's "day" counts from today, so the screen's Today/This Week ranges always hold some.
+            Func<JToken, DateTime> day = e => DateTime.Today.AddDays((int)e["day"]);
+            var days = (data["corpEvents"]?[x.Groups[1].Value] ?? new JArray()).Where(e => day(e) >= from && day(e) <= to && market.Find((string)e["sym"]) != null)
+                .GroupBy(e => day(e).ToString("yyyy-MM-dd")).OrderBy(g => g.Key).Select(g => new JObject
                 {
                     ["date"] = g.Key,
                     [results ? "resLst" : "evLst"] = new JArray(g.Select(e =>
                     {
                         Symbol s = market.Find((string)e["sym"]);
                         var row = (JObject)e.DeepClone();
-                        row.Remove("date");
+                        row.Remove("day");
                         row["sym"] = s.Key;
                         row["dpName"] = row["syName"] = s.Sym;
                         row["coName"] = s.Name;

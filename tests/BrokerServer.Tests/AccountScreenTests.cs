@@ -1,0 +1,95 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GALNOTIA;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>The corporate actions calendar, the holding report and the add-funds pay-in against the stand-in (its host is BrokerServerTests').</summary>
+    public class AccountScreenTests
+    {
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
+
+        private static Form Host(Control screen)
+        {
+            // The grids' refresh rate in seconds, which the login reads from the user's settings.
+            Utils.RefrashRate = "1";
+            var form = new Form { Width = 1200, Height = 600 };
+            screen.Dock = DockStyle.Fill;
+            form.Controls.Add(screen);
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void CorporateActions_OpenOnTodaysEvents()
+        {
+            BrokerServerTests.LoginDemo2();
+            using (var screen = new frmCorporateActions())
+            using (Host(screen))
+            {
+                DataGridView grid = Field<DataGridView>(screen, "gridCA");
+                WaitFor(() => grid.Rows.Count > 0);
+
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["ExDate"].Value == DateTime.Today.ToString("yyyy-MM-dd"));
+            }
+        }
+
+        [Fact]
+        public void HoldingReport_AllMyHoldingListsTheAccountsHoldings()
+        {
+            BrokerServerTests.LoginDemo2();
+            using (var report = new HoldingReport())
+            using (Host(report))
+            {
+                Field<RadioButton>(report, "cBMutualFunds").Checked = true;
+                DataGridView grid = Field<DataGridView>(report, "nM4DGVHolding");
+                WaitFor(() => grid.Rows.Count > 0);
+
+                Assert.NotEmpty(grid.Rows);
+            }
+        }
+
+        [Fact]
+        public void AddFunds_NetBankingPayInOpensThePaymentPage()
+        {
+            BrokerServerTests.LoginDemo2();
+            frmMain.GInstance.UserName = "DEMO2";
+            frmMain.GInstance.LinkDic = new Dictionary<string, string>();
+            try
+            {
+                using (var funds = new FundsNew())
+                {
+                    InternetBanking nb = InternetBanking.GInstance;
+                    Field<TextBox>(nb, "txtaddamount").Text = "500";
+                    typeof(InternetBanking).GetMethod("btnpay_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(nb, new object[] { null, EventArgs.Empty });
+
+                    string page = new WebClient().DownloadString(frmMain.GInstance.LinkDic["Add Funds"]);
+                    Assert.Contains("500", page);
+                }
+            }
+            finally
+            {
+                frmMain.GInstance.LinkDic = null;
+                frmMain.GInstance.UserName = null;
+            }
+        }
+    }
+}

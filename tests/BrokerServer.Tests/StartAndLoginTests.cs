@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using GALNOTIA;
+using GALNOTIA.ExternalTOTP;
+using Newtonsoft.Json.Linq;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>The start's update check and the login's OTP and external-TOTP steps against the stand-in (its host is BrokerServerTests').</summary>
+    public class StartAndLoginTests
+    {
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
+
+        private static void Type(Control screen, string code)
+        {
+            for (int i = 0; i < code.Length; i++)
+            {
+                Field<TextBox>(screen, "txt" + (i + 1)).Text = code[i].ToString();
+            }
+        }
+
+        [Fact]
+        public void UpdateCheck_AsksForTheUpdateOnlyBelowTheServersMinimumVersion()
+        {
+            JObject data = (JObject)typeof(Services).GetField("data", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(BrokerServerTests.Host.Services);
+            MethodInfo check = typeof(frmMain).Assembly.GetType("GALNOTIA.Program").GetMethod("Updatecheck");
+            string asked = null;
+            // The mandatory-update box is dismissed (Cancel: neither Yes nor No, so the process is not ended).
+            var closer = new System.Windows.Forms.Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    asked = f.Controls.Cast<Control>().Select(c => c.Text).FirstOrDefault(t => t.Contains("Mandatory")) ?? f.Text;
+                    f.DialogResult = DialogResult.Cancel;
+                }
+            };
+            closer.Start();
+            try
+            {
+                check.Invoke(null, null);
+                Assert.Null(asked);
+
+                data["minVersion"] = "999.0";
+                check.Invoke(null, null);
+                Assert.NotNull(asked);
+            }
+            finally
+            {
+                closer.Dispose();
+                data["minVersion"] = "0.0.0.0";
+            }
+        }
+
+        [Fact]
+        public void PasswordThenSmsOtp_LogsIn()
+        {
+            TextWriter console = Console.Out;
+            var printed = new StringWriter();
+            Console.SetOut(TextWriter.Synchronized(printed));
+            frmMain.GInstance.AccID = null;
+            try
+            {
+                using (var login = new LoginForm(true, true))
+                {
+                    login.Show();
+                    Field<TextBox>(login, "txtUserId").Text = "DEMO1";
+                    Field<TextBox>(login, "txtPassword").Text = "Demo@123";
+                    login.GetType().GetMethod("btnLogin_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(login, new object[] { null, EventArgs.Empty });
+                    string otp = Regex.Match(printed.ToString(), @"OTP for DEMO1: (\d+)").Groups[1].Value;
+                    VerifyOTP screen = frmMain.GInstance.tOtpForm.Controls.OfType<VerifyOTP>().Single();
+
+                    Type(screen, otp);
+                    WaitFor(() => frmMain.GInstance.AccID != null);
+
+                    Assert.Equal("EQ10001", frmMain.GInstance.AccID);
+                    frmMain.GInstance.tOtpForm?.Close();
+                }
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+        }
+
+        [Fact]
+        public void ExternalTotp_AppCodeLogsIn()
+        {
+            frmMain.GInstance.AccID = null;
+            frmMain.GInstance.EtotpKey = "DEMO2";
+            frmMain.GInstance.EtotpVal = "Demo@456";
+            frmMain.GInstance.ShowOTPForm(true, false, false, true);
+            ETOTP screen = frmMain.GInstance.tOtpForm.Controls.OfType<ETOTP>().Single();
+
+            Type(screen, Totp.Code("KRSXG5CTMVRXEZLU", DateTime.UtcNow));
+            WaitFor(() => frmMain.GInstance.AccID != null);
+
+            Assert.Equal("EQ10002", frmMain.GInstance.AccID);
+            frmMain.GInstance.tOtpForm?.Close();
+        }
+    }
+}
