@@ -27,10 +27,14 @@ namespace BrokerServer.Tests
             }
         }
 
-        private static Form Host(Control screen)
+        public AccountScreenTests()
         {
             // The grids' refresh rate in seconds, which the login reads from the user's settings.
             Utils.RefrashRate = "1";
+        }
+
+        private static Form Host(Control screen)
+        {
             var form = new Form { Width = 1200, Height = 600 };
             screen.Dock = DockStyle.Fill;
             form.Controls.Add(screen);
@@ -53,13 +57,12 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
-        public void HoldingReport_AllMyHoldingListsTheAccountsHoldings()
+        public void HoldingReport_OpensOnTheTradeableHoldings()
         {
             BrokerServerTests.LoginDemo2();
             using (var report = new HoldingReport())
             using (Host(report))
             {
-                Field<RadioButton>(report, "cBMutualFunds").Checked = true;
                 DataGridView grid = Field<DataGridView>(report, "nM4DGVHolding");
                 WaitFor(() => grid.Rows.Count > 0);
 

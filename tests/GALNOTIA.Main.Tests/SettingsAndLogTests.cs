@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Nevron.UI.WinForm.Controls;
+using Xunit;
+
+// Each test class makes its own main window (frmMain.GInstance, the data folder): one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace GALNOTIA.Main.Tests
+{
+    /// <summary>The user settings' Apply and the log viewer, opened from the main window's menu.</summary>
+    public class SettingsAndLogTests : IDisposable
+    {
+        private readonly frmMain main;
+        private readonly string dataHome = Path.Combine(Path.GetTempPath(), "TX3.Settings.Tests." + Guid.NewGuid().ToString("N"));
+
+        public SettingsAndLogTests()
+        {
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+            Type settings = typeof(frmMain).Assembly.GetType("GALNOTIA.Properties.Settings");
+            object defaults = settings.GetProperty("Default", BindingFlags.Static | BindingFlags.Public).GetValue(null);
+            settings.GetProperty("UserRegister").SetValue(defaults, true);
+            ThreadPool.SetMinThreads(32, 32);
+            main = new frmMain();
+        }
+
+        public void Dispose()
+        {
+            main.Dispose();
+            try
+            {
+                Directory.Delete(dataHome, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private T Open<T>(string command) where T : Form
+        {
+            Field<NCommand>(main, command).PerformClick();
+            return Application.OpenForms.OfType<T>().Single();
+        }
+
+        [Fact]
+        public void SettingsApply_KeepsTheChangedRefreshRate()
+        {
+            UserSettings settings = Open<UserSettings>("mnuSettings");
+            Field<TextBox>(settings, "Colour_Refresh_Rate").Text = "7";
+            // "Settings are saved." is closed as the user would.
+            var closer = new System.Windows.Forms.Timer { Interval = 200 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+            closer.Start();
+
+            settings.nbtnapply_Click(null, EventArgs.Empty);
+            closer.Dispose();
+            settings.Close();
+            Utils.GetMarketstyle(null);
+
+            Assert.Equal("7", Utils.RefrashRate);
+        }
+
+        [Fact]
+        public void LogViewer_ShowsTheLogWithoutItsErrorLines()
+        {
+            Directory.CreateDirectory(Path.Combine(main.AppDataPath, "Logs"));
+            File.WriteAllLines(Path.Combine(main.AppDataPath, "Logs", "info.txt"), new[] { "INFO Login - Welcome DEMO1", "ERROR Login - refused" });
+
+            frmLogInfo log = Open<frmLogInfo>("mnuLogInfo");
+            RichTextBox text = Field<RichTextBox>(log, "rtxtloginfo");
+            for (int i = 0; i < 50 && !text.Text.Contains("DEMO1"); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            log.Close();
+
+            Assert.Contains("WELCOME DEMO1", text.Text);
+            Assert.DoesNotContain("REFUSED", text.Text);
+        }
+    }
+}
