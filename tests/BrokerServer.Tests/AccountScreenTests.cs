@@ -10,7 +10,7 @@ using Xunit;
 
 namespace BrokerServer.Tests
 {
-    /// <summary>The corporate actions calendar, the holding report and the add-funds pay-in against the stand-in (its host is BrokerServerTests').</summary>
+    /// <summary>The holding report and the add-funds pay-in against the stand-in (its host is BrokerServerTests').</summary>
     public class AccountScreenTests
     {
         private static T Field<T>(object o, string name)
@@ -40,20 +40,6 @@ namespace BrokerServer.Tests
             form.Controls.Add(screen);
             form.Show();
             return form;
-        }
-
-        [Fact]
-        public void CorporateActions_OpenOnTodaysEvents()
-        {
-            BrokerServerTests.LoginDemo2();
-            using (var screen = new frmCorporateActions())
-            using (Host(screen))
-            {
-                DataGridView grid = Field<DataGridView>(screen, "gridCA");
-                WaitFor(() => grid.Rows.Count > 0);
-
-                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["ExDate"].Value == DateTime.Today.ToString("yyyy-MM-dd"));
-            }
         }
 
         [Fact]

@@ -64,6 +64,7 @@ namespace BrokerServer.Tests
             }
             finally
             {
+                Directory.Delete(frmMain.GInstance.AppDataPath, true);
                 frmMain.GInstance.AppDataPath = saved;
                 Utils.RefrashRate = rate;
             }

@@ -1,0 +1,85 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GALNOTIA;
+using GALNOTIA.MarketStats;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>The corporate actions calendar and the bulk/block and insider deals against the stand-in (its host is BrokerServerTests').</summary>
+    public class MarketEventsTests : IDisposable
+    {
+        private readonly string refreshRate = Utils.RefrashRate;
+
+        public MarketEventsTests()
+        {
+            // The grids' refresh rate in seconds, which the login reads from the user's settings.
+            Utils.RefrashRate = "1";
+        }
+
+        public void Dispose()
+        {
+            Utils.RefrashRate = refreshRate;
+        }
+
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>The grid's column once the screen has shown the value asked for (or after ten seconds).</summary>
+        private static string[] Shown(DataGridView grid, int column, string value)
+        {
+            Func<string[]> names = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value?.ToString()).ToArray();
+            for (int i = 0; i < 100 && !names().Contains(value); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            return names();
+        }
+
+        private static Form Host(Control screen)
+        {
+            var form = new Form { Width = 1200, Height = 600 };
+            screen.Dock = DockStyle.Fill;
+            form.Controls.Add(screen);
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void CorporateActions_OpenOnTodaysEvents()
+        {
+            BrokerServerTests.LoginDemo2();
+            using (var screen = new frmCorporateActions())
+            using (Host(screen))
+            {
+                DataGridView grid = Field<DataGridView>(screen, "gridCA");
+
+                string today = DateTime.Today.ToString("yyyy-MM-dd");
+
+                Assert.Contains(today, Shown(grid, grid.Columns["ExDate"].Index, today));
+            }
+        }
+
+        [Fact]
+        public void Deals_InsiderTradesThenTheBulkAndBlockDeals()
+        {
+            BrokerServerTests.LoginDemo2();
+            using (var deals = new bulkblockdeals())
+            using (Host(deals))
+            {
+                DataGridView grid = Field<DataGridView>(deals, "grideqty");
+                Assert.Equal(new[] { "INFY" }, Shown(grid, 0, "INFY"));
+
+                Field<RadioButton>(deals, "rdBulkBlockDeal").Checked = true;
+
+                Assert.Contains("RELIANCE", Shown(grid, 0, "RELIANCE"));
+            }
+        }
+    }
+}
