@@ -33,6 +33,12 @@ namespace BrokerServer.Tests
             Utils.RefrashRate = "1";
         }
 
+        /// <summary>The screen's own StopAll, which its closing runs: its stream handlers go.</summary>
+        private static void Stop(Control screen)
+        {
+            screen.GetType().GetMethod("StopAll", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(screen, null);
+        }
+
         private static Form Host(Control screen)
         {
             var form = new Form { Width = 1200, Height = 600 };
@@ -51,8 +57,10 @@ namespace BrokerServer.Tests
             {
                 DataGridView grid = Field<DataGridView>(report, "nM4DGVHolding");
                 WaitFor(() => grid.Rows.Count > 0);
+                int rows = grid.Rows.Count;
+                Stop(report);
 
-                Assert.NotEmpty(grid.Rows);
+                Assert.NotEqual(0, rows);
             }
         }
 

@@ -42,6 +42,12 @@ namespace BrokerServer.Tests
             return names();
         }
 
+        /// <summary>The screen's own StopAll, which its closing runs: its stream handlers go.</summary>
+        private static void Stop(Control screen)
+        {
+            screen.GetType().GetMethod("StopAll", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(screen, null);
+        }
+
         private static Form Host(Control screen)
         {
             var form = new Form { Width = 1200, Height = 600 };
@@ -62,7 +68,10 @@ namespace BrokerServer.Tests
 
                 string today = DateTime.Today.ToString("yyyy-MM-dd");
 
-                Assert.Contains(today, Shown(grid, grid.Columns["ExDate"].Index, today));
+                string[] dates = Shown(grid, grid.Columns["ExDate"].Index, today);
+                Stop(screen);
+
+                Assert.Contains(today, dates);
             }
         }
 
@@ -78,7 +87,10 @@ namespace BrokerServer.Tests
 
                 Field<RadioButton>(deals, "rdBulkBlockDeal").Checked = true;
 
-                Assert.Contains("RELIANCE", Shown(grid, 0, "RELIANCE"));
+                string[] bulk = Shown(grid, 0, "RELIANCE");
+                Stop(deals);
+
+                Assert.Contains("RELIANCE", bulk);
             }
         }
     }

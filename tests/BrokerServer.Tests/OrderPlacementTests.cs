@@ -51,14 +51,15 @@ namespace BrokerServer.Tests
         {
             BrokerServerTests.LoginDemo2();
             int before = Book().Length;
-            // The request BracketOrder's Enter builds (its form needs the main window to show).
-            var trd = new TradeRequestData(TradeType.BUY, "0", ValidityType.DAY, "NSE", "600", OrderType.LIMIT, ProductType.MIS, "1", "3045_NSE", "SBIN-EQ", "", "-", "TX3", "Desktop", "SBIN", "", "", "", "", "LTP", "Absolute", "20", "Absolute", "20", "", "");
+            // The request BracketOrder's Enter builds (its form needs the main window to show), priced to fill.
+            string price = Math.Round(BrokerServerTests.Host.Market.Symbols["11536_NSE"].Ltp * 1.02).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            var trd = new TradeRequestData(TradeType.BUY, "0", ValidityType.DAY, "NSE", price, OrderType.LIMIT, ProductType.MIS, "1", "11536_NSE", "TCS-EQ", "", "-", "TX3", "Desktop", "TCS", "", "", "", "", "LTP", "Absolute", "20", "Absolute", "20", "", "");
 
             frmMain.GInstance.PlaceBracketOrderTrade(trd, OrderPlacementType.NewOrder);
 
             Ord[] placed = Book().Skip(before).ToArray();
-            Assert.Contains(placed, o => o.sym == "3045_NSE" && o.trsTyp == "SELL" && o.ordTyp == "STOP_MARKET");
-            Assert.Contains(placed, o => o.sym == "3045_NSE" && o.trsTyp == "SELL" && o.ordTyp == "LIMIT");
+            Assert.Contains(placed, o => o.sym == "11536_NSE" && o.trsTyp == "SELL" && o.ordTyp == "STOP_MARKET");
+            Assert.Contains(placed, o => o.sym == "11536_NSE" && o.trsTyp == "SELL" && o.ordTyp == "LIMIT");
         }
 
         [Fact]
@@ -71,6 +72,12 @@ namespace BrokerServer.Tests
             basket.bulk_basketload(Sbin);
             basket.bulk_basketload(new BasicStockInformation { Exchange = "NSE", tSym = "TCS-EQ", StreamingSymbol = "11536_NSE", LotSize = "1" });
             frmMain.checkifamo = false;
+            // Limit buys well under the market, as the user edits the rows: they rest and change no position or holding.
+            foreach (DataGridViewRow row in Field<DataGridView>(basket, "dgvBasket").Rows)
+            {
+                row.Cells["colOrderType"].Value = "LIMIT";
+                row.Cells["colPrice"].Value = "100";
+            }
 
             Answering(() => Click(basket, "btnPlace_Click"));
             basket.Close();
