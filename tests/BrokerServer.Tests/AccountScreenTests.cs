@@ -1,0 +1,92 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GALNOTIA;
+using Xunit;
+
+namespace BrokerServer.Tests
+{
+    /// <summary>The holding report and the add-funds pay-in against the stand-in (its host is BrokerServerTests').</summary>
+    public class AccountScreenTests
+    {
+        private static T Field<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
+
+        public AccountScreenTests()
+        {
+            // The grids' refresh rate in seconds, which the login reads from the user's settings.
+            Utils.RefrashRate = "1";
+        }
+
+        /// <summary>The screen's own StopAll, which its closing runs: its stream handlers go.</summary>
+        private static void Stop(Control screen)
+        {
+            screen.GetType().GetMethod("StopAll", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(screen, null);
+        }
+
+        private static Form Host(Control screen)
+        {
+            var form = new Form { Width = 1200, Height = 600 };
+            screen.Dock = DockStyle.Fill;
+            form.Controls.Add(screen);
+            form.Show();
+            return form;
+        }
+
+        [Fact]
+        public void HoldingReport_OpensOnTheTradeableHoldings()
+        {
+            BrokerServerTests.LoginDemo2();
+            using (var report = new HoldingReport())
+            using (Host(report))
+            {
+                DataGridView grid = Field<DataGridView>(report, "nM4DGVHolding");
+                WaitFor(() => grid.Rows.Count > 0);
+                int rows = grid.Rows.Count;
+                Stop(report);
+
+                Assert.NotEqual(0, rows);
+            }
+        }
+
+        [Fact]
+        public void AddFunds_NetBankingPayInOpensThePaymentPage()
+        {
+            BrokerServerTests.LoginDemo2();
+            frmMain.GInstance.UserName = "DEMO2";
+            frmMain.GInstance.LinkDic = new Dictionary<string, string>();
+            try
+            {
+                using (var funds = new FundsNew())
+                {
+                    InternetBanking nb = InternetBanking.GInstance;
+                    Field<TextBox>(nb, "txtaddamount").Text = "500";
+                    typeof(InternetBanking).GetMethod("btnpay_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(nb, new object[] { null, EventArgs.Empty });
+
+                    string page = new WebClient().DownloadString(frmMain.GInstance.LinkDic["Add Funds"]);
+                    Assert.Contains("500", page);
+                }
+            }
+            finally
+            {
+                frmMain.GInstance.LinkDic = null;
+                frmMain.GInstance.UserName = null;
+            }
+        }
+    }
+}
