@@ -7,9 +7,6 @@ using System.Windows.Forms;
 using Nevron.UI.WinForm.Controls;
 using Xunit;
 
-// Each test class makes its own main window (frmMain.GInstance, the data folder): one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace GALNOTIA.Main.Tests
 {
     /// <summary>The user settings' Apply and the log viewer, opened from the main window's menu.</summary>
