@@ -187,10 +187,14 @@ namespace BrokerServer
 
         /// <summary>
         /// Insider / SAST and bulk / block deals of one stock (stockCode = its symbol), from data.json's "deals": the
-        /// holding figures as a share of the company's shares.
+        /// holding figures as a share of the company's shares. Without a stock, the market-wide screen's feed.
         /// </summary>
         private HttpResp Deals(HttpReq r, Match x)
         {
+            if (string.IsNullOrEmpty(r.Q("stockCode")))
+            {
+                return Feed(r);
+            }
             bool bulk = x.Groups[1].Value == "getBulkBlockDeals";
             Symbol s = market.Find(r.Q("stockCode"));
             double shares = s == null ? 0 : ((double?)Company(s.Isin)["sharesCr"] ?? 0) * 1e7;

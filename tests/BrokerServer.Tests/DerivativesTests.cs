@@ -39,6 +39,7 @@ namespace BrokerServer.Tests
         {
             ContractFileCaching.NFOdick.Clear();
             ContractFileCaching.BFOdick.Clear();
+            ContractFileCaching.Bingolist.RemoveAll(s => s.Exchange == "NFO" || s.Exchange == "BFO");
             foreach (string key in ContractFileCaching.sym2BSI.Keys.Where(k => k.EndsWith("_NFO") || k.EndsWith("_BFO")).ToList())
             {
                 ContractFileCaching.sym2BSI.Remove(key);

@@ -31,6 +31,7 @@ namespace BrokerServer.Tests
         {
             FieldInfo single = typeof(NetPosition).GetField("GInstance", BindingFlags.Static | BindingFlags.NonPublic);
             object before = single.GetValue(null);
+            ContractFileCaching.sym2BSI.TryGetValue("3045_NSE", out BasicStockInformation sbin);
             BrokerServerTests.LoginDemo2();
             frmMain.GInstance.interop_switch = true;
             Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
@@ -56,6 +57,10 @@ namespace BrokerServer.Tests
                 single.SetValue(null, before);
                 frmMain.GInstance.interop_switch = false;
                 ContractFileCaching.sym2BSI.Remove("3045_NSE");
+                if (sbin != null)
+                {
+                    ContractFileCaching.sym2BSI["3045_NSE"] = sbin;
+                }
             }
         }
 

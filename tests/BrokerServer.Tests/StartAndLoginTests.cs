@@ -37,6 +37,21 @@ namespace BrokerServer.Tests
             }
         }
 
+        /// <summary>
+        /// Puts back what the login's end does (its menus are absent here, so it stops short): the OTP panel's Leave
+        /// (its countdown and error handler go), the OTP window gone and isETOTP off.
+        /// </summary>
+        private static void CloseOtpWindow()
+        {
+            foreach (Control panel in frmMain.GInstance.tOtpForm?.Controls.Cast<Control>().ToList() ?? Enumerable.Empty<Control>())
+            {
+                panel.GetType().GetMethod(panel.GetType().Name + "_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+            }
+            frmMain.GInstance.tOtpForm?.Dispose();
+            frmMain.GInstance.tOtpForm = null;
+            frmMain.GInstance.isETOTP = false;
+        }
+
         [Fact]
         public void UpdateCheck_AsksForTheUpdateOnlyBelowTheServersMinimumVersion()
         {
@@ -92,11 +107,11 @@ namespace BrokerServer.Tests
                     WaitFor(() => frmMain.GInstance.AccID != null);
 
                     Assert.Equal("EQ10001", frmMain.GInstance.AccID);
-                    frmMain.GInstance.tOtpForm?.Close();
                 }
             }
             finally
             {
+                CloseOtpWindow();
                 Console.SetOut(console);
             }
         }
@@ -108,13 +123,19 @@ namespace BrokerServer.Tests
             frmMain.GInstance.EtotpKey = "DEMO2";
             frmMain.GInstance.EtotpVal = "Demo@456";
             frmMain.GInstance.ShowOTPForm(true, false, false, true);
-            ETOTP screen = frmMain.GInstance.tOtpForm.Controls.OfType<ETOTP>().Single();
+            try
+            {
+                ETOTP screen = frmMain.GInstance.tOtpForm.Controls.OfType<ETOTP>().Single();
 
-            Type(screen, Totp.Code("KRSXG5CTMVRXEZLU", DateTime.UtcNow));
-            WaitFor(() => frmMain.GInstance.AccID != null);
+                Type(screen, Totp.Code("KRSXG5CTMVRXEZLU", DateTime.UtcNow));
+                WaitFor(() => frmMain.GInstance.AccID != null);
 
-            Assert.Equal("EQ10002", frmMain.GInstance.AccID);
-            frmMain.GInstance.tOtpForm?.Close();
+                Assert.Equal("EQ10002", frmMain.GInstance.AccID);
+            }
+            finally
+            {
+                CloseOtpWindow();
+            }
         }
     }
 }
