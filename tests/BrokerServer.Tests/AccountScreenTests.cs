@@ -18,15 +18,6 @@ namespace BrokerServer.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
-        }
-
         public AccountScreenTests()
         {
             // The grids' refresh rate in seconds, which the login reads from the user's settings.
@@ -56,7 +47,7 @@ namespace BrokerServer.Tests
             using (Host(report))
             {
                 DataGridView grid = Field<DataGridView>(report, "nM4DGVHolding");
-                WaitFor(() => grid.Rows.Count > 0);
+                BrokerServerTests.WaitFor(() => grid.Rows.Count > 0);
                 int rows = grid.Rows.Count;
                 Stop(report);
 

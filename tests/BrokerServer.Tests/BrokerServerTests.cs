@@ -43,6 +43,17 @@ namespace BrokerServer.Tests
             return host;
         }
 
+        /// <summary>Runs the window messages (and the Invoke calls queued to them) until done, at most the seconds given.</summary>
+        internal static bool WaitFor(Func<bool> done, int seconds = 20)
+        {
+            for (int i = 0; i < seconds * 10 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            return done();
+        }
+
         internal static GetStaticData Api
         {
             get { return frmMain.GInstance.StaticDataInstance; }

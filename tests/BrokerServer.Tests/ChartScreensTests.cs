@@ -23,24 +23,13 @@ namespace BrokerServer.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
-        /// <summary>Runs the window messages (and the Invoke calls queued to them) until done, at most the seconds given.</summary>
-        private static bool WaitFor(Func<bool> done, int seconds = 15)
-        {
-            for (int i = 0; i < seconds * 10 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
-            return done();
-        }
-
         /// <summary>The streamer connects on its first subscription: one is made and its first tick awaited.</summary>
         private static SSLStreamer StreamUp()
         {
             SSLStreamer streamer = SSLStreamer.GetStreamer();
             bool ticking = false;
             streamer.eve_TouchlineTick += q => ticking = true;
-            WaitFor(() =>
+            BrokerServerTests.WaitFor(() =>
             {
                 streamer.SubscribeScrip("2885_NSE", SSLStreamer.StreamingType.quote3);
                 return ticking;
@@ -76,11 +65,11 @@ namespace BrokerServer.Tests
                 SymGridView grid = screen.nadgrid;
                 Chart bar = Field<Chart>(screen, "chartglobal");
 
-                Assert.True(WaitFor(() => grid.Rows.Count == 2 && bar.Series[0].Points.Count == 1));
+                Assert.True(BrokerServerTests.WaitFor(() => grid.Rows.Count == 2 && bar.Series[0].Points.Count == 1));
                 Assert.Equal(new[] { "Nifty 50", "Nifty Bank" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Index"].Value));
                 Assert.IsType<System.Drawing.Bitmap>(grid.Rows[0].Cells["advancedecline"].Value);
                 // The stream's NSE breadth replaces the overview's bar (the stand-in pushes it to every client).
-                Assert.True(WaitFor(() => last != null && bar.Series[0].Points[0].Label == last.advance.ToString() && bar.Series[1].Points[0].Label == last.decline.ToString()));
+                Assert.True(BrokerServerTests.WaitFor(() => last != null && bar.Series[0].Points[0].Label == last.advance.ToString() && bar.Series[1].Points[0].Label == last.decline.ToString()));
                 screen.StopAll();
             }
         }
@@ -118,7 +107,7 @@ namespace BrokerServer.Tests
                 Field<CheckBox>(custom, "cbcall").Checked = true;
                 Chart chart = Field<Chart>(custom, "optionchnchart");
 
-                Assert.True(WaitFor(() => chart.Series["Call"].Points.Count > 0));
+                Assert.True(BrokerServerTests.WaitFor(() => chart.Series["Call"].Points.Count > 0));
                 optinchartOpChn atm = chain.opChn.Single(o => o.stkPrc == Field<ComboBox>(custom, "drstrikeprice").Text);
                 Assert.Equal(double.Parse(atm.ceQt.opInt), chart.Series["Call"].Points.Last().YValues[0]);
                 Assert.Equal("Open Interest", chart.ChartAreas[0].AxisY.Title);
@@ -135,9 +124,9 @@ namespace BrokerServer.Tests
             Chart depth = Field<Chart>(screen, "chartdepthanalysis");
             Label buyers = Field<Label>(screen, "lbltotalbuyers");
 
-            Assert.True(WaitFor(() => depth.Series["Buyers"].Points.Count >= 3));
+            Assert.True(BrokerServerTests.WaitFor(() => depth.Series["Buyers"].Points.Count >= 3));
             Assert.Equal(double.Parse(buyers.Text), depth.Series["Buyers"].Points.Last().YValues[0]);
-            Assert.True(WaitFor(() => Field<Chart>(screen, "ltpanalysis").Series["LTP"].Points.Count > 0));
+            Assert.True(BrokerServerTests.WaitFor(() => Field<Chart>(screen, "ltpanalysis").Series["LTP"].Points.Count > 0));
             screen.Close();
         }
     }

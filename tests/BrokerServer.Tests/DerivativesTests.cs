@@ -54,11 +54,7 @@ namespace BrokerServer.Tests
         /// <summary>The first column of the grid's rows once a reply has filled it as ready tells (a late earlier reply may come first).</summary>
         private static List<string> Rows(DataGridView grid, Func<DataGridView, bool> ready)
         {
-            for (int i = 0; i < 600 && !(grid.Rows.Count > 0 && ready(grid)); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
+            BrokerServerTests.WaitFor(() => grid.Rows.Count > 0 && ready(grid), 30);
             return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToList();
         }
 
@@ -111,11 +107,7 @@ namespace BrokerServer.Tests
                     Rows(grid, g => g.Columns.Contains("prDsP"));
                     trends.requestFutureTrend(ContractFileCaching.NFOdick["FUTIDX"]["NIFTY"].Item2.Keys.First(), "NIFTY", null);
                     // The reply comes back through the screen thread's message loop.
-                    for (int i = 0; i < 600 && trend == null; i++)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(50);
-                    }
+                    BrokerServerTests.WaitFor(() => trend != null, 30);
 
                     Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["dpNm"].Value).StartsWith("NIFTY"));
                     Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.IsType<double>(r.Cells["Changep"].Value));

@@ -24,11 +24,7 @@ namespace BrokerServer.Tests
                 form.Show();
                 DataGridView grid = (DataGridView)screen.Controls.Find("symGridView1", true).Single();
                 ((RadioButton)screen.Controls.Find("nRadioButtonAllHigh", true).Single()).Checked = true;
-                for (int i = 0; i < 600 && (grid.Rows.Count == 0 || !grid.Columns.Cast<DataGridViewColumn>().Any(c => c.HeaderText == "Day High")); i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
-                }
+                BrokerServerTests.WaitFor(() => grid.Rows.Count > 0 && grid.Columns.Cast<DataGridViewColumn>().Any(c => c.HeaderText == "Day High"), 30);
                 Application.DoEvents();
 
                 // The stand-in's RELIANCE opens at its all time high.

@@ -34,11 +34,7 @@ namespace BrokerServer.Tests
         private static string[] Shown(DataGridView grid, int column, string value)
         {
             Func<string[]> names = () => grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value?.ToString()).ToArray();
-            for (int i = 0; i < 100 && !names().Contains(value); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
+            BrokerServerTests.WaitFor(() => names().Contains(value));
             return names();
         }
 

@@ -69,21 +69,12 @@ namespace BrokerServer.Tests
             Assert.Equal(daily.timeTick.Count, daily.price.Count);
         }
 
-        private static void WaitForRows(DataGridView grid)
-        {
-            for (int i = 0; i < 100 && grid.Rows.Count == 0; i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
-        }
-
         [Fact]
         public void MarketMap_ListsTheExchangesStocksByRange()
         {
             using (var map = new MarketMap())
             {
-                WaitForRows(map.dgvMarketMap);
+                BrokerServerTests.WaitFor(() => map.dgvMarketMap.Rows.Count > 0);
 
                 Assert.NotEmpty(map.dgvMarketMap.Rows);
             }
@@ -96,7 +87,7 @@ namespace BrokerServer.Tests
             {
                 ((TextBox)typeof(SeasonalityAnalysis).GetField("txtSymbol", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(seasonality)).Text = "INFY";
                 typeof(SeasonalityAnalysis).GetMethod("nButtonGo_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(seasonality, new object[] { null, EventArgs.Empty });
-                WaitForRows(seasonality.SeasonGrid);
+                BrokerServerTests.WaitFor(() => seasonality.SeasonGrid.Rows.Count > 0);
 
                 Assert.NotEmpty(seasonality.SeasonGrid.Rows);
             }

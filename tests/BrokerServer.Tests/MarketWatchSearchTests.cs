@@ -53,11 +53,7 @@ namespace BrokerServer.Tests
                     found.ClearSelection();
                     share.Selected = true;
                     Call(watch, "searchdgv_CellClick", found, new DataGridViewCellEventArgs(1, share.Index));
-                    for (int i = 0; i < 100 && prices.Rows.Count == 0; i++)
-                    {
-                        Application.DoEvents();
-                        Thread.Sleep(100);
-                    }
+                    BrokerServerTests.WaitFor(() => prices.Rows.Count > 0);
 
                     Assert.Contains(prices.Rows.Cast<DataGridViewRow>(), r => ((SymGridViewRow)r).Symbol == "2885_NSE");
                 }

@@ -30,11 +30,7 @@ namespace BrokerServer.Tests
                 form.Controls.Add(holdings);
                 form.Show();
                 BackgroundWorker dp = Field<BackgroundWorker>(holdings, "bw");
-                for (int i = 0; i < 100 && dp.IsBusy; i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(100);
-                }
+                BrokerServerTests.WaitFor(() => !dp.IsBusy);
 
                 Field<ComboBox>(holdings, "cbholdings").SelectedIndex = 1;
 

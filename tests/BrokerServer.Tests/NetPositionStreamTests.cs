@@ -13,15 +13,6 @@ namespace BrokerServer.Tests
     /// </summary>
     public class NetPositionStreamTests
     {
-        private static bool WaitFor(Func<bool> done, int seconds = 10)
-        {
-            for (int i = 0; i < seconds * 10 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
-            return done();
-        }
 
         /// <summary>
         /// Logs in with a position in SBIN, SBIN in the contract cache and the position layout the settings turn on,
@@ -71,7 +62,7 @@ namespace BrokerServer.Tests
             {
                 SnapQuote_EventArgs shown = null;
                 synth.SnapQuote_Event += (s, e) => shown = e;
-                Assert.True(WaitFor(() =>
+                Assert.True(BrokerServerTests.WaitFor(() =>
                 {
                     SSLStreamer.GetStreamer().SubscribeScrip("3045_NSE", SSLStreamer.StreamingType.quote3);
                     return shown != null;
@@ -98,7 +89,7 @@ namespace BrokerServer.Tests
 
                 BrokerServerTests.Place("3045_NSE", TradeType.BUY, OrderType.MARKET, "2", "0");
 
-                Assert.True(WaitFor(() => bought() == before + 2, 5));
+                Assert.True(BrokerServerTests.WaitFor(() => bought() == before + 2, 5));
             });
         }
     }

@@ -14,15 +14,6 @@ namespace BrokerServer.Tests
     /// <summary>The RSS news reader on the stand-in's feed: its stories, and their read flags kept when it closes.</summary>
     public class NewsReaderTests
     {
-        private static bool WaitFor(Func<bool> done, int seconds = 15)
-        {
-            for (int i = 0; i < seconds * 10 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
-            return done();
-        }
 
         private static List<NewsEvent> Stories(NewsReader reader)
         {
@@ -35,7 +26,7 @@ namespace BrokerServer.Tests
             var reader = new NewsReader();
             form.Controls.Add(reader);
             form.Show();
-            Assert.True(WaitFor(() => Stories(reader).Count > 0));
+            Assert.True(BrokerServerTests.WaitFor(() => Stories(reader).Count > 0));
             return reader;
         }
 

@@ -34,11 +34,7 @@ namespace BrokerServer.Tests
             Order boLeg = demo2.Orders.First(o => o.Group == (string)JObject.Parse(bo)["data"]["oID"]);
             frmMain.GInstance.ReportSynth = new ReportSynthesizer();
             typeof(ReportSynthesizer).GetMethod("LoadOrderBook", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frmMain.GInstance.ReportSynth, new object[] { false });
-            for (int i = 0; i < 100 && !frmMain.GInstance.ReportSynth.GetAllOpenOrders().ContainsKey(boLeg.OrdID); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
+            BrokerServerTests.WaitFor(() => frmMain.GInstance.ReportSynth.GetAllOpenOrders().ContainsKey(boLeg.OrdID));
             Ord coRow = frmMain.GInstance.ReportSynth.GetAllOpenOrders().Values.Single(o => o.ordID == coLeg.OrdID);
             Ord boRow = frmMain.GInstance.ReportSynth.GetAllOpenOrders().Values.Single(o => o.ordID == boLeg.OrdID);
 

@@ -25,17 +25,6 @@ namespace BrokerServer.Tests
             get { return BrokerServerTests.Api; }
         }
 
-        /// <summary>Runs the window messages (and the Invoke calls queued to them) until done, at most the seconds given.</summary>
-        private static bool WaitFor(Func<bool> done, int seconds = 10)
-        {
-            for (int i = 0; i < seconds * 10 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
-            return done();
-        }
-
         [Fact]
         public void OrderBook_ShownAfterAnOrder_ListsItAndMovesItsFillLive()
         {
@@ -45,7 +34,7 @@ namespace BrokerServer.Tests
             SSLStreamer streamer = SSLStreamer.GetStreamer();
             bool ticking = false;
             streamer.eve_TouchlineTick += q => ticking = true;
-            WaitFor(() =>
+            BrokerServerTests.WaitFor(() =>
             {
                 streamer.SubscribeScrip("3045_NSE", SSLStreamer.StreamingType.quote3);
                 return ticking;
@@ -54,7 +43,7 @@ namespace BrokerServer.Tests
             Thread.Sleep(500);
 
             string id = (string)BrokerServerTests.Place("3045_NSE", TradeType.BUY, OrderType.LIMIT, "1", "400")["oID"];
-            Assert.True(WaitFor(() => frmMain.GInstance.ReportSynth.GetAllOpenOrders().ContainsKey(id)));
+            Assert.True(BrokerServerTests.WaitFor(() => frmMain.GInstance.ReportSynth.GetAllOpenOrders().ContainsKey(id)));
             OrderBook book = OrderBook.GetInstance();
             using (var form = new Form())
             {
@@ -62,13 +51,13 @@ namespace BrokerServer.Tests
                 form.Show();
                 Assert.True(book.DgvOpenOrderBook.Rows.HasSym(id));
                 // The book's own reload on display (an async request) is let land before the order changes.
-                WaitFor(() => false, 2);
+                BrokerServerTests.WaitFor(() => false, 2);
 
                 // GAPI.ModifyTrade: a limit above the market fills at once and the stream reports it.
                 var modify = new TradeRequestData(TradeType.BUY, "0", ValidityType.DAY, "NSE", "700", OrderType.LIMIT, ProductType.CNC, "1", "3045_NSE", "SBIN-EQ", "0", orderid: id);
                 Api.GetResponse("https://api.broker.example/edelmw-eq/eq/trade/modifytrade/v1/" + frmMain.GInstance.AccID, Api.Get_ModifyTrade_RS(modify), GetStaticData.Methods.PUT, true, true);
 
-                Assert.True(WaitFor(() => book.DgvCompletedOrderBook.Rows.HasSym(id) && !book.DgvOpenOrderBook.Rows.HasSym(id)));
+                Assert.True(BrokerServerTests.WaitFor(() => book.DgvCompletedOrderBook.Rows.HasSym(id) && !book.DgvOpenOrderBook.Rows.HasSym(id)));
             }
         }
 

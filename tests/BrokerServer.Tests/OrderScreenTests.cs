@@ -43,11 +43,7 @@ namespace BrokerServer.Tests
             {
                 charges.Show();
                 Label total = (Label)typeof(frm_Charges).GetField("label_TotalChargesVal", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(charges);
-                for (int i = 0; i < 100 && total.Text.EndsWith("X"); i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(100);
-                }
+                BrokerServerTests.WaitFor(() => !total.Text.EndsWith("X"));
 
                 Assert.StartsWith("₹", total.Text);
                 Assert.False(total.Text.EndsWith("X"));

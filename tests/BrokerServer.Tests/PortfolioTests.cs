@@ -67,11 +67,7 @@ namespace BrokerServer.Tests
                 form.Controls.Add(history);
                 form.Show();
                 DataGridView grid = Field<DataGridView>(history, "gridpftransactiondetails");
-                for (int i = 0; i < 100 && grid.Rows.Count == 0; i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(100);
-                }
+                BrokerServerTests.WaitFor(() => grid.Rows.Count > 0);
 
                 Assert.Equal("BUY", grid.Rows[0].Cells[1].Value);
                 Assert.Equal("4", grid.Rows[0].Cells[2].Value.ToString());

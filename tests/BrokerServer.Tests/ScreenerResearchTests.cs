@@ -21,16 +21,6 @@ namespace BrokerServer.Tests
             get { return BrokerServerTests.Api; }
         }
 
-        private static bool WaitFor(Func<bool> done, int seconds = 10)
-        {
-            for (int i = 0; i < seconds * 10 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
-            return done();
-        }
-
         private static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
@@ -113,13 +103,13 @@ namespace BrokerServer.Tests
                 using (var eye = new ctlScreener())
                 {
                     screener picks = Field<screener>(eye, "eventSelection");
-                    Assert.True(WaitFor(() => scanned("DAY_LOW") || !picks.SelectedEvents.Contains("DAY_LOW")));
+                    Assert.True(BrokerServerTests.WaitFor(() => scanned("DAY_LOW") || !picks.SelectedEvents.Contains("DAY_LOW")));
                     bool wasPicked = picks.SelectedEvents.Contains("DAY_LOW");
 
                     // A click on DAY LOW's box (row 1, column 2) toggles it.
                     typeof(screener).GetMethod("m4scanner_CellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picks, new object[] { null, new DataGridViewCellEventArgs(2, 1) });
 
-                    Assert.True(WaitFor(() => scanned("DAY_LOW") != wasPicked));
+                    Assert.True(BrokerServerTests.WaitFor(() => scanned("DAY_LOW") != wasPicked));
                 }
             }
             finally

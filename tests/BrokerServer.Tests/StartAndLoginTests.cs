@@ -20,15 +20,6 @@ namespace BrokerServer.Tests
             return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
-        private static void WaitFor(Func<bool> done)
-        {
-            for (int i = 0; i < 100 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
-        }
-
         private static void Type(Control screen, string code)
         {
             for (int i = 0; i < code.Length; i++)
@@ -104,7 +95,7 @@ namespace BrokerServer.Tests
                     VerifyOTP screen = frmMain.GInstance.tOtpForm.Controls.OfType<VerifyOTP>().Single();
 
                     Type(screen, otp);
-                    WaitFor(() => frmMain.GInstance.AccID != null);
+                    BrokerServerTests.WaitFor(() => frmMain.GInstance.AccID != null);
 
                     Assert.Equal("EQ10001", frmMain.GInstance.AccID);
                 }
@@ -128,7 +119,7 @@ namespace BrokerServer.Tests
                 ETOTP screen = frmMain.GInstance.tOtpForm.Controls.OfType<ETOTP>().Single();
 
                 Type(screen, Totp.Code("KRSXG5CTMVRXEZLU", DateTime.UtcNow));
-                WaitFor(() => frmMain.GInstance.AccID != null);
+                BrokerServerTests.WaitFor(() => frmMain.GInstance.AccID != null);
 
                 Assert.Equal("EQ10002", frmMain.GInstance.AccID);
             }

@@ -35,11 +35,7 @@ namespace BrokerServer.Tests
             using (var margins = new Marginfiles())
             {
                 DataGridView grid = Field<DataGridView>(margins, "symGridView1");
-                for (int i = 0; i < 100 && grid.Rows.Count == 0; i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(100);
-                }
+                BrokerServerTests.WaitFor(() => grid.Rows.Count > 0);
 
                 Assert.NotEmpty(grid.Rows);
             }
