@@ -28,7 +28,7 @@ namespace BrokerServer.Tests
 
             service.RequestTopGainers("-44", "NSE", "FTD");
 
-            Assert.True(done.Wait(10000));
+            Assert.True(BrokerServerTests.WaitFor(() => done.IsSet));
             Assert.NotEmpty(rows);
             Assert.All(rows, r => Assert.EndsWith("_NSE", r.sym));
         }

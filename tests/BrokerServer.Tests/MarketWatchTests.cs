@@ -29,7 +29,7 @@ namespace BrokerServer.Tests
                 done.Set();
             };
             request(service);
-            Assert.True(done.Wait(10000));
+            Assert.True(BrokerServerTests.WaitFor(() => done.IsSet));
             return rows;
         }
 
@@ -44,7 +44,7 @@ namespace BrokerServer.Tests
                 done.Set();
             };
             service.requestUserSymbolData(wID);
-            Assert.True(done.Wait(10000));
+            Assert.True(BrokerServerTests.WaitFor(() => done.IsSet));
             return result;
         }
 
@@ -78,14 +78,14 @@ namespace BrokerServer.Tests
             service.CallbackCreateWatchlist += (ok, msg) => done.Set();
             string name = "Fresh" + Guid.NewGuid().ToString("N").Substring(0, 6);
             service.requestCreateWatchlist(new List<string> { "15119_NSE" }, name);
-            Assert.True(done.Wait(10000));
+            Assert.True(BrokerServerTests.WaitFor(() => done.IsSet));
 
             Tuple<bool, List<BSIPOCO>> empty = Account(name);
             done.Reset();
             service.CallbackRearrangeSymbols += (ok, msg) => done.Set();
             // The save of a new list sends its whole grid as a rearrange.
             service.requestRearrangeSymbols(new List<string> { "50000_NFO", "1594_NSE" }, name);
-            Assert.True(done.Wait(10000));
+            Assert.True(BrokerServerTests.WaitFor(() => done.IsSet));
             // An intraday buy, so that the holdings and cash other tests read stay as they were.
             var trd = new TradeRequestData(TradeType.BUY, "0", ValidityType.DAY, "NSE", "0", OrderType.MARKET, ProductType.MIS, "1", "11536_NSE", "11536_NSE", "0");
             Api.GetResponse("https://api.broker.example/edelmw-eq/eq/trade/placetrade/v1/" + frmMain.GInstance.AccID, Api.Get_PlaceTrade_RS(trd), GetStaticData.Methods.POST, true, true);

@@ -22,7 +22,7 @@ namespace BrokerServer.Tests
                 done.Set();
             });
             request();
-            Assert.True(done.Wait(20000));
+            Assert.True(BrokerServerTests.WaitFor(() => done.IsSet));
             return result;
         }
 

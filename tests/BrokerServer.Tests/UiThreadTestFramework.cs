@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Xunit.Abstractions;
+using Xunit.Sdk;
+
+[assembly: Xunit.TestFramework("BrokerServer.Tests.UiThreadTestFramework", "BrokerServer.Tests")]
+
+namespace BrokerServer.Tests
+{
+    /// <summary>
+    /// Runs every test on one thread with the window messages of a program's UI thread, as the program's screens
+    /// expect: xunit would otherwise carry on on a pool thread after a test whose background work ends late, and the
+    /// windows, timers and background-worker replies of the later tests would then wait on a thread nobody pumps.
+    /// </summary>
+    public class UiThreadTestFramework : XunitTestFramework
+    {
+        public UiThreadTestFramework(IMessageSink messageSink) : base(messageSink)
+        {
+        }
+
+        protected override ITestFrameworkExecutor CreateExecutor(AssemblyName assemblyName)
+        {
+            return new Executor(assemblyName, SourceInformationProvider, DiagnosticMessageSink);
+        }
+
+        private class Executor : XunitTestFrameworkExecutor
+        {
+            public Executor(AssemblyName assemblyName, ISourceInformationProvider sourceInformationProvider, IMessageSink diagnosticMessageSink)
+                : base(assemblyName, sourceInformationProvider, diagnosticMessageSink)
+            {
+            }
+
+            protected override void RunTestCases(IEnumerable<IXunitTestCase> testCases, IMessageSink executionMessageSink, ITestFrameworkExecutionOptions executionOptions)
+            {
+                var ui = new Thread(() =>
+                {
+                    SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    using (var runner = new XunitTestAssemblyRunner(TestAssembly, testCases, DiagnosticMessageSink, executionMessageSink, executionOptions))
+                    {
+                        Task run = runner.RunAsync();
+                        while (!run.IsCompleted)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(10);
+                        }
+                    }
+                });
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.Start();
+            }
+        }
+    }
+}
