@@ -54,6 +54,22 @@ namespace BrokerServer.Tests
             return done();
         }
 
+        /// <summary>The streamer connects on its first subscription: one is made and its first tick awaited.</summary>
+        internal static SSLStreamer StreamUp()
+        {
+            SSLStreamer streamer = SSLStreamer.GetStreamer();
+            bool ticking = false;
+            Action<QuoteStreamingDataPOCO> seen = q => ticking = true;
+            streamer.eve_TouchlineTick += seen;
+            WaitFor(() =>
+            {
+                streamer.SubscribeScrip("2885_NSE", SSLStreamer.StreamingType.quote3);
+                return ticking;
+            });
+            streamer.eve_TouchlineTick -= seen;
+            return streamer;
+        }
+
         internal static GetStaticData Api
         {
             get { return frmMain.GInstance.StaticDataInstance; }
@@ -121,11 +137,11 @@ namespace BrokerServer.Tests
                 }
             };
 
-            for (int i = 0; i < 50 && tick == null; i++)
+            WaitFor(() =>
             {
                 streamer.SubscribeScrip("2885_NSE", SSLStreamer.StreamingType.quote3);
-                Thread.Sleep(200);
-            }
+                return tick != null;
+            });
 
             Assert.NotNull(tick);
             Assert.InRange(tick.ltp, 2450 * 0.8, 2450 * 1.2);

@@ -23,20 +23,6 @@ namespace BrokerServer.Tests
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
-        /// <summary>The streamer connects on its first subscription: one is made and its first tick awaited.</summary>
-        private static SSLStreamer StreamUp()
-        {
-            SSLStreamer streamer = SSLStreamer.GetStreamer();
-            bool ticking = false;
-            streamer.eve_TouchlineTick += q => ticking = true;
-            BrokerServerTests.WaitFor(() =>
-            {
-                streamer.SubscribeScrip("2885_NSE", SSLStreamer.StreamingType.quote3);
-                return ticking;
-            });
-            return streamer;
-        }
-
         /// <summary>GAPI.Optionchart (internal): the chain the option charts draw.</summary>
         private static optinchartData Chain(string index, string expiry)
         {
@@ -56,7 +42,7 @@ namespace BrokerServer.Tests
             frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
             Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
             AdvanceDeclineStreamingPOCO last = null;
-            StreamUp().eve_AdvanceDeclineResponse += ad => last = ad.sym == "NSE" ? ad : last;
+            BrokerServerTests.StreamUp().eve_AdvanceDeclineResponse += ad => last = ad.sym == "NSE" ? ad : last;
             using (var form = new Form())
             {
                 var screen = new AdvanceDeclineRatio();
@@ -117,7 +103,7 @@ namespace BrokerServer.Tests
         [Fact]
         public void DepthAnalysis_ChartsTheStreamsBuyAndSellTotals()
         {
-            StreamUp();
+            BrokerServerTests.StreamUp();
             var bsi = new BasicStockInformation("NSE", "RELIANCE") { StreamingSymbol = "2885_NSE", InstrumentType = "EQ" };
             var screen = new DepthAnalysis(bsi);
             screen.Show();

@@ -112,11 +112,11 @@ namespace BrokerServer.Tests
                 }
             };
 
-            for (int i = 0; i < 50 && tick == null; i++)
+            BrokerServerTests.WaitFor(() =>
             {
                 streamer.SubscribeScrip("26000_NSE", SSLStreamer.StreamingType.quote3);
-                Thread.Sleep(200);
-            }
+                return tick != null;
+            });
 
             Assert.NotNull(tick);
             Assert.Equal(22000, tick.Close);

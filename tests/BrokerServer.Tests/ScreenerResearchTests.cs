@@ -94,6 +94,7 @@ namespace BrokerServer.Tests
         public void MarketEye_AppliesAChangedPickAtOnce()
         {
             BrokerServerTests.LoginDemo2();
+            BrokerServerTests.StreamUp();
             string saved = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TX3", "Screener");
             string before = File.Exists(saved) ? File.ReadAllText(saved) : null;
             IEnumerable subscribers = (IEnumerable)typeof(StreamServer).GetField("subscribers", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(BrokerServerTests.Host.Stream);
