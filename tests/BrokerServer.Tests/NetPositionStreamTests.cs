@@ -13,15 +13,6 @@ namespace BrokerServer.Tests
     /// </summary>
     public class NetPositionStreamTests
     {
-        private static bool WaitFor(Func<bool> done, int seconds = 10)
-        {
-            for (int i = 0; i < seconds * 10 && !done(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-            }
-            return done();
-        }
 
         /// <summary>
         /// Logs in with a position in SBIN, SBIN in the contract cache and the position layout the settings turn on,
@@ -31,6 +22,7 @@ namespace BrokerServer.Tests
         {
             FieldInfo single = typeof(NetPosition).GetField("GInstance", BindingFlags.Static | BindingFlags.NonPublic);
             object before = single.GetValue(null);
+            ContractFileCaching.sym2BSI.TryGetValue("3045_NSE", out BasicStockInformation sbin);
             BrokerServerTests.LoginDemo2();
             frmMain.GInstance.interop_switch = true;
             Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
@@ -56,6 +48,10 @@ namespace BrokerServer.Tests
                 single.SetValue(null, before);
                 frmMain.GInstance.interop_switch = false;
                 ContractFileCaching.sym2BSI.Remove("3045_NSE");
+                if (sbin != null)
+                {
+                    ContractFileCaching.sym2BSI["3045_NSE"] = sbin;
+                }
             }
         }
 
@@ -66,7 +62,7 @@ namespace BrokerServer.Tests
             {
                 SnapQuote_EventArgs shown = null;
                 synth.SnapQuote_Event += (s, e) => shown = e;
-                Assert.True(WaitFor(() =>
+                Assert.True(BrokerServerTests.WaitFor(() =>
                 {
                     SSLStreamer.GetStreamer().SubscribeScrip("3045_NSE", SSLStreamer.StreamingType.quote3);
                     return shown != null;
@@ -93,7 +89,7 @@ namespace BrokerServer.Tests
 
                 BrokerServerTests.Place("3045_NSE", TradeType.BUY, OrderType.MARKET, "2", "0");
 
-                Assert.True(WaitFor(() => bought() == before + 2, 5));
+                Assert.True(BrokerServerTests.WaitFor(() => bought() == before + 2, 5));
             });
         }
     }
