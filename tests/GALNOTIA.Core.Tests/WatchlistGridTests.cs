@@ -3,6 +3,9 @@ using System.Windows.Forms;
 using GALNOTIA;
 using Xunit;
 
+// The grid tests share frmMain's static shortcut flag and the focus of their shown forms: one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GALNOTIA.Core.Tests
 {
     public class WatchlistGridTests
