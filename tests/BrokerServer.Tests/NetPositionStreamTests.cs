@@ -61,13 +61,13 @@ namespace BrokerServer.Tests
             WithSbinHeld((synth, screen) =>
             {
                 SnapQuote_EventArgs shown = null;
-                synth.SnapQuote_Event += (s, e) => shown = e;
+                // Other tests' orders leave other symbols held too: their ticks give their own MTM.
+                synth.SnapQuote_Event += (s, e) => shown = e.Symbol == "3045_NSE" ? e : shown;
                 Assert.True(BrokerServerTests.WaitFor(() =>
                 {
                     SSLStreamer.GetStreamer().SubscribeScrip("3045_NSE", SSLStreamer.StreamingType.quote3);
                     return shown != null;
                 }));
-                Assert.Equal("3045_NSE", shown.Symbol);
                 Assert.Equal(shown.MTM, synth.dict_MTMList["3045_NSE"].mtm);
             });
         }
