@@ -44,6 +44,10 @@ namespace BrokerServer.Tests
 
             string id = (string)BrokerServerTests.Place("3045_NSE", TradeType.BUY, OrderType.LIMIT, "1", "400")["oID"];
             Assert.True(BrokerServerTests.WaitFor(() => frmMain.GInstance.ReportSynth.GetAllOpenOrders().ContainsKey(id)));
+            // The book listens to the ReportSynthesizer of its making: a book another test made would not hear this one.
+            FieldInfo single = typeof(OrderBook).GetField("GInstance", BindingFlags.Static | BindingFlags.NonPublic);
+            object before = single.GetValue(null);
+            single.SetValue(null, null);
             OrderBook book = OrderBook.GetInstance();
             using (var form = new Form())
             {
@@ -59,6 +63,7 @@ namespace BrokerServer.Tests
 
                 Assert.True(BrokerServerTests.WaitFor(() => book.DgvCompletedOrderBook.Rows.HasSym(id) && !book.DgvOpenOrderBook.Rows.HasSym(id)));
             }
+            single.SetValue(null, before);
         }
 
         [Fact]
