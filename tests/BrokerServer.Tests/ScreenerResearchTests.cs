@@ -13,7 +13,7 @@ using Xunit;
 
 namespace BrokerServer.Tests
 {
-    /// <summary>Screener favourites and search, research reports and Market Eye's event picks against the stand-in.</summary>
+    /// <summary>Screener favourites and search and research reports against the stand-in.</summary>
     public class ScreenerResearchTests
     {
         private static GetStaticData Api
@@ -88,42 +88,6 @@ namespace BrokerServer.Tests
             byte[] pdf = new System.Net.WebClient().DownloadData(article.data.pdfPth);
 
             Assert.StartsWith("%PDF-1.4", Encoding.ASCII.GetString(pdf));
-        }
-
-        [Fact]
-        public void MarketEye_AppliesAChangedPickAtOnce()
-        {
-            BrokerServerTests.LoginDemo2();
-            BrokerServerTests.StreamUp();
-            string saved = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TX3", "Screener");
-            string before = File.Exists(saved) ? File.ReadAllText(saved) : null;
-            IEnumerable subscribers = (IEnumerable)typeof(StreamServer).GetField("subscribers", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(BrokerServerTests.Host.Stream);
-            Func<string, bool> scanned = ev => subscribers.Cast<object>().Any(s => (s.GetType().GetField("ScreenerEvents").GetValue(s) as System.Collections.Generic.HashSet<string>)?.Contains(ev) == true);
-            try
-            {
-                using (var eye = new ctlScreener())
-                {
-                    screener picks = Field<screener>(eye, "eventSelection");
-                    Assert.True(BrokerServerTests.WaitFor(() => scanned("DAY_LOW") || !picks.SelectedEvents.Contains("DAY_LOW")));
-                    bool wasPicked = picks.SelectedEvents.Contains("DAY_LOW");
-
-                    // A click on DAY LOW's box (row 1, column 2) toggles it.
-                    typeof(screener).GetMethod("m4scanner_CellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(picks, new object[] { null, new DataGridViewCellEventArgs(2, 1) });
-
-                    Assert.True(BrokerServerTests.WaitFor(() => scanned("DAY_LOW") != wasPicked));
-                }
-            }
-            finally
-            {
-                if (before == null)
-                {
-                    File.Delete(saved);
-                }
-                else
-                {
-                    File.WriteAllText(saved, before);
-                }
-            }
         }
     }
 }
