@@ -24,32 +24,17 @@ namespace BrokerServer.Tests
             Utils.RefrashRate = "1";
         }
 
-        /// <summary>The screen's own StopAll, which its closing runs: its stream handlers go.</summary>
-        private static void Stop(Control screen)
-        {
-            screen.GetType().GetMethod("StopAll", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(screen, null);
-        }
-
-        private static Form Host(Control screen)
-        {
-            var form = new Form { Width = 1200, Height = 600 };
-            screen.Dock = DockStyle.Fill;
-            form.Controls.Add(screen);
-            form.Show();
-            return form;
-        }
-
         [Fact]
         public void HoldingReport_OpensOnTheTradeableHoldings()
         {
             BrokerServerTests.LoginDemo2();
             using (var report = new HoldingReport())
-            using (Host(report))
+            using (MarketEventsTests.Host(report))
             {
                 DataGridView grid = Field<DataGridView>(report, "nM4DGVHolding");
                 BrokerServerTests.WaitFor(() => grid.Rows.Count > 0);
                 int rows = grid.Rows.Count;
-                Stop(report);
+                MarketEventsTests.Stop(report);
 
                 Assert.NotEqual(0, rows);
             }

@@ -39,12 +39,12 @@ namespace BrokerServer.Tests
         }
 
         /// <summary>The screen's own StopAll, which its closing runs: its stream handlers go.</summary>
-        private static void Stop(Control screen)
+        internal static void Stop(Control screen)
         {
             screen.GetType().GetMethod("StopAll", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(screen, null);
         }
 
-        private static Form Host(Control screen)
+        internal static Form Host(Control screen)
         {
             var form = new Form { Width = 1200, Height = 600 };
             screen.Dock = DockStyle.Fill;

@@ -14,16 +14,7 @@ namespace BrokerServer.Tests
     {
         private static T Await<T>(Action<Action<T>> subscribe, Action request)
         {
-            T result = default(T);
-            var done = new ManualResetEventSlim();
-            subscribe(r =>
-            {
-                result = r;
-                done.Set();
-            });
-            request();
-            Assert.True(BrokerServerTests.WaitFor(() => done.IsSet));
-            return result;
+            return ReportTests.Await(subscribe, request);
         }
 
         private static string Pdf(string reply)
