@@ -103,6 +103,7 @@ namespace BrokerServer.Tests
                 using (var screen = new FuturesUI())
                 {
                     DataGridView grid = Find<DataGridView>(screen, "m4DataGridViewopeninterest");
+                    Rows(grid, g => true);  // the screen's own first request (Open Interest Analysis) answered, so no late reply replaces the next
                     Find<RadioButton>(screen, "npredis").Checked = true;
                     Rows(grid, g => g.Columns.Contains("prDsP"));
                     trends.requestFutureTrend(ContractFileCaching.NFOdick["FUTIDX"]["NIFTY"].Item2.Keys.First(), "NIFTY", null);
