@@ -49,8 +49,8 @@ namespace BrokerServer.Tests
                     Assert.Equal(1, calc.gridmargin.Rows.Count);
                     Assert.InRange(Number((string)calc.gridmargin.Rows[0].Cells["Span"].Value), value * 0.2 * 0.98, value * 0.2 * 1.02);
                     Assert.InRange(Number((string)calc.gridmargin.Rows[0].Cells["ExposureMargin"].Value), value * 0.05 * 0.98, value * 0.05 * 1.02);
-                    // One leg: the combined total is the leg's own.
-                    Assert.Equal(Text(calc, "lbtotalmarginvalue"), Text(calc, "lbtotalmargin"));
+                    // One leg: the combined total is the leg's own (priced by its own request, a tick apart).
+                    Assert.InRange(Number(Text(calc, "lbtotalmargin")), Number(Text(calc, "lbtotalmarginvalue")) * 0.98, Number(Text(calc, "lbtotalmarginvalue")) * 1.02);
                     Assert.Equal("Strategies Added 1", Text(calc, "lbstatergy"));
                 }
             }

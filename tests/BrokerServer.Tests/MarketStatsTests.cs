@@ -54,10 +54,15 @@ namespace BrokerServer.Tests
         {
             var service = new PullerDraggerService();
 
-            IList<PullerDraggerPOCONew> pullers = ReportTests.Await<IList<PullerDraggerPOCONew>>(h => service.CallbackPullers += h, () => service.requestPullers("NSE", "-29"));
-            IList<PullerDraggerPOCONew> draggers = ReportTests.Await<IList<PullerDraggerPOCONew>>(h => service.CallbackDraggers += h, () => service.requestDraggers("NSE", "-29"));
+            // A side with no stock raises nothing (the model's prices may all stand on one side of the close).
+            IList<PullerDraggerPOCONew> rows = null;
+            service.CallbackPullers += r => rows = r;
+            service.CallbackDraggers += r => rows = r;
+            service.requestPullers("NSE", "-29");
+            service.requestDraggers("NSE", "-29");
 
-            Assert.NotEmpty(pullers.Concat(draggers));
+            Assert.True(BrokerServerTests.WaitFor(() => rows != null));
+            Assert.NotEmpty(rows);
         }
 
         [Fact]
