@@ -39,8 +39,9 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Hosts the ETOTP, TOTP or SMS/e-mail OTP control in the "frmVOTP" window, replacing the
-        /// control shown before.
+        /// Hosts the ETOTP, TOTP or SMS/e-mail OTP control in one window, replacing the control
+        /// shown before; the window takes the name each control's login end closes ("frmETOTP",
+        /// "frmTOTP", "frmVOTP").
         /// </summary>
         public void ShowOTPForm(bool etotp, bool totp, bool otp, bool isLogin)
         {
@@ -51,7 +52,6 @@ namespace GALNOTIA
                 if (tOtpForm == null || tOtpForm.IsDisposed)
                 {
                     tOtpForm = new NForm();
-                    tOtpForm.Name = "frmVOTP";
                     tOtpForm.Text = "OTP Verification";
                     tOtpForm.FormBorderStyle = FormBorderStyle.FixedSingle;
                     tOtpForm.MaximizeBox = false;
@@ -69,6 +69,7 @@ namespace GALNOTIA
                         }
                     };
                 }
+                tOtpForm.Name = etotp ? "frmETOTP" : totp ? "frmTOTP" : "frmVOTP";
                 foreach (Control old in tOtpForm.Controls.Cast<Control>().ToList())
                 {
                     tOtpForm.Controls.Remove(old);
