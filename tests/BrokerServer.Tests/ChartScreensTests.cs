@@ -106,14 +106,20 @@ namespace BrokerServer.Tests
             BrokerServerTests.StreamUp();
             var bsi = new BasicStockInformation("NSE", "RELIANCE") { StreamingSymbol = "2885_NSE", InstrumentType = "EQ" };
             var screen = new DepthAnalysis(bsi);
-            screen.Show();
-            Chart depth = Field<Chart>(screen, "chartdepthanalysis");
-            Label buyers = Field<Label>(screen, "lbltotalbuyers");
+            try
+            {
+                screen.Show();
+                Chart depth = Field<Chart>(screen, "chartdepthanalysis");
+                Label buyers = Field<Label>(screen, "lbltotalbuyers");
 
-            Assert.True(BrokerServerTests.WaitFor(() => depth.Series["Buyers"].Points.Count >= 3));
-            Assert.Equal(double.Parse(buyers.Text), depth.Series["Buyers"].Points.Last().YValues[0]);
-            Assert.True(BrokerServerTests.WaitFor(() => Field<Chart>(screen, "ltpanalysis").Series["LTP"].Points.Count > 0));
-            screen.Close();
+                Assert.True(BrokerServerTests.WaitFor(() => depth.Series["Buyers"].Points.Count >= 3));
+                Assert.Equal(double.Parse(buyers.Text), depth.Series["Buyers"].Points.Last().YValues[0]);
+                Assert.True(BrokerServerTests.WaitFor(() => Field<Chart>(screen, "ltpanalysis").Series["LTP"].Points.Count > 0));
+            }
+            finally
+            {
+                screen.Close();
+            }
         }
     }
 }

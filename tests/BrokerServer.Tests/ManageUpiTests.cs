@@ -41,9 +41,13 @@ namespace BrokerServer.Tests
                     Form window = Application.OpenForms.OfType<frmManageUPI>().FirstOrDefault();
                     if (window != null && !clicked)
                     {
-                        clicked = true;
                         var grid = (DataGridView)typeof(frmManageUPI).GetField("gridmanageupi", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(window);
-                        DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["UID"].Value == alt);
+                        DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => (string)r.Cells["UID"].Value == alt);
+                        if (row == null)
+                        {
+                            return;  // the window's list is not filled yet (a throw here would leave Mono's exception box open over the dialog)
+                        }
+                        clicked = true;
                         try
                         {
                             typeof(frmManageUPI).GetMethod("gridmanageupi_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(window, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["cbsetdefault"].Index, row.Index) });
