@@ -49,7 +49,7 @@ namespace BrokerServer.Tests
                     box.Text = "reliance";
                     Call(watch, "searchtim_Tick", null, EventArgs.Empty);
                     // The user clicks the NSE share among the suggestions (the contracts on it come first).
-                    DataGridViewRow share = found.Rows.Cast<DataGridViewRow>().First(r => "NSE".Equals(r.Cells[2].Value));
+                    DataGridViewRow share = found.Rows.Cast<DataGridViewRow>().First(r => "NSE:RELIANCE".Equals(r.Cells[2].Value));
                     found.ClearSelection();
                     share.Selected = true;
                     Call(watch, "searchdgv_CellClick", found, new DataGridViewCellEventArgs(1, share.Index));
