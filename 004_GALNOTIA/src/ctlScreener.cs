@@ -66,11 +66,17 @@ namespace GALNOTIA
         private void ctlScreener_Disposed(object sender, EventArgs e)
         {
             streamer.eve_SceenerResponse -= Streamer_eve_SceenerResponse;
-            streamer.RemoveStreamingSymbol(ScanSymbol, SSLStreamer.StreamingType.screener, this.GetType().Name);
+            streamer.UnsubscribeFromMiddleware(SSLStreamer.StreamingType.screener);
         }
 
         private void nButtonEvents_Click(object sender, EventArgs e)
         {
+            if (eventSelection.IsDisposed)
+            {
+                // Closing the picker's panel disposes it; a new one reads the picks it saved.
+                eventSelection = new screener();
+                eventSelection.eventsubcriber += (s, a) => Subscribe();
+            }
             frmMain.GInstance.OpeninDockPanel("Screener Events", eventSelection, 400, 420);
         }
 

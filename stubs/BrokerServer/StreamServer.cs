@@ -102,7 +102,7 @@ namespace BrokerServer
             {
                 // Requests are JSON objects one after another; most end with a newline, a single-symbol subscribe
                 // (SSLStreamer.SubscribeScrip) does not, so they are read as a stream of JSON values, not as lines.
-                using (var reader = new JsonTextReader(new StreamReader(new NetworkStream(sub.Socket), Encoding.ASCII)) { SupportMultipleContent = true })
+                using (var reader = new JsonTextReader(new SocketText(sub.Socket)) { SupportMultipleContent = true })
                 {
                     while (reader.Read())
                     {
@@ -120,6 +120,27 @@ namespace BrokerServer
             lock (subscribers)
             {
                 subscribers.Remove(sub);
+            }
+        }
+
+        /// <summary>
+        /// The socket's bytes as ASCII text, each read giving what has arrived. A StreamReader reads on while its last
+        /// read filled its buffer, so a request that ended such a read waited for the program's next one.
+        /// </summary>
+        private class SocketText : TextReader
+        {
+            private readonly Socket socket;
+
+            public SocketText(Socket s)
+            {
+                socket = s;
+            }
+
+            public override int Read(char[] buffer, int index, int count)
+            {
+                byte[] bytes = new byte[count];
+                int n = socket.Receive(bytes);
+                return Encoding.ASCII.GetChars(bytes, 0, n, buffer, index);
             }
         }
 
