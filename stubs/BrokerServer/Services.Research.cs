@@ -548,7 +548,7 @@ namespace BrokerServer
                 ["act"] = new JObject { ["act"] = c["bySlTyp"], ["dpAct"] = c["bySlTyp"], ["sntmnt"] = (int)side },
                 ["stDt"] = c["stDt"], ["upDt"] = c["stDt"], ["clDt"] = CallEnd(c), ["entryPrc"] = c["entryPrc"], ["tgtPrc1"] = c["tgtPrc1"], ["slPrc"] = c["slPrc"], ["cmp"] = Market.F(s.Ltp),
                 ["unRlGL"] = Market.F(side * (s.Ltp - entry) * 100 / entry), ["expRt"] = Market.F(side * (Market.ToDouble(c["tgtPrc1"]) - entry) * 100 / entry),
-                ["stkLst"] = new JArray((string)c["seg"] == "FNO" ? FutureRow(s, (string)c["bySlTyp"]) : StockRow(s, (string)c["bySlTyp"]))
+                ["stkLst"] = new JArray((string)c["seg"] == "FNO" ? FutureRow(s, (string)c["bySlTyp"]) : (string)c["seg"] == "CUR" ? CurrencyRow(s, (string)c["bySlTyp"]) : StockRow(s, (string)c["bySlTyp"]))
             };
         }
 
@@ -571,6 +571,16 @@ namespace BrokerServer
             row["exc"] = "NFO";
             row["asTyp"] = "FUTURE";
             row["dpInsTyp"] = "FUTSTK";
+            return row;
+        }
+
+        /// <summary>A CUR call's listing: the pair's currency future (exchange CDS) under the trading symbol the contract file gives it.</summary>
+        private JObject CurrencyRow(Symbol s, string bySlTyp)
+        {
+            JObject row = StockRow(s, bySlTyp);
+            row["dpName"] = row["trdSym"] = CurrencyTrdSym(s);
+            row["asTyp"] = "FUTURE";
+            row["dpInsTyp"] = "FUTCUR";
             return row;
         }
 
