@@ -41,9 +41,10 @@ namespace GALNOTIA
             await Task.Run(delegate
             {
 
-                // Control changes must run on the thread that owns pnlsubmenu. Invoke runs this
-                // whole block there, web request included, while the pool thread waits.
-                pnlsubmenu.Invoke(new MethodInvoker(delegate
+                // Control changes must run on the thread that owns the button (pnlsubmenu has no
+                // handle before its first showing, and Mono runs Invoke on such a control inline on
+                // the pool thread). Invoke runs this whole block there, web request included.
+                btnmaincategory.Invoke(new MethodInvoker(delegate
                 {
 
                     String rspns = fvrtsendapiclass.fvrtsendapi("https://content.broker.example/screeners/getFavorites", null, "GET");
