@@ -514,6 +514,8 @@ namespace Nevron.UI.WinForm.Docking
                 {
                     value.Controls.Add(RootContainer);
                     RootContainer.BringToFront();
+                    // Floating panels close with the form, as owned windows do (Mono only destroys them at exit).
+                    value.FormClosed += (s, e) => m_Panels.OfType<NDockingPanel>().Where(p => p.DockState == DockState.Float).ToList().ForEach(p => p.Close());
                 }
             }
         }
