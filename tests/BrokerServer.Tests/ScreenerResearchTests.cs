@@ -27,7 +27,7 @@ namespace BrokerServer.Tests
         }
 
         /// <summary>Shows a screener row as the Screeners window lists it (its icon kept under a temporary AppData).</summary>
-        private static void Shown(Control row, Action test)
+        internal static void Shown(Control row, Action test)
         {
             string appData = frmMain.GInstance.AppDataPath;
             frmMain.GInstance.AppDataPath = Path.Combine(Path.GetTempPath(), "screener-tests");
