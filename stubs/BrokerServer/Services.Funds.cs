@@ -486,10 +486,11 @@ namespace BrokerServer
                     {
                         string action = ((string)b["action"] ?? "").ToUpper();
                         double price = Market.ToDouble(b["lmtPrc"]), sign = action == "BUY" ? 1 : -1;
+                        // Whatever product the request names (the entry form sends MIS), the broker books a bracket order as BO.
                         double basis = price > 0 ? price : market.Find((string)b["sym"])?.Ltp ?? 0;
-                        var target = new JObject { ["sym"] = b["sym"], ["action"] = Opposite(action), ["ordTyp"] = "LIMIT", ["prdCode"] = b["prdCode"], ["qty"] = b["qty"], ["lmPrc"] = Market.F(basis + sign * Market.ToDouble(b["sqOffValue"])) };
-                        var stop = new JObject { ["sym"] = b["sym"], ["action"] = Opposite(action), ["ordTyp"] = "STOP_MARKET", ["prdCode"] = b["prdCode"], ["qty"] = b["qty"], ["trgPrc"] = Market.F(basis - sign * Market.ToDouble(b["slValue"])) };
-                        return Placed(market.Place(a, new JObject { ["sym"] = b["sym"], ["action"] = action, ["ordTyp"] = price > 0 ? "LIMIT" : "MARKET", ["prdCode"] = b["prdCode"], ["dur"] = b["dur"], ["qty"] = b["qty"], ["lmPrc"] = price, ["legs"] = new JArray(target, stop) }));
+                        var target = new JObject { ["sym"] = b["sym"], ["action"] = Opposite(action), ["ordTyp"] = "LIMIT", ["prdCode"] = "BO", ["qty"] = b["qty"], ["lmPrc"] = Market.F(basis + sign * Market.ToDouble(b["sqOffValue"])) };
+                        var stop = new JObject { ["sym"] = b["sym"], ["action"] = Opposite(action), ["ordTyp"] = "STOP_MARKET", ["prdCode"] = "BO", ["qty"] = b["qty"], ["trgPrc"] = Market.F(basis - sign * Market.ToDouble(b["slValue"])) };
+                        return Placed(market.Place(a, new JObject { ["sym"] = b["sym"], ["action"] = action, ["ordTyp"] = price > 0 ? "LIMIT" : "MARKET", ["prdCode"] = "BO", ["dur"] = b["dur"], ["qty"] = b["qty"], ["lmPrc"] = price, ["legs"] = new JArray(target, stop) }));
                     }
                     case "exitbrackettrade":
                     {

@@ -44,7 +44,7 @@ namespace BrokerServer
             Route(@"login/accounts/([^/]+)$", Logout);
             Route(@"/quote/multiquote(/v1)?$", (r, x) => Quotes(r, (r.Json["symLst"] as JArray ?? r.Json["syLst"] as JArray ?? new JArray()).Select(t => t is JObject ? (string)t["sym"] : (string)t)));
             Route(@"/quote/asmgsm/([^/]+)$", (r, x) => Reply(new JObject { ["sym"] = x.Groups[1].Value, ["underSurveillance"] = false, ["message"] = "" }));
-            Route(@"/quote/symbol/([^/]+)$", (r, x) => Quotes(r, new[] { x.Groups[1].Value }));
+            Route(@"/quote/symbol/([^/]+)$", (r, x) => market.Find(x.Groups[1].Value) is Symbol s ? Reply(new JObject { ["type"] = "QUOTE", ["qt"] = market.QuoteRow(s) }) : Quotes(r, new[] { x.Groups[1].Value }));
             Route(@"/eq/trade/(amo/)?(placetrade|modifytrade|canceltrade)(/v1)?/([^/]+)$", Trade);
             Route(@"/eq/order/book/([^/]+)/v1$", (r, x) => Book(r, x.Groups[1].Value, a => new JObject { ["type"] = "ORDER_BOOK", ["ord"] = new JArray(a.Orders.Select(market.OrderRow)) }));
             Route(@"/eq/tradebook/v1/([^/]+)$", (r, x) => Book(r, x.Groups[1].Value, a => new JObject { ["type"] = "TRADE_BOOK", ["trade"] = new JArray(a.Fills.Select(f => market.TradeRow(f))) }));
