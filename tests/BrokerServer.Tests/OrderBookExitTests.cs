@@ -27,7 +27,7 @@ namespace BrokerServer.Tests
             BrokerServerTests.LoginDemo2();
             string stop = (Host.Market.Symbols["3045_NSE"].Ltp - 20).ToString("0.00", CultureInfo.InvariantCulture);
             string co = Api.GetResponse("https://api.broker.example/trade-services/Trade/PlaceTrade/1.0.0", Api.Get_PlaceCoverTrade_RS("BUY", "0", "DAY", "NSE", "0", "MARKET", "CO", "1", "3045_NSE", "SBIN-EQ", stop), GetStaticData.Methods.POST, true, true);
-            var bracket = new JObject { ["sym"] = "3045_NSE", ["action"] = "BUY", ["qty"] = "1", ["dur"] = "DAY", ["lmtPrc"] = "0", ["sqOffValue"] = "20", ["slValue"] = "20", ["prdCode"] = "BO" };
+            var bracket = new JObject { ["sym"] = "3045_NSE", ["action"] = "BUY", ["qty"] = "1", ["dur"] = "DAY", ["lmtPrc"] = "0", ["sqOffValue"] = "20", ["slValue"] = "20", ["prdCode"] = "MIS" };  // the product the entry form sends
             string bo = Api.GetResponse("https://api.broker.example/eq/trade/placebrackettrade/v1/EQ10002", bracket.ToString(), GetStaticData.Methods.POST, true, true);
             Account demo2 = Host.Market.Accounts["DEMO2"];
             Order coLeg = demo2.Orders.Single(o => o.Group == (string)JObject.Parse(co)["data"]["oID"]);
@@ -42,6 +42,7 @@ namespace BrokerServer.Tests
             OrderBook.GetInstance().Cancel("CO", coRow);
             OrderBook.GetInstance().Cancel("BO", boRow);
 
+            Assert.Equal("BO", boRow.prdCode);  // what btnexit_Click switches on
             Assert.Equal("true", coRow.exit);
             Assert.Equal("COMPLETE", coLeg.Sts);
             Assert.Equal("COMPLETE", boLeg.Sts);
