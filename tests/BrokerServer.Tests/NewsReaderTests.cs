@@ -20,13 +20,14 @@ namespace BrokerServer.Tests
             return (List<NewsEvent>)typeof(NewsReader).GetField("_news", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(reader);
         }
 
-        /// <summary>Opens a reader as News Reader does and waits until it has read its stories.</summary>
+        /// <summary>Opens a reader as News Reader does and waits until it has read its stories and its load has ended.</summary>
         private static NewsReader Open(Form form)
         {
             var reader = new NewsReader();
             form.Controls.Add(reader);
             form.Show();
-            Assert.True(BrokerServerTests.WaitFor(() => Stories(reader).Count > 0));
+            // Its load thread ends with the wait cursor off: closed before, the thread's next Invoke would throw.
+            Assert.True(BrokerServerTests.WaitFor(() => Stories(reader).Count > 0 && !Application.UseWaitCursor));
             return reader;
         }
 
