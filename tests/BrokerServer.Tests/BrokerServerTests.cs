@@ -32,9 +32,11 @@ namespace BrokerServer.Tests
             make.WaitForExit();
             BrokerHost host = BrokerHost.Start(Path.Combine(stub, "data.json"), Path.Combine(certs, "server.pfx"), 0, 0, 200);
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + host.Proxy.Port);
-            // Mono's request scheduler hands each request on through a thread-pool task and waits for it; with the
-            // pool's slow start the program's background reloads and a test's own request can wait on each other.
-            ThreadPool.SetMinThreads(32, 32);
+            // Mono's request scheduler hands each request on through a thread-pool task and waits for it, and the
+            // stand-in's TLS reads keep a pool thread blocked for each idle kept-alive connection (one or two for each
+            // of its many host names): with the pool's slow start past its minimum, the program's replies, stream
+            // callbacks and background reloads would wait on each other.
+            ThreadPool.SetMinThreads(200, 200);
             frmMain.GInstance = (frmMain)FormatterServices.GetUninitializedObject(typeof(frmMain));
             frmMain.GInstance.StaticDataInstance = GetStaticData.getStaticDataInstance;
             frmMain.GInstance.accType = "EQ";
