@@ -19,7 +19,7 @@ namespace BrokerServer.Tests
         private static readonly BrokerHost Host = BrokerServerTests.Host;
 
         /// <summary>The NFO and BFO parts of the contract file read as frmMain.LoadContractFiles reads them; undone by Unload.</summary>
-        private static void LoadContracts()
+        internal static void LoadContracts()
         {
             frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
             Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
@@ -35,7 +35,7 @@ namespace BrokerServer.Tests
             ContractFileCaching.reading_file(Path.Combine(folder, "BFO"), "BFO");
         }
 
-        private static void Unload()
+        internal static void Unload()
         {
             ContractFileCaching.NFOdick.Clear();
             ContractFileCaching.BFOdick.Clear();

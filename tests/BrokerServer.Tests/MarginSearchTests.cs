@@ -1,8 +1,5 @@
 using System;
-using System.IO;
-using System.IO.Compression;
 using System.Linq;
-using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using GALNOTIA;
@@ -30,15 +27,7 @@ namespace BrokerServer.Tests
             bool loaded = ContractFileCaching.NFOdick.Any();
             if (!loaded)
             {
-                // The NFO part of the contract file, read as frmMain.LoadContractFiles reads it.
-                string folder = Path.Combine(Path.GetTempPath(), "TX3MarginSearch", Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(folder);
-                using (var client = new WebClient())
-                {
-                    client.DownloadFile("https://api.broker.example/app/contracts/contract_tx3.zip", Path.Combine(folder, "contract_tx3.zip"));
-                }
-                ZipFile.ExtractToDirectory(Path.Combine(folder, "contract_tx3.zip"), folder);
-                ContractFileCaching.reading_file(Path.Combine(folder, "NFO"), "NFO");
+                DerivativesTests.LoadContracts();
             }
             try
             {
@@ -67,12 +56,7 @@ namespace BrokerServer.Tests
             {
                 if (!loaded)
                 {
-                    ContractFileCaching.NFOdick.Clear();
-                    ContractFileCaching.Bingolist.RemoveAll(s => s.Exchange == "NFO");
-                    foreach (string key in ContractFileCaching.sym2BSI.Keys.Where(k => k.EndsWith("_NFO")).ToList())
-                    {
-                        ContractFileCaching.sym2BSI.Remove(key);
-                    }
+                    DerivativesTests.Unload();
                 }
             }
         }
