@@ -451,18 +451,51 @@ namespace BrokerServer
         {
             Symbol s = Find(o.Sym);
             bool open = IsOpen(o);
-            return new JObject
+            var row = new JObject
             {
                 ["ordID"] = o.OrdID, ["nstReqID"] = o.OrdID, ["sym"] = o.Sym, ["trdSym"] = s?.TrdSym ?? o.Sym, ["exc"] = s?.Exc ?? "",
                 ["dpName"] = s?.Sym ?? o.Sym, ["cpName"] = s?.Name ?? "", ["dpInsTyp"] = "EQ", ["asTyp"] = "EQUITY",
-                ["trsTyp"] = o.Action, ["ordTyp"] = o.OrdTyp, ["prdCode"] = o.PrdCode, ["dur"] = o.Dur,
+                ["trsTyp"] = o.Action, ["ordTyp"] = Typ(o), ["prdCode"] = o.PrdCode, ["dur"] = o.Dur, ["boSeqId"] = BoSeqId(o),
                 ["ntQty"] = o.Qty.ToString(), ["flQty"] = o.FlQty.ToString(), ["pdQty"] = (open ? o.Qty - o.FlQty : 0).ToString(), ["dsQty"] = "0",
                 ["prc"] = F(o.LmPrc), ["trgPrc"] = F(o.TrgPrc), ["avgPrc"] = F(o.AvgPrc), ["sts"] = o.Sts, ["rjRsn"] = o.RjRsn,
                 ["ltSz"] = (s?.Lot ?? 1).ToString(), ["tkSz"] = F(s?.Tick ?? 0.05), ["exONo"] = "EX" + o.OrdID,
                 ["rcvTim"] = o.Time.ToString("HH:mm:ss"), ["rcvDt"] = o.Time.ToString("dd/MM/yyyy"), ["ordTim"] = o.Time.ToString("dd/MM/yyyy HH:mm:ss"),
                 ["epochTim"] = new DateTimeOffset(o.Time).ToUnixTimeSeconds().ToString(),
-                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = open && o.Group != null ? "true" : "false", ["isCOSecLeg"] = (o.Group != null && o.PrdCode == "CO").ToString().ToLower(), ["ogt"] = o.Amo ? "AMO" : "--", ["syomID"] = o.Group ?? "NA", ["userCmnt"] = ""
+                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = open && o.Group != null || Bracketing(o) ? "true" : "false", ["isCOSecLeg"] = (o.Group != null && o.PrdCode == "CO").ToString().ToLower(), ["ogt"] = o.Amo ? "AMO" : "--", ["syomID"] = o.Group ?? "NA", ["userCmnt"] = ""
             };
+            if (o.PrdCode == "BO" && o.Group == null)
+            {
+                // One bracket item: the entry fill, then the legs as Services.Funds places them (target, stop loss).
+                List<Order> legs = Legs(o);
+                row["brkOrd"] = legs.Count < 2 ? new JArray() : new JArray(new JObject { ["flLg"] = row.DeepClone(), ["tgtLg"] = OrderRow(legs[0]), ["slLg"] = OrderRow(legs[1]) });
+                row["sts"] = Bracketing(o) ? "In progress" : o.Sts;
+            }
+            return row;
+        }
+
+        /// <summary>
+        /// A bracket order as the program's books keep it (ReportSynthesizer): the entry has syomID "NA", its legs carry the entry's
+        /// id in syomID and a boSeqId; the book lists the entry alone, its legs in brkOrd, and keeps it open ("In progress", exit)
+        /// while a leg works. The stop leg reads SL-M, as the stream handler tells it from the target by "sl" in its type.
+        /// </summary>
+        private bool Bracketing(Order o)
+        {
+            return o.PrdCode == "BO" && o.Group == null && o.Sts == "COMPLETE" && (Legs(o).Count == 0 || Legs(o).Any(IsOpen));
+        }
+
+        private List<Order> Legs(Order o)
+        {
+            return ByAccID(o.Acc).Orders.Where(x => x.Group == o.OrdID).ToList();
+        }
+
+        private static string Typ(Order o)
+        {
+            return o.PrdCode == "BO" && o.Group != null && o.OrdTyp == "STOP_MARKET" ? "SL-M" : o.OrdTyp;
+        }
+
+        private static string BoSeqId(Order o)
+        {
+            return o.PrdCode == "BO" ? o.Group ?? o.OrdID : null;
         }
 
         /// <summary>An order as the stream's ORDER_UPDATE (LiveOrderBookData) carries it.</summary>
@@ -474,12 +507,12 @@ namespace BrokerServer
             {
                 ["pTyp"] = "ORDER_UPDATE", ["oID"] = o.OrdID, ["nReqID"] = o.OrdID, ["userID"] = ByAccID(o.Acc)?.Uid, ["sym"] = o.Sym,
                 ["tSym"] = s?.TrdSym ?? o.Sym, ["exc"] = s?.Exc ?? "", ["dpName"] = s?.Sym ?? o.Sym, ["cName"] = s?.Name ?? "",
-                ["tTyp"] = o.Action, ["oTyp"] = o.OrdTyp, ["pCode"] = o.PrdCode, ["dur"] = o.Dur, ["tQty"] = o.Qty.ToString(),
+                ["tTyp"] = o.Action, ["oTyp"] = Typ(o), ["pCode"] = o.PrdCode, ["boSeqId"] = BoSeqId(o), ["dur"] = o.Dur, ["tQty"] = o.Qty.ToString(),
                 ["fQty"] = o.FlQty.ToString(), ["rQty"] = (open ? o.Qty - o.FlQty : 0).ToString(), ["prc"] = F(o.LmPrc),
                 ["trgPrc"] = F(o.TrgPrc), ["avgPrc"] = F(o.AvgPrc), ["sts"] = o.Sts, ["rRsn"] = o.RjRsn,
                 ["rcvTim"] = o.Time.ToString("HH:mm:ss"), ["rcvDt"] = o.Time.ToString("dd/MM/yyyy"),
                 ["epochTim"] = new DateTimeOffset(o.Time).ToUnixTimeSeconds().ToString(),
-                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = open && o.Group != null ? "true" : "false",
+                ["edit"] = open ? "true" : "false", ["cancel"] = open ? "true" : "false", ["exit"] = open && o.Group != null || Bracketing(o) ? "true" : "false",
                 // The names ReportSynthesizer's Data_to_ord_Converter reads (extOrdTim becomes the book's epochTim).
                 ["aTyp"] = "EQUITY", ["dInsTyp"] = "EQ", ["dQty"] = "0", ["exONo"] = "EX" + o.OrdID, ["ogt"] = o.Amo ? "AMO" : "--", ["lsz"] = (s?.Lot ?? 1).ToString(),
                 ["tsz"] = F(s?.Tick ?? 0.05), ["extOrdTim"] = DateTimeOffset.Now.ToUnixTimeMilliseconds().ToString(), ["isCOSecLeg"] = (o.Group != null && o.PrdCode == "CO").ToString().ToLower(), ["syomId"] = o.Group ?? "NA", ["usrCmnt"] = ""
@@ -490,7 +523,8 @@ namespace BrokerServer
         public JObject TradeRow(Fill f, string pTyp = null)
         {
             Symbol s = Find(f.Sym);
-            string ordTyp = ByAccID(f.Acc)?.Orders.FirstOrDefault(o => o.OrdID == f.OrdID)?.OrdTyp;
+            Order ord = ByAccID(f.Acc)?.Orders.FirstOrDefault(o => o.OrdID == f.OrdID);
+            string ordTyp = ord?.OrdTyp;
             var row = new JObject
             {
                 ["flID"] = f.FlID, ["fID"] = f.FlID, ["ordID"] = f.OrdID, ["oID"] = f.OrdID, ["trdID"] = f.FlID, ["sym"] = f.Sym,
@@ -502,7 +536,8 @@ namespace BrokerServer
                 ["epochTim"] = new DateTimeOffset(f.Time).ToUnixTimeSeconds().ToString(), ["ltSz"] = (s?.Lot ?? 1).ToString(),
                 // The rest of TradeBookTrade, and the names the live trade converter reads (aTyp, oTyp, tPrc, tsz, lsz).
                 ["asTyp"] = "EQUITY", ["aTyp"] = "EQUITY", ["dpInsTyp"] = "EQ", ["dInsTyp"] = "EQ", ["nstReqID"] = f.OrdID, ["fldQty"] = f.Qty.ToString(),
-                ["ntPrc"] = F(f.Prc), ["tPrc"] = F(f.Prc), ["ordType"] = ordTyp, ["oTyp"] = ordTyp, ["tkSz"] = F(s?.Tick ?? 0.05), ["tsz"] = F(s?.Tick ?? 0.05), ["lsz"] = (s?.Lot ?? 1).ToString()
+                ["ntPrc"] = F(f.Prc), ["tPrc"] = F(f.Prc), ["ordType"] = ordTyp, ["oTyp"] = ordTyp, ["tkSz"] = F(s?.Tick ?? 0.05), ["tsz"] = F(s?.Tick ?? 0.05), ["lsz"] = (s?.Lot ?? 1).ToString(),
+                ["syomId"] = ord?.Group ?? "NA", ["boSeqId"] = ord == null ? null : BoSeqId(ord)
             };
             if (pTyp != null)
             {

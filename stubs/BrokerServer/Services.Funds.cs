@@ -494,8 +494,10 @@ namespace BrokerServer
                     }
                     case "exitbrackettrade":
                     {
-                        // {ordId,syomID,sts}: a main order not yet filled is cancelled; a leg exits at market, which cancels the other leg.
+                        // {ordId,syomID,sts}: a main order not yet filled is cancelled; a leg exits at market, which cancels the other leg; a
+                        // filled main order (the book's bracket row) exits its working leg.
                         Order o = a.Orders.FirstOrDefault(x => x.OrdID == (string)b["ordId"]);
+                        o = o != null && !Market.IsOpen(o) ? a.Orders.FirstOrDefault(x => x.Group == o.OrdID && Market.IsOpen(x)) ?? o : o;
                         if (o == null || !Market.IsOpen(o))
                         {
                             return new JObject { ["msg"] = "Order not found or not open" };

@@ -46,7 +46,7 @@ namespace BrokerServer
             Route(@"/quote/asmgsm/([^/]+)$", (r, x) => Reply(new JObject { ["sym"] = x.Groups[1].Value, ["underSurveillance"] = false, ["message"] = "" }));
             Route(@"/quote/symbol/([^/]+)$", (r, x) => market.Find(x.Groups[1].Value) is Symbol s ? Reply(new JObject { ["type"] = "QUOTE", ["qt"] = market.QuoteRow(s) }) : Quotes(r, new[] { x.Groups[1].Value }));
             Route(@"/eq/trade/(amo/)?(placetrade|modifytrade|canceltrade)(/v1)?/([^/]+)$", Trade);
-            Route(@"/eq/order/book/([^/]+)/v1$", (r, x) => Book(r, x.Groups[1].Value, a => new JObject { ["type"] = "ORDER_BOOK", ["ord"] = new JArray(a.Orders.Select(market.OrderRow)) }));
+            Route(@"/eq/order/book/([^/]+)/v1$", (r, x) => Book(r, x.Groups[1].Value, a => new JObject { ["type"] = "ORDER_BOOK", ["ord"] = new JArray(a.Orders.Where(o => o.PrdCode != "BO" || o.Group == null).Select(market.OrderRow)) }));
             Route(@"/eq/tradebook/v1/([^/]+)$", (r, x) => Book(r, x.Groups[1].Value, a => new JObject { ["type"] = "TRADE_BOOK", ["trade"] = new JArray(a.Fills.Select(f => market.TradeRow(f))) }));
             Route(@"/eq/positions/net/interop/([^/]+)$", (r, x) => Book(r, x.Groups[1].Value, a => PositionData(market.Positions(a, r.Q("pTyp") == "DAY"))));
             Route(@"/eq/positions/(day|net)/([^/]+)$", (r, x) => Book(r, x.Groups[2].Value, a => PositionData(market.Positions(a, x.Groups[1].Value == "day"))));

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace BrokerServer.Tests
 {
-    /// <summary>The Order Book's Exit of cover and bracket legs (its own three-argument calls) against the stand-in.</summary>
+    /// <summary>The Order Book's Exit of cover and bracket legs (its own three-argument calls) against the stand-in; the stream closes the bracket.</summary>
     public class OrderBookExitTests
     {
         private static readonly BrokerHost Host = BrokerServerTests.Host;
@@ -31,12 +31,15 @@ namespace BrokerServer.Tests
             string bo = Api.GetResponse("https://api.broker.example/eq/trade/placebrackettrade/v1/EQ10002", bracket.ToString(), GetStaticData.Methods.POST, true, true);
             Account demo2 = Host.Market.Accounts["DEMO2"];
             Order coLeg = demo2.Orders.Single(o => o.Group == (string)JObject.Parse(co)["data"]["oID"]);
-            Order boLeg = demo2.Orders.First(o => o.Group == (string)JObject.Parse(bo)["data"]["oID"]);
+            string boId = (string)JObject.Parse(bo)["data"]["oID"];
+            Order boLeg = demo2.Orders.First(o => o.Group == boId);
             frmMain.GInstance.ReportSynth = new ReportSynthesizer();
             typeof(ReportSynthesizer).GetMethod("LoadOrderBook", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frmMain.GInstance.ReportSynth, new object[] { false });
-            BrokerServerTests.WaitFor(() => frmMain.GInstance.ReportSynth.GetAllOpenOrders().ContainsKey(boLeg.OrdID));
+            BrokerServerTests.WaitFor(() => frmMain.GInstance.ReportSynth.GetAllOpenOrders().ContainsKey(boId));
             Ord coRow = frmMain.GInstance.ReportSynth.GetAllOpenOrders().Values.Single(o => o.ordID == coLeg.OrdID);
-            Ord boRow = frmMain.GInstance.ReportSynth.GetAllOpenOrders().Values.Single(o => o.ordID == boLeg.OrdID);
+            Ord boRow = frmMain.GInstance.ReportSynth.GetAllOpenOrders()[boId];  // the bracket's row, its legs in brkOrd
+            typeof(SSLStreamer).GetMethod("SendOrderFilerRequest", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(BrokerServerTests.StreamUp(), null);
+            Thread.Sleep(500);
 
             // btnexit_Click's calls for the selected leg.
             OrderBook.GetInstance().Cancel("CO", coRow);
@@ -46,6 +49,7 @@ namespace BrokerServer.Tests
             Assert.Equal("true", coRow.exit);
             Assert.Equal("COMPLETE", coLeg.Sts);
             Assert.Equal("COMPLETE", boLeg.Sts);
+            Assert.True(BrokerServerTests.WaitFor(() => frmMain.GInstance.ReportSynth.GetAllCompletedOrders().ContainsKey(boId)));  // the stream closes the bracket
             Assert.NotNull(frmMain.GInstance.JSessionID);
         }
     }

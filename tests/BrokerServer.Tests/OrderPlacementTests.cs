@@ -57,9 +57,9 @@ namespace BrokerServer.Tests
 
             frmMain.GInstance.PlaceBracketOrderTrade(trd, OrderPlacementType.NewOrder);
 
-            Ord[] placed = Book().Skip(before).ToArray();
-            Assert.Contains(placed, o => o.sym == "11536_NSE" && o.trsTyp == "SELL" && o.ordTyp == "STOP_MARKET");
-            Assert.Contains(placed, o => o.sym == "11536_NSE" && o.trsTyp == "SELL" && o.ordTyp == "LIMIT");
+            // One row, the legs in its brkOrd (the stop leg's type holds "sl", as ReportSynthesizer tells the legs apart).
+            BrkOrd legs = Book().Skip(before).Single(o => o.sym == "11536_NSE" && o.prdCode == "BO").brkOrd.Single();
+            Assert.True(legs.slLg.trsTyp == "SELL" && legs.slLg.ordTyp == "SL-M" && legs.tgtLg.trsTyp == "SELL" && legs.tgtLg.ordTyp == "LIMIT");
         }
 
         [Fact]
