@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using System.Threading;
 using Newtonsoft.Json.Linq;
 
 namespace BrokerServer
@@ -428,7 +429,7 @@ namespace BrokerServer
             o.FlQty += qty;
             o.Sts = "COMPLETE";
             Publish(o);
-            OrderEvent(o.Acc, StreamServer.Message("orderFiler", TradeRow(fill, "TRADE_UPDATE")));
+            Raise(o.Acc, TradeRow(fill, "TRADE_UPDATE"));
             foreach (Order other in acc.Orders.Where(x => x != o && o.Group != null && x.Group == o.Group && IsOpen(x)).ToList())
             {
                 other.Sts = "CANCELLED";
@@ -443,7 +444,18 @@ namespace BrokerServer
 
         private void Publish(Order o)
         {
-            OrderEvent(o.Acc, StreamServer.Message("orderFiler", LiveOrder(o)));
+            Raise(o.Acc, LiveOrder(o));
+        }
+
+        /// <summary>
+        /// Streams an order or trade update, then waits a moment, as an exchange takes between an order's updates: the program's
+        /// streamer hands on what arrived within one of its rounds in no set order, and read out of order (a bracket's leg before
+        /// the bracket, a fill before its order) they leave its books wrong.
+        /// </summary>
+        private void Raise(string acc, JObject update)
+        {
+            OrderEvent(acc, StreamServer.Message("orderFiler", update));
+            Thread.Sleep(50);
         }
 
         /// <summary>An order as the order book (Ord) reads it.</summary>
