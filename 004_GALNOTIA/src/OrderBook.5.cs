@@ -65,7 +65,7 @@ namespace GALNOTIA
     /// </summary>
     public class Ord : TgtLg
     {
-        public List<BrkOrd> brkOrd { get; set; }
+        public List<BrkOrd> brkOrd { get; set; } = new List<BrkOrd>();
         public string epochTim { get; set; }
         public string fID { get; set; }
         public string ordTim { get; set; }
