@@ -72,6 +72,22 @@ namespace BrokerServer.Tests
             return streamer;
         }
 
+        /// <summary>Subscribes the symbol's touchline until its first tick comes, and returns that tick (null if none came).</summary>
+        internal static QuoteStreamingDataPOCO FirstTick(string sym)
+        {
+            SSLStreamer streamer = SSLStreamer.GetStreamer();
+            QuoteStreamingDataPOCO tick = null;
+            Action<QuoteStreamingDataPOCO> seen = q => tick = q.symbol == sym ? q : tick;
+            streamer.eve_TouchlineTick += seen;
+            WaitFor(() =>
+            {
+                streamer.SubscribeScrip(sym, SSLStreamer.StreamingType.quote3);
+                return tick != null;
+            });
+            streamer.eve_TouchlineTick -= seen;
+            return tick;
+        }
+
         internal static GetStaticData Api
         {
             get { return frmMain.GInstance.StaticDataInstance; }
@@ -129,21 +145,7 @@ namespace BrokerServer.Tests
         [Fact]
         public void Stream_TicksOfASubscribedSymbolAreDecoded()
         {
-            SSLStreamer streamer = SSLStreamer.GetStreamer();
-            QuoteStreamingDataPOCO tick = null;
-            streamer.eve_TouchlineTick += q =>
-            {
-                if (q.symbol == "2885_NSE")
-                {
-                    tick = q;
-                }
-            };
-
-            WaitFor(() =>
-            {
-                streamer.SubscribeScrip("2885_NSE", SSLStreamer.StreamingType.quote3);
-                return tick != null;
-            });
+            QuoteStreamingDataPOCO tick = FirstTick("2885_NSE");
 
             Assert.NotNull(tick);
             Assert.InRange(tick.ltp, 2450 * 0.8, 2450 * 1.2);

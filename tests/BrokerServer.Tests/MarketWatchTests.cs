@@ -102,21 +102,7 @@ namespace BrokerServer.Tests
         [Fact]
         public void IndexOfTheStrip_TicksOnTheStream()
         {
-            SSLStreamer streamer = SSLStreamer.GetStreamer();
-            QuoteStreamingDataPOCO tick = null;
-            streamer.eve_TouchlineTick += q =>
-            {
-                if (q.symbol == "26000_NSE")
-                {
-                    tick = q;
-                }
-            };
-
-            BrokerServerTests.WaitFor(() =>
-            {
-                streamer.SubscribeScrip("26000_NSE", SSLStreamer.StreamingType.quote3);
-                return tick != null;
-            });
+            QuoteStreamingDataPOCO tick = BrokerServerTests.FirstTick("26000_NSE");
 
             Assert.NotNull(tick);
             Assert.Equal(22000, tick.Close);

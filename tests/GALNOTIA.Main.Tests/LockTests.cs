@@ -16,11 +16,7 @@ namespace GALNOTIA.Main.Tests
         public void IdleSessionLocksAndTheLockWindowsExitClosesTheProgram()
         {
             string dataHome = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "TX3.Lock.Tests." + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
-            Type settings = typeof(frmMain).Assembly.GetType("GALNOTIA.Properties.Settings");
-            settings.GetProperty("UserRegister").SetValue(settings.GetProperty("Default", BindingFlags.Static | BindingFlags.Public).GetValue(null), true);
-            ThreadPool.SetMinThreads(32, 32);
-            var main = new frmMain();
+            frmMain main = MainFormTests.Start(dataHome);
             main.Show();
             main.ApplicationLockTime = 500;
             main.IsLoggedIn = true;

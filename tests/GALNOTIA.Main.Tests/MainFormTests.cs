@@ -18,7 +18,17 @@ namespace GALNOTIA.Main.Tests
 
         public MainFormTests()
         {
-            // AppDataPath (LocalApplicationData/TX3) in a folder of this run, not the user's.
+            main = Start(dataHome);
+        }
+
+        public void Dispose()
+        {
+            End(main, dataHome);
+        }
+
+        /// <summary>A main window as a registered user's start makes it, its AppDataPath (LocalApplicationData/TX3) in the folder given, not the user's.</summary>
+        internal static frmMain Start(string dataHome)
+        {
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
             // A registered user: the first-run registration window stays closed.
             Type settings = typeof(frmMain).Assembly.GetType("GALNOTIA.Properties.Settings");
@@ -27,10 +37,10 @@ namespace GALNOTIA.Main.Tests
             // Mono runs each request through a thread-pool task and waits for it; on a machine of few cores the
             // pool's first threads are all taken by the window's background loads and the start's own request waits.
             System.Threading.ThreadPool.SetMinThreads(32, 32);
-            main = new frmMain();
+            return new frmMain();
         }
 
-        public void Dispose()
+        internal static void End(frmMain main, string dataHome)
         {
             main.Dispose();
             try

@@ -15,24 +15,12 @@ namespace GALNOTIA.Main.Tests
 
         public OrderMenuTests()
         {
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
-            Type settings = typeof(frmMain).Assembly.GetType("GALNOTIA.Properties.Settings");
-            object defaults = settings.GetProperty("Default", BindingFlags.Static | BindingFlags.Public).GetValue(null);
-            settings.GetProperty("UserRegister").SetValue(defaults, true);
-            System.Threading.ThreadPool.SetMinThreads(32, 32);
-            main = new frmMain();
+            main = MainFormTests.Start(dataHome);
         }
 
         public void Dispose()
         {
-            main.Dispose();
-            try
-            {
-                System.IO.Directory.Delete(dataHome, true);
-            }
-            catch (System.IO.IOException)
-            {
-            }
+            MainFormTests.End(main, dataHome);
         }
 
         [Fact]

@@ -17,24 +17,12 @@ namespace GALNOTIA.Main.Tests
 
         public SettingsAndLogTests()
         {
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
-            Type settings = typeof(frmMain).Assembly.GetType("GALNOTIA.Properties.Settings");
-            object defaults = settings.GetProperty("Default", BindingFlags.Static | BindingFlags.Public).GetValue(null);
-            settings.GetProperty("UserRegister").SetValue(defaults, true);
-            ThreadPool.SetMinThreads(32, 32);
-            main = new frmMain();
+            main = MainFormTests.Start(dataHome);
         }
 
         public void Dispose()
         {
-            main.Dispose();
-            try
-            {
-                Directory.Delete(dataHome, true);
-            }
-            catch (IOException)
-            {
-            }
+            MainFormTests.End(main, dataHome);
         }
 
         private static T Field<T>(object o, string name)
