@@ -320,6 +320,8 @@ namespace Nevron.Chart.ThinWeb
 			factory.RegisterRequest(PlotTileType.m_Name, typeof(PlotTileType));
 			factory.RegisterRequest(HorizontalAxisTileType.m_Name, typeof(HorizontalAxisTileType));
 			factory.RegisterRequest(VerticalAxisTileType.m_Name, typeof(VerticalAxisTileType));
+			factory.RegisterRequest(ToggleChart3DRequest.m_Name, typeof(ToggleChart3DRequest));
+			factory.RegisterRequest(ToggleChartLightingRequest.m_Name, typeof(ToggleChartLightingRequest));
 			return factory;
 		}
 

@@ -190,6 +190,54 @@ namespace Nevron.Chart.ThinWeb
 		internal static string m_Name = "VAT";
 	}
 
+	/// <summary>
+	/// Turns the 3D view of the active chart on or off (the toolbar's Toggle 3D).
+	/// </summary>
+	internal class ToggleChart3DRequest : TileRequestBase
+	{
+		internal override string Name
+		{
+			get { return m_Name; }
+		}
+
+		internal override void Process(NRequestContext context)
+		{
+			NThinChartControl chartControl = (NThinChartControl)context.m_Control;
+			NChart chart = chartControl.Controller.GetActivePanel() as NChart;
+			if (chart == null)
+				return;
+
+			chart.Enable3D = !chart.Enable3D;
+			chartControl.Update();
+		}
+
+		internal static string m_Name = "T3D";
+	}
+
+	/// <summary>
+	/// Turns the lighting of the active chart on or off (the toolbar's Toggle Lighting).
+	/// </summary>
+	internal class ToggleChartLightingRequest : TileRequestBase
+	{
+		internal override string Name
+		{
+			get { return m_Name; }
+		}
+
+		internal override void Process(NRequestContext context)
+		{
+			NThinChartControl chartControl = (NThinChartControl)context.m_Control;
+			NChart chart = chartControl.Controller.GetActivePanel() as NChart;
+			if (chart == null)
+				return;
+
+			chart.LightModel.EnableLighting = !chart.LightModel.EnableLighting;
+			chartControl.Update();
+		}
+
+		internal static string m_Name = "TL";
+	}
+
 	#endregion
 
 	#region SampledTile

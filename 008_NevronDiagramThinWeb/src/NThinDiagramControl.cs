@@ -102,7 +102,8 @@ namespace Nevron.Diagram.ThinWeb
 		}
 
 		/// <summary>
-		/// A canvas that paints the document into an image of the given size.
+		/// A canvas that paints the document into an image of the given size: at the view's zoom in the normal layout;
+		/// the fit and stretch layouts scale the document to the size (the view's image size holds the zoom already).
 		/// </summary>
 		internal NCanvas CreateCanvas(NSize size, NResolution resolution)
 		{
@@ -110,9 +111,9 @@ namespace Nevron.Diagram.ThinWeb
 			NCanvas canvas = new NCanvas(Document);
 			canvas.Resolution = resolution.DpiX;
 			canvas.Size = size;
+			canvas.ScaleX = view.ZoomFactor;
+			canvas.ScaleY = view.ZoomFactor;
 			canvas.DoLayout(view.Layout);
-			canvas.ScaleX *= view.ZoomFactor;
-			canvas.ScaleY *= view.ZoomFactor;
 			return canvas;
 		}
 
@@ -229,6 +230,9 @@ namespace Nevron.Diagram.ThinWeb
 		{
 			RequestFactory factory = new RequestFactory();
 			factory.RegisterRequest(l1I1IlIlI1.m_Name, typeof(l1I1IlIlI1));
+			factory.RegisterRequest(ZoomInRequest.m_Name, typeof(ZoomInRequest));
+			factory.RegisterRequest(ZoomOutRequest.m_Name, typeof(ZoomOutRequest));
+			factory.RegisterRequest(SetLayoutRequest.m_Name, typeof(SetLayoutRequest));
 			return factory;
 		}
 
@@ -302,6 +306,83 @@ namespace Nevron.Diagram.ThinWeb
 		}
 
 		internal static string m_Name = "DT";
+	}
+
+	#endregion
+
+	#region View requests
+
+	/// <summary>
+	/// Zooms the view in by one step (the toolbar's Zoom In): the zoom factor grows by 1, up to the view's maximum.
+	/// </summary>
+	internal class ZoomInRequest : ClientRequest
+	{
+		internal override string Name
+		{
+			get { return m_Name; }
+		}
+
+		internal override void Process(NRequestContext context)
+		{
+			NThinDiagramControl control = (NThinDiagramControl)context.m_Control;
+			control.View.ZoomFactor += 1f;
+			control.Update();
+		}
+
+		internal static string m_Name = "ZI";
+	}
+
+	/// <summary>
+	/// Zooms the view out by one step (the toolbar's Zoom Out): the zoom factor shrinks by 1, down to the view's minimum.
+	/// </summary>
+	internal class ZoomOutRequest : ClientRequest
+	{
+		internal override string Name
+		{
+			get { return m_Name; }
+		}
+
+		internal override void Process(NRequestContext context)
+		{
+			NThinDiagramControl control = (NThinDiagramControl)context.m_Control;
+			control.View.ZoomFactor -= 1f;
+			control.Update();
+		}
+
+		internal static string m_Name = "ZO";
+	}
+
+	/// <summary>
+	/// Lays the view out with a canvas layout (its integer value), resetting the zoom to 1 when asked (the toolbar's
+	/// layout buttons).
+	/// </summary>
+	internal class SetLayoutRequest : ClientRequest
+	{
+		internal override string Name
+		{
+			get { return m_Name; }
+		}
+
+		internal override ParamList CreateParamList()
+		{
+			ParamList list = base.CreateParamList();
+			list.Add(new IntSetting(LayoutParameterName));
+			list.Add(new BoolSetting(ResetZoomParameterName));
+			return list;
+		}
+
+		internal override void Process(NRequestContext context)
+		{
+			NThinDiagramControl control = (NThinDiagramControl)context.m_Control;
+			control.View.Layout = (CanvasLayout)paramList.GetInt(LayoutParameterName);
+			if (paramList.GetBool(ResetZoomParameterName))
+				control.View.ZoomFactor = 1f;
+			control.Update();
+		}
+
+		internal static string LayoutParameterName = "Layout";
+		internal static string ResetZoomParameterName = "ResetZoom";
+		internal static string m_Name = "SL";
 	}
 
 	#endregion

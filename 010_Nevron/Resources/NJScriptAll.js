@@ -48,14 +48,25 @@ var NRequest =
     }
 };
 
-// The chart's own requests: the data zoom tool selects the panel it was dragged over, then zooms it.
+// The chart's own requests: the data zoom tool selects the panel it was dragged over, then zooms it; the toolbar's
+// 3D and lighting toggles act on the active chart.
 var NChartRequest =
 {
     SelectActivePanelRequest: function (panelId) { return NRequest.Make("SAP", { Id: panelId }); },
     DataZoomRequest: function (x1, y1, x2, y2, allowX, allowY)
     {
         return NRequest.Make("DZ", { X1: x1, Y1: y1, X2: x2, Y2: y2, AX: allowX ? "True" : "False", AY: allowY ? "True" : "False" });
-    }
+    },
+    ToggleChart3DRequest: function () { return NRequest.Make("T3D", {}); },
+    ToggleChartLightingRequest: function () { return NRequest.Make("TL", {}); }
+};
+
+// The diagram's own requests (its toolbar's zoom and layout buttons); the layout is the CanvasLayout's integer value.
+var NDiagramRequest =
+{
+    GetZoomInRequest: function () { return NRequest.Make("ZI", {}); },
+    GetZoomOutRequest: function () { return NRequest.Make("ZO", {}); },
+    GetSetLayoutRequest: function (layout, resetZoom) { return NRequest.Make("SL", { Layout: layout, ResetZoom: resetZoom ? "True" : "False" }); }
 };
 
 function NThinWebControl(element, id, serviceUrl, pageUrl)
@@ -292,9 +303,34 @@ NThinDiagramControl.prototype.Arguments = $.extend({}, NThinWebControl.prototype
     UnfreezeScrollbars: 0, CreatePanTool: 0, CreateRectZoomTool: 0
 });
 
+// The image is the whole document at the view's size; the viewport shows it unscaled from the window's origin.
 NThinDiagramControl.prototype.CreateImage = function (viewportBounds, documentSize, url, imageMap)
 {
-    this.ShowImage(viewportBounds, url);
+    this.ShowWindow(viewportBounds).append($("<img/>").attr("src", url).css({ position: "absolute", left: "0px", top: "0px" }));
+};
+
+// A document larger than the tiling threshold comes in tiles: the viewport asks for the tiles it shows (window pixels),
+// each update anew (a tile's address is the same at every zoom, so it carries the time as the service requests do).
+NThinDiagramControl.prototype.CreateTiledImage = function (viewportBounds, documentSize, tileSize, tilingInfo, requestName, stateUrl, loaderUrl)
+{
+    var area = this.ShowWindow(viewportBounds);
+    var time = new Date().getTime();
+    for (var y = 0; y < Math.min(documentSize.Height, viewportBounds.Height); y += tileSize.Height)
+    {
+        for (var x = 0; x < Math.min(documentSize.Width, viewportBounds.Width); x += tileSize.Width)
+        {
+            var url = stateUrl + "!" + NRequest.Make(requestName, { X: x, Y: y, Width: tileSize.Width, Height: tileSize.Height }) + "&_=" + time;
+            area.append($("<img/>").attr("src", url).css({ position: "absolute", left: x + "px", top: y + "px" }));
+        }
+    }
+};
+
+NThinDiagramControl.prototype.ShowWindow = function (bounds)
+{
+    $(this.View).children(".NWindow, .NScrollbar").remove();
+    var area = $("<div class='NWindow'></div>").css({ overflow: "hidden" }).appendTo(this.View);
+    NPlace(area[0], bounds);
+    return area;
 };
 
 NThinDiagramControl.prototype.CreateHScrollbar = function (bounds, borderColor, fillColor, minimum, maximum, smallChange, largeChange, position)

@@ -3,8 +3,8 @@
 <%@ Import Namespace="Nevron.Chart" %>
 <%@ Import Namespace="Nevron.ThinWeb" %>
 <script runat="server">
-    // Builds the chart the control shows: one cartesian chart with a bar series, a toolbar
-    // with the auto update toggle and the data zoom tool.
+    // Builds the chart the control shows: one cartesian chart with a bar series (the active chart), a toolbar
+    // with the auto update, 3D and lighting toggles, and the data zoom tool.
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Chart1.Initialized)
@@ -17,9 +17,12 @@
         series.Values.AddRange(new double[] { 12, 30, 18, 42, 27 });
         chart.Series.Add(series);
         Chart1.Document.RootPanel.Panels.Add(chart);
+        Chart1.Controller.SetActivePanel(chart);
 
         Chart1.ServerSettings.ImageServeMode = ImageServeMode.Request;
         Chart1.Toolbar.Items.Add(new NToolbarButton(new NToggleAutoUpdateAction()));
+        Chart1.Toolbar.Items.Add(new NToolbarButton(new NToggleChart3DAction()));
+        Chart1.Toolbar.Items.Add(new NToolbarButton(new NToggleChartLightingAction()));
         Chart1.Controller.Tools.Add(new NDataZoomTool());
     }
 </script>

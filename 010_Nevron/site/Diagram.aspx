@@ -4,7 +4,8 @@
 <%@ Import Namespace="Nevron.GraphicsCore" %>
 <%@ Import Namespace="Nevron.ThinWeb" %>
 <script runat="server">
-    // Builds the drawing the control shows: two shapes on a 600 x 400 page.
+    // Builds the drawing the control shows: two shapes on a 600 x 400 page; a toolbar with the zoom buttons and one
+    // button for each layout of the view.
     protected void Page_Load(object sender, EventArgs e)
     {
         if (Diagram1.Initialized)
@@ -21,6 +22,8 @@
         Diagram1.ServerSettings.ImageServeMode = ImageServeMode.Request;
         Diagram1.Toolbar.Items.Add(new NToolbarButton(new NZoomInAction()));
         Diagram1.Toolbar.Items.Add(new NToolbarButton(new NZoomOutAction()));
+        foreach (CanvasLayout layout in new[] { CanvasLayout.Normal, CanvasLayout.Fit, CanvasLayout.Stretch, CanvasLayout.StretchToWidth, CanvasLayout.StretchToHeight })
+            Diagram1.Toolbar.Items.Add(new NToolbarButton(new NToggleViewLayoutAction(layout)));
     }
 </script>
 <html>

@@ -257,7 +257,12 @@ namespace Nevron.Chart
                         float top = y.ToPixel(series.Values[i]);
                         points[i] = new PointF(x.ToPixel(i), top);
                         if (!series.Line)
-                            g.FillRectangle(brush, Math.Min(left, right), Math.Min(top, zero), Math.Abs(right - left), Math.Abs(zero - top));
+                        {
+                            RectangleF bar = new RectangleF(Math.Min(left, right), Math.Min(top, zero), Math.Abs(right - left), Math.Abs(zero - top));
+                            if (Enable3D)
+                                PaintDepth(g, bar, series.FillColor);
+                            g.FillRectangle(brush, bar);
+                        }
                     }
                     if (series.Line && points.Length > 1)
                         g.DrawLines(pen, points);
@@ -269,6 +274,27 @@ namespace Nevron.Chart
                 if (axis.Enabled)
                     axis.Paint(g, PlotArea);
             }
+        }
+
+        /// <summary>
+        /// The top and right faces of a 3D bar, half its width deep: with lighting the top is lit and the side is in
+        /// shade; without, both take the bar's color.
+        /// </summary>
+        private void PaintDepth(Graphics g, RectangleF bar, Color color)
+        {
+            float d = bar.Width / 2;
+            int shade = LightModel.EnableLighting ? 70 : 0;
+            using (SolidBrush top = new SolidBrush(Shade(color, shade)))
+            using (SolidBrush side = new SolidBrush(Shade(color, -shade)))
+            {
+                g.FillPolygon(top, new[] { new PointF(bar.Left, bar.Top), new PointF(bar.Left + d, bar.Top - d), new PointF(bar.Right + d, bar.Top - d), new PointF(bar.Right, bar.Top) });
+                g.FillPolygon(side, new[] { new PointF(bar.Right, bar.Top), new PointF(bar.Right + d, bar.Top - d), new PointF(bar.Right + d, bar.Bottom - d), new PointF(bar.Right, bar.Bottom) });
+            }
+        }
+
+        private static Color Shade(Color color, int delta)
+        {
+            return Color.FromArgb(Math.Max(0, Math.Min(255, color.R + delta)), Math.Max(0, Math.Min(255, color.G + delta)), Math.Max(0, Math.Min(255, color.B + delta)));
         }
     }
 

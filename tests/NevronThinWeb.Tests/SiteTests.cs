@@ -52,6 +52,14 @@ namespace NevronThinWeb.Tests
             return Encoding.UTF8.GetString(Get(url).Body);
         }
 
+        // The client script the site serves, run as a browser runs it; jQuery's $ finds the page's control (host).
+        private Engine ClientScript()
+        {
+            string script = GetText("/NThinChartControlHttpHandler.axd?Request=SRT;AssemblyName=Nevron.ThinWeb|Path=Nevron.ThinWeb.Minified.NJScriptAll.js");
+            return new Engine().Execute("var host; var $ = function (selector) { return [{ NHost: host }]; };" +
+                "$.extend = function (a, b, c) { for (var k in b) a[k] = b[k]; for (var k in c) a[k] = c[k]; return a; };").Execute(script);
+        }
+
         private string OpenChart()
         {
             Assert.Contains("<div id='Chart1'", GetText("/Chart.aspx"));
@@ -105,8 +113,7 @@ namespace NevronThinWeb.Tests
         [Fact]
         public void DataZoomRequestOfTheClientScriptZoomsTheChart()
         {
-            string script = GetText("/NThinChartControlHttpHandler.axd?Request=SRT;AssemblyName=Nevron.ThinWeb|Path=Nevron.ThinWeb.Minified.NJScriptAll.js");
-            Engine engine = new Engine().Execute("var $ = { extend: function (a, b, c) { for (var k in b) a[k] = b[k]; for (var k in c) a[k] = c[k]; return a; } };").Execute(script);
+            Engine engine = ClientScript();
             engine.SetValue("update", OpenChart());
 
             // the chart control as the page creates it, with the panel of the update; then a drag to the right over half the plot
@@ -117,6 +124,23 @@ namespace NevronThinWeb.Tests
                 host.GetRequestUrl(host.GetDataZoomRequest(new NPoint(100, 100), new NPoint(265, 150), true, false));").GetCompletionValue().AsString();
 
             Assert.Contains("new NRect(50, 258, 330, 16),\"#A0A0A0\",\"#E8E8E8\",0,660,", GetText("/" + url));
+        }
+
+        [Fact]
+        public void ZoomInButtonOfTheDiagramZoomsItsView()
+        {
+            Assert.Contains("<div id='Diagram1'", GetText("/Diagram.aspx"));
+            Engine engine = ClientScript();
+            engine.SetValue("update", GetText("/NThinDiagramControlHttpHandler.axd?Request=LS;Id=Diagram1!GUS;"));
+
+            // the script of the toolbar's Zoom In button, run on the page's control
+            string url = engine.Execute(@"host = Object.create(NThinDiagramControl.prototype); var url;
+                host.Id = 'Diagram1'; host.ServiceUrl = 'NThinDiagramControlHttpHandler.axd';
+                host.ExecuteServiceRequest = function (request) { url = this.GetRequestUrl(request); };
+                var list = eval('(' + update + ')'); eval(list[list.indexOf('Zoom In') + 1]); url;").GetCompletionValue().AsString();
+
+            // the 600 x 400 page at zoom 2, in tiles (larger than the tiling threshold)
+            Assert.Contains("\"CreateTiledImage\",new NRect(0, 0, 482, 358),new NSize(1200, 800),", GetText("/" + url));
         }
 
         [Fact]
