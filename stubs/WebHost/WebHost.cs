@@ -31,7 +31,7 @@ namespace WebHost
             }
         }
 
-        private static void Serve(SiteHost host, HttpListenerContext context)
+        public static void Serve(SiteHost host, HttpListenerContext context)
         {
             try
             {
@@ -53,13 +53,23 @@ namespace WebHost
                     context.Response.AddHeader(response.Headers[i], response.Headers[i + 1]);
                 }
                 context.Response.OutputStream.Write(response.Body, 0, response.Body.Length);
+                context.Response.Close();
             }
             catch (Exception ex)
             {
                 Console.Error.WriteLine(ex);
-                context.Response.StatusCode = 500;
+                try
+                {
+                    context.Response.StatusCode = 500;
+                    context.Response.Close();
+                }
+                catch (Exception)
+                {
+                    // The answer was started (its status sent) or can't be sent: the client dropped the connection,
+                    // which ends this request only.
+                    context.Response.Abort();
+                }
             }
-            context.Response.Close();
         }
     }
 
