@@ -172,7 +172,7 @@ namespace BrokerServer
                 l.Qty += (double)h["qty"];
                 l.Cost += (double)h["qty"] * (double)h["avgPrc"];
                 l.Since = since < l.Since ? since : l.Since;
-                l.Trades.Add(new JObject { ["date"] = since.ToString("yyyy-MM-dd"), ["action"] = "BUY", ["qty"] = h["qty"], ["price"] = h["avgPrc"] });
+                l.Trades.Add(new JObject { ["date"] = since.ToString("yyyy-MM-dd"), ["action"] = "BUY", ["qty"] = h["qty"], ["price"] = h["avgPrc"], ["cumulativeQuantity"] = l.Qty });
             }
             foreach (Fill f in a.Fills.ToList().Where(f => f.PrdCode == "CNC" && (asOf == null || f.Time.Date <= asOf)))
             {
@@ -183,7 +183,7 @@ namespace BrokerServer
                 l.SoldCost -= Math.Min(q, 0) * avg;
                 l.Cost += q < 0 ? q * avg : q * f.Prc;
                 l.Qty += q;
-                l.Trades.Add(new JObject { ["date"] = f.Time.ToString("yyyy-MM-dd"), ["action"] = f.Action, ["qty"] = f.Qty, ["price"] = f.Prc, ["cost"] = avg, ["since"] = Iso(l.Since) });
+                l.Trades.Add(new JObject { ["date"] = f.Time.ToString("yyyy-MM-dd"), ["action"] = f.Action, ["qty"] = f.Qty, ["price"] = f.Prc, ["cost"] = avg, ["since"] = Iso(l.Since), ["cumulativeQuantity"] = l.Qty });
             }
             return lots.Values.ToList();
         }
@@ -361,7 +361,7 @@ namespace BrokerServer
                     ["totalRecords"] = trades.Count, ["editableTransactionCount"] = 0,
                     ["pnLTransactionDetails"] = new JArray(trades.Select((t, i) => new JObject
                     {
-                        ["transactionDate"] = t["date"], ["action"] = t["action"], ["transactionType"] = t["action"], ["quantity"] = t["qty"], ["price"] = t["price"],
+                        ["transactionDate"] = t["date"], ["action"] = t["action"], ["transactionType"] = t["action"], ["quantity"] = t["qty"], ["cumulativeQuantity"] = t["cumulativeQuantity"], ["price"] = t["price"],
                         ["brokerage"] = 0, ["serviceTaxGst"] = 0, ["stt"] = 0, ["stampDuty"] = 0, ["sebiFees"] = 0, ["transactionCharge"] = 0, ["transactionChargeTax"] = 0, ["otherCharge"] = 0,
                         ["transactionId"] = i + 1, ["scripIdentifier"] = int.TryParse(lot.S.Code, out int id) ? id : 0, ["filterFlags"] = new JObject { ["editable"] = false }
                     }))

@@ -57,9 +57,10 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
-        public void PnlTransactionHistory_OfAStock_ShowsItsTrades()
+        public void PnlTransactionHistory_OfAStock_ShowsItsTradesAndTheRunningQuantity()
         {
             BrokerServerTests.LoginDemo2();
+            BrokerServerTests.Place("2885_NSE", TradeType.BUY, OrderType.MARKET, "1", "0");
             using (var form = new Form())
             {
                 // ShowTransactionHsitory's opening of RELIANCE (scripIdentifier 2885, asset type EQ, held only).
@@ -67,10 +68,14 @@ namespace BrokerServer.Tests
                 form.Controls.Add(history);
                 form.Show();
                 DataGridView grid = Field<DataGridView>(history, "gridpftransactiondetails");
-                BrokerServerTests.WaitFor(() => grid.Rows.Count > 0);
+                BrokerServerTests.WaitFor(() => grid.Rows.Count > 1);
+                Func<int, double> cumulative = i => Convert.ToDouble(grid.Rows[i].Cells[3].Value);
 
                 Assert.Equal("BUY", grid.Rows[0].Cells[1].Value);
                 Assert.Equal("4", grid.Rows[0].Cells[2].Value.ToString());
+                // Cumulative Qty: the opening lot's 4, and the delivery buy just placed adds its 1.
+                Assert.Equal(4, cumulative(0));
+                Assert.Equal(cumulative(grid.Rows.Count - 2) + 1, cumulative(grid.Rows.Count - 1));
             }
         }
     }
