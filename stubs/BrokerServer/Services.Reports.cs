@@ -498,7 +498,7 @@ namespace BrokerServer
 
         /// <summary>
         /// The rows of the report the request names (a feed whose "report" lists one of the body's strings, or the
-        /// transaction history), for the account and within the dates found in the body.
+        /// transaction history), for the account, within the dates found in the body and of the financial year it names.
         /// </summary>
         private List<JObject> ReportRows(HttpReq r, Account a, out string title)
         {
@@ -523,7 +523,19 @@ namespace BrokerServer
             {
                 return new List<JObject>();
             }
-            return InRange((feed["rows"] ?? new JArray()).OfType<JObject>().Where(row => row["acc"] == null || (string)row["acc"] == a.AccID), from, to).ToList();
+            string fy = (string)r.Json.SelectToken("parameters.fyear");
+            double? itr = (double?)r.Json.SelectToken("parameters.itr");
+            List<JObject> rows = InRange((feed["rows"] ?? new JArray()).OfType<JObject>().Where(row => (row["acc"] == null || (string)row["acc"] == a.AccID)
+                && (fy == null || row["fy"] == null || (string)row["fy"] == fy)), from, to).Select(row => (JObject)row.DeepClone()).ToList();
+            // The F&O tax at the rate asked, as FNOTaxReport computes it: a gain's share; none on a loss (in brackets) or the total row.
+            foreach (JObject row in rows.Where(x => itr != null && x["TaxInRs"] != null))
+            {
+                if (double.TryParse((string)row["GainLossInRs"], NumberStyles.Float, CultureInfo.InvariantCulture, out double gl))
+                {
+                    row["TaxInRs"] = Market.F(Math.Max(gl, 0) * itr.Value / 100);
+                }
+            }
+            return rows;
         }
 
         private HttpResp Export(HttpReq r, Account a, bool pdf)
@@ -533,7 +545,7 @@ namespace BrokerServer
             {
                 return HttpResp.Json(new JObject { ["sts"] = false, ["stream"] = null });
             }
-            List<string> cols = rows.SelectMany(row => row.Properties().Select(p => p.Name)).Where(n => n != "acc" && n != "date").Distinct().ToList();
+            List<string> cols = rows.SelectMany(row => row.Properties().Select(p => p.Name)).Where(n => n != "acc" && n != "date" && n != "fy").Distinct().ToList();
             byte[] file = pdf ? Pdf(title, new[] { string.Join(" | ", cols) }.Concat(rows.Select(row => string.Join(" | ", cols.Select(c => Cell(row[c])))))) : Xlsx(cols, rows);
             return HttpResp.Json(new JObject { ["sts"] = true, ["stream"] = Convert.ToBase64String(file) });
         }

@@ -61,5 +61,22 @@ namespace BrokerServer.Tests
             Assert.Contains("RELIANCE", Pdf(l));
             Assert.StartsWith("%PDF-1.4", Pdf(c));
         }
+
+        [Fact]
+        public void TaxExports_AreTheScreensRowsOfTheYearAtTheRateAsked()
+        {
+            BrokerServerTests.LoginDemo2();
+            var equity = new EquityTaxservice();
+            var fno = new FNOtaxservice();
+
+            string e = Pdf(Await<string>(h => equity.CallbackEquityTaxservicepdfexcel += h, () => equity.EquityTaxservicepdfexcel("2026-2027", true, false, 30, 20, 10)));
+            string f = Pdf(Await<string>(h => fno.CallbackFNOTaxservicepdfexcel += h, () => fno.FNOTaxservicepdfexcel("2026-2027", true, false, 20)));
+
+            // RELIANCE's row is of 2025-2026; FNOTaxReport shows a gain's tax at the rate in its box (4250.00 at 20 %).
+            Assert.Contains("INFOSYS LTD", e);
+            Assert.DoesNotContain("RELIANCE", e);
+            Assert.DoesNotContain("2026-2027", e);
+            Assert.Contains("NIFTY FUT | 4250.00 | 850.00", f);
+        }
     }
 }
