@@ -332,8 +332,9 @@ namespace BrokerServer
 
         /// <summary>
         /// span/calculate {scripdet:{symbol,quantity,MType}, marginlistadd:[{sym,qty,action}]}: the legs are netted per
-        /// symbol, then SPAN and exposure are price * net qty * the kind's rates (MargincalcData). The Margin Calculator asks without a
-        /// session (Margincal.adddata), so none is needed.
+        /// symbol, then SPAN and exposure are price * net qty * the kind's rates (MargincalcData), and the premium is an option's own
+        /// price * net qty (a bought option's counts in the total). The Margin Calculator asks without a session (Margincal.adddata),
+        /// so none is needed.
         /// </summary>
         private JObject Span(JObject b)
         {
@@ -342,30 +343,35 @@ namespace BrokerServer
             {
                 legs.Add(new JObject { ["sym"] = one["symbol"], ["qty"] = one["quantity"], ["action"] = one["MType"] });
             }
-            double span = 0, exposure = 0;
+            double span = 0, exposure = 0, premium = 0;
             foreach (IGrouping<string, JObject> g in legs.Where(l => Priced((string)l["sym"]) != null).GroupBy(l => (string)l["sym"]))
             {
-                Tuple<double, double[], bool> p = Priced(g.Key);
+                Tuple<double, double[], bool, double> p = Priced(g.Key);
                 int net = g.Sum(l => (((string)l["action"] ?? "BUY").ToUpper().StartsWith("S") ? -1 : 1) * Market.ToInt(l["qty"]));
-                // A bought option risks only its premium, which the rule leaves out; sold options and futures are margined.
+                // A bought option risks only its premium (paid, net of the premium sold options bring in); sold options and futures are margined.
                 double notional = p.Item3 && net > 0 ? 0 : Math.Abs(net) * p.Item1;
                 span += notional * p.Item2[0];
                 exposure += notional * p.Item2[1];
+                premium += p.Item3 ? net * p.Item4 : 0;
             }
-            return new JObject { ["type"] = "SPAN", ["spMgn"] = Market.F(span), ["exMgn"] = Market.F(exposure), ["prm"] = Market.F(0), ["tot"] = Market.F(span + exposure), ["cs"] = Market.F(span), ["cxp"] = Market.F(exposure), ["ctot"] = Market.F(span + exposure) };
+            double tot = span + exposure + Math.Max(premium, 0);
+            return new JObject { ["type"] = "SPAN", ["spMgn"] = Market.F(span), ["exMgn"] = Market.F(exposure), ["prm"] = Market.F(premium), ["tot"] = Market.F(tot), ["cs"] = Market.F(span), ["cxp"] = Market.F(exposure), ["ctot"] = Market.F(tot) };
         }
 
-        /// <summary>Price, margin rates and whether it is an option: a market symbol, or an NFO contract priced at its underlying (its code as NfoContracts numbers it).</summary>
-        private Tuple<double, double[], bool> Priced(string sym)
+        /// <summary>
+        /// Price, margin rates, whether it is an option, and its own price: a market symbol, or an NFO contract margined at its
+        /// underlying (its code as NfoContracts numbers it).
+        /// </summary>
+        private Tuple<double, double[], bool, double> Priced(string sym)
         {
             Symbol s = market.Find(sym);
-            if (s != null)
-            {
-                return Tuple.Create(s.Ltp, Rates(s), false);
-            }
             Match nfo = Regex.Match(sym ?? "", @"^(\d+)_NFO$");
             Underlying u = nfo.Success ? Underlyings().FirstOrDefault(x => x.Index == (int.Parse(nfo.Groups[1].Value) - 50000) / 1000) : null;
-            return u == null ? null : Tuple.Create(u.Ltp, MarginRates["FUT"], int.Parse(nfo.Groups[1].Value) % 100 != 0);
+            if (s == null || u == null)
+            {
+                return s == null ? null : Tuple.Create(s.Ltp, Rates(s), false, s.Ltp);
+            }
+            return Tuple.Create(u.Ltp, MarginRates["FUT"], int.Parse(nfo.Groups[1].Value) % 100 != 0, s.Ltp);
         }
 
         /// <summary>margintradingfiles/getdata?filetype=…: the margin, haircut and MTF lists of the market's symbols.</summary>

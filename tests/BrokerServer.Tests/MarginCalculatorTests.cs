@@ -23,8 +23,8 @@ namespace BrokerServer.Tests
             return double.Parse(text.Replace("₹", "").Replace(",", ""), CultureInfo.InvariantCulture);
         }
 
-        [Fact]
-        public void AddedLeg_ShowsTheMarginTheServerComputes()
+        /// <summary>Adds the leg as btnaddmain does and runs the checks once the combined margin is shown.</summary>
+        private static void Added(Margincalgetdata leg, Action<Margincal> check)
         {
             string rate = Utils.RefrashRate;
             // The grid's rows refresh on this many seconds.
@@ -36,28 +36,50 @@ namespace BrokerServer.Tests
                     var calc = new Margincal();
                     form.Controls.Add(calc);
                     form.Show();
-                    var leg = new Margincalgetdata { margsym = "2885_NSE", margcontract = "RELIANCE-EQ", margcompany = "RELIANCE", marginstumenttype = "EQ", margcepe = "XX", margexpdate = "", marglotsize = "1", margqty = "10", margaction = "BUY", margactionshort = "B" };
                     calc.adddata(leg, new List<Marginlistadd> { new Marginlistadd { sym = leg.margsym, qty = leg.margqty, action = leg.margaction } }, 0);
                     DateTime until = DateTime.Now.AddSeconds(20);
                     while (Text(calc, "lbtotalmargin") == "-" && DateTime.Now < until)
                     {
                         Application.DoEvents();
                     }
-
-                    // RELIANCE at the model's price, 10 shares, at the equity rates: SPAN 20 %, exposure 5 % of the value.
-                    double value = Host.Market.Symbols["2885_NSE"].Ltp * 10;
-                    Assert.Equal(1, calc.gridmargin.Rows.Count);
-                    Assert.InRange(Number((string)calc.gridmargin.Rows[0].Cells["Span"].Value), value * 0.2 * 0.98, value * 0.2 * 1.02);
-                    Assert.InRange(Number((string)calc.gridmargin.Rows[0].Cells["ExposureMargin"].Value), value * 0.05 * 0.98, value * 0.05 * 1.02);
-                    // One leg: the combined total is the leg's own (priced by its own request, a tick apart).
-                    Assert.InRange(Number(Text(calc, "lbtotalmargin")), Number(Text(calc, "lbtotalmarginvalue")) * 0.98, Number(Text(calc, "lbtotalmarginvalue")) * 1.02);
-                    Assert.Equal("Strategies Added 1", Text(calc, "lbstatergy"));
+                    check(calc);
                 }
             }
             finally
             {
                 Utils.RefrashRate = rate;
             }
+        }
+
+        [Fact]
+        public void AddedLeg_ShowsTheMarginTheServerComputes()
+        {
+            var leg = new Margincalgetdata { margsym = "2885_NSE", margcontract = "RELIANCE-EQ", margcompany = "RELIANCE", marginstumenttype = "EQ", margcepe = "XX", margexpdate = "", marglotsize = "1", margqty = "10", margaction = "BUY", margactionshort = "B" };
+            Added(leg, calc =>
+            {
+                // RELIANCE at the model's price, 10 shares, at the equity rates: SPAN 20 %, exposure 5 % of the value.
+                double value = Host.Market.Symbols["2885_NSE"].Ltp * 10;
+                Assert.Equal(1, calc.gridmargin.Rows.Count);
+                Assert.InRange(Number((string)calc.gridmargin.Rows[0].Cells["Span"].Value), value * 0.2 * 0.98, value * 0.2 * 1.02);
+                Assert.InRange(Number((string)calc.gridmargin.Rows[0].Cells["ExposureMargin"].Value), value * 0.05 * 0.98, value * 0.05 * 1.02);
+                // One leg: the combined total is the leg's own (priced by its own request, a tick apart).
+                Assert.InRange(Number(Text(calc, "lbtotalmargin")), Number(Text(calc, "lbtotalmarginvalue")) * 0.98, Number(Text(calc, "lbtotalmarginvalue")) * 1.02);
+                Assert.Equal("Strategies Added 1", Text(calc, "lbstatergy"));
+            });
+        }
+
+        [Fact]
+        public void BoughtOption_IsMarginedOnItsPremium()
+        {
+            // The contract file's at-the-money NIFTY call of the near expiry (50011_NFO), one lot of 50.
+            var leg = new Margincalgetdata { margsym = "50011_NFO", margcontract = "NIFTY CE", margcompany = "NIFTY", marginstumenttype = "OPTIDX", margcepe = "CE", margexpdate = "", margstrikeprice = "22000", marglotsize = "50", margqty = "50", margaction = "BUY", margactionshort = "B" };
+            Added(leg, calc =>
+            {
+                double premium = Host.Market.Find("50011_NFO").Ltp * 50;
+                Assert.Equal("0", calc.gridmargin.Rows[0].Cells["Span"].Value);
+                Assert.InRange(Number(Text(calc, "lbpremium")), premium * 0.98, premium * 1.02);
+                Assert.Equal(Text(calc, "lbpremium"), Text(calc, "lbtotalmargin"));
+            });
         }
     }
 }
