@@ -385,6 +385,8 @@ namespace GALNOTIA
                 dt_Table.Columns.Add("LTP", typeof(string));
                 dt_Table.Columns.Add("LTPChange", typeof(string));
                 dt_Table.Columns.Add("ReportTitile", typeof(string));
+                // The report column, as the research report grid of ResearchRecomadationcontrol has it.
+                grideqty.Columns.Add(new DataGridViewImageColumn { Name = "PDF", HeaderText = "PDF", Image = Properties.Resources.pdf1, Width = 34 });
 
 
                 // Restores the layout saved under the same key by ResearchReports_Leave.
@@ -413,8 +415,7 @@ namespace GALNOTIA
 
                     return;
                 }
-                // Only a column named "PDF" opens a report. The designer defines no such column,
-                // so it has to come from the grid itself or a saved layout.
+                // Only the "PDF" column (added in ResearchReports_Load) opens a report.
                 if (grideqty.Columns[e.ColumnIndex].Name.Equals("PDF"))
                 {
                     frmMain.GInstance.GaEventTrack("research_report", "research", "research_report", "download_pdf", "research_report");

@@ -1,4 +1,10 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
 using BrokerServer;
 using GALNOTIA;
 using Newtonsoft.Json;
@@ -6,7 +12,7 @@ using Xunit;
 
 namespace BrokerServer.Tests
 {
-    /// <summary>The quote page as the program reads it from the stand-in (its host is BrokerServerTests').</summary>
+    /// <summary>The quote page and the research reports as the program reads them from the stand-in (its host is BrokerServerTests').</summary>
     public class ResearchTests
     {
         private static readonly BrokerHost Host = BrokerServerTests.Host;
@@ -23,6 +29,36 @@ namespace BrokerServer.Tests
             Assert.Equal("500325_BSE", rd.equityDetails.BSEStreamingSymbol);
             Assert.DoesNotContain(rd.peerCompanies, p => p.CompanyName == rd.equityDetails.CompanyName);
             Assert.Contains(rd.peerCompanies, p => p.CompanyName == "INFOSYS LIMITED" && double.Parse(p.PE) > 0);
+        }
+
+        [Fact]
+        public void ResearchReports_PdfColumnOpensTheReport()
+        {
+            BrokerServerTests.LoginDemo2();
+            frmMain.GInstance.LinkDic = new Dictionary<string, string>();
+            string rate = Utils.RefrashRate;
+            // The grid's rows refresh on this many seconds.
+            Utils.RefrashRate = "2";
+            try
+            {
+                using (var screen = new ResearchReports())
+                using (MarketEventsTests.Host(screen))
+                {
+                    BrokerServerTests.WaitFor(() => screen.grideqty.Rows.Count > 0);
+                    MarketEventsTests.Stop(screen);
+                    var click = new DataGridViewCellEventArgs(screen.grideqty.Columns["PDF"].Index, 0);
+                    typeof(ResearchReports).GetMethod("grideqty_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { screen.grideqty, click });
+
+                    // frmMain.OpenURL keeps the address of the tab it opens ("PDF Report" and a number).
+                    string pdf = frmMain.GInstance.LinkDic.Single(l => l.Key.StartsWith("PDF Report")).Value;
+                    Assert.StartsWith("%PDF-1.4", Encoding.ASCII.GetString(new WebClient().DownloadData(pdf)));
+                }
+            }
+            finally
+            {
+                frmMain.GInstance.LinkDic = null;
+                Utils.RefrashRate = rate;
+            }
         }
     }
 }
