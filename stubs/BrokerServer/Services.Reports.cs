@@ -172,7 +172,7 @@ namespace BrokerServer
                 l.Qty += (double)h["qty"];
                 l.Cost += (double)h["qty"] * (double)h["avgPrc"];
                 l.Since = since < l.Since ? since : l.Since;
-                l.Trades.Add(new JObject { ["date"] = since.ToString("yyyy-MM-dd"), ["action"] = "BUY", ["qty"] = h["qty"], ["price"] = h["avgPrc"] });
+                l.Trades.Add(new JObject { ["date"] = since.ToString("yyyy-MM-dd"), ["action"] = "BUY", ["qty"] = h["qty"], ["price"] = h["avgPrc"], ["cumulativeQuantity"] = l.Qty });
             }
             foreach (Fill f in a.Fills.ToList().Where(f => f.PrdCode == "CNC" && (asOf == null || f.Time.Date <= asOf)))
             {
@@ -183,7 +183,7 @@ namespace BrokerServer
                 l.SoldCost -= Math.Min(q, 0) * avg;
                 l.Cost += q < 0 ? q * avg : q * f.Prc;
                 l.Qty += q;
-                l.Trades.Add(new JObject { ["date"] = f.Time.ToString("yyyy-MM-dd"), ["action"] = f.Action, ["qty"] = f.Qty, ["price"] = f.Prc, ["cost"] = avg, ["since"] = Iso(l.Since) });
+                l.Trades.Add(new JObject { ["date"] = f.Time.ToString("yyyy-MM-dd"), ["action"] = f.Action, ["qty"] = f.Qty, ["price"] = f.Prc, ["cost"] = avg, ["since"] = Iso(l.Since), ["cumulativeQuantity"] = l.Qty });
             }
             return lots.Values.ToList();
         }
@@ -361,7 +361,7 @@ namespace BrokerServer
                     ["totalRecords"] = trades.Count, ["editableTransactionCount"] = 0,
                     ["pnLTransactionDetails"] = new JArray(trades.Select((t, i) => new JObject
                     {
-                        ["transactionDate"] = t["date"], ["action"] = t["action"], ["transactionType"] = t["action"], ["quantity"] = t["qty"], ["price"] = t["price"],
+                        ["transactionDate"] = t["date"], ["action"] = t["action"], ["transactionType"] = t["action"], ["quantity"] = t["qty"], ["cumulativeQuantity"] = t["cumulativeQuantity"], ["price"] = t["price"],
                         ["brokerage"] = 0, ["serviceTaxGst"] = 0, ["stt"] = 0, ["stampDuty"] = 0, ["sebiFees"] = 0, ["transactionCharge"] = 0, ["transactionChargeTax"] = 0, ["otherCharge"] = 0,
                         ["transactionId"] = i + 1, ["scripIdentifier"] = int.TryParse(lot.S.Code, out int id) ? id : 0, ["filterFlags"] = new JObject { ["editable"] = false }
                     }))
@@ -498,7 +498,7 @@ namespace BrokerServer
 
         /// <summary>
         /// The rows of the report the request names (a feed whose "report" lists one of the body's strings, or the
-        /// transaction history), for the account and within the dates found in the body.
+        /// transaction history), for the account, within the dates found in the body and of the financial year it names.
         /// </summary>
         private List<JObject> ReportRows(HttpReq r, Account a, out string title)
         {
@@ -523,7 +523,19 @@ namespace BrokerServer
             {
                 return new List<JObject>();
             }
-            return InRange((feed["rows"] ?? new JArray()).OfType<JObject>().Where(row => row["acc"] == null || (string)row["acc"] == a.AccID), from, to).ToList();
+            string fy = (string)r.Json.SelectToken("parameters.fyear");
+            double? itr = (double?)r.Json.SelectToken("parameters.itr");
+            List<JObject> rows = InRange((feed["rows"] ?? new JArray()).OfType<JObject>().Where(row => (row["acc"] == null || (string)row["acc"] == a.AccID)
+                && (fy == null || row["fy"] == null || (string)row["fy"] == fy)), from, to).Select(row => (JObject)row.DeepClone()).ToList();
+            // The F&O tax at the rate asked, as FNOTaxReport computes it: a gain's share; none on a loss (in brackets) or the total row.
+            foreach (JObject row in rows.Where(x => itr != null && x["TaxInRs"] != null))
+            {
+                if (double.TryParse((string)row["GainLossInRs"], NumberStyles.Float, CultureInfo.InvariantCulture, out double gl))
+                {
+                    row["TaxInRs"] = Market.F(Math.Max(gl, 0) * itr.Value / 100);
+                }
+            }
+            return rows;
         }
 
         private HttpResp Export(HttpReq r, Account a, bool pdf)
@@ -533,7 +545,7 @@ namespace BrokerServer
             {
                 return HttpResp.Json(new JObject { ["sts"] = false, ["stream"] = null });
             }
-            List<string> cols = rows.SelectMany(row => row.Properties().Select(p => p.Name)).Where(n => n != "acc" && n != "date").Distinct().ToList();
+            List<string> cols = rows.SelectMany(row => row.Properties().Select(p => p.Name)).Where(n => n != "acc" && n != "date" && n != "fy").Distinct().ToList();
             byte[] file = pdf ? Pdf(title, new[] { string.Join(" | ", cols) }.Concat(rows.Select(row => string.Join(" | ", cols.Select(c => Cell(row[c])))))) : Xlsx(cols, rows);
             return HttpResp.Json(new JObject { ["sts"] = true, ["stream"] = Convert.ToBase64String(file) });
         }
