@@ -89,8 +89,9 @@ namespace GALNOTIA.Forms
 
 
                 // The web call runs off the UI thread so the window can open and paint while the
-                // request is pending.
-                Task.Run(() =>
+                // request is pending. It starts once the window is shown: the reply's Invoke needs
+                // the window's handle.
+                Shown += (s, e) => Task.Run(() =>
                 {
                     try
                     {
