@@ -264,21 +264,22 @@ namespace BrokerServer
         /// <summary>The login reply's data (UserInfoData): the account, then the profile fields of data.json.</summary>
         private JObject Profile(Account a)
         {
-            var validity = new JArray(new JObject { ["dpNm"] = "DAY", ["vaVal"] = "DAY" }, new JObject { ["dpNm"] = "IOC", ["vaVal"] = "IOC" });
-            var withGtc = new JArray(validity.Concat(new[] { "GTC", "GTD" }.Select(v => new JObject { ["dpNm"] = v, ["vaVal"] = v })));
+            // BSE also takes EOS (end of session), the validity the order window picks on BSE after a product change.
+            Func<string, JArray> validity = e => new JArray(new[] { "DAY", "IOC" }.Concat(e == "BSE" ? new[] { "EOS" } : new string[0]).Select(v => new JObject { ["dpNm"] = v, ["vaVal"] = v }));
+            Func<string, JArray> withGtc = e => new JArray(validity(e).Concat(new[] { "GTC", "GTD" }.Select(v => new JObject { ["dpNm"] = v, ["vaVal"] = v })));
             var profile = new JObject
             {
                 ["type"] = "LOGIN", ["accTyp"] = "EQ", ["prefAccTyp"] = "EQ", ["sts"] = "ACTIVE", ["gtdGtcValDays"] = "30",
                 ["accs"] = new JObject { ["uid"] = a.Uid, ["eqAccID"] = a.AccID, ["eqAccName"] = a.Name, ["eqstwt"] = true, ["rstpwd"] = false, ["rstusr"] = false, ["empOrDependent"] = "N" },
                 ["excs"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct()),
-                ["val"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JObject { ["exc"] = e, ["validity"] = withGtc })),
+                ["val"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JObject { ["exc"] = e, ["validity"] = withGtc(e) })),
                 ["dfPrds"] = new JObject(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JProperty(e, new JObject { ["by"] = "Delivery", ["sl"] = "Delivery" }))),
                 ["ordTypes"] = new JArray(new[] { "LIMIT", "MARKET", "SL", "SL-M" }.Zip(new[] { "LIMIT", "MARKET", "STOP_LIMIT", "STOP_MARKET" }, (k, v) => new JObject { ["key"] = k, ["value"] = v })),
                 ["prds"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JObject
                 {
                     ["exc"] = e,
-                    ["prd"] = new JArray(new JObject { ["prdDpNm"] = "Delivery", ["prdVal"] = "CNC", ["validity"] = withGtc }, new JObject { ["prdDpNm"] = "Intraday", ["prdVal"] = "MIS", ["validity"] = validity },
-                        new JObject { ["prdDpNm"] = "Cover Order", ["prdVal"] = "CO", ["validity"] = validity }, new JObject { ["prdDpNm"] = "Bracket Order", ["prdVal"] = "BO", ["validity"] = validity })
+                    ["prd"] = new JArray(new JObject { ["prdDpNm"] = "Delivery", ["prdVal"] = "CNC", ["validity"] = withGtc(e) }, new JObject { ["prdDpNm"] = "Intraday", ["prdVal"] = "MIS", ["validity"] = validity(e) },
+                        new JObject { ["prdDpNm"] = "Cover Order", ["prdVal"] = "CO", ["validity"] = validity(e) }, new JObject { ["prdDpNm"] = "Bracket Order", ["prdVal"] = "BO", ["validity"] = validity(e) })
                 }))
             };
             profile.Merge(a.Profile.DeepClone(), new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });
