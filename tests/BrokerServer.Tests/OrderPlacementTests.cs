@@ -1,15 +1,18 @@
 using System;
+using System.Collections.Specialized;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GALNOTIA;
+using GALNOTIA.Forms;
 using Newtonsoft.Json;
 using Xunit;
 
 namespace BrokerServer.Tests
 {
-    /// <summary>A bracket order as its entry form sends it and a basket from the basket window, against the stand-in (its host is BrokerServerTests').</summary>
+    /// <summary>A bracket order as its entry form sends it, a basket from the basket window and the Buy/Sell window, against the stand-in (its host is BrokerServerTests').</summary>
     public class OrderPlacementTests
     {
         private static readonly BasicStockInformation Sbin = new BasicStockInformation { Exchange = "NSE", tSym = "SBIN-EQ", StreamingSymbol = "3045_NSE", LotSize = "1" };
@@ -44,6 +47,35 @@ namespace BrokerServer.Tests
             {
                 closer.Dispose();
             }
+        }
+
+        /// <summary>
+        /// The Buy/Sell window as the watchlist opens it on RELIANCE's BSE share at the price given, after what the
+        /// program's start reads for it: the user's order settings (the defaults on a first start) and the contract files.
+        /// </summary>
+        private static frmBuyOrder OrderWindow(GetStaticData.BuySell side, string price)
+        {
+            BrokerServerTests.LoginDemo2();
+            string saved = frmMain.GInstance.AppDataPath;
+            frmMain.GInstance.AppDataPath = Path.Combine(Path.GetTempPath(), "TX3OrderWindow", Guid.NewGuid().ToString("N"));
+            try
+            {
+                Utils.GetOrderPlacmntBasketOrderGeneralSettings();
+                if (!ContractFileCaching.Bingolist.Any())
+                {
+                    typeof(frmMain).GetMethod("LoadContractFiles", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frmMain.GInstance, null);
+                }
+            }
+            finally
+            {
+                Directory.Delete(frmMain.GInstance.AppDataPath, true);
+                frmMain.GInstance.AppDataPath = saved;
+            }
+            // The window keeps its place in the main window's settings.
+            frmMain.GInstance.appsettings = frmMain.GInstance.appsettings ?? new NameValueCollection();
+            frmBuyOrder window = frmBuyOrder.GetInstance(side, ContractFileCaching.sym2BSI["500325_BSE"], price, price);
+            window.Show();
+            return window;
         }
 
         [Fact]
@@ -83,6 +115,52 @@ namespace BrokerServer.Tests
             basket.Close();
 
             Assert.Equal(new[] { "3045_NSE", "11536_NSE" }, Book().Skip(before).Select(o => o.sym));
+        }
+
+        [Fact]
+        public void Charges_FromTheBuyWindow_OpenWithTheirFiguresEachTime()
+        {
+            frmBuyOrder buy = OrderWindow(GetStaticData.BuySell.Buy, "2400");
+            int filled = 0;
+            // The user reads the figures and closes the window.
+            var reader = new System.Windows.Forms.Timer { Interval = 50 };
+            reader.Tick += (s, e) => Application.OpenForms.OfType<frm_Charges>().Where(f => Field<Label>(f, "label_TotalChargesVal").Text != "₹X").ToList().ForEach(f =>
+            {
+                filled++;
+                f.Close();
+            });
+            reader.Start();
+            for (int i = 0; i < 20; i++)
+            {
+                typeof(frmBuyOrder).GetMethod("linkLabel_Charges_LinkClicked", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(buy, new object[] { null, null });
+            }
+            reader.Dispose();
+            buy.HideForm();
+
+            Assert.Equal(20, filled);
+        }
+
+        [Fact]
+        public void SellOrder_OnBseIntraday_IsPlacedWithTheValidityTheWindowPicks()
+        {
+            // A limit sell well over the market: it rests and changes no position.
+            frmBuyOrder sell = OrderWindow(GetStaticData.BuySell.Sell, "3000");
+            int before = Book().Length;
+            // The main window places what the order window raises.
+            EventHandler<PlaceTrade_DataArgs> place = (s, e) => frmMain.GInstance.PlaceTrade(e._tradeRequestData, e._OPT, e._MOT);
+            frmBuyOrder.PlaceTrade_Execute += place;
+            Field<ComboBox>(sell, "buyProdTypeDDL").Text = "Intraday";
+
+            // Submit, then Enter to confirm.
+            Answering(() =>
+            {
+                Click(sell, "buySubmitButton_Click");
+                Click(sell, "buySubmitButton_Click");
+            });
+            frmBuyOrder.PlaceTrade_Execute -= place;
+
+            Ord placed = Book().Skip(before).Single();
+            Assert.True(placed.exc == "BSE" && placed.prdCode == "MIS" && placed.trsTyp == "SELL" && placed.dur == "EOS");
         }
     }
 }
