@@ -213,13 +213,18 @@ namespace GALNOTIA
 
         /// <summary>
         /// A key that is the shortcut of an enabled SymOperations command raises SymOperation for the
-        /// current cell, marked as reached through the shortcut.
+        /// current cell, marked as reached through the shortcut, unless the window's menu has the key
+        /// (the watchlist leaves Message Bar, RMS Limits, Holdings and the basket orders by shortcut to it).
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             NCommand command = _SymOperations == null ? null : FindShortcut(_SymOperations.Commands, keyData);
             if (command != null && SymOperation != null)
             {
+                if (base.ProcessCmdKey(ref msg, keyData))
+                {
+                    return true;
+                }
                 // The watchlist opens an order from a shortcut only while this flag is up (it lowers it on use).
                 frmMain.shortcutsflag = true;
                 SymOperation(this, new SymOperationStateArgs

@@ -37,6 +37,8 @@ namespace GALNOTIA
         public Nevron.UI.WinForm.Controls.NCommand smenusell;
         public Nevron.UI.WinForm.Controls.NCommand smenucoverorderbuy;
         public Nevron.UI.WinForm.Controls.NCommand smenucoverordersell;
+        private Nevron.UI.WinForm.Controls.NCommand mnuBasketOrder;
+        private Nevron.UI.WinForm.Controls.NCommand mnuAMOBasketOrder;
         public Nevron.UI.WinForm.Controls.NCommand smenuOrderBook;
         public Nevron.UI.WinForm.Controls.NCommand smenuTradeBook;
         private Nevron.UI.WinForm.Controls.NCommand mnuNetPosition;
@@ -151,6 +153,8 @@ namespace GALNOTIA
             this.smenusell = new Nevron.UI.WinForm.Controls.NCommand();
             this.smenucoverorderbuy = new Nevron.UI.WinForm.Controls.NCommand();
             this.smenucoverordersell = new Nevron.UI.WinForm.Controls.NCommand();
+            this.mnuBasketOrder = new Nevron.UI.WinForm.Controls.NCommand();
+            this.mnuAMOBasketOrder = new Nevron.UI.WinForm.Controls.NCommand();
             this.smenuOrderBook = new Nevron.UI.WinForm.Controls.NCommand();
             this.smenuTradeBook = new Nevron.UI.WinForm.Controls.NCommand();
             this.mnuNetPosition = new Nevron.UI.WinForm.Controls.NCommand();
@@ -216,21 +220,25 @@ namespace GALNOTIA
             // 
             // loginMenuItem
             // 
+            this.loginMenuItem.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F9, System.Windows.Forms.Keys.None);
             this.loginMenuItem.Properties.Text = "Login";
             this.loginMenuItem.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.loginMenuItem_Click);
             // 
             // logoutMenuItem
             // 
+            this.logoutMenuItem.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F10, System.Windows.Forms.Keys.None);
             this.logoutMenuItem.Properties.Text = "Logout";
             this.logoutMenuItem.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.logoutMenuItem_Click);
             // 
             // LockapplicationMenuItem
             // 
+            this.LockapplicationMenuItem.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.W, System.Windows.Forms.Keys.Control);
             this.LockapplicationMenuItem.Properties.Text = "Lock Application";
             this.LockapplicationMenuItem.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.LockapplicationMenuItem_Click);
             // 
             // ChangePasswordMenuItem
             // 
+            this.ChangePasswordMenuItem.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F9, System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift);
             this.ChangePasswordMenuItem.Properties.Text = "Change Password";
             this.ChangePasswordMenuItem.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.ChangePasswordMenuItem_Click);
             // 
@@ -241,6 +249,7 @@ namespace GALNOTIA
             // 
             // mnuSettings
             // 
+            this.mnuSettings.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.P, System.Windows.Forms.Keys.Control);
             this.mnuSettings.Properties.Text = "Settings";
             this.mnuSettings.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnuSettings_Click);
             // 
@@ -303,6 +312,7 @@ namespace GALNOTIA
             // 
             // mnuOptionChain
             // 
+            this.mnuOptionChain.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.D, System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Alt);
             this.mnuOptionChain.Properties.Text = "Option Chain";
             this.mnuOptionChain.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnuOptionChain_Click);
             // 
@@ -394,18 +404,33 @@ namespace GALNOTIA
             this.smenucoverordersell.Properties.Text = "Cover Order Sell";
             this.smenucoverordersell.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.smenucoverordersell_Click);
             // 
+            // mnuBasketOrder
+            // 
+            this.mnuBasketOrder.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.B, System.Windows.Forms.Keys.Control);
+            this.mnuBasketOrder.Properties.Text = "Normal Basket Order";
+            this.mnuBasketOrder.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.WatchlistCommand_Click);
+            // 
+            // mnuAMOBasketOrder
+            // 
+            this.mnuAMOBasketOrder.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.B, System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift);
+            this.mnuAMOBasketOrder.Properties.Text = "After Market Basket Order";
+            this.mnuAMOBasketOrder.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.WatchlistCommand_Click);
+            // 
             // smenuOrderBook
             // 
+            this.smenuOrderBook.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F3, System.Windows.Forms.Keys.None);
             this.smenuOrderBook.Properties.Text = "Order Book";
             this.smenuOrderBook.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnuorderbook_Click);
             // 
             // smenuTradeBook
             // 
+            this.smenuTradeBook.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F8, System.Windows.Forms.Keys.None);
             this.smenuTradeBook.Properties.Text = "Trade Book";
             this.smenuTradeBook.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnutradebook_Click);
             // 
             // mnuNetPosition
             // 
+            this.mnuNetPosition.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F6, System.Windows.Forms.Keys.Alt);
             this.mnuNetPosition.Properties.Text = "Net Position";
             this.mnuNetPosition.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnunetposition_Click);
             // 
@@ -441,6 +466,8 @@ namespace GALNOTIA
             this.smenusell,
             this.smenucoverorderbuy,
             this.smenucoverordersell,
+            this.mnuBasketOrder,
+            this.mnuAMOBasketOrder,
             this.smenuOrderBook,
             this.smenuTradeBook,
             this.mnuNetPosition,
@@ -453,11 +480,13 @@ namespace GALNOTIA
             // 
             // mnuLimits
             // 
+            this.mnuLimits.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.V, System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift);
             this.mnuLimits.Properties.Text = "RMS Limits";
             this.mnuLimits.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnulimits_Click);
             // 
             // mnuHoldings
             // 
+            this.mnuHoldings.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F9, System.Windows.Forms.Keys.Alt);
             this.mnuHoldings.Properties.Text = "Holdings";
             this.mnuHoldings.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnunewholdingreport_Click);
             // 
@@ -468,6 +497,7 @@ namespace GALNOTIA
             // 
             // mnuPortfolio
             // 
+            this.mnuPortfolio.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F8, System.Windows.Forms.Keys.Alt);
             this.mnuPortfolio.Properties.Text = "Portfolio";
             this.mnuPortfolio.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnuPortfolio_Click);
             // 
@@ -616,6 +646,7 @@ namespace GALNOTIA
             // 
             // mnuMarketEye
             // 
+            this.mnuMarketEye.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.E, System.Windows.Forms.Keys.Control);
             this.mnuMarketEye.Properties.Text = "Market Eye";
             this.mnuMarketEye.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnuMarketEye_Click);
             // 
@@ -677,6 +708,7 @@ namespace GALNOTIA
             // 
             // mnuMessageLog
             // 
+            this.mnuMessageLog.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.L, System.Windows.Forms.Keys.Control);
             this.mnuMessageLog.Properties.Text = "Message Log";
             this.mnuMessageLog.Click += new Nevron.UI.WinForm.Controls.CommandEventHandler(this.mnuMessageLog_Click);
             // 
@@ -692,6 +724,7 @@ namespace GALNOTIA
             // 
             // reconnect
             // 
+            this.reconnect.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.R, System.Windows.Forms.Keys.Control);
             this.reconnect.Properties.Text = "Reconnect";
             // 
             // mnuView

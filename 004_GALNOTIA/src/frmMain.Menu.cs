@@ -347,6 +347,22 @@ namespace GALNOTIA
             return null;
         }
 
+        /// <summary>
+        /// Runs a command of the watchlist's own menu, named by its text (the basket orders), on the rows
+        /// selected in the watchlist the user last clicked (Previous_DocumentName).
+        /// </summary>
+        private void WatchlistCommand_Click(object sender, CommandEventArgs e)
+        {
+            if (m_DocMan.GetDocumentByText(Previous_DocumentName ?? "")?.Client is DDFDataManager watchlist)
+            {
+                watchlist.handleEventFrmMain(e.Command);
+            }
+            else
+            {
+                MyMessagebox.Show("Please select a symbol in a watchlist first.");
+            }
+        }
+
         public void mnuorderbook_Click(object sender, CommandEventArgs e)
         {
             ShowScreen("Order Book", ref m_orderbook, () => OrderBook.GetInstance(), 1200, 500, true);
@@ -593,9 +609,10 @@ namespace GALNOTIA
             OpenURL(GAPI.WEBNEWREPORT_API, "View Ixvetra Website");
         }
 
+        /// <summary>Shows the Message Log ("Message Bar"), or hides it when it shows.</summary>
         private void mnuMessageLog_Click(object sender, CommandEventArgs e)
         {
-            DisplayOutputWindow(true, true);
+            DisplayOutputWindow(outputWindowPanel == null || !m_DockManager.Panels.Contains(outputWindowPanel), true);
         }
 
         private void mnuLogInfo_Click(object sender, CommandEventArgs e)

@@ -2,7 +2,7 @@
 // NToolbar, NDockingToolbar, NShortcut, the command event args and the owner-draw renderer).
 // It holds only the members this project calls. Commands are shown through Windows Forms tool strips:
 // a command becomes a ToolStripMenuItem, a command parent is a MenuStrip and a context menu a ContextMenuStrip;
-// clicking an item raises the command's Click.
+// clicking an item raises the command's Click, and so does the shortcut of a command on a bar, pressed in the bar's form.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -450,6 +450,44 @@ namespace Nevron.UI.WinForm.Controls
         {
             get { return ShowItemToolTips; }
             set { ShowItemToolTips = value; }
+        }
+
+        /// <summary>
+        /// Raises Click of the bar's command whose shortcut is keyData, as a menu item's ShortcutKeys does: only an
+        /// F key, Insert, Delete or a key with Ctrl or Alt is a shortcut, and a disabled command, or one in a
+        /// disabled menu, does nothing. The form that holds the bar asks it (NForm.ProcessCmdKey).
+        /// </summary>
+        internal bool PerformShortcut(Keys keyData)
+        {
+            Keys key = keyData & Keys.KeyCode;
+            bool valid = key == Keys.Insert || key == Keys.Delete || (key >= Keys.F1 && key <= Keys.F24)
+                || (keyData & (Keys.Control | Keys.Alt)) != Keys.None;
+            NCommand command = valid ? FindShortcut(Commands, keyData) : null;
+            command?.PerformClick();
+            return command != null;
+        }
+
+        private static NCommand FindShortcut(NCommandCollection commands, Keys keyData)
+        {
+            foreach (NCommand command in commands)
+            {
+                if (!command.Enabled)
+                {
+                    continue;
+                }
+                NShortcut shortcut = command.Properties.Shortcut;
+                if (shortcut != null && command.Commands.Count == 0
+                    && (shortcut.Key | (shortcut.Modifiers == shortcut.Key ? Keys.None : shortcut.Modifiers)) == keyData)
+                {
+                    return command;
+                }
+                NCommand child = FindShortcut(command.Commands, keyData);
+                if (child != null)
+                {
+                    return child;
+                }
+            }
+            return null;
         }
     }
 

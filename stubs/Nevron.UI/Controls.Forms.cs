@@ -66,6 +66,28 @@ namespace Nevron.UI.WinForm.Controls
             Palette = palette == null ? new NPalette() : palette.Clone();
         }
 
+        /// <summary>
+        /// A key the control with the focus and its parents leave is offered to the form's command bars: a command's
+        /// shortcut raises its Click (NCommandParent.PerformShortcut).
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            return base.ProcessCmdKey(ref msg, keyData) || PerformShortcut(Controls, keyData);
+        }
+
+        private static bool PerformShortcut(Control.ControlCollection controls, Keys keyData)
+        {
+            foreach (Control control in controls)
+            {
+                NCommandParent bar = control as NCommandParent;
+                if (bar != null ? bar.PerformShortcut(keyData) : PerformShortcut(control.Controls, keyData))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         protected override void WndProc(ref Message m)
         {
             const int WM_NCLBUTTONDOWN = 0xA1, HTCAPTION = 2;

@@ -90,6 +90,21 @@ namespace GALNOTIA.Main.Tests
         }
 
         [Fact]
+        public void CtrlL_TheMenusShortcut_HidesAndShowsTheMessageLog()
+        {
+            main.Show();
+            Application.DoEvents();
+            // The key as the window gets it after the control with the focus has left it.
+            MethodInfo processCmdKey = typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+            object[] ctrlL = { new Message(), Keys.Control | Keys.L };
+
+            Assert.True((bool)processCmdKey.Invoke(main, ctrlL));
+            Assert.Null(main.m_DockManager.GetPanelByKey("Message Log"));
+            Assert.True((bool)processCmdKey.Invoke(main, ctrlL));
+            Assert.NotNull(main.m_DockManager.GetPanelByKey("Message Log"));
+        }
+
+        [Fact]
         public void ForcedLogOffClearsTheSessionAndClosesThePostLoginScreens()
         {
             IntPtr handle = main.Handle;
