@@ -1053,9 +1053,8 @@ namespace GALNOTIA
 
                 Cursor.Current = Cursors.WaitCursor;
 
-                // IsNullOrEmpty is tested first, so the Equals calls never run on a null Series. Currency
-                // contracts (FUTCUR, OPTCUR) pass: PageQuote shows them the currency quote page.
-                if (string.IsNullOrEmpty(singleBSI.Series) || singleBSI.Series.Equals("IF") || singleBSI.Series.Equals("IO") || singleBSI.Series.Equals("FUTIDX") || singleBSI.Series.Equals("FUTIVX") || singleBSI.Series.Equals("FUTIVX") || singleBSI.Series.Equals("OPTIDX") || singleBSI.Series.Equals("INDEX"))
+                // IsNullOrEmpty is tested first, so the Equals calls never run on a null Series.
+                if (string.IsNullOrEmpty(singleBSI.Series) || singleBSI.Series.Equals("IF") || singleBSI.Series.Equals("IO") || singleBSI.Series.Equals("FUTIDX") || singleBSI.Series.Equals("FUTIVX") || singleBSI.Series.Equals("FUTIVX") || singleBSI.Series.Equals("OPTIDX") || singleBSI.Series.Equals("FUTCUR") || singleBSI.Series == "OPTCUR" || singleBSI.Series.Equals("INDEX"))
                 {
                     MyMessagebox.Show("No quote page available for selected instrument.");
                     return;
