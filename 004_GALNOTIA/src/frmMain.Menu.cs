@@ -133,7 +133,7 @@ namespace GALNOTIA
         #region Idle lock
 
         /// <summary>Milliseconds without keyboard or mouse input after which a logged-in session locks (GAPI.ApplicationLocktime).</summary>
-        public int ApplicationLockTime = Convert.ToInt32(GAPI.ApplicationLocktime);
+        private int ApplicationLockTime = Convert.ToInt32(GAPI.ApplicationLocktime);
         private DateTime lastInput = DateTime.Now;
         private Timer idleLockTimer;
 

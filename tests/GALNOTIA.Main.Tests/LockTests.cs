@@ -18,7 +18,7 @@ namespace GALNOTIA.Main.Tests
             string dataHome = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "TX3.Lock.Tests." + Guid.NewGuid().ToString("N"));
             frmMain main = MainFormTests.Start(dataHome);
             main.Show();
-            main.ApplicationLockTime = 500;
+            typeof(frmMain).GetField("ApplicationLockTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(main, 500);
             main.IsLoggedIn = true;
             LockApplicationForm locked = null;
             var exit = new System.Windows.Forms.Timer { Interval = 100 };
