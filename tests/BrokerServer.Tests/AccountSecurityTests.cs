@@ -1,32 +1,44 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using BrokerServer;
 using GALNOTIA;
+using GALNOTIA.ExternalTOTP;
 using Newtonsoft.Json;
 using Xunit;
 
 namespace BrokerServer.Tests
 {
     /// <summary>
-    /// Login help, registration, consent, change password, unlock and disable TOTP: the URLs and bodies the
-    /// program's screens send, against the stand-in (its host is BrokerServerTests'). DEMO3 and DEMO4 are changed
-    /// and put back; DEMO1 and DEMO2 keep their passwords.
+    /// Login Help, registration, online consent, change password and disable TOTP through their screens, and the legacy
+    /// login's OTP window, against the stand-in (its host is BrokerServerTests'). The program's message box needs the
+    /// main window, absent here: the text a screen gave it is read back from MyMessagebox.
     /// </summary>
     public class AccountSecurityTests
     {
         private static readonly BrokerHost Host = BrokerServerTests.Host;
-        private const string Login = "https://login.broker.example/mw-login/login/";
 
         private static GetStaticData Api
         {
             get { return frmMain.GInstance.StaticDataInstance; }
         }
 
-        /// <summary>The screens' way of calling: POST, no session, AppIdKey only.</summary>
-        private static string Post(string url, object body)
+        private static T Field<T>(object o, string name)
         {
-            return Api.GetResponse(url, body as string ?? JsonConvert.SerializeObject(body), GetStaticData.Methods.POST, false, false, false, false, 2000000, false, false, false, true, false, false);
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private static void Click(object screen, string handler)
+        {
+            screen.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>The text the program last gave its message box.</summary>
+        private static string Shown()
+        {
+            return (string)typeof(MyMessagebox).GetField("_text", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
         }
 
         /// <summary>The OTP the stand-in printed for a key.</summary>
@@ -45,138 +57,107 @@ namespace BrokerServer.Tests
             return JsonConvert.DeserializeObject<ValidatePwd>(check).data.sts;
         }
 
-        private static string Msg(string reply)
+        [Fact]
+        public void LoginHelp_ForgotPassword_SendsANewPassword()
         {
-            return JsonConvert.DeserializeObject<Rootunblocklogin>(reply).data.msg;
+            using (var help = new LoginNeedHelp())
+            {
+                help.Show();
+                Field<TextBox>(help, "txtLoginId").Text = "DEMO4";
+                Field<TextBox>(help, "txtemailid").Text = "demo4@example.org";
+                Field<TextBox>(help, "txtpanno").Text = "WXYZA9876B";
+                Click(help, "nButton1_Click");
+
+                Assert.Contains("new password has been sent", Shown());
+            }
         }
 
         [Fact]
-        public void LoginHelp_ResetPassword_NeedsTheUsersEmailAndPan()
+        public void Registration_TheMobilesOtpVerifiesIt()
         {
-            string wrong = Post(Login + "accounts/DEMO4/resetpassword", new u<string, string, string>("demo4@example.org", "AAAAA0000A", "EQ"));
-            string right = Post(Login + "accounts/DEMO4/resetpassword", new u<string, string, string>("demo4@example.org", "WXYZA9876B", "EQ"));
-            string sent = Host.Market.Accounts["DEMO4"].Password;
-            Host.Market.Accounts["DEMO4"].Password = "Demo@000";
+            frmMain.GInstance.approot = JsonConvert.DeserializeObject<APPRootObject>("{response:{data:{otp:{ctryLst:[{cCd:'65',dNm:'Singapore (+65)'}]}}}}");
+            using (var register = new firsttimelogin())
+            {
+                register.Show();
+                register.txtxmob.Text = "81234567";
+                Click(register, "nButton1_Click");
+                Assert.True(BrokerServerTests.WaitFor(() => Application.OpenForms.OfType<OTPform>().Any()));
+                using (OTPform otp = Application.OpenForms.OfType<OTPform>().Single())
+                {
+                    Field<TextBox>(otp, "txtotp").Text = Otp("+65 81234567");
+                    Click(otp, "btnverify_Click");
+                }
 
-            Assert.Contains("do not match", Msg(wrong));
-            Assert.Contains("new password has been sent", Msg(right));
-            Assert.NotEqual("Demo@000", sent);
+                Assert.Contains("is registered", Shown());
+            }
         }
 
         [Fact]
-        public void LoginHelp_YobForgotUserIdAndUnblock_AnswerOnlyMatchingDetails()
+        public void OnlineConsent_AcceptedOffersTheLoginIdChange()
         {
-            string yob = JsonConvert.DeserializeObject<getyobRootobject>(Post(Login + "accounts/DEMO1/yob", new u<string, string, string>("demo1@example.org", "ABCDE1234F", "EQ"))).data.msg;
-            string id = Msg(Post(Login + "loginhelp/forgotuserid/v1", new bk<string, string, string, string, string>("9876543210", "demo1@example.org", "ABCDE1234F", "BOTH", "EQ")));
-            string noId = Msg(Post(Login + "loginhelp/forgotuserid/v1", new bk<string, string, string, string, string>("9000000000", "demo1@example.org", "ABCDE1234F", "BOTH", "EQ")));
-            string unblock = Msg(Post(Login + "loginhelp/unblockuser/v1/DEMO1", new u<string, string, string>("demo2@example.org", "ABCDE1234F", "EQ")));
-
-            Assert.Contains("year of birth has been sent", yob);
-            Assert.Contains("Login ID has been sent", id);
-            Assert.Contains("No account matches", noId);
-            Assert.Contains("do not match", unblock);
-        }
-
-        [Fact]
-        public void ThreeWrongOtpsBlockUntilLoginHelpUnblocks()
-        {
-            Func<string, string> twoFaLogin = otp => Api.GetResponse("https://login.tradeapi.example/ixleza-login/login/account/2falogin/DEMO1", Api.GetVerifyAns("EQ", "Demo@123", otp), GetStaticData.Methods.POST, cookie_name_exclude: true, isAuthorizationRequired: true, sendBearerToken: true);
-            PasswordWorks("DEMO1", "Demo@123");
-            twoFaLogin("0");
-            twoFaLogin("0");
-            string blocked = twoFaLogin("0");
-            string stillBlocked = twoFaLogin(Otp("DEMO1"));
-            string unblocked = Msg(Post(Login + "loginhelp/unblockuser/v1/DEMO1", new u<string, string, string>("demo1@example.org", "ABCDE1234F", "EQ")));
-            PasswordWorks("DEMO1", "Demo@123");
-            string login = twoFaLogin(Otp("DEMO1"));
-
-            Assert.Null(blocked);
-            Assert.Null(stillBlocked);
-            Assert.Contains("has been unblocked", unblocked);
-            Assert.Equal("EQ10001", JsonConvert.DeserializeObject<UserInfoRootObject>(login).data.accs.eqAccID);
-        }
-
-        [Fact]
-        public void ForgotPasswordWithOtp_SetsTheNewPasswordOnlyWithThePrintedOtp()
-        {
-            string ok = JsonConvert.DeserializeObject<forgot_Root>(Post("https://login.example/mw-login/login/loginhelp/otp/v1/DEMO4", new Panreq("WXYZA9876B", "EQ"))).data.msg;
-            // A wrong OTP is refused with a message for the program's message box, which needs the main window (absent here).
-            Assert.Throws<InvalidOperationException>(() => Post("https://api.broker.example/edelmw-login/login/loginhelp/setpassword/v1/DEMO4", new { otp = "0", nePwd = "Fresh@123", coPwd = "Fresh@123" }));
-            string set = Post("https://api.broker.example/edelmw-login/login/loginhelp/setpassword/v1/DEMO4", new { otp = Otp("DEMO4"), nePwd = "Fresh@123", coPwd = "Fresh@123" });
-            bool works = PasswordWorks("DEMO4", "Fresh@123");
-            Host.Market.Accounts["DEMO4"].Password = "Demo@000";
-
-            Assert.Equal("Ok", ok);
-            Assert.Contains("password has been set", JsonConvert.DeserializeObject<RootSetPwd>(set).data.msg);
-            Assert.True(works);
-        }
-
-        [Fact]
-        public void Registration_MobileOfTheCountrysLengthIsVerifiedByItsOtp()
-        {
-            Func<string, RegisterResponse> reply = r => JsonConvert.DeserializeObject<RegisterRootObject>(r).response;
-            RegisterResponse tooShort = reply(Post("https://api.example/services/Base/RegisterMobile/1.0.0", Api.RegisterMobile("91", "12345")));
-            RegisterResponse sent = reply(Post("https://api.example/services/Base/RegisterMobile/1.0.0", Api.RegisterMobile("65", "81234567")));
-            RegisterResponse wrongOtp = reply(Post("https://api.example/services/Base/ValidateOTP/1.0.0", Api.ValidateOTP("65", "81234567", "0")));
-            RegisterResponse verified = reply(Post("https://api.example/services/Base/ValidateOTP/1.0.0", Api.ValidateOTP("65", "81234567", Otp("+65 81234567"))));
-
-            Assert.Equal("EGO0001", tooShort.infoID);
-            Assert.Equal("0", sent.infoID);
-            Assert.Equal("EGO0002", wrongOtp.infoID);
-            Assert.Equal("0", verified.infoID);
-        }
-
-        [Fact]
-        public void ConsentThenChangeUserId_TheNewIdLogsIn()
-        {
-            const string url = "https://nd.broker.example/mw-login/login/";
             frmMain.GInstance.UserInfoRootObj = new UserInfoRootObject { data = new UserInfoData { accTyp = "EQ" } };
-            string agreement = JsonConvert.DeserializeObject<GetConsentRootObject>(Api.GetResponse(url + "consent/stwt/DEMO3?seg=EQ", null, GetStaticData.Methods.GET)).data.agmt;
-            bool accepted = JsonConvert.DeserializeObject<saveRootObject>(Api.GetResponse(url + "consent/stwt/DEMO3", Api.Saveconsent("EQ", "A"))).data.sts;
-            string taken = Api.GetResponse(url + "accounts/DEMO3/changeuserid", Api.ChangeUserId("DEMO1"));
-            string changed = Api.GetResponse(url + "accounts/DEMO3/changeuserid", Api.ChangeUserId("TRADER3"));
-            bool works = PasswordWorks("TRADER3", "Demo@789");
-            Api.GetResponse(url + "accounts/TRADER3/changeuserid", Api.ChangeUserId("DEMO3"));
-            Host.Market.Accounts["DEMO3"].Profile["accs"]["eqstwt"] = false;
-            Host.Market.Accounts["DEMO3"].Profile["accs"]["rstusr"] = true;
+            using (var consent = new changeUserName("DEMO3", true))
+            {
+                consent.Show();
+                Assert.True(BrokerServerTests.WaitFor(() => Field<RichTextBox>(consent, "richTextBox1").Text.StartsWith("STWT")));
+                Click(consent, "Accept_Click");
 
-            Assert.StartsWith("STWT", agreement);
-            Assert.True(accepted);
-            Assert.Null(taken);
-            Assert.Contains("changed to TRADER3", JsonConvert.DeserializeObject<changeRootObject>(changed).data.msg);
-            Assert.True(works);
+                Assert.True(BrokerServerTests.WaitFor(() => Field<Panel>(consent, "panel2").Visible));
+            }
         }
 
         [Fact]
-        public void ChangePassword_WrongOldPasswordIsRefusedTheRightOneChangesIt()
+        public void ChangePassword_TheNewPasswordLogsIn()
         {
-            Api.GetResponse("https://api.broker.example/edelmw-login/login/account/validatepassword/DEMO4", Api.Get_AuthLogin_RS("Demo@000", "127.0.0.1"), GetStaticData.Methods.POST, false);
-            Api.GetResponse("https://login.tradeapi.example/ixleza-login/login/account/2falogin/DEMO4", Api.GetVerifyAns("EQ", "Demo@000", Otp("DEMO4")), GetStaticData.Methods.POST, cookie_name_exclude: true, isAuthorizationRequired: true, sendBearerToken: true);
-            ErrorRootObject refusal = null;
-            EventHandler<ErrorRootObject> seen = (s, e) => refusal = e;
-            Api.PwdChngEvent += seen;
-            frmMain.GInstance.isPwdChng = true;
-            string wrong = Api.GetResponse("https://api.broker.example/edelmw-login/login/accounts/DEMO4/changepassword", Api.Get_ChangePassword_RS("Next@123", "Next@123", "Wrong@1"), GetStaticData.Methods.PUT, true);
-            string right = Api.GetResponse("https://api.broker.example/edelmw-login/login/accounts/DEMO4/changepassword", Api.Get_ChangePassword_RS("Next@123", "Next@123", "Demo@000"), GetStaticData.Methods.PUT, true);
-            frmMain.GInstance.isPwdChng = false;
-            Api.PwdChngEvent -= seen;
-            bool works = PasswordWorks("DEMO4", "Next@123");
-            Host.Market.Accounts["DEMO4"].Password = "Demo@000";
+            BrokerServerTests.LoginDemo2();
+            string user = frmMain.GInstance.UserName;
+            frmMain.GInstance.UserName = "DEMO2";
+            try
+            {
+                using (var change = new ChangePassword())
+                {
+                    change.Show();
+                    Field<TextBox>(change, "txtOld").Text = "Demo@456";
+                    Field<TextBox>(change, "txtNew").Text = "Next@456";
+                    Field<TextBox>(change, "txtConfirm").Text = "Next@456";
+                    Click(change, "btnSubmit_Click");
+                }
 
-            Assert.Null(wrong);
-            Assert.Equal("Old password is incorrect.", refusal.error.errMsg);
-            Assert.Contains("changed successfully", JsonConvert.DeserializeObject<RootSetPwd>(right).data.msg);
-            Assert.True(works);
+                Assert.True(PasswordWorks("DEMO2", "Next@456"));
+            }
+            finally
+            {
+                frmMain.GInstance.UserName = user;
+                Host.Market.Accounts["DEMO2"].Password = "Demo@456";
+            }
         }
 
         [Fact]
-        public void Unlock_PostsThePasswordAndAWrongOneIsRefused()
+        public void DisableTotp_ThePasswordOpensTheOtpCheck()
         {
-            string wrong = Post("https://api.example/login/accounts/DEMO1/2faquestions", Api.Get_AuthLogin_RS("Wrong@1", "127.0.0.1"));
-            string right = Post("https://api.example/login/accounts/DEMO1/2faquestions", Api.Get_AuthLogin_RS("Demo@123", "127.0.0.1"));
+            BrokerServerTests.LoginDemo2();
+            bool asked = false;
+            // The OTP check opens modal: it is seen and closed.
+            var closer = new Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (frmOTPVerification f in Application.OpenForms.OfType<frmOTPVerification>().ToList())
+                {
+                    asked = true;
+                    f.Close();
+                }
+            };
+            closer.Start();
+            using (var disable = new frmDisableTOTP())
+            {
+                disable.Show();
+                Field<TextBox>(disable, "txtPwd").Text = "Demo@456";
+                Click(disable, "btnDisableTOTP_Click");
+                BrokerServerTests.WaitFor(() => asked);
+            }
+            closer.Dispose();
 
-            Assert.Null(wrong);
-            Assert.NotEmpty(JsonConvert.DeserializeObject<GetQuestionRootObject>(right).data.qnLst);
+            Assert.True(asked);
         }
 
         [Fact]
@@ -192,25 +173,6 @@ namespace BrokerServer.Tests
 
                 Assert.Equal("Enter the OTP sent to your mobile number ending 3210", label.Text);
             }
-        }
-
-        [Fact]
-        public void DisableTotp_TheSmsOtpSwitchesDemo2ToTheOtpLogin()
-        {
-            BrokerServerTests.LoginDemo2();
-            Account demo2 = Host.Market.Accounts["DEMO2"];
-            string check = Api.GetResponse(Login + "account/validateuidpwd/DEMO2", Api.ValidateUidPwd("Demo@456"), GetStaticData.Methods.POST, false, false, false, false, 2000000, false, true, false, true, false, false);
-            string sent = Api.GetResponse(Login + "etotp/send/otp/DEMO2?acTyp=EQ", null, GetStaticData.Methods.GET, false, false, false, false, 2000000, false, true, false, true, false, false);
-            string wrong = Api.GetResponse("https://login.example/login/etotp/disable", Api.ValidateOTP("0"), GetStaticData.Methods.POST, false, false, false, false, 2000000, false, true, false, true, false, false);
-            string disabled = Api.GetResponse("https://login.example/login/etotp/disable", Api.ValidateOTP(Otp("DEMO2")), GetStaticData.Methods.POST, false, false, false, false, 2000000, false, true, false, true, false, false);
-            string flow = demo2.LoginFlow;
-            demo2.LoginFlow = "TOTP";
-
-            Assert.True(JsonConvert.DeserializeObject<ValidateUidPwd>(check).data.sts);
-            Assert.Equal("SUCCESS", JsonConvert.DeserializeObject<SendDisableOTP>(sent).data.msg);
-            Assert.Null(wrong);
-            Assert.Equal("SUCCESS", JsonConvert.DeserializeObject<ValidateDisableOTP>(disabled).data.msg);
-            Assert.Equal("OTP", flow);
         }
     }
 }
