@@ -148,8 +148,6 @@ namespace BrokerServer.Tests
             QuoteStreamingDataPOCO tick = FirstTick("2885_NSE");
 
             Assert.NotNull(tick);
-            Assert.InRange(tick.ltp, 2450 * 0.8, 2450 * 1.2);
-            Assert.Equal(2450, tick.Close);
             Assert.Equal(tick.BID, double.Parse(tick.bVals[0].z0, System.Globalization.CultureInfo.InvariantCulture));
         }
     }

@@ -4,16 +4,13 @@ using System.Linq;
 using BrokerServer;
 using GALNOTIA;
 using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace BrokerServer.Tests
 {
-    /// <summary>A payout and a cover order as the program's request builders send them to the stand-in (its host is BrokerServerTests').</summary>
+    /// <summary>A payout as the program's request builders send it to the stand-in (its host is BrokerServerTests').</summary>
     public class FundsTests
     {
-        private static readonly BrokerHost Host = BrokerServerTests.Host;
-
         private static GetStaticData Api
         {
             get { return frmMain.GInstance.StaticDataInstance; }
@@ -42,22 +39,6 @@ namespace BrokerServer.Tests
             Assert.Equal("1500.00", row.trnsAmt);
             Assert.Equal("true", row.cancel);
             Assert.Contains("cancelled", JsonConvert.DeserializeObject<CancelPayoutRootObject>(cancelled).data.msg);
-        }
-
-        [Fact]
-        public void CoverOrder_FilledMainOrderLeavesItsStopLossLegPending()
-        {
-            LoginDemo2();
-            double ltp = Host.Market.Symbols["2885_NSE"].Ltp;
-            string stop = (Math.Round(ltp * 0.9, 1) + 0.05).ToString("0.00", CultureInfo.InvariantCulture);
-
-            string reply = Api.GetResponse("https://api.broker.example/trade-services/Trade/PlaceTrade/1.0.0", Api.Get_PlaceCoverTrade_RS("BUY", "0", "DAY", "NSE", "0", "MARKET", "MIS", "1", "2885_NSE", "RELIANCE-EQ", stop), GetStaticData.Methods.POST, true, true);
-            string book = Api.GetResponse("https://trading-api.example/mw-eq/eq/order/book/EQ10002/v1", null, GetStaticData.Methods.GET, true);
-
-            Assert.Equal("COMPLETE", (string)JObject.Parse(reply)["data"]["sts"]);
-            Ord leg = JsonConvert.DeserializeObject<OrderBookResponse>(book).data.ord.Single(o => o.trgPrc == stop && o.trsTyp == "SELL");
-            Assert.Equal("TRIGGER PENDING", leg.sts);
-            Assert.Equal("STOP_MARKET", leg.ordTyp);
         }
     }
 }

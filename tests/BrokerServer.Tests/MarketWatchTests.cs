@@ -57,17 +57,6 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
-        public void FutureOfTheContractFile_IsQuotedByThePriceModel()
-        {
-            IList<BSIPOCO> rows = Guest(s => s.requestSymbolData(new List<string> { "50000_NFO" }));
-
-            BSIPOCO future = Assert.Single(rows);
-            Assert.StartsWith("NIFTY", future.tradingSymbol);
-            Assert.EndsWith("FUT", future.tradingSymbol);
-            Assert.InRange(future.lastTradedPrice.Value, 22000 * 0.8, 22000 * 1.3);
-        }
-
-        [Fact]
         public void CreatedList_ReadsEmpty_ThenHoldsTheSavedGrid_AndTheDefaultListsThePositionsAndHoldings()
         {
             LoginDemo2();

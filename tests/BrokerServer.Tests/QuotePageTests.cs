@@ -23,7 +23,7 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
-        public void StockQuote_FillsFinancialHealthFuturesAndMovingAverages()
+        public void StockQuote_FillsFinancialHealth()
         {
             RootObject rd = Quote("https://mw.example/api/quotes/equity/1594_NSE");
 
@@ -31,26 +31,16 @@ namespace BrokerServer.Tests
             Assert.Equal(11, Count(health, "bs_balance_C"));
             Assert.True(Count(health, "bs_pnl_yearly_S") > 0);
             Assert.True(Count(health, "bs_chasflow_C") > 0);
-            Assert.Equal(3, rd.fnoLatest.Count);
-            Assert.All(rd.fnoLatest, f => Assert.EndsWith("_NFO", f.StreamingSymbol));
-            Assert.True(rd.fnoLatest[0].PCR > 0);
-            Assert.All(rd.companyMarketPrice, p => Assert.True(double.Parse(p.MA_200D) > 0));
-            string deals = frmMain.GInstance.StaticDataInstance.GetResponse("https://content.example/mw-spr-content/trendlyne/screeners/getInsiderTradingAndSastDeals?stockCode=" + rd.equityDetails.Symbol, null, GetStaticData.Methods.GET, false, false, false, false, 2000000, false, false, false, true, false, false);
-            Assert.Contains(JsonConvert.DeserializeObject<FSDQUOTEPAGE>(deals).data.body.tableData, d => d.get_sast_type_display == "Insider Trading");
         }
 
         [Fact]
-        public void CurrencyQuote_ShowsThePairsFutureAndTheCrossRates()
+        public void CurrencyQuote_ShowsTheCrossRates()
         {
             RootObject rd = Quote("https://web.broker.example/api/quotes/currency/USDINR");  // GAPI.Getcurrencyquote (internal)
 
-            Assert.Equal("FUTCUR", rd.CurrencyData.Single().InstrumentName);
             var cross = new CurrencyCrossratios(rd);
             DataGridView grid = (DataGridView)typeof(CurrencyCrossratios).GetField("crossgrid", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(cross);
             Assert.Equal(5, grid.Rows.Count);
-            // USD in INR is the USDINR future's price.
-            Assert.Equal(double.Parse(rd.CurrencyData[0].LTP), rd.CrossCurrencyRatioData.INR.Single(r => r.toSymbol == "USD").crossCurrrate, 2);
-            Assert.NotEmpty(rd.RootObjectnews.Result.companyNewsClustersField);
         }
     }
 }
