@@ -78,13 +78,20 @@ namespace GALNOTIA.Core.Tests
                 grid.SymOperations = new M4ContextMenu();
                 grid.SymOperations.Commands.Add(buy);
                 SymOperationStateArgs raised = null;
-                grid.SymOperation += (s, e) => raised = e;
+                bool flagDuringCall = false;
+                grid.SymOperation += (s, e) =>
+                {
+                    raised = e;
+                    flagDuringCall = frmMain.shortcutsflag;
+                };
                 grid.CurrentCell = grid.Rows[0].Cells[1];
 
                 Assert.True(grid.PressKey(Keys.F1));
                 Assert.Same(buy, raised.symOperation);
                 Assert.True(raised.accessedViaShortcut);
                 Assert.Equal(0, raised.rowIndex);
+                Assert.True(flagDuringCall);
+                Assert.False(frmMain.shortcutsflag);
                 Assert.False(grid.PressKey(Keys.F2));
             }
         }
