@@ -1,7 +1,8 @@
 // Stand-in for the broker's market and order engine: a small price model per symbol (a seeded random walk on the
 // tick size, stepped by the stream's timer), the accounts of data.json with their cash, orders, trades, watchlist
 // groups and alerts, and the order rules (market orders fill at once at the model price, limit orders when the
-// price crosses, stop orders once triggered; buys need the cash).
+// price crosses, stop orders once triggered; buys need the cash). A future or option of the contract file does not
+// walk: it is priced from its underlying as the derivatives lists price it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -19,6 +20,8 @@ namespace BrokerServer
         public long Volume;
         public int LastQty;
         public DateTime Ltt = DateTime.Now;
+        /// <summary>A future's or option's row as the derivatives lists compute it (null for the rest): its price and open interest.</summary>
+        public Func<JObject> Deriv;
 
         public string Key
         {
@@ -123,10 +126,10 @@ namespace BrokerServer
         /// <summary>An index's stream quote (the fields of StreamQuote) by its key, or null; set by the indices area.</summary>
         public Func<string, JObject> IndexQuote = key => null;
 
-        /// <summary>A contract of the contract file (its code_NFO key) as the model's symbol, set by the derivatives area.</summary>
+        /// <summary>A contract of the contract file (its code_NFO or code_BFO key) as the model's symbol, set by the derivatives area.</summary>
         public Func<string, Symbol> Contract = key => null;
 
-        /// <summary>A contract the model does not quote yet joins it at its close and from then on walks like the rest.</summary>
+        /// <summary>A contract the model does not quote yet joins it at the price the lists give it and from then on follows them.</summary>
         private Symbol Listed(string key)
         {
             Symbol s = key == null ? null : Contract(key);
@@ -134,7 +137,6 @@ namespace BrokerServer
             {
                 lock (gate)
                 {
-                    s.Ltp = s.Open = s.High = s.Low = s.Close;
                     Symbols[s.Key] = s;
                 }
             }
@@ -166,12 +168,12 @@ namespace BrokerServer
 
         #region Price model
 
-        /// <summary>One step of the walk for every symbol, then the resting orders are matched.</summary>
+        /// <summary>One step of the walk for every symbol (a derivative after the rest, priced from them), then the resting orders are matched.</summary>
         public void Step()
         {
             lock (gate)
             {
-                foreach (Symbol s in Symbols.Values)
+                foreach (Symbol s in Symbols.Values.OrderBy(s => s.Deriv != null))
                 {
                     int ticks = random.Next(-3, 4);
                     double ltp = Math.Max(s.Tick, Math.Round(s.Ltp + ticks * s.Tick, 2));
@@ -179,6 +181,7 @@ namespace BrokerServer
                     {
                         ltp = Math.Round(s.Ltp - ticks * s.Tick, 2);
                     }
+                    ltp = s.Deriv == null ? ltp : (double)s.Deriv()["ltp"];
                     s.Ltp = ltp;
                     s.High = Math.Max(s.High, ltp);
                     s.Low = Math.Min(s.Low, ltp);
@@ -197,7 +200,7 @@ namespace BrokerServer
         {
             Symbol s = Symbols[key];
             double chg = Math.Round(s.Ltp - s.Close, 2);
-            return new JObject
+            var quote = new JObject
             {
                 ["a0"] = F(s.Open), ["a1"] = F(s.High), ["a2"] = F(s.Low), ["a3"] = F(s.Close), ["a9"] = F(s.Ltp),
                 ["bPr"] = F(s.Bid), ["bSz"] = (s.Lot * 10).ToString(), ["aPr"] = F(s.Ask), ["aSz"] = (s.Lot * 12).ToString(),
@@ -208,6 +211,15 @@ namespace BrokerServer
                 ["b0"] = new JArray(Enumerable.Range(0, 5).Select(i => new JObject { ["z0"] = F(s.Bid - i * s.Tick), ["z1"] = (s.Lot * (10 + i * 5)).ToString(), ["z2"] = (i + 1).ToString() })),
                 ["b1"] = new JArray(Enumerable.Range(0, 5).Select(i => new JObject { ["z0"] = F(s.Ask + i * s.Tick), ["z1"] = (s.Lot * (12 + i * 5)).ToString(), ["z2"] = (i + 1).ToString() }))
             };
+            if (s.Deriv != null)
+            {
+                // A future's or option's open interest (d1), its change (c4) and change in % (c5), as its lists give them.
+                JObject d = s.Deriv();
+                quote["c4"] = F((double)d["opIntChg"]);
+                quote["c5"] = F((double)d["opIntChgP"]);
+                quote["d1"] = F((double)d["opInt"]);
+            }
+            return quote;
         }
 
         public JObject Depth(string key)

@@ -3,7 +3,8 @@
 // figures of data.json ("indices" with their members and F&O name, "marketStats" per symbol: 52-week and all-time
 // range, yesterday's and 30-day volumes and deliveries, period base prices). Futures and options are derived from
 // each index and NSE stock (three monthly expiries, eleven strikes around the close), priced from the model's price
-// and also listed in the contract file's NFO part. Only the calls the program makes are answered.
+// and also listed in the contract file: an NSE index's and stock's in its NFO part, a BSE index's (Sensex) in its BFO
+// part. Only the calls the program makes are answered.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -83,7 +84,7 @@ namespace BrokerServer
             // Each future at the expiry (exp) with its premium (+) or discount (-) to the spot in %.
             Route(@"/content/future/premiumdiscount$", (r, x) => Reply(new JObject { ["pd"] = new JArray(Underlyings().Select(u => new { u, f = DerivRow(u, Expiry(r.Q("exp")), null, null) }).Select(v => new JObject(v.f) { ["prDsP"] = Math.Round(((double)v.f["ltp"] - v.u.Ltp) * 100 / v.u.Ltp, 2) })) }));
             Route(@"/content/future/oitrend$", OiTrend);
-            Route(@"/content/options/oigainers/([^/]+)/([^/]+)/(CE|PE)$", (r, x) => Reply(new JObject { ["oigLst"] = new JArray(Options(Expiry(x.Groups[2].Value), x.Groups[3].Value, null).Where(o => (double)o["opIntChg"] > 0).OrderByDescending(o => (double)o["opIntChgP"])) }));
+            Route(@"/content/options/oigainers/([^/]+)/([^/]+)/(CE|PE)$", (r, x) => Reply(new JObject { ["oigLst"] = new JArray(Options(Expiry(x.Groups[2].Value), x.Groups[3].Value, null, x.Groups[1].Value).Where(o => (double)o["opIntChg"] > 0).OrderByDescending(o => (double)o["opIntChgP"])) }));
             Route(@"/content/options/mostactive/([^/]+)/(OPTIDX|OPTSTK)/([^/]+)/([^/]+)$", (r, x) =>
             {
                 string typ = new[] { x.Groups[3].Value, x.Groups[4].Value }.FirstOrDefault(v => v == "CE" || v == "PE");
@@ -261,7 +262,7 @@ namespace BrokerServer
 
         private class Underlying
         {
-            public string Name, Sym;
+            public string Name, Sym, Exc = "NFO";
             public int Lot, Index;
             public bool IsIndex;
             public double Close, Ltp, High, Low;
@@ -274,13 +275,20 @@ namespace BrokerServer
             List<Symbol> m = i["members"].Select(k => market.Find((string)k)).Where(s => s != null).ToList();
             double close = (double)i["close"];
             Func<Func<Symbol, double>, double> at = f => Math.Round(close * (m.Count == 0 ? 1 : m.Average(s => f(s) / s.Close)), 2);
-            return new Underlying { Name = (string)i["fno"], Sym = (string)i["sym"], Lot = (int?)i["lot"] ?? 1, Index = n, IsIndex = true, Close = close, Ltp = at(s => s.Ltp), High = at(s => s.High), Low = at(s => s.Low), Volume = m.Sum(s => s.Volume) };
+            return new Underlying { Name = (string)i["fno"], Sym = (string)i["sym"], Exc = Derivatives(i), Lot = (int?)i["lot"] ?? 1, Index = n, IsIndex = true, Close = close, Ltp = at(s => s.Ltp), High = at(s => s.High), Low = at(s => s.Low), Volume = m.Sum(s => s.Volume) };
         }
 
-        private List<Underlying> Underlyings()
+        /// <summary>The exchange of an index's derivatives: BFO for a BSE index, NFO for an NSE one.</summary>
+        private static string Derivatives(JToken index)
         {
-            var list = Indices().Where(i => i["fno"] != null).Select((i, n) => IndexValue(i, n)).ToList();
-            list.AddRange(market.Symbols.Values.Where(s => s.Exc == "NSE").Select((s, n) => new Underlying
+            return ((string)index["sym"]).EndsWith("_BSE") ? "BFO" : "NFO";
+        }
+
+        /// <summary>The underlyings of an exchange's derivatives: NFO's are the NSE indices with an F&amp;O name and the NSE stocks, BFO's the BSE indices with one (numbered from 90).</summary>
+        private List<Underlying> Underlyings(string exc = "NFO")
+        {
+            var list = Indices().Where(i => i["fno"] != null && Derivatives(i) == exc).Select((i, n) => IndexValue(i, (exc == "BFO" ? 90 : 0) + n)).ToList();
+            list.AddRange(market.Symbols.Values.Where(s => s.Exc == "NSE" && exc == "NFO").Select((s, n) => new Underlying
             {
                 Name = s.Sym, Sym = s.Key, Lot = (int?)Stats(s)["lot"] ?? s.Lot, Index = list.Count + n, Close = s.Close, Ltp = s.Ltp, High = s.High, Low = s.Low, Volume = s.Volume
             }));
@@ -391,7 +399,7 @@ namespace BrokerServer
             bool atm = strike != null && Math.Abs(strike.Value - u.Ltp) <= Step(u.Close) / 2;
             return new JObject
             {
-                ["sym"] = code + "_NFO", ["trdSym"] = TrdSym(u, expiry, strike ?? 0, typ), ["dpNm"] = TrdSym(u, expiry, strike ?? 0, typ), ["instNm"] = u.Name, ["undNm"] = u.Name,
+                ["sym"] = code + "_" + u.Exc, ["trdSym"] = TrdSym(u, expiry, strike ?? 0, typ), ["dpNm"] = TrdSym(u, expiry, strike ?? 0, typ), ["instNm"] = u.Name, ["undNm"] = u.Name,
                 ["ltp"] = ltp, ["c"] = close, ["o"] = close, ["bidPr"] = Math.Max(0.05, ltp - 0.05), ["askPr"] = ltp + 0.05, ["bdSz"] = u.Lot * 10, ["akSz"] = u.Lot * 12, ["chg"] = Math.Round(ltp - close, 2), ["chgP"] = chgP, ["prcChgP"] = chgP,
                 ["h"] = Math.Max(ltp, Price(u.High, expiry, strike ?? 0, typ)), ["l"] = Math.Min(ltp, Price(u.Low, expiry, strike ?? 0, typ)),
                 ["vol"] = lots, ["lts"] = lots, ["lot"] = u.Lot, ["opInt"] = oi, ["opIntChg"] = oiChg, ["opIntChgP"] = Math.Round(oiChg * 100 / (oi - oiChg), 2),
@@ -400,9 +408,9 @@ namespace BrokerServer
             };
         }
 
-        private IEnumerable<JObject> Options(DateTime expiry, string typ, bool? index)
+        private IEnumerable<JObject> Options(DateTime expiry, string typ, bool? index, string exc = "NFO")
         {
-            return Underlyings().Where(u => index == null || u.IsIndex == index).SelectMany(u => Strikes(u).Select(k => DerivRow(u, expiry, k, typ)));
+            return Underlyings(exc).Where(u => index == null || u.IsIndex == index).SelectMany(u => Strikes(u).Select(k => DerivRow(u, expiry, k, typ)));
         }
 
         private JObject Rollover(Underlying u)
@@ -613,14 +621,15 @@ namespace BrokerServer
             });
         }
 
-        /// <summary>The contract file's NFO row of a code_NFO key as a symbol of the price model, at the close DerivRow gives it.</summary>
+        /// <summary>The contract file's NFO or BFO row of a code_NFO or code_BFO key as a symbol of the price model, priced by DerivRow from then on.</summary>
         private Symbol Contract(string key)
         {
-            if (!key.EndsWith("_NFO"))
+            string exc = key.EndsWith("_NFO") ? "NFO" : key.EndsWith("_BFO") ? "BFO" : null;
+            if (exc == null)
             {
                 return null;
             }
-            foreach (Underlying u in Underlyings())
+            foreach (Underlying u in Underlyings(exc))
             {
                 List<double> strikes = Strikes(u);
                 foreach (DateTime e in Expiries())
@@ -630,9 +639,15 @@ namespace BrokerServer
                         foreach (string typ in k == null ? new string[] { null } : new[] { "CE", "PE" })
                         {
                             int code = Code(u, e, k ?? 0, typ, strikes);
-                            if (code + "_NFO" == key)
+                            if (code + "_" + exc == key)
                             {
-                                return new Symbol { Code = code.ToString(), Exc = "NFO", Sym = TrdSym(u, e, k ?? 0, typ), Name = u.Name, Lot = u.Lot, Close = Price(u.Close, e, k ?? 0, typ, 1) };
+                                Func<JObject> row = () => DerivRow(Underlyings(exc).Single(v => v.Index == u.Index), e, k, typ);
+                                JObject now = row();
+                                return new Symbol
+                                {
+                                    Code = code.ToString(), Exc = exc, Sym = TrdSym(u, e, k ?? 0, typ), Name = u.Name, Lot = u.Lot, Deriv = row,
+                                    Ltp = (double)now["ltp"], Open = (double)now["o"], High = (double)now["h"], Low = (double)now["l"], Close = (double)now["c"]
+                                };
                             }
                         }
                     }
@@ -665,28 +680,37 @@ namespace BrokerServer
         }
 
         /// <summary>
-        /// The BFO part of the contract file (ContractFileCaching.getBFO_data): the Sensex futures (IF) of the three
-        /// expiries, one comma row of 55 columns each: code, type, name, expiry dd-MMM-yyyy, strike in paise, XX, lot,
-        /// tick in paise and trading symbol at the columns the program reads.
+        /// The BFO part of the contract file (ContractFileCaching.getBFO_data): the futures (IF) and options (IO) of the BFO
+        /// underlyings (Sensex) at the three expiries, one comma row of 55 columns each: code, type, name, expiry
+        /// dd-MMM-yyyy, strike in paise, CE/PE/XX, lot, tick in paise and trading symbol at the columns the program reads.
         /// </summary>
         private IEnumerable<string> BfoContracts()
         {
             var rows = new List<string> { "header" };
-            List<DateTime> expiries = Expiries();
-            for (int n = 0; n < expiries.Count; n++)
+            foreach (Underlying u in Underlyings("BFO"))
             {
-                var f = new string[55];
-                f[0] = (1100001 + n).ToString();
-                f[2] = "IF";
-                f[4] = "SENSEX";
-                f[6] = expiries[n].ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture).ToUpper();
-                f[7] = "0";
-                f[8] = "XX";
-                f[30] = "10";
-                f[32] = "5";
-                f[53] = "SENSEX" + expiries[n].ToString("yyMMM", System.Globalization.CultureInfo.InvariantCulture).ToUpper() + "FUT";
-                f[54] = "N";
-                rows.Add(string.Join(",", f));
+                List<double> strikes = Strikes(u);
+                foreach (DateTime e in Expiries())
+                {
+                    foreach (double? k in new double?[] { null }.Concat(strikes.Select(s => (double?)s)))
+                    {
+                        foreach (string typ in k == null ? new string[] { null } : new[] { "CE", "PE" })
+                        {
+                            var f = new string[55];
+                            f[0] = Code(u, e, k ?? 0, typ, strikes).ToString();
+                            f[2] = k == null ? "IF" : "IO";
+                            f[4] = u.Name;
+                            f[6] = e.ToString("dd-MMM-yyyy", System.Globalization.CultureInfo.InvariantCulture).ToUpper();
+                            f[7] = ((k ?? 0) * 100).ToString();
+                            f[8] = typ ?? "XX";
+                            f[30] = u.Lot.ToString();
+                            f[32] = "5";
+                            f[53] = TrdSym(u, e, k ?? 0, typ);
+                            f[54] = "N";
+                            rows.Add(string.Join(",", f));
+                        }
+                    }
+                }
             }
             return rows;
         }

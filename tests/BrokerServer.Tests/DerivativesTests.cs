@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
@@ -75,7 +76,9 @@ namespace BrokerServer.Tests
                     Find<RadioButton>(screen, "m4RadioButton7").Checked = true;
                     List<string> far = Rows(grid, month(months[2]));
                     Find<RadioButton>(screen, "mBFO").Checked = true;
-                    List<string> bfo = Rows(grid, g => true);
+                    Rows(grid, g => g.Rows.Cast<SymGridViewRow>().All(r => r.Symbol.EndsWith("_BFO") || r.Symbol == "dat_120"));
+                    Find<CheckBox>(screen, "nCheckBox1").Checked = true;  // OTM too: the Sensex's one ATM strike may not have gained OI
+                    List<string> bfo = Rows(grid, g => g.Rows.Cast<SymGridViewRow>().All(r => r.Symbol.EndsWith("_BFO")));
 
                     Assert.NotEmpty(next);
                     Assert.All(next, s => Assert.Contains(months[1], s));
@@ -83,6 +86,7 @@ namespace BrokerServer.Tests
                     Assert.All(far, s => Assert.Contains(months[2], s));
                     Assert.Equal(3, ContractFileCaching.BFOdick["IF"]["SENSEX"].Item2.Count);
                     Assert.NotEmpty(bfo);
+                    Assert.All(bfo, s => Assert.StartsWith("SENSEX", s));
                 }
             }
             finally
@@ -123,24 +127,31 @@ namespace BrokerServer.Tests
             }
         }
 
-        [Fact]
-        public void OiAnalysis_ShowsTheLtpOfItsRows()
+        /// <summary>The OI Analysis grid showing the first of its four lists that has rows.</summary>
+        private static DataGridView OiAnalysisRows(OpenInterestanalysis screen)
         {
             frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
             Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            DataGridView grid = Find<DataGridView>(screen, "m4DataGridViewopeninterest");
+            foreach (string kind in new[] { "nBtnlongbuildup", "nBtnLongunwing", "nbtnshortbiuldup", "nBtnShortCovering" })
+            {
+                if (grid.Rows.Count == 0)
+                {
+                    Find<RadioButton>(screen, kind).Checked = true;
+                }
+            }
+            return grid;
+        }
+
+        [Fact]
+        public void OiAnalysis_ShowsTheLtpOfItsRows()
+        {
             using (var screen = new OpenInterestanalysis())
             using (var form = new Form { Width = 1400, Height = 700 })
             {
                 form.Controls.Add(screen);
                 form.Show();
-                DataGridView grid = Find<DataGridView>(screen, "m4DataGridViewopeninterest");
-                foreach (string kind in new[] { "nBtnlongbuildup", "nBtnLongunwing", "nbtnshortbiuldup", "nBtnShortCovering" })
-                {
-                    if (grid.Rows.Count == 0)
-                    {
-                        Find<RadioButton>(screen, kind).Checked = true;
-                    }
-                }
+                DataGridView grid = OiAnalysisRows(screen);
                 grid.ClearSelection();
                 Application.DoEvents();
                 Rectangle cell = Rectangle.Inflate(grid.GetCellDisplayRectangle(grid.Columns["LTP"].Index, 0, false), -2, -2);
@@ -154,6 +165,51 @@ namespace BrokerServer.Tests
                     Assert.True(text, "no LTP drawn in " + cell);
                 }
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void OiAnalysis_KeepsTheOiChangeOfARowWhileItTicks()
+        {
+            using (var screen = new OpenInterestanalysis())
+            {
+                var row = (SymGridViewRow)OiAnalysisRows(screen).Rows[0];
+                double listed = Convert.ToDouble(row.Cells["OIChange"].Value);
+
+                Assert.NotNull(BrokerServerTests.FirstTick(row.Symbol));  // the screen's tick handler has run before this one
+                Assert.NotEqual(0d, listed);
+                Assert.Equal(listed, Convert.ToDouble(row.Cells["OIChange"].Value));
+            }
+        }
+
+        [Fact]
+        public void Futures_AFuturesChangeInTheListIsTheStreams()
+        {
+            LoadContracts();
+            Func<PremiumDiscountpoco> nifty = () =>
+            {
+                var list = new Premiumdiscresponse();
+                return ReportTests.Await<IList<PremiumDiscountpoco>>(h => list.PrimiumDisc += h, () => list.requestPremiumdisc("Premium/Discount", "Current Month", null)).First(r => r.dpNm.StartsWith("NIFTY"));
+            };
+            var ticks = new ConcurrentQueue<QuoteStreamingDataPOCO>();
+            string sym = nifty().sym;
+            Action<QuoteStreamingDataPOCO> seen = q => { if (q.symbol == sym) ticks.Enqueue(q); };
+            BrokerServerTests.FirstTick(sym);  // subscribed: from now on a tick follows each step of the model
+            SSLStreamer.GetStreamer().eve_TouchlineTick += seen;
+            try
+            {
+                PremiumDiscountpoco row = nifty();
+                // The list was priced between two steps: the tick of the first of them carries the same price.
+                BrokerServerTests.WaitFor(() => ticks.Any(t => t.ltp == row.LTP), 5);
+
+                QuoteStreamingDataPOCO tick = ticks.FirstOrDefault(t => t.ltp == row.LTP);
+                Assert.True(tick != null, $"list {row.LTP}, stream {string.Join(" ", ticks.Select(t => t.ltp))}");
+                Assert.Equal(row.Changep, tick.percentChange);
+            }
+            finally
+            {
+                SSLStreamer.GetStreamer().eve_TouchlineTick -= seen;
+                Unload();
             }
         }
     }
