@@ -185,19 +185,20 @@ namespace BrokerServer.Tests
         [Fact]
         public void Futures_AFuturesChangeInTheListIsTheStreams()
         {
-            LoadContracts();
             Func<PremiumDiscountpoco> nifty = () =>
             {
                 var list = new Premiumdiscresponse();
                 return ReportTests.Await<IList<PremiumDiscountpoco>>(h => list.PrimiumDisc += h, () => list.requestPremiumdisc("Premium/Discount", "Current Month", null)).First(r => r.dpNm.StartsWith("NIFTY"));
             };
             var ticks = new ConcurrentQueue<QuoteStreamingDataPOCO>();
-            string sym = nifty().sym;
+            string sym = null;
             Action<QuoteStreamingDataPOCO> seen = q => { if (q.symbol == sym) ticks.Enqueue(q); };
-            BrokerServerTests.FirstTick(sym);  // subscribed: from now on a tick follows each step of the model
-            SSLStreamer.GetStreamer().eve_TouchlineTick += seen;
+            LoadContracts();
             try
             {
+                sym = nifty().sym;
+                BrokerServerTests.FirstTick(sym);  // subscribed: from now on a tick follows each step of the model
+                SSLStreamer.GetStreamer().eve_TouchlineTick += seen;
                 PremiumDiscountpoco row = nifty();
                 // The list was priced between two steps: the tick of the first of them carries the same price.
                 BrokerServerTests.WaitFor(() => ticks.Any(t => t.ltp == row.LTP), 5);
