@@ -267,19 +267,25 @@ namespace BrokerServer
             // BSE also takes EOS (end of session), the validity the order window picks on BSE after a product change.
             Func<string, JArray> validity = e => new JArray(new[] { "DAY", "IOC" }.Concat(e == "BSE" ? new[] { "EOS" } : new string[0]).Select(v => new JObject { ["dpNm"] = v, ["vaVal"] = v }));
             Func<string, JArray> withGtc = e => new JArray(validity(e).Concat(new[] { "GTC", "GTD" }.Select(v => new JObject { ["dpNm"] = v, ["vaVal"] = v })));
+            // The exchanges of the symbols, and NFO, whose contract-file futures and options the model quotes and trades.
+            List<string> excs = market.Symbols.Values.Select(s => s.Exc).Concat(new[] { "NFO" }).Distinct().ToList();
+            // The names the order window and settings give the products: delivery on the cash exchanges (margin trading on
+            // NSE, whose contract file lists the MTF shares), carry-forward on the derivatives exchanges.
+            Func<string, string> carry = e => e == "NSE" || e == "BSE" ? "Delivery (CNC)" : "Delivery Plus (NRML)";
+            Func<string, string, JArray, JObject> product = (name, val, v) => new JObject { ["prdDpNm"] = name, ["prdVal"] = val, ["validity"] = v };
             var profile = new JObject
             {
                 ["type"] = "LOGIN", ["accTyp"] = "EQ", ["prefAccTyp"] = "EQ", ["sts"] = "ACTIVE", ["gtdGtcValDays"] = "30",
                 ["accs"] = new JObject { ["uid"] = a.Uid, ["eqAccID"] = a.AccID, ["eqAccName"] = a.Name, ["eqstwt"] = true, ["rstpwd"] = false, ["rstusr"] = false, ["empOrDependent"] = "N" },
-                ["excs"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct()),
-                ["val"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JObject { ["exc"] = e, ["validity"] = withGtc(e) })),
-                ["dfPrds"] = new JObject(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JProperty(e, new JObject { ["by"] = "Delivery", ["sl"] = "Delivery" }))),
+                ["excs"] = new JArray(excs),
+                ["val"] = new JArray(excs.Select(e => new JObject { ["exc"] = e, ["validity"] = withGtc(e) })),
+                ["dfPrds"] = new JObject(excs.Select(e => new JProperty(e, new JObject { ["by"] = carry(e), ["sl"] = carry(e) }))),
                 ["ordTypes"] = new JArray(new[] { "LIMIT", "MARKET", "SL", "SL-M" }.Zip(new[] { "LIMIT", "MARKET", "STOP_LIMIT", "STOP_MARKET" }, (k, v) => new JObject { ["key"] = k, ["value"] = v })),
-                ["prds"] = new JArray(market.Symbols.Values.Select(s => s.Exc).Distinct().Select(e => new JObject
+                ["prds"] = new JArray(excs.Select(e => new JObject
                 {
                     ["exc"] = e,
-                    ["prd"] = new JArray(new JObject { ["prdDpNm"] = "Delivery", ["prdVal"] = "CNC", ["validity"] = withGtc(e) }, new JObject { ["prdDpNm"] = "Intraday", ["prdVal"] = "MIS", ["validity"] = validity(e) },
-                        new JObject { ["prdDpNm"] = "Cover Order", ["prdVal"] = "CO", ["validity"] = validity(e) }, new JObject { ["prdDpNm"] = "Bracket Order", ["prdVal"] = "BO", ["validity"] = validity(e) })
+                    ["prd"] = new JArray(new[] { product(carry(e), carry(e).Split('(', ')')[1], withGtc(e)), e == "NSE" ? product("Margin Trading (MTF)", "MTF", validity(e)) : null,
+                        product("Intraday", "MIS", validity(e)), product("Cover Order", "CO", validity(e)), product("Bracket Order", "BO", validity(e)) }.Where(p => p != null))
                 }))
             };
             profile.Merge(a.Profile.DeepClone(), new JsonMergeSettings { MergeArrayHandling = MergeArrayHandling.Replace });

@@ -50,10 +50,10 @@ namespace BrokerServer.Tests
         }
 
         /// <summary>
-        /// The Buy/Sell window as the watchlist opens it on RELIANCE's BSE share at the price given, after what the
+        /// The Buy/Sell window as the watchlist opens it on RELIANCE's BSE share (or the symbol given) at the price given, after what the
         /// program's start reads for it: the user's order settings (the defaults on a first start) and the contract files.
         /// </summary>
-        private static frmBuyOrder OrderWindow(GetStaticData.BuySell side, string price)
+        private static frmBuyOrder OrderWindow(GetStaticData.BuySell side, string price, string key = "500325_BSE")
         {
             BrokerServerTests.LoginDemo2();
             string saved = frmMain.GInstance.AppDataPath;
@@ -73,7 +73,7 @@ namespace BrokerServer.Tests
             }
             // The window keeps its place in the main window's settings.
             frmMain.GInstance.appsettings = frmMain.GInstance.appsettings ?? new NameValueCollection();
-            frmBuyOrder window = frmBuyOrder.GetInstance(side, ContractFileCaching.sym2BSI["500325_BSE"], price, price);
+            frmBuyOrder window = frmBuyOrder.GetInstance(side, ContractFileCaching.sym2BSI[key], price, price);
             window.Show();
             return window;
         }
@@ -138,6 +138,28 @@ namespace BrokerServer.Tests
             buy.HideForm();
 
             Assert.Equal(20, filled);
+        }
+
+        [Fact]
+        public void BuyOrder_OfANewUser_IsPlacedWithTheProductAndValidityItOpensWith()
+        {
+            // RELIANCE's NSE share, which the contract file lists for margin trading; a limit buy under the market rests.
+            frmBuyOrder buy = OrderWindow(GetStaticData.BuySell.Buy, "2000", "2885_NSE");
+            int before = Book().Length;
+            EventHandler<PlaceTrade_DataArgs> place = (s, e) => frmMain.GInstance.PlaceTrade(e._tradeRequestData, e._OPT, e._MOT);
+            frmBuyOrder.PlaceTrade_Execute += place;
+
+            // Submit, then Enter to confirm, with nothing chosen by hand.
+            Answering(() =>
+            {
+                Click(buy, "buySubmitButton_Click");
+                Click(buy, "buySubmitButton_Click");
+            });
+            frmBuyOrder.PlaceTrade_Execute -= place;
+
+            // The new user's settings name margin trading, which the window keeps for a share listed for it.
+            Ord placed = Book().Skip(before).Single();
+            Assert.True(placed.exc == "NSE" && placed.prdCode == "MTF" && placed.trsTyp == "BUY" && placed.dur == "DAY");
         }
 
         [Fact]
