@@ -29,6 +29,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<QuoteStreamingDataPOCO>(Streamer_eve_TouchlineTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 // Logs the first tick this watchlist receives, once, so the log shows when
                 // streaming actually started.
                 if (!streamReceivedLogged)
