@@ -179,6 +179,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<QuoteStreamingDataPOCO>(Streamer_eve_TouchlineTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 SymGridViewRow symGridRow;
                 // Ticks for symbols that are not in the grid are ignored. The streamer may be
                 // shared with other panels.

@@ -77,6 +77,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<QuoteStreamingDataPOCO>(Streamer_eve_TouchlineTick), data);
+                    return; // because we have to use invoke
+                }
                 if (m4DataGridViewopeninterest.Rows.Fetch(data.symbol, out SymGridViewRow row))
                 {
                     // The colour follows the sign of the day's change: positive is green, negative

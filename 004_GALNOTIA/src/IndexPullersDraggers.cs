@@ -184,6 +184,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<QuoteStreamingDataPOCO>(Streamer_eve_TouchlineTick), data);
+                    return; // because we have to use invoke
+                }
                 SymGridViewRow pullerRow;
                 if (PullerGrid.Rows.Fetch(data.symbol, out pullerRow))
                 {

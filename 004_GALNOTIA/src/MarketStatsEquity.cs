@@ -697,6 +697,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<QuoteStreamingDataPOCO>(Streamer_eve_TouchlineTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 SymGridViewRow row;
                 if (symGridView1.Rows.Fetch(_TickData.symbol, out row))
                 {

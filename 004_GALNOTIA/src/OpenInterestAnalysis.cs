@@ -60,6 +60,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<QuoteStreamingDataPOCO>(Streamer_eve_TouchlineTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 // Rows are looked up by symbol, so ticks for symbols that are not in the current
                 // list are ignored.
                 if (m4DataGridViewopeninterest.Rows.Fetch(_TickData.symbol, out SymGridViewRow symRow))

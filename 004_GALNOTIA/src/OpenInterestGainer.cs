@@ -101,6 +101,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<QuoteStreamingDataPOCO>(Streamer_eve_TouchlineTick), TickData);
+                    return; // because we have to use invoke
+                }
                 SymGridViewRow row;
                 // Fetch returns false for symbols that are not rows in this grid, so ticks meant
                 // for other panels are ignored.

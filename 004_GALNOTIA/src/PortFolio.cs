@@ -159,6 +159,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<QuoteStreamingDataPOCO>(Streamer_eve_TouchlineTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 // The Indian culture gives the totals lakh/crore digit grouping. For example,
                 // 1234567 is formatted as "12,34,567".
                 var cuInfo = new System.Globalization.CultureInfo("hi-IN");

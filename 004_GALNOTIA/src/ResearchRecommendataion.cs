@@ -110,6 +110,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<QuoteStreamingDataPOCO>(Streamer_eve_TouchlineTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 string _Symbol = _TickData.symbol;
                 List<string> thekeys = new List<string>();
                 // ContainsValue skips the scan for ticks of symbols not shown in this screen,

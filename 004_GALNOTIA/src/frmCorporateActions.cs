@@ -133,6 +133,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<QuoteStreamingDataPOCO>(Streamer_eve_TouchlineTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 if (gridRC.Rows.Fetch(_TickData.symbol, out SymGridViewRow Row))
                 {
                     // Positive change is green, negative red, and exactly zero white.

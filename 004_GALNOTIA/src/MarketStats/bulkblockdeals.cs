@@ -58,6 +58,11 @@ namespace GALNOTIA.MarketStats
             {
                 try
                 {
+                    if (InvokeRequired == true)    // received by the streamer's thread
+                    {
+                        this.Invoke(new Action<QuoteStreamingDataPOCO>(Streamer_eve_TouchlineTick), _TickData);
+                        return; // because we have to use invoke
+                    }
                     string sym = _TickData.symbol;
                     QuoteStreamingDataPOCO LastPrice = new QuoteStreamingDataPOCO();
                     // The reverse lookup scans every map entry, so the cost of each tick grows
