@@ -12,7 +12,7 @@ namespace BrokerServer.Tests
     /// <summary>The market watch's search box over the contract file the stand-in serves (its host is BrokerServerTests').</summary>
     public class MarketWatchSearchTests
     {
-        private static T Field<T>(object o, string name)
+        internal static T Field<T>(object o, string name)
         {
             return (T)typeof(DDFDataManager).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using GALNOTIA;
 using Xunit;
 using static BrokerServer.Tests.BrokerServerTests;
@@ -107,6 +108,41 @@ namespace BrokerServer.Tests
             Assert.NotNull(tick);
             Assert.Equal(22000, tick.Close);
             Assert.InRange(tick.ltp, 22000 * 0.8, 22000 * 1.2);
+        }
+
+        [Fact]
+        public void WatchlistGrid_TakesAStreamedTickOnTheUiThread()
+        {
+            ContractFileCaching.sym2BSI.TryGetValue("2885_NSE", out BasicStockInformation reliance);
+            ContractFileCaching.sym2BSI["2885_NSE"] = reliance ?? new BasicStockInformation { StreamingSymbol = "2885_NSE", Symbol = "RELIANCE", tSym = "RELIANCE-EQ", Exchange = "NSE" };
+            Utils.RefrashRate = Utils.RefrashRate ?? "2";  // the row highlight timer's seconds, read from the settings at start-up
+            BrokerServerTests.StreamUp();
+            try
+            {
+                using (var form = new Form { Width = 1200, Height = 600 })
+                {
+                    var watch = new ctlData { Dock = DockStyle.Fill, watchlistType = DDFDataManager.WatchlistTypes.UserDefined, watchlistName = "Ticks" };
+                    form.Controls.Add(watch);
+                    form.Show();
+                    DataGridView prices = MarketWatchSearchTests.Field<DataGridView>(watch, "dgvPrices");
+                    watch.AddGridRecords(new List<BSIPOCO> { new BSIPOCO { streamingSymbol = "2885_NSE", exchange = "NSE", tradingSymbol = "RELIANCE-EQ" } });
+                    Thread writer = null;
+                    // The streamer raises its ticks on a pool thread; the grid must be written on the thread that made it.
+                    prices.CellValueChanged += (s, e) => writer = prices.Columns[e.ColumnIndex].Name == "Last" ? Thread.CurrentThread : writer;
+
+                    Assert.True(BrokerServerTests.WaitFor(() => writer != null));
+                    Assert.Same(Thread.CurrentThread, writer);
+                    Assert.InRange(Convert.ToDouble(prices.Rows[0].Cells["Last"].Value), 2450 * 0.8, 2450 * 1.2);
+                }
+            }
+            finally
+            {
+                ContractFileCaching.sym2BSI.Remove("2885_NSE");
+                if (reliance != null)
+                {
+                    ContractFileCaching.sym2BSI["2885_NSE"] = reliance;
+                }
+            }
         }
     }
 }
