@@ -7,6 +7,9 @@ using System.Runtime.Serialization;
 using GALNOTIA;
 using Xunit;
 
+// The chart tests build Windows Forms controls, whose text measuring in Mono's GDI+ is not thread-safe: one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GALNOTIA.Charts.Tests
 {
     // ctlChart over the stand-in chart: the bars it is built on, the streamed ticks, the studies.
