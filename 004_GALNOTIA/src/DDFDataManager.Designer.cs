@@ -426,6 +426,7 @@ namespace GALNOTIA
             // 
             // nCommandOptionCalculator
             // 
+            this.nCommandOptionCalculator.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.O, System.Windows.Forms.Keys.Shift);
             this.nCommandOptionCalculator.Properties.Text = "Option Calculator";
             // 
             // cmdOpen

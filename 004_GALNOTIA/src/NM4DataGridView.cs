@@ -240,6 +240,15 @@ namespace GALNOTIA
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
+        /// <summary>
+        /// Tab (Shift+Tab) moving within a grid without StandardTab is an input key, as Windows Forms' grid makes it, so the
+        /// screens' KeyDown handlers see it (the Order Book's Tab to its other grid); Mono's grid takes it unseen as a dialog key.
+        /// </summary>
+        protected override bool IsInputKey(Keys keyData)
+        {
+            return ((keyData & ~Keys.Shift) == Keys.Tab && !StandardTab) || base.IsInputKey(keyData);
+        }
+
         private static NCommand FindShortcut(NCommandCollection commands, Keys keyData)
         {
             foreach (NCommand command in commands)

@@ -478,14 +478,17 @@ namespace GALNOTIA
             // 
             // nCommandModify
             // 
+            this.nCommandModify.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F2, System.Windows.Forms.Keys.Shift);
             this.nCommandModify.Properties.Text = "Modify";
             // 
             // nCommandCancel
             // 
+            this.nCommandCancel.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F1, System.Windows.Forms.Keys.Shift);
             this.nCommandCancel.Properties.Text = "Cancel";
             // 
             // nCommandCancelAll
             // 
+            this.nCommandCancelAll.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(System.Windows.Forms.Keys.F3, System.Windows.Forms.Keys.Shift);
             this.nCommandCancelAll.Properties.Text = "Cancel All";
             // 
             // nCommandSnapQuote

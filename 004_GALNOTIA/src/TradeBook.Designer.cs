@@ -45,6 +45,7 @@ namespace GALNOTIA
             this.DGVTradeBook.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGVTradeBook.Name = "DGVTradeBook";
             this.DGVTradeBook.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGVTradeBook_CellDoubleClick);
+            this.DGVTradeBook.KeyDown += new System.Windows.Forms.KeyEventHandler(this.DGVTradeBook_KeyDown);
             this.DGVTradeBook.TabIndex = 0;
             // 
             // panel1

@@ -104,6 +104,19 @@ namespace GALNOTIA
             }
         }
 
+        /// <summary>
+        /// Shift+C (View > Shortcuts: Trade Book, Position Conversion) opens the conversion for the selected trade,
+        /// as a double click does.
+        /// </summary>
+        private void DGVTradeBook_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == (Keys.Shift | Keys.C) && DGVTradeBook.CurrentCell != null)
+            {
+                e.Handled = true;
+                DGVTradeBook_CellDoubleClick(DGVTradeBook, new DataGridViewCellEventArgs(DGVTradeBook.CurrentCell.ColumnIndex, DGVTradeBook.CurrentCell.RowIndex));
+            }
+        }
+
         #endregion
 
         private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)

@@ -123,6 +123,21 @@ namespace Nevron.UI.WinForm.Controls
 
         internal NDocumentManager Manager { get; set; }
 
+        /// <summary>
+        /// Ctrl+Tab (Ctrl+Shift+Tab) pressed in a document selects the next (previous) one and gives it the focus, as
+        /// Windows Forms' tab control does for its pages' controls (Mono's takes the key only while the tab strip has it).
+        /// </summary>
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if ((keyData & ~Keys.Shift) == (Keys.Control | Keys.Tab) && TabCount > 1)
+            {
+                SelectedIndex = (SelectedIndex + ((keyData & Keys.Shift) != 0 ? TabCount - 1 : 1)) % TabCount;
+                SelectedTab.SelectNextControl(null, true, true, true, false);
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         /// <summary>The document hosts (tabs) of this group.</summary>
         public TabPage[] Children
         {
