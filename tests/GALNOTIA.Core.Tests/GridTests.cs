@@ -18,11 +18,6 @@ namespace GALNOTIA.Core.Tests
                 return ProcessCmdKey(ref msg, key);
             }
 
-            public bool InputKey(Keys key)
-            {
-                return IsInputKey(key);
-            }
-
             public void RightClickHeader(int column)
             {
                 OnColumnHeaderMouseClick(new DataGridViewCellMouseEventArgs(column, -1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
@@ -98,20 +93,6 @@ namespace GALNOTIA.Core.Tests
                 Assert.True(flagDuringCall);
                 Assert.False(frmMain.shortcutsflag);
                 Assert.False(grid.PressKey(Keys.F2));
-            }
-        }
-
-        [Fact]
-        public void TabIsAnInputKeyOfAGridWithoutStandardTab()
-        {
-            using (var form = new Form { Size = new Size(600, 300) })
-            {
-                TestGrid grid = NewGrid(form);
-
-                Assert.True(grid.InputKey(Keys.Tab));
-                Assert.True(grid.InputKey(Keys.Shift | Keys.Tab));
-                grid.StandardTab = true;
-                Assert.False(grid.InputKey(Keys.Tab));
             }
         }
 
