@@ -200,10 +200,12 @@ NThinWebControl.prototype.DrawScrollbar = function (bounds, borderColor, fillCol
     thumb.css(horizontal ? { left: offset + "px", top: "0px", width: size + "px", height: "100%" } : { top: offset + "px", left: "0px", height: size + "px", width: "100%" });
 };
 
+// The old image stays on the page until the new one has loaded (the handler may serve it a second later).
 NThinWebControl.prototype.ShowImage = function (bounds, url)
 {
-    $(this.View).children("img, .NScrollbar").remove();
-    var image = $("<img/>").attr("src", url).appendTo(this.View);
+    $(this.View).children(".NScrollbar").remove();
+    var old = $(this.View).children("img");
+    var image = $("<img/>").attr("src", url).appendTo(this.View).on("load", function () { old.remove(); });
     NPlace(image[0], bounds);
 };
 
