@@ -54,6 +54,7 @@ namespace GALNOTIA
             this.StockChartX1.IchimokuApplied += new AxSTOCKCHARTXLib._DStockChartXEvents_IchimokuAppliedEventHandler(this.StockChartX1_IchimokuApplied);
             this.StockChartX1.UserDrawingComplete += new AxSTOCKCHARTXLib._DStockChartXEvents_UserDrawingCompleteEventHandler(this.StockChartX1_UserDrawingComplete);
             this.StockChartX1.OnLButtonDown += new System.EventHandler(this.StockChartX1_OnLButtonDown);
+            this.StockChartX1.OnKeyUp += new AxSTOCKCHARTXLib._DStockChartXEvents_OnKeyUpEventHandler(this.StockChartX1_OnKeyUp);
             // 
             // mnuChart
             // 

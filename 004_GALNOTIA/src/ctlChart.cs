@@ -622,6 +622,91 @@ namespace GALNOTIA
         {
             m_frmMain.m_ActiveChart = this;
         }
+
+        /// <summary>
+        /// A key released in the chart runs what View > Shortcuts' Charting list gives it: the context menu's handlers,
+        /// the chart toolbar's command that carries the key as its shortcut (chart types, trend line, retracement), the
+        /// interval popup's button named after it (D, W, M), or the chart's own zoom, scroll, grid and price scale.
+        /// </summary>
+        private void StockChartX1_OnKeyUp(object sender, _DStockChartXEvents_OnKeyUpEvent e)
+        {
+            Logger.Debug("ctlChart - StockChartX1_OnKeyUp - IN");
+            m_frmMain.m_ActiveChart = this;
+            STOCKCHARTXLib.StockChartX chart = StockChartX1.GetOcx();
+            int first = chart.FirstVisibleRecord, last = chart.LastVisibleRecord;
+            Keys key = (Keys)e.nChar | ModifierKeys;
+            switch (key)
+            {
+                case Keys.Control | Keys.T:
+                    mnucToolBar_Click(this, EventArgs.Empty);
+                    mnucDrawingTools_Click(this, EventArgs.Empty);
+                    break;
+                case Keys.Control | Keys.I:
+                    mnucTimeInterval_Click(this, EventArgs.Empty);
+                    break;
+                case Keys.S:
+                    mnucAddStudy_Click(this, EventArgs.Empty);
+                    break;
+                case Keys.C:
+                    mnucToolBar_Click(this, EventArgs.Empty);
+                    InvokeOnClick(frmChartToolBar.GInstance.searchtb, EventArgs.Empty);
+                    frmChartToolBar.GInstance.searchtb.Focus();
+                    break;
+                case Keys.Shift | Keys.P:
+                    PivotLevels();
+                    break;
+                case Keys.Oemplus:
+                case Keys.Shift | Keys.Oemplus:
+                case Keys.Add:
+                    chart.FirstVisibleRecord = first - (last - first) / 4 - 1;
+                    break;
+                case Keys.OemMinus:
+                case Keys.Subtract:
+                    chart.FirstVisibleRecord = first + (last - first) / 4;
+                    break;
+                case Keys.Left:
+                case Keys.Right:
+                    chart.LastVisibleRecord = key == Keys.Left ? last - 1 : last + 1;
+                    break;
+                case Keys.Control | Keys.Up:
+                case Keys.Control | Keys.Down:
+                    chart.PriceMargin = Math.Max(0, chart.PriceMargin + (key == (Keys.Control | Keys.Up) ? 0.1 : -0.1));
+                    StockChartX1.Update();
+                    break;
+                case Keys.Control | Keys.G:
+                    chart.YGrid = !chart.YGrid;
+                    StockChartX1.Update();
+                    break;
+                case Keys.Home:
+                    chart.LastVisibleRecord = last - first;
+                    break;
+                case Keys.End:
+                    chart.LastVisibleRecord = chart.RecordCount - 1;
+                    break;
+                default:
+                    NCommand command = ToolbarCommand(((NCommandParent)frmChartToolBar.GInstance.m_MenuBar).Commands, key);
+                    if (command != null)
+                        command.PerformClick();
+                    else
+                        foreach (Control button in frmTimeIntrvl.GInstance.Controls.Find("btn" + key, true))
+                            InvokeOnClick(button, EventArgs.Empty);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The command among commands and their submenus whose shortcut is key; null when none is.
+        /// </summary>
+        private static NCommand ToolbarCommand(IEnumerable<NCommand> commands, Keys key)
+        {
+            foreach (NCommand command in commands)
+            {
+                NCommand found = command.Properties.Shortcut != null && command.Properties.Shortcut.Key == key ? command : ToolbarCommand(command.Commands, key);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
         #endregion
 
         #region Context menu

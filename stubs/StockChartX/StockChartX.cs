@@ -67,6 +67,10 @@ namespace STOCKCHARTXLib
         public Color CandleUpOutlineColor { get; set; } = Color.LimeGreen;
         public Color CandleDownOutlineColor { get; set; } = Color.Red;
         public int RecordCount { get { return m_Dates.Count; } }
+        /// <summary>Dotted lines across each panel at a quarter, half and three quarters of its scale.</summary>
+        public bool YGrid { get; set; }
+        /// <summary>The share of the price range left empty above and below the price panel's records.</summary>
+        public double PriceMargin { get; set; }
         #endregion
 
         #region Events (connection point)
@@ -359,6 +363,25 @@ namespace STOCKCHARTXLib
         private const int Scale = 60;
         private int m_First;
         private float m_BarWidth;
+        // The records on screen: m_Shown of them (while 0, as many as fit at three pixels a bar), ending m_Right
+        // records before the last.
+        private int m_Shown, m_Right;
+
+        private int Shown() { return Math.Max(1, Math.Min(m_Dates.Count, m_Shown > 0 ? m_Shown : (Width - Scale) / 3)); }
+
+        /// <summary>The last record on screen; setting it scrolls the chart, keeping the number of records shown.</summary>
+        public int LastVisibleRecord
+        {
+            get { return m_Dates.Count - 1 - Math.Min(m_Right, m_Dates.Count - Shown()); }
+            set { m_Right = Math.Max(0, m_Dates.Count - 1 - value); Invalidate(); }
+        }
+
+        /// <summary>The first record on screen; setting it zooms the chart, keeping the last record.</summary>
+        public int FirstVisibleRecord
+        {
+            get { return LastVisibleRecord + 1 - Shown(); }
+            set { m_Shown = Math.Max(2, LastVisibleRecord + 1 - Math.Max(0, value)); Invalidate(); }
+        }
 
         private RectangleF PanelRect(int panel)
         {
@@ -373,7 +396,7 @@ namespace STOCKCHARTXLib
             min = double.MaxValue;
             max = double.MinValue;
             foreach (Series s in m_Series.Where(s => s.Panel == panel && s.Visible))
-                for (int i = m_First; i < s.Values.Count; i++)
+                for (int i = m_First; i < Math.Min(s.Values.Count, m_First + Shown()); i++)
                     if (!double.IsNaN(s.Values[i]))
                     {
                         min = Math.Min(min, s.Values[i]);
@@ -389,6 +412,9 @@ namespace STOCKCHARTXLib
                 min -= 1;
                 max += 1;
             }
+            double margin = panel == 0 ? (max - min) * PriceMargin : 0;
+            min -= margin;
+            max += margin;
         }
 
         private static float Y(double v, RectangleF r, double min, double max) { return (float)(r.Bottom - (v - min) / (max - min) * r.Height); }
@@ -406,15 +432,17 @@ namespace STOCKCHARTXLib
                     g.DrawString("No data", Font, text, Width / 2f - 20, Height / 2f);
                     return;
                 }
-                int visible = Math.Max(1, Math.Min(m_Dates.Count, (Width - Scale) / 3));
-                m_First = m_Dates.Count - visible;
-                m_BarWidth = (Width - Scale) / (float)visible;
+                m_First = FirstVisibleRecord;
+                m_BarWidth = (Width - Scale) / (float)Shown();
                 for (int panel = 0; panel < m_Panels; panel++)
                 {
                     RectangleF r = PanelRect(panel);
                     double min, max;
                     Range(panel, out min, out max);
                     g.DrawRectangle(Pens.DimGray, r.X, r.Y, r.Width, r.Height);
+                    using (var pen = new Pen(Color.DimGray) { DashStyle = DashStyle.Dot })
+                        for (int line = 1; YGrid && line < 4; line++)
+                            g.DrawLine(pen, r.Left, r.Top + r.Height * line / 4, r.Right, r.Top + r.Height * line / 4);
                     g.DrawString(max.ToString("0.##"), Font, text, r.Right + 2, r.Top);
                     g.DrawString(min.ToString("0.##"), Font, text, r.Right + 2, r.Bottom - Font.Height);
                     DrawPanel(g, panel, r, min, max);
@@ -549,9 +577,11 @@ namespace STOCKCHARTXLib
             value = min + (r.Bottom - p.Y) / r.Height * (max - min);
         }
 
+        /// <summary>A click takes the keyboard, as the control does when it is activated.</summary>
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
+            Focus();
             if (e.Button == MouseButtons.Right)
             {
                 Fire(k => k.OnRButtonDown());
@@ -603,6 +633,14 @@ namespace STOCKCHARTXLib
 
         protected override void OnClick(EventArgs e) { base.OnClick(e); Fire(k => k.Click()); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); Fire(k => k.DoubleClick()); }
+        #endregion
+
+        #region Keys
+        /// <summary>The arrow keys are the chart's (scrolling), not the form's moves between controls.</summary>
+        protected override bool IsInputKey(Keys keyData) { Keys key = keyData & Keys.KeyCode; return (key >= Keys.Left && key <= Keys.Down) || base.IsInputKey(keyData); }
+
+        /// <summary>A key released in the chart: its virtual-key code, a repeat count of one and no flags.</summary>
+        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); Fire(k => k.OnKeyUp((short)e.KeyCode, 1, 0)); }
         #endregion
     }
 }

@@ -2,6 +2,8 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Data.SQLite;
 using System.Runtime.Serialization;
 using GALNOTIA;
@@ -148,6 +150,23 @@ namespace GALNOTIA.Charts.Tests
             // 14-period average of the closes 106..119 on the last record; none before 14 records.
             Assert.Equal(112.5, chart.StockChartX1.GetValue("Simple Moving Average", 19), 6);
             Assert.True(double.IsNaN(chart.StockChartX1.GetValue("Simple Moving Average", 12)));
+        }
+
+        [Fact]
+        public void HomeAndEndReleasedInTheChartShowItsFirstAndLastBars()
+        {
+            ctlChart chart = Chart(Reply(300));
+            STOCKCHARTXLib.StockChartX ocx = chart.StockChartX1.GetOcx();
+            int shown = ocx.LastVisibleRecord - ocx.FirstVisibleRecord;
+            Action<Keys> release = key => typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ocx, new object[] { new KeyEventArgs(key) });
+
+            release(Keys.Home);
+            Assert.Equal(0, ocx.FirstVisibleRecord);
+            Assert.Equal(shown, ocx.LastVisibleRecord);
+
+            release(Keys.End);
+            Assert.Equal(299 - shown, ocx.FirstVisibleRecord);
+            Assert.Equal(299, ocx.LastVisibleRecord);
         }
     }
 }
