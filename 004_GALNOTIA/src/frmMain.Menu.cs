@@ -185,7 +185,14 @@ namespace GALNOTIA
 
         public void mnuIndices_Click_1(object sender, CommandEventArgs e)
         {
-            ShowForm(() => Application.OpenForms.OfType<frmIndicesDisplay>().FirstOrDefault() ?? new frmIndicesDisplay());
+            frmIndicesDisplay open = Application.OpenForms.OfType<frmIndicesDisplay>().FirstOrDefault();
+            if (open != null)
+            {
+                // Closed as its own close button does, which stops its streaming.
+                ((Button)open.Controls["btnclosereg"]).PerformClick();
+                return;
+            }
+            ShowForm(() => new frmIndicesDisplay());
         }
 
         private void mnuEquityStatistics_Click(object sender, CommandEventArgs e)
@@ -245,7 +252,7 @@ namespace GALNOTIA
 
         private void mnuOIAnalysis_Click(object sender, CommandEventArgs e)
         {
-            ShowScreen("Open Interest Analysis", ref m_openinterestanalysis, () => new OpenInterestanalysis(), 1050, 600);
+            ShowScreen("Open Interest Analysis", ref m_openinterestanalysis, () => new OpenInterestanalysis(), 1360, 600);
         }
 
         private void mnuSeasonality_Click(object sender, CommandEventArgs e)

@@ -176,11 +176,6 @@ namespace Nevron.UI.WinForm.Controls
         {
             get
             {
-                // Mono's SelectedTab throws while SelectedIndex still points past the last tab removed.
-                if (Host.SelectedIndex < 0 || Host.SelectedIndex >= Host.TabCount)
-                {
-                    return null;
-                }
                 NUIDocumentHost host = Host.SelectedTab as NUIDocumentHost;
                 return host == null ? null : host.Document;
             }
@@ -220,6 +215,13 @@ namespace Nevron.UI.WinForm.Controls
             }
             if (document.Host != null)
             {
+                // A neighbour (or, for the only tab, none) is selected first: Mono's tab control, removing the selected
+                // page, would leave its index past the end.
+                if (Host.SelectedTab == document.Host)
+                {
+                    int index = Host.SelectedIndex;
+                    Host.SelectedIndex = Host.TabCount == 1 ? -1 : index == Host.TabCount - 1 ? index - 1 : index + 1;
+                }
                 Host.TabPages.Remove(document.Host);
             }
             document.Dispose();

@@ -320,7 +320,7 @@ namespace Nevron.UI.WinForm.Docking
             {
                 Parent.Controls.Remove(this);
             }
-            Form window = new Form();
+            Form window = new NForm();
             window.FormBorderStyle = FormBorderStyle.SizableToolWindow;
             window.ShowInTaskbar = false;
             window.Text = Text;

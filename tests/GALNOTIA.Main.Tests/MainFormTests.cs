@@ -90,6 +90,50 @@ namespace GALNOTIA.Main.Tests
         }
 
         [Fact]
+        public void ClosingTheSelectedLastDocumentSelectsItsNeighbourAndCtrlTabStillWorks()
+        {
+            main.Show();
+            Application.DoEvents();
+            // The screens open as document tabs (the Window Style setting), not as pop-ups.
+            string[] titles = { "Equity Statistics", "Sector Performance", "AD Ratio" };
+            foreach (string title in titles)
+                Utils.POPUPLIST_Settings[title] = "False";
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main && f.Modal).ToList())
+                    f.Close();
+            };
+            closer.Start();
+            try
+            {
+                Command("mnuEquityStatistics").PerformClick();
+                Command("mnuSectorPerformance").PerformClick();
+                Command("mnuADRatio").PerformClick();
+                Application.DoEvents();
+                NUIDocument sectors = main.m_DocMan.GetDocumentByText("Sector Performance");
+                main.m_DocMan.ActiveDocument.Client.Select();
+
+                // What Escape on the active report does.
+                main.CloseActiveDocument();
+                Application.DoEvents();
+
+                Assert.Same(sectors, main.m_DocMan.ActiveDocument);
+                NDocumentTabs tabs = main.m_DocMan.Host;
+                MethodInfo processCmdKey = typeof(NDocumentTabs).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+                int before = tabs.SelectedIndex;
+                Assert.True((bool)processCmdKey.Invoke(tabs, new object[] { new Message(), Keys.Control | Keys.Tab }));
+                Assert.NotEqual(before, tabs.SelectedIndex);
+            }
+            finally
+            {
+                closer.Stop();
+                foreach (string title in titles)
+                    Utils.POPUPLIST_Settings.Remove(title);
+            }
+        }
+
+        [Fact]
         public void CtrlL_TheMenusShortcut_HidesAndShowsTheMessageLog()
         {
             main.Show();
