@@ -20,7 +20,7 @@ namespace BrokerServer
         public long Volume;
         public int LastQty;
         public DateTime Ltt = DateTime.Now;
-        /// <summary>A future's or option's row as the derivatives lists compute it (null for the rest): its price and open interest.</summary>
+        /// <summary>A future's or option's row as the derivatives lists compute it (null for the rest): its price, open interest and its underlying's price (spot).</summary>
         public Func<JObject> Deriv;
 
         public string Key
@@ -126,6 +126,9 @@ namespace BrokerServer
         /// <summary>An index's stream quote (the fields of StreamQuote) by its key, or null; set by the indices area.</summary>
         public Func<string, JObject> IndexQuote = key => null;
 
+        /// <summary>A stock's base price of a period (WTD, MTD, YTD) as the statistics lists take it; set by the statistics area.</summary>
+        public Func<Symbol, string, double> PeriodBase = (s, period) => s.Close;
+
         /// <summary>A contract of the contract file (its code_NFO or code_BFO key) as the model's symbol, set by the derivatives area.</summary>
         public Func<string, Symbol> Contract = key => null;
 
@@ -213,11 +216,29 @@ namespace BrokerServer
             };
             if (s.Deriv != null)
             {
-                // A future's or option's open interest (d1), its change (c4) and change in % (c5), as its lists give them.
+                // A future's or option's open interest (d1), its change (c4) and change in % (c5), its underlying's price (d2) and
+                // its IVs (f6-g1), as its lists give them.
                 JObject d = s.Deriv();
                 quote["c4"] = F((double)d["opIntChg"]);
                 quote["c5"] = F((double)d["opIntChgP"]);
                 quote["d1"] = F((double)d["opInt"]);
+                quote["d2"] = F((double)d["spot"]);
+                quote["f6"] = F((double)d["bidivfut"]);
+                quote["f7"] = F((double)d["askivfut"]);
+                quote["f8"] = F((double)d["ltpivfut"]);
+                quote["f9"] = F((double)d["bidivspt"]);
+                quote["g0"] = F((double)d["askivspt"]);
+                quote["g1"] = F((double)d["ltpivspt"]);
+            }
+            else
+            {
+                // A stock's change and change in % over the week (b8, b9), month (c0, c1) and year (c2, c3), as the statistics lists take them.
+                foreach (var p in new[] { Tuple.Create("WTD", "b8", "b9"), Tuple.Create("MTD", "c0", "c1"), Tuple.Create("YTD", "c2", "c3") })
+                {
+                    double bas = PeriodBase(s, p.Item1);
+                    quote[p.Item2] = F(s.Ltp - bas);
+                    quote[p.Item3] = F((s.Ltp - bas) * 100 / bas);
+                }
             }
             return quote;
         }
@@ -245,7 +266,7 @@ namespace BrokerServer
         public JObject QuoteRow(Symbol s)
         {
             double chg = Math.Round(s.Ltp - s.Close, 2);
-            return new JObject
+            var row = new JObject
             {
                 ["sym"] = s.Key, ["trdSym"] = s.TrdSym, ["exc"] = s.Exc, ["dpNm"] = s.Sym, ["desc"] = s.Name, ["isin"] = s.Isin,
                 ["dpInsTyp"] = "EQ", ["asTyp"] = "EQUITY", ["ltSz"] = s.Lot.ToString(), ["tkSz"] = F(s.Tick),
@@ -256,6 +277,17 @@ namespace BrokerServer
                 ["hiCt"] = F(Math.Round(s.Close * 1.2, 2)), ["loCt"] = F(Math.Round(s.Close * 0.8, 2)),
                 ["yrH"] = F(Math.Round(s.Close * 1.3, 2)), ["yrLw"] = F(Math.Round(s.Close * 0.7, 2)), ["isMTFEnabled"] = "false"
             };
+            if (s.Deriv != null)
+            {
+                // A future or option: its underlying's price as spot, its strike, option type and open interest, as its lists give them.
+                JObject d = s.Deriv();
+                row["asTyp"] = (string)d["opTyp"] == "XX" ? "FUTURE" : "OPTION";
+                row["spot"] = F((double)d["spot"]);
+                row["stkPrc"] = F((double)d["stkPrc"]);
+                row["opTyp"] = d["opTyp"];
+                row["opInt"] = F((double)d["opInt"]);
+            }
+            return row;
         }
 
         public static string F(double d)

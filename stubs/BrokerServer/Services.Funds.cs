@@ -359,14 +359,14 @@ namespace BrokerServer
         }
 
         /// <summary>
-        /// Price, margin rates, whether it is an option, and its own price: a market symbol, or an NFO contract margined at its
-        /// underlying (its code as NfoContracts numbers it).
+        /// Price, margin rates, whether it is an option, and its own price: a market symbol, or an NFO or BFO contract margined at
+        /// its underlying (its code as NfoContracts and BfoContracts number it).
         /// </summary>
         private Tuple<double, double[], bool, double> Priced(string sym)
         {
             Symbol s = market.Find(sym);
-            Match nfo = Regex.Match(sym ?? "", @"^(\d+)_NFO$");
-            Underlying u = nfo.Success ? Underlyings().FirstOrDefault(x => x.Index == (int.Parse(nfo.Groups[1].Value) - 50000) / 1000) : null;
+            Match nfo = Regex.Match(sym ?? "", @"^(\d+)_(NFO|BFO)$");
+            Underlying u = nfo.Success ? Underlyings(nfo.Groups[2].Value).FirstOrDefault(x => x.Index == (int.Parse(nfo.Groups[1].Value) - 50000) / 1000) : null;
             if (s == null || u == null)
             {
                 return s == null ? null : Tuple.Create(s.Ltp, Rates(s), false, s.Ltp);

@@ -19,6 +19,7 @@ namespace BrokerServer
         {
             market.Contract = Contract;
             market.IndexQuote = IndexStreamQuote;
+            market.PeriodBase = (s, period) => (double?)Stats(s)[period] ?? s.Close;
             Route(@"/content/market/topgainerslosers/([^/]+)/([^/]+)/(gain|loss)$", (r, x) => Reply(new JObject { ["topGnrsLsrs"] = Ranked(x.Groups[1].Value, x.Groups[2].Value, x.Groups[3].Value == "gain" ? 1 : -1) }));
             Route(@"/content/market/mostactive/([^/]+)/([^/]+)$", (r, x) => Reply(new JObject { ["maList"] = new JArray(StatRows(x.Groups[1].Value, x.Groups[2].Value).OrderByDescending(o => (double)o["tV"])) }));
             Route(@"/content/market/volumebuzzers$", (r, x) => Reply(new JObject { ["vlBz"] = new JArray(StatRows(r.Q("idx"), r.Q("ped")).OrderByDescending(o => (double)o["xTime"])) }));
@@ -89,7 +90,7 @@ namespace BrokerServer
             {
                 string typ = new[] { x.Groups[3].Value, x.Groups[4].Value }.FirstOrDefault(v => v == "CE" || v == "PE");
                 string date = new[] { x.Groups[3].Value, x.Groups[4].Value }.FirstOrDefault(v => v != typ);
-                return Reply(new JObject { ["maOl"] = new JArray(Options(Expiry(date), typ, x.Groups[2].Value == "OPTIDX").OrderByDescending(o => (double)o["vol"]).Take(10)) });
+                return Reply(new JObject { ["maOl"] = new JArray(Options(Expiry(date), typ, x.Groups[2].Value == "OPTIDX", x.Groups[1].Value).OrderByDescending(o => (double)o["vol"]).Take(10)) });
             });
         }
 
@@ -621,7 +622,7 @@ namespace BrokerServer
             });
         }
 
-        /// <summary>The contract file's NFO or BFO row of a code_NFO or code_BFO key as a symbol of the price model, priced by DerivRow from then on.</summary>
+        /// <summary>The contract file's NFO or BFO row of a code_NFO or code_BFO key as a symbol of the price model, priced by DerivRow (with its underlying's price as spot) from then on.</summary>
         private Symbol Contract(string key)
         {
             string exc = key.EndsWith("_NFO") ? "NFO" : key.EndsWith("_BFO") ? "BFO" : null;
@@ -641,7 +642,11 @@ namespace BrokerServer
                             int code = Code(u, e, k ?? 0, typ, strikes);
                             if (code + "_" + exc == key)
                             {
-                                Func<JObject> row = () => DerivRow(Underlyings(exc).Single(v => v.Index == u.Index), e, k, typ);
+                                Func<JObject> row = () =>
+                                {
+                                    Underlying und = Underlyings(exc).Single(v => v.Index == u.Index);
+                                    return new JObject(DerivRow(und, e, k, typ)) { ["spot"] = und.Ltp };
+                                };
                                 JObject now = row();
                                 return new Symbol
                                 {

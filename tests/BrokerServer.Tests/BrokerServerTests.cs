@@ -88,6 +88,18 @@ namespace BrokerServer.Tests
             return tick;
         }
 
+        /// <summary>
+        /// Takes the symbol's ticks until a screen's cell holds the figure of the last one (a list filled late is written
+        /// over by the next tick), and returns the cell's value then.
+        /// </summary>
+        internal static double Ticked(string sym, Func<object> cell, Func<QuoteStreamingDataPOCO, double> figure)
+        {
+            for (int i = 0; i < 20 && Convert.ToDouble(cell()) != figure(FirstTick(sym)); i++)
+            {
+            }
+            return Convert.ToDouble(cell());
+        }
+
         internal static GetStaticData Api
         {
             get { return frmMain.GInstance.StaticDataInstance; }

@@ -60,7 +60,7 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
-        public void OiGainer_NextAndFarMonthsShowTheirOwnExpiries_BfoTheSensexOnes()
+        public void OiGainer_NextAndFarMonthsShowTheirOwnExpiries_BfoTheSensexOnes_WhoseIvKeepsWhileTicking()
         {
             LoadContracts();
             try
@@ -79,6 +79,7 @@ namespace BrokerServer.Tests
                     Rows(grid, g => g.Rows.Cast<SymGridViewRow>().All(r => r.Symbol.EndsWith("_BFO") || r.Symbol == "dat_120"));
                     Find<CheckBox>(screen, "nCheckBox1").Checked = true;  // OTM too: the Sensex's one ATM strike may not have gained OI
                     List<string> bfo = Rows(grid, g => g.Rows.Cast<SymGridViewRow>().All(r => r.Symbol.EndsWith("_BFO")));
+                    IvKeptWhileTicking(grid);
 
                     Assert.NotEmpty(next);
                     Assert.All(next, s => Assert.Contains(months[1], s));
@@ -86,6 +87,63 @@ namespace BrokerServer.Tests
                     Assert.All(far, s => Assert.Contains(months[2], s));
                     Assert.Equal(3, ContractFileCaching.BFOdick["IF"]["SENSEX"].Item2.Count);
                     Assert.NotEmpty(bfo);
+                    Assert.All(bfo, s => Assert.StartsWith("SENSEX", s));
+                }
+            }
+            finally
+            {
+                Unload();
+            }
+        }
+
+        [Fact]
+        public void OptionRow_F5ShowsItsSpotAndAnIv()
+        {
+            LoadContracts();
+            try
+            {
+                // The next month's at-the-money NIFTY call (50111_NFO), whose expiry is never today.
+                using (var screen = new ImpliedVolitility(ContractFileCaching.sym2BSI["50111_NFO"]))
+                {
+                    string spot = Find<Label>(screen, "lblSpot").Text;
+
+                    Assert.InRange(double.Parse(spot.Substring("Spot : ".Length), System.Globalization.CultureInfo.InvariantCulture), 22000 * 0.8, 22000 * 1.2);
+                    Assert.Matches(@"^IV : \d+\.\d\d %$", Find<Label>(screen, "lblIV").Text);
+                }
+            }
+            finally
+            {
+                Unload();
+            }
+        }
+
+        /// <summary>The first row's IV as listed is kept (near enough) once the screen has taken a tick of the row.</summary>
+        private static void IvKeptWhileTicking(DataGridView grid)
+        {
+            string sym = ((SymGridViewRow)grid.Rows[0]).Symbol;
+            double listed = Convert.ToDouble(grid.Rows[0].Cells["ltpivfut"].Value);
+            double ticked = BrokerServerTests.Ticked(sym, () => grid.Rows.Cast<SymGridViewRow>().First(r => r.Symbol == sym).Cells["ltpivfut"].Value, t => t.ltpivfut);
+
+            Assert.NotEqual(0d, listed);
+            Assert.InRange(ticked, listed * 0.5, listed * 2);
+        }
+
+        [Fact]
+        public void MostActiveOptions_BfoListsTheSensexOnes_WhoseIvKeepsWhileTicking()
+        {
+            LoadContracts();
+            try
+            {
+                using (var screen = new MostActiveOptions())
+                {
+                    DataGridView grid = Find<DataGridView>(screen, "gridoptionmostactive");
+                    Rows(grid, g => true);  // the screen's own first request (NFO) answered, so no late reply replaces the next
+                    Find<RadioButton>(screen, "nBFO").Checked = true;
+                    Rows(grid, g => g.Rows.Cast<SymGridViewRow>().All(r => r.Symbol == "dat_120"));  // BFO has no stock options
+                    Find<RadioButton>(screen, "nIndexOption").Checked = true;
+                    List<string> bfo = Rows(grid, g => g.Rows.Cast<SymGridViewRow>().All(r => r.Symbol.EndsWith("_BFO")));
+                    IvKeptWhileTicking(grid);
+
                     Assert.All(bfo, s => Assert.StartsWith("SENSEX", s));
                 }
             }

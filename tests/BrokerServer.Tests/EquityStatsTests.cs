@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -31,6 +32,28 @@ namespace BrokerServer.Tests
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value as string == "RELIANCE");
                 Assert.True(grid.Height > 100, "grid height " + grid.Height);
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void WeekToDate_KeepsTheChangeOfARowWhileItTicks()
+        {
+            frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            using (var screen = new MarketStatsEquity())
+            {
+                DataGridView grid = (DataGridView)screen.Controls.Find("symGridView1", true).Single();
+                Func<object> reliance = () => grid.Rows.Cast<SymGridViewRow>().Where(r => r.Symbol == "2885_NSE").Select(r => r.Cells["percentChange"].Value).FirstOrDefault();
+                BrokerServerTests.WaitFor(() => grid.Rows.Count > 0, 30);  // the screen's own first request answered, so no late reply replaces the next
+                ((RadioButton)screen.Controls.Find("nRadioButtonWTD", true).Single()).Checked = true;
+                ((RadioButton)screen.Controls.Find("nRadioButtonMostActive", true).Single()).Checked = true;
+                // RELIANCE's week began at 2400 (data.json), some 2 % below its price today.
+                BrokerServerTests.WaitFor(() => Convert.ToDouble(reliance()) > 1, 30);
+                double listed = Convert.ToDouble(reliance());
+                double ticked = BrokerServerTests.Ticked("2885_NSE", reliance, t => t.wChgp);
+
+                Assert.True(listed > 1, "RELIANCE's week change as listed: " + listed);
+                Assert.InRange(ticked, listed - 0.5, listed + 0.5);
             }
         }
     }

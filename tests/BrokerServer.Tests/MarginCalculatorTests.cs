@@ -68,14 +68,16 @@ namespace BrokerServer.Tests
             });
         }
 
-        [Fact]
-        public void BoughtOption_IsMarginedOnItsPremium()
+        /// <summary>The contract file's at-the-money call of the near expiry, one lot: NIFTY's (NFO, lot 50) and SENSEX's (BFO, lot 10).</summary>
+        [Theory]
+        [InlineData("50011_NFO", "NIFTY", "OPTIDX", "22000", 50)]
+        [InlineData("140011_BFO", "SENSEX", "IO", "72000", 10)]
+        public void BoughtOption_IsMarginedOnItsPremium(string sym, string name, string type, string strike, int lot)
         {
-            // The contract file's at-the-money NIFTY call of the near expiry (50011_NFO), one lot of 50.
-            var leg = new Margincalgetdata { margsym = "50011_NFO", margcontract = "NIFTY CE", margcompany = "NIFTY", marginstumenttype = "OPTIDX", margcepe = "CE", margexpdate = "", margstrikeprice = "22000", marglotsize = "50", margqty = "50", margaction = "BUY", margactionshort = "B" };
+            var leg = new Margincalgetdata { margsym = sym, margcontract = name + " CE", margcompany = name, marginstumenttype = type, margcepe = "CE", margexpdate = "", margstrikeprice = strike, marglotsize = lot.ToString(), margqty = lot.ToString(), margaction = "BUY", margactionshort = "B" };
             Added(leg, calc =>
             {
-                double premium = Host.Market.Find("50011_NFO").Ltp * 50;
+                double premium = Host.Market.Find(sym).Ltp * lot;
                 Assert.Equal("0", calc.gridmargin.Rows[0].Cells["Span"].Value);
                 Assert.InRange(Number(Text(calc, "lbpremium")), premium * 0.98, premium * 1.02);
                 Assert.Equal(Text(calc, "lbpremium"), Text(calc, "lbtotalmargin"));

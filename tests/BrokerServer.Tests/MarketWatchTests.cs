@@ -100,8 +100,9 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
-        public void WatchlistGrid_TakesAStreamedTickOnTheUiThread()
+        public void WatchlistGrid_TakesAStreamedTickOnTheUiThread_AnOptionsSpotIsItsUnderlyingsPrice()
         {
+            DerivativesTests.LoadContracts();
             ContractFileCaching.sym2BSI.TryGetValue("2885_NSE", out BasicStockInformation reliance);
             ContractFileCaching.sym2BSI["2885_NSE"] = reliance ?? new BasicStockInformation { StreamingSymbol = "2885_NSE", Symbol = "RELIANCE", tSym = "RELIANCE-EQ", Exchange = "NSE" };
             Utils.RefrashRate = Utils.RefrashRate ?? "2";  // the row highlight timer's seconds, read from the settings at start-up
@@ -114,18 +115,22 @@ namespace BrokerServer.Tests
                     form.Controls.Add(watch);
                     form.Show();
                     DataGridView prices = MarketWatchSearchTests.Field<DataGridView>(watch, "dgvPrices");
-                    watch.AddGridRecords(new List<BSIPOCO> { new BSIPOCO { streamingSymbol = "2885_NSE", exchange = "NSE", tradingSymbol = "RELIANCE-EQ" } });
+                    // RELIANCE and the near month's at-the-money NIFTY call.
+                    watch.AddGridRecords(new List<BSIPOCO> { new BSIPOCO { streamingSymbol = "2885_NSE", exchange = "NSE", tradingSymbol = "RELIANCE-EQ" }, new BSIPOCO { streamingSymbol = "50011_NFO", exchange = "NFO", tradingSymbol = ContractFileCaching.sym2BSI["50011_NFO"].tSym } });
                     Thread writer = null;
                     // The streamer raises its ticks on a pool thread; the grid must be written on the thread that made it.
                     prices.CellValueChanged += (s, e) => writer = prices.Columns[e.ColumnIndex].Name == "Last" ? Thread.CurrentThread : writer;
 
                     Assert.True(BrokerServerTests.WaitFor(() => writer != null));
+                    BrokerServerTests.WaitFor(() => Convert.ToDouble(prices.Rows[1].Cells["SpotPrice"].Value) > 0);
                     Assert.Same(Thread.CurrentThread, writer);
                     Assert.InRange(Convert.ToDouble(prices.Rows[0].Cells["Last"].Value), 2450 * 0.8, 2450 * 1.2);
+                    Assert.InRange(Convert.ToDouble(prices.Rows[1].Cells["SpotPrice"].Value), 22000 * 0.8, 22000 * 1.2);
                 }
             }
             finally
             {
+                DerivativesTests.Unload();
                 ContractFileCaching.sym2BSI.Remove("2885_NSE");
                 if (reliance != null)
                 {
