@@ -309,7 +309,7 @@ namespace GALNOTIA
                                                     // The values are in the same order as the dt_Table
                                                     // columns, because the search rebuild copies them
                                                     // back by index.
-                                                    dt_Table.Rows.Add(Vid, rdp.data.pbDt, rdp.data.stkLst[0].dpName, rdp.data.stkLst[0].ltp, rdp.data.stkLst[0].chgP, rdp.data.title);
+                                                    dt_Table.Rows.Add(Vid, rdp.data.pbDt, rdp.data.stkLst[0].dpName, rdp.data.stkLst[0].ltp, rdp.data.stkLst[0].chgP, rdp.data.title, rdp.data.stkLst[0].sym);
                                                     hs_AddedSymbols.Add(rdp.data.stkLst[0].sym);
                                                 }
                                             }));
@@ -390,6 +390,7 @@ namespace GALNOTIA
                 dt_Table.Columns.Add("LTP", typeof(string));
                 dt_Table.Columns.Add("LTPChange", typeof(string));
                 dt_Table.Columns.Add("ReportTitile", typeof(string));
+                dt_Table.Columns.Add("Symbol", typeof(string));
                 // The report column, as the research report grid of ResearchRecomadationcontrol has it.
                 grideqty.Columns.Add(new DataGridViewImageColumn { Name = "PDF", HeaderText = "PDF", Image = Properties.Resources.pdf1, Width = 34 });
 
@@ -567,9 +568,9 @@ namespace GALNOTIA
                 for (int i = 0; i < dupgrid.Rows.Count; i++)
                 {
 
-                    // Here the row key is the StockName value at index 2, not the symbol used
-                    // during load. Fetch and streamtosym look rows up by this key.
-                    grideqty.Rows.Add(dupgrid.Rows[i].Cells[2].Value.ToString());
+                    // The row key is the symbol at index 6, as during load. Fetch and streamtosym
+                    // look rows up by this key.
+                    grideqty.Rows.Add(dupgrid.Rows[i].Cells[6].Value.ToString());
                     grideqty.Rows[i].Cells["ID"].Value = dupgrid.Rows[i].Cells[0].Value;
                     grideqty.Rows[i].Cells["Date"].Value = dupgrid.Rows[i].Cells[1].Value;
                     grideqty.Rows[i].Cells["StockName"].Value = dupgrid.Rows[i].Cells[2].Value;

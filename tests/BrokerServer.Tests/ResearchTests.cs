@@ -60,5 +60,34 @@ namespace BrokerServer.Tests
                 Utils.RefrashRate = rate;
             }
         }
+
+        [Fact]
+        public void ResearchReports_RowsTickAfterASearchIsCleared()
+        {
+            BrokerServerTests.LoginDemo2();
+            string rate = Utils.RefrashRate;
+            Utils.RefrashRate = "1";
+            try
+            {
+                using (var screen = new ResearchReports())
+                using (MarketEventsTests.Host(screen))
+                {
+                    BrokerServerTests.WaitFor(() => screen.grideqty.Rows.Count > 0);
+                    // The user types a search and clears it: the grid is rebuilt from the search table.
+                    var search = (TextBox)typeof(ResearchReports).GetField("txt_StockName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+                    search.Text = "REL";
+                    search.Text = "";
+                    DataGridViewCell ltp = screen.grideqty.Rows[0].Cells["LTP"];
+                    ltp.Value = null;
+
+                    Assert.True(BrokerServerTests.WaitFor(() => ltp.Value != null));
+                    MarketEventsTests.Stop(screen);
+                }
+            }
+            finally
+            {
+                Utils.RefrashRate = rate;
+            }
+        }
     }
 }
