@@ -90,7 +90,7 @@ namespace GALNOTIA
                     // previous cell values.
                     row.Cells["LTP"].Value = _TickData.ltp;
                     row.Cells["Changep"].Value = _TickData.percentChange;
-                    row.Cells["ltpivfut"].Value = _TickData.ltpivspt;
+                    row.Cells["ltpivfut"].Value = _TickData.ltpivfut;
                     row.Cells["Changep"].Style.ForeColor = PercentChangeColor;
                     row.Cells["Changep"].Style.SelectionForeColor = PercentChangeColor;
                 }
@@ -176,7 +176,7 @@ namespace GALNOTIA
 
                         row.Cells["LTP"].Value = datafull.ltp;
                         row.Cells["Changep"].Value = datafull.percentChange;
-                        row.Cells["ltpivfut"].Value = datafull.ltpivspt;
+                        row.Cells["ltpivfut"].Value = datafull.ltpivfut;
                         row.Cells["Changep"].Style.ForeColor = PercentChangeColor;
                         row.Cells["Changep"].Style.SelectionForeColor = PercentChangeColor;
                     }

@@ -115,7 +115,7 @@ namespace GALNOTIA
                     Color col = TickData.percentChange > 0d ? Color.Green : TickData.percentChange < 0d ? Color.Red : Color.White;
                     row.Cells["ltp"].Value = TickData.ltp;
                     row.Cells["Changep"].Value = TickData.percentChange;
-                    row.Cells["ltpivfut"].Value = TickData.ltpivspt;
+                    row.Cells["ltpivfut"].Value = TickData.ltpivfut;
                     row.Cells["Changep"].Style.ForeColor = col;
                     row.Cells["Changep"].Style.SelectionForeColor = col;
                 }
@@ -188,7 +188,7 @@ namespace GALNOTIA
                     Color col = _TickData.percentChange > 0 ? Color.Green : _TickData.percentChange < 0 ? Color.Red : Color.White;
                     row.Cells["ltp"].Value = _TickData.ltp;
                     row.Cells["Changep"].Value = _TickData.percentChange;
-                    row.Cells["ltpivfut"].Value = _TickData.ltpivspt;
+                    row.Cells["ltpivfut"].Value = _TickData.ltpivfut;
                     row.Cells["Changep"].Style.ForeColor = col;
                     row.Cells["Changep"].Style.SelectionForeColor = col;
 
