@@ -315,6 +315,7 @@ namespace GALNOTIA
                     {
                         nstkoption.Visible = false;
                         nIndexOption.Select();
+                        nIndexOption.Checked = true;
                     }
                 }
                 else
