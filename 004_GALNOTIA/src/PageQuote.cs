@@ -137,6 +137,7 @@ namespace GALNOTIA
             {
                 if (this.stockQuote != null)
                 {
+                    this.stockQuote.StopStreaming();
                     this.stockQuote.Dispose();
                 }
 

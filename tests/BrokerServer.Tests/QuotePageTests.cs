@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -31,6 +33,33 @@ namespace BrokerServer.Tests
             Assert.Equal(11, Count(health, "bs_balance_C"));
             Assert.True(Count(health, "bs_pnl_yearly_S") > 0);
             Assert.True(Count(health, "bs_chasflow_C") > 0);
+        }
+
+        [Fact]
+        public void StockQuote_ClosedPageTakesNoMoreTicks()
+        {
+            BrokerServerTests.LoginDemo2();
+            if (!ContractFileCaching.Bingolist.Any())
+            {
+                string saved = frmMain.GInstance.AppDataPath;
+                frmMain.GInstance.AppDataPath = Path.Combine(Path.GetTempPath(), "TX3QuotePage", Guid.NewGuid().ToString("N"));
+                typeof(frmMain).GetMethod("LoadContractFiles", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frmMain.GInstance, null);
+                Directory.Delete(frmMain.GInstance.AppDataPath, true);
+                frmMain.GInstance.AppDataPath = saved;
+            }
+            SSLStreamer streamer = BrokerServerTests.StreamUp();
+            var page = new PageQuote(new BasicStockInformation("NSE", "RELIANCE") { StreamingSymbol = "2885_NSE", InstrumentType = "EQ", CompanyName = "RELIANCE INDUSTRIES LTD" });
+            page.Show();
+            var stock = (StockQuotePage)typeof(PageQuote).GetField("stockQuote", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            Label nse = (Label)typeof(StockQuotePage).GetField("StreamNSE", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(stock);
+            nse.Text = "";
+            Assert.True(BrokerServerTests.WaitFor(() => nse.Text != ""));
+
+            page.Close();
+
+            // The streamer's tick handlers: the closed page's would Invoke on its disposed window at every tick.
+            var ticks = (Delegate)typeof(SSLStreamer).GetField("eve_TouchlineTick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(streamer);
+            Assert.DoesNotContain(ticks.GetInvocationList(), d => d.Target == stock);
         }
 
         [Fact]
