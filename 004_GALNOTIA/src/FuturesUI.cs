@@ -107,6 +107,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<MiniQuoteData>(Streamer_eve_TouchlineMiniTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 if (m4DataGridViewopeninterest.Rows.Fetch(_TickData.sym, out SymGridViewRow row))
                 {
                     // A "--" price leaves the previous value and colour in place.

@@ -142,6 +142,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<MiniQuoteData>(Streamer_eve_TouchlineMiniTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 CultureInfo CuInfo = new System.Globalization.CultureInfo("hi-IN");
                 SymGridViewRow row;
 

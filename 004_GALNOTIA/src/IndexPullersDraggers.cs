@@ -125,6 +125,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<MiniQuoteData>(Streamer_eve_TouchlineMiniTick), data);
+                    return; // because we have to use invoke
+                }
                 SymGridViewRow pullerRow;
 
                 // A symbol can appear in both grids, so both are checked independently rather than

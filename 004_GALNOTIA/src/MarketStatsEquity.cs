@@ -748,6 +748,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<MiniQuoteData>(Streamer_eve_TouchlineMiniTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 SymGridViewRow row;
                 if (symGridView1.Rows.Fetch(_TickData.sym, out row))
                 {

@@ -109,6 +109,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<MiniQuoteData>(Streamer_eve_TouchlineMiniTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 SymGridViewRow row;
                 if (gridoptionmostactive.Rows.Fetch(_TickData.sym, out row))
                 {

@@ -262,6 +262,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<MiniQuoteData>(Streamer_eve_TouchlineMiniTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 // Same lakh/crore grouping as the full tick handler.
                 var cuInfo = new System.Globalization.CultureInfo("hi-IN");
                 SymGridViewRow gridrow;

@@ -174,6 +174,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<MiniQuoteData>(Streamer_eve_TouchlineMiniTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 string _Symbol = _TickData.sym;
                 List<string> thekeys = new List<string>();
                 if (dict_RCIDToSymbol.ContainsValue(_Symbol))

@@ -170,6 +170,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<MiniQuoteData>(Streamer_eve_TouchlineMiniTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 if (gridRC.Rows.Fetch(_TickData.sym, out SymGridViewRow Row))
                 {
                     // "--" marks a field with no value; that cell keeps its previous value.

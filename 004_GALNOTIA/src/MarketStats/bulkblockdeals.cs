@@ -104,6 +104,11 @@ namespace GALNOTIA.MarketStats
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<MiniQuoteData>(Streamer_eve_TouchlineMiniTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 string sym = _TickData.sym;
                 QuoteStreamingDataPOCO LastPrice = new QuoteStreamingDataPOCO();
                 if (rcidtosym.ContainsValue(sym))
