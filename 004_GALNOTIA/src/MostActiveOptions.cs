@@ -90,7 +90,7 @@ namespace GALNOTIA
                     // previous cell values.
                     row.Cells["LTP"].Value = _TickData.ltp;
                     row.Cells["Changep"].Value = _TickData.percentChange;
-                    row.Cells["ltpivfut"].Value = _TickData.ltpivspt;
+                    row.Cells["ltpivfut"].Value = _TickData.ltpivfut;
                     row.Cells["Changep"].Style.ForeColor = PercentChangeColor;
                     row.Cells["Changep"].Style.SelectionForeColor = PercentChangeColor;
                 }
@@ -109,6 +109,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<MiniQuoteData>(Streamer_eve_TouchlineMiniTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 SymGridViewRow row;
                 if (gridoptionmostactive.Rows.Fetch(_TickData.sym, out row))
                 {
@@ -176,7 +181,7 @@ namespace GALNOTIA
 
                         row.Cells["LTP"].Value = datafull.ltp;
                         row.Cells["Changep"].Value = datafull.percentChange;
-                        row.Cells["ltpivfut"].Value = datafull.ltpivspt;
+                        row.Cells["ltpivfut"].Value = datafull.ltpivfut;
                         row.Cells["Changep"].Style.ForeColor = PercentChangeColor;
                         row.Cells["Changep"].Style.SelectionForeColor = PercentChangeColor;
                     }
@@ -315,6 +320,7 @@ namespace GALNOTIA
                     {
                         nstkoption.Visible = false;
                         nIndexOption.Select();
+                        nIndexOption.Checked = true;
                     }
                 }
                 else

@@ -115,7 +115,7 @@ namespace GALNOTIA
                     Color col = TickData.percentChange > 0d ? Color.Green : TickData.percentChange < 0d ? Color.Red : Color.White;
                     row.Cells["ltp"].Value = TickData.ltp;
                     row.Cells["Changep"].Value = TickData.percentChange;
-                    row.Cells["ltpivfut"].Value = TickData.ltpivspt;
+                    row.Cells["ltpivfut"].Value = TickData.ltpivfut;
                     row.Cells["Changep"].Style.ForeColor = col;
                     row.Cells["Changep"].Style.SelectionForeColor = col;
                 }
@@ -130,6 +130,11 @@ namespace GALNOTIA
         {
             try
             {
+                if (InvokeRequired == true)    // received by the streamer's thread
+                {
+                    this.Invoke(new Action<MiniQuoteData>(Streamer_eve_TouchlineMiniTick), _TickData);
+                    return; // because we have to use invoke
+                }
                 SymGridViewRow row;
                 if (gridoigainer.Rows.Fetch(_TickData.sym, out row))
                 {
@@ -188,7 +193,7 @@ namespace GALNOTIA
                     Color col = _TickData.percentChange > 0 ? Color.Green : _TickData.percentChange < 0 ? Color.Red : Color.White;
                     row.Cells["ltp"].Value = _TickData.ltp;
                     row.Cells["Changep"].Value = _TickData.percentChange;
-                    row.Cells["ltpivfut"].Value = _TickData.ltpivspt;
+                    row.Cells["ltpivfut"].Value = _TickData.ltpivfut;
                     row.Cells["Changep"].Style.ForeColor = col;
                     row.Cells["Changep"].Style.SelectionForeColor = col;
 
