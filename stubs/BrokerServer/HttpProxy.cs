@@ -184,7 +184,8 @@ namespace BrokerServer
                     }
                 }
             }
-            catch (Exception ex) when (ex is IOException || ex is AuthenticationException || ex is ObjectDisposedException)
+            // Mono's SslStream hands a client's reset on as an AggregateException around the IOException: it ends this connection only.
+            catch (Exception ex) when (ex is IOException || ex is AuthenticationException || ex is ObjectDisposedException || ex is AggregateException && ex.InnerException is IOException)
             {
             }
         }

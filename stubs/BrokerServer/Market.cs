@@ -512,9 +512,10 @@ namespace BrokerServer
             return ByAccID(o.Acc).Orders.Where(x => x.Group == o.OrdID).ToList();
         }
 
+        /// <summary>An order's type under the login profile's ordTypes key (SL, SL-M), as the modify window and the stream handler read it.</summary>
         private static string Typ(Order o)
         {
-            return o.PrdCode == "BO" && o.Group != null && o.OrdTyp == "STOP_MARKET" ? "SL-M" : o.OrdTyp;
+            return o.OrdTyp == "STOP_LIMIT" ? "SL" : o.OrdTyp == "STOP_MARKET" ? "SL-M" : o.OrdTyp;
         }
 
         private static string BoSeqId(Order o)

@@ -300,11 +300,11 @@ namespace BrokerServer
             {
                 return Error(404, "EGN0404", "No such account");
             }
-            Func<string, string, string, double, double, double, double, double, double, double, JObject> detail = (code, sym, name, ltp, close, qty, buyVal, soldQty, soldVal, soldCost) => new JObject
+            Func<string, string, string, string, double, double, double, double, double, double, double, JObject> detail = (code, key, sym, name, ltp, close, qty, buyVal, soldQty, soldVal, soldCost) => new JObject
             {
                 ["quote"] = new JObject
                 {
-                    ["symbol"] = sym, ["displayName"] = sym, ["description"] = name, ["lastTradedPrice"] = Market.F(ltp),
+                    ["symbol"] = key, ["displayName"] = sym, ["description"] = name, ["lastTradedPrice"] = Market.F(ltp),
                     ["change"] = Market.F(ltp - close), ["changePercentage"] = Market.F(close == 0 ? 0 : (ltp - close) * 100 / close)
                 },
                 ["scripIdentifier"] = int.TryParse(code, out int id) ? id : 0, ["scripName"] = name, ["dalbedorTabShortCode"] = code == null ? "MF" : "EQ",
@@ -318,11 +318,11 @@ namespace BrokerServer
             string type = r.Q("assetType");
             if (type == "EQ" || type == null)
             {
-                rows.AddRange(HoldingLots(a).Select(l => detail(l.S.Code, l.S.Sym, l.S.Name, l.S.Ltp, l.S.Close, l.Qty, l.Cost, l.SoldQty, l.SoldValue, l.SoldCost)));
+                rows.AddRange(HoldingLots(a).Select(l => detail(l.S.Code, l.S.Key, l.S.Sym, l.S.Name, l.S.Ltp, l.S.Close, l.Qty, l.Cost, l.SoldQty, l.SoldValue, l.SoldCost)));
             }
             if (type == "MF" || type == null)
             {
-                rows.AddRange((data["mfHoldings"]?[a.AccID] ?? new JArray()).Select(f => detail(null, (string)f["sym"], (string)f["scName"], (double)f["nav"], (double)f["prevNav"],
+                rows.AddRange((data["mfHoldings"]?[a.AccID] ?? new JArray()).Select(f => detail(null, (string)f["sym"], (string)f["sym"], (string)f["scName"], (double)f["nav"], (double)f["prevNav"],
                     (double)f["units"], (double)f["units"] * (double)f["avgNav"], 0, 0, 0)));
             }
             double inv = rows.Sum(x => (double)x["unrealisedBuyValue"]), val = rows.Sum(x => (double)x["marketValue"]);

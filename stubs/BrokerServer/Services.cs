@@ -455,7 +455,12 @@ namespace BrokerServer
                         case "DELETE":
                             return Status(a.Groups.Remove(name), exists ? "Watchlist " + name + " deleted" : "No such watchlist");
                     }
-                    if (!exists)
+                    if (!exists && (list = DefaultGroup(a, name)) != null)
+                    {
+                        // A group the user never saved, whose GET answered the default list: saving it keeps that list.
+                        a.Groups[name] = list;
+                    }
+                    else if (!exists)
                     {
                         return Status(false, "No such watchlist");
                     }

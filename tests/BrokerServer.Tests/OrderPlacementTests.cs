@@ -162,6 +162,44 @@ namespace BrokerServer.Tests
             Assert.True(placed.exc == "NSE" && placed.prdCode == "MTF" && placed.trsTyp == "BUY" && placed.dur == "DAY");
         }
 
+        /// <summary>Submit, then Enter to confirm, with the program's message boxes closed as they show.</summary>
+        private static void SubmitAndConfirm(frmBuyOrder window)
+        {
+            Answering(() =>
+            {
+                Click(window, "buySubmitButton_Click");
+                Click(window, "buySubmitButton_Click");
+            });
+        }
+
+        [Fact]
+        public void SlOrder_ModifiedFromTheOrderBook_KeepsItsTypeAndTrigger()
+        {
+            // A stop-loss buy triggering well over the market (under RELIANCE's upper circuit): it waits for its trigger.
+            frmBuyOrder buy = OrderWindow(GetStaticData.BuySell.Buy, "2900", "2885_NSE");
+            int before = Book().Length;
+            EventHandler<PlaceTrade_DataArgs> place = (s, e) => frmMain.GInstance.PlaceTrade(e._tradeRequestData, e._OPT, e._MOT);
+            frmBuyOrder.PlaceTrade_Execute += place;
+            Field<ComboBox>(buy, "buyOrderTypeDDL").Text = "SL";
+            Field<TextBox>(buy, "buyTrigPriceTextBox").Text = "2899";
+            SubmitAndConfirm(buy);
+            Ord placed = Book().Skip(before).Single();
+
+            // Order Book > Modify on its row opens the window with the order's type and trigger; the user changes the price only.
+            typeof(OrderBook).GetMethod("ModifyTrade", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(OrderBook.GetInstance(), new object[] { GetStaticData.BuySell.Buy, placed.prdCode, placed });
+            string opened = Field<ComboBox>(buy, "buyOrderTypeDDL").Text, trigger = Field<TextBox>(buy, "buyTrigPriceTextBox").Text;
+            Field<TextBox>(buy, "buyPriceTextBox").Text = "2905";
+            SubmitAndConfirm(buy);
+            frmBuyOrder.PlaceTrade_Execute -= place;
+
+            Ord modified = Book().Single(o => o.ordID == placed.ordID);
+            // The order is cancelled again, so that the cash other tests' buys need is not held.
+            OrderBook.GetInstance().Cancel("NRML", modified);
+            Assert.Equal("SL", opened);
+            Assert.Equal(2899, Convert.ToDouble(trigger));
+            Assert.True(modified.ordTyp == "SL" && Convert.ToDouble(modified.prc) == 2905 && Convert.ToDouble(modified.trgPrc) == 2899 && modified.sts == "TRIGGER PENDING");
+        }
+
         [Fact]
         public void SellOrder_OnBseIntraday_IsPlacedWithTheValidityTheWindowPicks()
         {

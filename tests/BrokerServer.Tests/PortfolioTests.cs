@@ -57,6 +57,27 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void PortfolioPnl_PricesMoveWithTheStream()
+        {
+            BrokerServerTests.LoginDemo2();
+            BrokerServerTests.StreamUp();
+            string rate = Utils.RefrashRate;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            using (var form = new Form { Width = 1300, Height = 600 })
+            {
+                var pnl = new PortFolioUc { Dock = DockStyle.Fill };
+                form.Controls.Add(pnl);
+                form.Show();
+                Assert.True(BrokerServerTests.WaitFor(() => pnl.mportfolio.Rows.Count > 0));
+                double[] loaded = pnl.mportfolio.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDouble(r.Cells["colLastPrice"].Value)).ToArray();
+
+                // The rows' last prices follow the ticks of the symbols they stream.
+                Assert.True(BrokerServerTests.WaitFor(() => pnl.mportfolio.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToDouble(r.Cells["colLastPrice"].Value)).Where((ltp, i) => ltp != loaded[i]).Any()));
+            }
+            Utils.RefrashRate = rate;
+        }
+
+        [Fact]
         public void PnlTransactionHistory_OfAStock_ShowsItsTradesAndTheRunningQuantity()
         {
             BrokerServerTests.LoginDemo2();
