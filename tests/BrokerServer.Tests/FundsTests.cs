@@ -11,6 +11,8 @@ namespace BrokerServer.Tests
     /// <summary>A payout as the program's request builders send it to the stand-in (its host is BrokerServerTests').</summary>
     public class FundsTests
     {
+        private static readonly BrokerHost Host = BrokerServerTests.Host;
+
         private static GetStaticData Api
         {
             get { return frmMain.GInstance.StaticDataInstance; }
