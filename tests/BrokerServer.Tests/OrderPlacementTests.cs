@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
@@ -13,7 +14,7 @@ using Xunit;
 namespace BrokerServer.Tests
 {
     /// <summary>A bracket order as its entry form sends it, a basket from the basket window and the Buy/Sell window, against the stand-in (its host is BrokerServerTests').</summary>
-    public class OrderPlacementTests
+    public class OrderPlacementTests : IDisposable
     {
         private static readonly BasicStockInformation Sbin = new BasicStockInformation { Exchange = "NSE", tSym = "SBIN-EQ", StreamingSymbol = "3045_NSE", LotSize = "1" };
 
@@ -50,10 +51,26 @@ namespace BrokerServer.Tests
         }
 
         /// <summary>
-        /// The Buy/Sell window as the watchlist opens it on RELIANCE's BSE share (or the symbol given) at the price given, after what the
-        /// program's start reads for it: the user's order settings (the defaults on a first start) and the contract files.
+        /// The order window a test opened goes with it, and the program's reference to it (the next GetInstance builds a new one):
+        /// a hidden window left over would be closed by a later test's end of the message loop. Its owner, the host's half-built
+        /// main window, has no list of owned windows for Mono's Form to take it out of, so the window lets go of it first.
         /// </summary>
-        private static frmBuyOrder OrderWindow(GetStaticData.BuySell side, string price, string key = "500325_BSE")
+        public void Dispose()
+        {
+            frmBuyOrder window = frmBuyOrder.Instance;
+            if (window != null)
+            {
+                typeof(frmBuyOrder).GetField("GInstance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+                typeof(Form).GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(window, null);
+                window.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// What the program's start reads for the Buy/Sell window, after the login: the user's order settings (the defaults on a first
+        /// start) and the contract files.
+        /// </summary>
+        private static void Start()
         {
             BrokerServerTests.LoginDemo2();
             string saved = frmMain.GInstance.AppDataPath;
@@ -73,9 +90,43 @@ namespace BrokerServer.Tests
             }
             // The window keeps its place in the main window's settings.
             frmMain.GInstance.appsettings = frmMain.GInstance.appsettings ?? new NameValueCollection();
+        }
+
+        /// <summary>The Buy/Sell window as the watchlist opens it on RELIANCE's BSE share (or the symbol given) at the price given.</summary>
+        private static frmBuyOrder OrderWindow(GetStaticData.BuySell side, string price, string key = "500325_BSE")
+        {
+            Start();
             frmBuyOrder window = frmBuyOrder.GetInstance(side, ContractFileCaching.sym2BSI[key], price, price);
             window.Show();
             return window;
+        }
+
+        [Fact]
+        public void F1_OnAWatchlistRow_OpensTheBuyWindowOnItsSymbol()
+        {
+            Start();
+            Utils.RefrashRate = Utils.RefrashRate ?? "2";  // the row highlight timer's seconds, read from the settings at start-up
+            BrokerServerTests.StreamUp();
+            using (var form = new Form { Width = 1200, Height = 600 })
+            {
+                var watch = new ctlData { Dock = DockStyle.Fill, watchlistType = DDFDataManager.WatchlistTypes.UserDefined, watchlistName = "Keys" };
+                form.Controls.Add(watch);
+                form.Show();
+                DataGridView prices = MarketWatchSearchTests.Field<DataGridView>(watch, "dgvPrices");
+                watch.AddGridRecords(new List<BSIPOCO> { new BSIPOCO { streamingSymbol = "2885_NSE", exchange = "NSE", tradingSymbol = "RELIANCE-EQ" } });
+                // The order takes the row's streamed bid and ask.
+                Assert.True(BrokerServerTests.WaitFor(() => prices.Rows[0].Cells["Ask"].Value != null && prices.Rows[0].Cells["Bid"].Value != null));
+                prices.CurrentCell = prices.Rows[0].Cells["Ask"];
+
+                // F1 as the message loop hands it to the grid with the focus.
+                Message f1 = Message.Create(prices.Handle, 0x100, (IntPtr)Keys.F1, IntPtr.Zero);
+                Assert.True(prices.PreProcessMessage(ref f1));
+
+                frmBuyOrder buy = frmBuyOrder.Instance;
+                Assert.True(buy != null && buy.Visible);
+                Assert.Equal("2885_NSE", Field<BasicStockInformation>(buy, "m_bsi").StreamingSymbol);
+                Assert.Equal(GetStaticData.BuySell.Buy, Field<GetStaticData.BuySell>(buy, "__buysell"));
+            }
         }
 
         [Fact]

@@ -38,6 +38,10 @@ namespace BrokerServer.Tests
                 var ui = new Thread(() =>
                 {
                     SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                    // The program handles the UI thread's exceptions (Program.Main) with its own handler; without one, Mono
+                    // ends the message loop (Application.Exit) on the first, which closes every window the later tests use.
+                    MethodInfo handler = typeof(GALNOTIA.frmMain).Assembly.GetType("GALNOTIA.Program").GetMethod("ApplicationThreadException", BindingFlags.Static | BindingFlags.NonPublic);
+                    Application.ThreadException += (ThreadExceptionEventHandler)handler.CreateDelegate(typeof(ThreadExceptionEventHandler));
                     using (var runner = new XunitTestAssemblyRunner(TestAssembly, testCases, DiagnosticMessageSink, executionMessageSink, executionOptions))
                     {
                         Task run = runner.RunAsync();
