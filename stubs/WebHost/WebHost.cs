@@ -31,7 +31,7 @@ namespace WebHost
             }
         }
 
-        public static void Serve(SiteHost host, HttpListenerContext context)
+        private static void Serve(SiteHost host, HttpListenerContext context)
         {
             try
             {

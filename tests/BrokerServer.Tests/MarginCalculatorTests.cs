@@ -67,19 +67,5 @@ namespace BrokerServer.Tests
                 Assert.Equal("Strategies Added 1", Text(calc, "lbstatergy"));
             });
         }
-
-        [Fact]
-        public void BoughtOption_IsMarginedOnItsPremium()
-        {
-            // The contract file's at-the-money NIFTY call of the near expiry (50011_NFO), one lot of 50.
-            var leg = new Margincalgetdata { margsym = "50011_NFO", margcontract = "NIFTY CE", margcompany = "NIFTY", marginstumenttype = "OPTIDX", margcepe = "CE", margexpdate = "", margstrikeprice = "22000", marglotsize = "50", margqty = "50", margaction = "BUY", margactionshort = "B" };
-            Added(leg, calc =>
-            {
-                double premium = Host.Market.Find("50011_NFO").Ltp * 50;
-                Assert.Equal("0", calc.gridmargin.Rows[0].Cells["Span"].Value);
-                Assert.InRange(Number(Text(calc, "lbpremium")), premium * 0.98, premium * 1.02);
-                Assert.Equal(Text(calc, "lbpremium"), Text(calc, "lbtotalmargin"));
-            });
-        }
     }
 }

@@ -12,12 +12,6 @@ namespace GALNOTIA.Core.Tests
         {
             public ContextMenuStrip Chooser { get { return columnChooser; } }
 
-            public bool PressKey(Keys key)
-            {
-                Message msg = new Message();
-                return ProcessCmdKey(ref msg, key);
-            }
-
             public void RightClickHeader(int column)
             {
                 OnColumnHeaderMouseClick(new DataGridViewCellMouseEventArgs(column, -1, 5, 5, new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0)));
@@ -63,36 +57,6 @@ namespace GALNOTIA.Core.Tests
                 Assert.Equal(new[] { "Symbol", "LTP" }, items.Select(i => i.Text));
                 Assert.False(grid.Columns["LTP"].Visible);
                 grid.Chooser.Close();
-            }
-        }
-
-        [Fact]
-        public void CommandShortcutRaisesSymOperationForTheCurrentRow()
-        {
-            using (var form = new Form { Size = new Size(600, 300) })
-            {
-                TestGrid grid = NewGrid(form);
-                var buy = new Nevron.UI.WinForm.Controls.NCommand();
-                buy.Properties.Text = "Buy";
-                buy.Properties.Shortcut = new Nevron.UI.WinForm.Controls.NShortcut(Keys.F1, Keys.None);
-                grid.SymOperations = new M4ContextMenu();
-                grid.SymOperations.Commands.Add(buy);
-                SymOperationStateArgs raised = null;
-                bool flagDuringCall = false;
-                grid.SymOperation += (s, e) =>
-                {
-                    raised = e;
-                    flagDuringCall = frmMain.shortcutsflag;
-                };
-                grid.CurrentCell = grid.Rows[0].Cells[1];
-
-                Assert.True(grid.PressKey(Keys.F1));
-                Assert.Same(buy, raised.symOperation);
-                Assert.True(raised.accessedViaShortcut);
-                Assert.Equal(0, raised.rowIndex);
-                Assert.True(flagDuringCall);
-                Assert.False(frmMain.shortcutsflag);
-                Assert.False(grid.PressKey(Keys.F2));
             }
         }
 

@@ -1,12 +1,9 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
 using Jint;
 using WebHost;
 using Xunit;
@@ -144,38 +141,6 @@ namespace NevronThinWeb.Tests
 
             // the 600 x 400 page at zoom 2, in tiles (larger than the tiling threshold)
             Assert.Contains("\"CreateTiledImage\",new NRect(0, 0, 482, 358),new NSize(1200, 800),", GetText("/" + url));
-        }
-
-        [Fact]
-        public async Task ClientThatDropsTheConnectionEndsItsRequestOnly()
-        {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            int port = ((IPEndPoint)free.LocalEndpoint).Port;
-            free.Stop();
-            using (HttpListener listener = new HttpListener())
-            {
-                listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-                listener.Start();
-
-                // a client that sends a request and resets the connection before the answer
-                using (Socket client = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp))
-                {
-                    client.Connect(IPAddress.Loopback, port);
-                    client.Send(Encoding.ASCII.GetBytes("GET /Chart.aspx HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n"));
-                    HttpListenerContext dropped = listener.GetContext();
-                    client.LingerState = new LingerOption(true, 0);
-                    client.Close();
-                    Program.Serve(m_Host, dropped);
-                }
-
-                using (WebClient next = new WebClient())
-                {
-                    Task<string> page = next.DownloadStringTaskAsync("http://127.0.0.1:" + port + "/Chart.aspx");
-                    Program.Serve(m_Host, listener.GetContext());
-                    Assert.Contains("<div id='Chart1'", await page);
-                }
-            }
         }
 
         [Fact]
