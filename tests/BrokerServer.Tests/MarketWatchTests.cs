@@ -49,6 +49,19 @@ namespace BrokerServer.Tests
             return result;
         }
 
+        /// <summary>A user's list on the window given, holding RELIANCE's NSE share with the stream up: its prices grid.</summary>
+        internal static DataGridView RelianceWatchlist(Form form, string name)
+        {
+            Utils.RefrashRate = Utils.RefrashRate ?? "2";  // the row highlight timer's seconds, read from the settings at start-up
+            BrokerServerTests.StreamUp();
+            var watch = new ctlData { Dock = DockStyle.Fill, watchlistType = DDFDataManager.WatchlistTypes.UserDefined, watchlistName = name };
+            form.Controls.Add(watch);
+            form.Show();
+            DataGridView prices = MarketWatchSearchTests.Field<DataGridView>(watch, "dgvPrices");
+            watch.AddGridRecords(new List<BSIPOCO> { new BSIPOCO { streamingSymbol = "2885_NSE", exchange = "NSE", tradingSymbol = "RELIANCE-EQ" } });
+            return prices;
+        }
+
         [Fact]
         public void PredefinedList_ByItsId_HoldsTheIndexMembers()
         {
@@ -104,17 +117,11 @@ namespace BrokerServer.Tests
         {
             ContractFileCaching.sym2BSI.TryGetValue("2885_NSE", out BasicStockInformation reliance);
             ContractFileCaching.sym2BSI["2885_NSE"] = reliance ?? new BasicStockInformation { StreamingSymbol = "2885_NSE", Symbol = "RELIANCE", tSym = "RELIANCE-EQ", Exchange = "NSE" };
-            Utils.RefrashRate = Utils.RefrashRate ?? "2";  // the row highlight timer's seconds, read from the settings at start-up
-            BrokerServerTests.StreamUp();
             try
             {
                 using (var form = new Form { Width = 1200, Height = 600 })
                 {
-                    var watch = new ctlData { Dock = DockStyle.Fill, watchlistType = DDFDataManager.WatchlistTypes.UserDefined, watchlistName = "Ticks" };
-                    form.Controls.Add(watch);
-                    form.Show();
-                    DataGridView prices = MarketWatchSearchTests.Field<DataGridView>(watch, "dgvPrices");
-                    watch.AddGridRecords(new List<BSIPOCO> { new BSIPOCO { streamingSymbol = "2885_NSE", exchange = "NSE", tradingSymbol = "RELIANCE-EQ" } });
+                    DataGridView prices = RelianceWatchlist(form, "Ticks");
                     Thread writer = null;
                     // The streamer raises its ticks on a pool thread; the grid must be written on the thread that made it.
                     prices.CellValueChanged += (s, e) => writer = prices.Columns[e.ColumnIndex].Name == "Last" ? Thread.CurrentThread : writer;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
@@ -105,15 +104,9 @@ namespace BrokerServer.Tests
         public void F1_OnAWatchlistRow_OpensTheBuyWindowOnItsSymbol()
         {
             Start();
-            Utils.RefrashRate = Utils.RefrashRate ?? "2";  // the row highlight timer's seconds, read from the settings at start-up
-            BrokerServerTests.StreamUp();
             using (var form = new Form { Width = 1200, Height = 600 })
             {
-                var watch = new ctlData { Dock = DockStyle.Fill, watchlistType = DDFDataManager.WatchlistTypes.UserDefined, watchlistName = "Keys" };
-                form.Controls.Add(watch);
-                form.Show();
-                DataGridView prices = MarketWatchSearchTests.Field<DataGridView>(watch, "dgvPrices");
-                watch.AddGridRecords(new List<BSIPOCO> { new BSIPOCO { streamingSymbol = "2885_NSE", exchange = "NSE", tradingSymbol = "RELIANCE-EQ" } });
+                DataGridView prices = MarketWatchTests.RelianceWatchlist(form, "Keys");
                 // The order takes the row's streamed bid and ask.
                 Assert.True(BrokerServerTests.WaitFor(() => prices.Rows[0].Cells["Ask"].Value != null && prices.Rows[0].Cells["Bid"].Value != null));
                 prices.CurrentCell = prices.Rows[0].Cells["Ask"];
