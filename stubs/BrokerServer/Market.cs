@@ -79,7 +79,8 @@ namespace BrokerServer
 
     public class Market
     {
-        public readonly Dictionary<string, Symbol> Symbols = new Dictionary<string, Symbol>();
+        /// <summary>Replaced, not changed, when a contract joins (Listed): the services enumerate it without the gate.</summary>
+        public Dictionary<string, Symbol> Symbols = new Dictionary<string, Symbol>();
         public readonly Dictionary<string, Account> Accounts = new Dictionary<string, Account>(StringComparer.OrdinalIgnoreCase);
         private readonly Random random;
         private int nextId = 1000;
@@ -137,7 +138,7 @@ namespace BrokerServer
             {
                 lock (gate)
                 {
-                    Symbols[s.Key] = s;
+                    Symbols = new Dictionary<string, Symbol>(Symbols) { [s.Key] = s };
                 }
             }
             return s;
