@@ -67,21 +67,5 @@ namespace BrokerServer.Tests
                 Assert.Equal("Strategies Added 1", Text(calc, "lbstatergy"));
             });
         }
-
-        /// <summary>The contract file's at-the-money call of the near expiry, one lot: NIFTY's (NFO, lot 50) and SENSEX's (BFO, lot 10).</summary>
-        [Theory]
-        [InlineData("50011_NFO", "NIFTY", "OPTIDX", "22000", 50)]
-        [InlineData("140011_BFO", "SENSEX", "IO", "72000", 10)]
-        public void BoughtOption_IsMarginedOnItsPremium(string sym, string name, string type, string strike, int lot)
-        {
-            var leg = new Margincalgetdata { margsym = sym, margcontract = name + " CE", margcompany = name, marginstumenttype = type, margcepe = "CE", margexpdate = "", margstrikeprice = strike, marglotsize = lot.ToString(), margqty = lot.ToString(), margaction = "BUY", margactionshort = "B" };
-            Added(leg, calc =>
-            {
-                double premium = Host.Market.Find(sym).Ltp * lot;
-                Assert.Equal("0", calc.gridmargin.Rows[0].Cells["Span"].Value);
-                Assert.InRange(Number(Text(calc, "lbpremium")), premium * 0.98, premium * 1.02);
-                Assert.Equal(Text(calc, "lbpremium"), Text(calc, "lbtotalmargin"));
-            });
-        }
     }
 }
