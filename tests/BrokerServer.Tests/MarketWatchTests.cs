@@ -50,7 +50,7 @@ namespace BrokerServer.Tests
         }
 
         /// <summary>A user's list on the window given, holding RELIANCE's NSE share with the stream up: its prices grid.</summary>
-        internal static DataGridView RelianceWatchlist(Form form, string name)
+        internal static DataGridView RelianceWatchlist(Form form, string name, params BSIPOCO[] more)
         {
             Utils.RefrashRate = Utils.RefrashRate ?? "2";  // the row highlight timer's seconds, read from the settings at start-up
             BrokerServerTests.StreamUp();
@@ -58,7 +58,7 @@ namespace BrokerServer.Tests
             form.Controls.Add(watch);
             form.Show();
             DataGridView prices = MarketWatchSearchTests.Field<DataGridView>(watch, "dgvPrices");
-            watch.AddGridRecords(new List<BSIPOCO> { new BSIPOCO { streamingSymbol = "2885_NSE", exchange = "NSE", tradingSymbol = "RELIANCE-EQ" } });
+            watch.AddGridRecords(new List<BSIPOCO> { new BSIPOCO { streamingSymbol = "2885_NSE", exchange = "NSE", tradingSymbol = "RELIANCE-EQ" } }.Concat(more).ToList());
             return prices;
         }
 
@@ -122,9 +122,8 @@ namespace BrokerServer.Tests
             {
                 using (var form = new Form { Width = 1200, Height = 600 })
                 {
-                    DataGridView prices = RelianceWatchlist(form, "Ticks");
-                    // and the near month's at-the-money NIFTY call.
-                    form.Controls.OfType<ctlData>().Single().AddGridRecords(new List<BSIPOCO> { new BSIPOCO { streamingSymbol = "50011_NFO", exchange = "NFO", tradingSymbol = ContractFileCaching.sym2BSI["50011_NFO"].tSym } });
+                    // RELIANCE and the near month's at-the-money NIFTY call.
+                    DataGridView prices = RelianceWatchlist(form, "Ticks", new BSIPOCO { streamingSymbol = "50011_NFO", exchange = "NFO", tradingSymbol = ContractFileCaching.sym2BSI["50011_NFO"].tSym });
                     Thread writer = null;
                     // The streamer raises its ticks on a pool thread; the grid must be written on the thread that made it.
                     prices.CellValueChanged += (s, e) => writer = prices.Columns[e.ColumnIndex].Name == "Last" ? Thread.CurrentThread : writer;
