@@ -194,11 +194,7 @@ namespace BrokerServer.Tests
             frmBuyOrder.PlaceTrade_Execute += place;
 
             // Submit, then Enter to confirm, with nothing chosen by hand.
-            Answering(() =>
-            {
-                Click(buy, "buySubmitButton_Click");
-                Click(buy, "buySubmitButton_Click");
-            });
+            SubmitAndConfirm(buy);
             frmBuyOrder.PlaceTrade_Execute -= place;
 
             // The new user's settings name margin trading, which the window keeps for a share listed for it.
@@ -255,12 +251,7 @@ namespace BrokerServer.Tests
             frmBuyOrder.PlaceTrade_Execute += place;
             Field<ComboBox>(sell, "buyProdTypeDDL").Text = "Intraday";
 
-            // Submit, then Enter to confirm.
-            Answering(() =>
-            {
-                Click(sell, "buySubmitButton_Click");
-                Click(sell, "buySubmitButton_Click");
-            });
+            SubmitAndConfirm(sell);
             frmBuyOrder.PlaceTrade_Execute -= place;
 
             Ord placed = Book().Skip(before).Single();
