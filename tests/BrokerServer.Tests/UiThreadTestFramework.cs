@@ -42,7 +42,7 @@ namespace BrokerServer.Tests
                     // ends the message loop (Application.Exit) on the first, which closes every window the later tests use.
                     MethodInfo handler = typeof(GALNOTIA.frmMain).Assembly.GetType("GALNOTIA.Program").GetMethod("ApplicationThreadException", BindingFlags.Static | BindingFlags.NonPublic);
                     Application.ThreadException += (ThreadExceptionEventHandler)handler.CreateDelegate(typeof(ThreadExceptionEventHandler));
-                    using (var runner = new XunitTestAssemblyRunner(TestAssembly, testCases, DiagnosticMessageSink, executionMessageSink, executionOptions))
+                    using (var runner = new Runner(TestAssembly, testCases, DiagnosticMessageSink, executionMessageSink, executionOptions))
                     {
                         Task run = runner.RunAsync();
                         while (!run.IsCompleted)
@@ -54,6 +54,25 @@ namespace BrokerServer.Tests
                 });
                 ui.SetApartmentState(ApartmentState.STA);
                 ui.Start();
+            }
+        }
+
+        /// <summary>
+        /// Ends the program's streamer loop as the program's closing does (frmMain.IsAppClosed) before xunit hears the run is
+        /// over and unloads the tests' AppDomain: Mono's unload aborts the domain's threads until none is left, and now and
+        /// then fails to abort that loop (SSLStreamer.FetchAndSendOut, a pool thread), so it waited for ever.
+        /// </summary>
+        private class Runner : XunitTestAssemblyRunner
+        {
+            public Runner(ITestAssembly testAssembly, IEnumerable<IXunitTestCase> testCases, IMessageSink diagnosticMessageSink, IMessageSink executionMessageSink, ITestFrameworkExecutionOptions executionOptions)
+                : base(testAssembly, testCases, diagnosticMessageSink, executionMessageSink, executionOptions)
+            {
+            }
+
+            protected override Task BeforeTestAssemblyFinishedAsync()
+            {
+                GALNOTIA.frmMain.IsAppClosed = true;
+                return base.BeforeTestAssemblyFinishedAsync();
             }
         }
     }
