@@ -125,8 +125,8 @@ namespace BrokerServer.Tests
                     // RELIANCE and the near month's at-the-money NIFTY call.
                     DataGridView prices = RelianceWatchlist(form, "Ticks", new BSIPOCO { streamingSymbol = "50011_NFO", exchange = "NFO", tradingSymbol = ContractFileCaching.sym2BSI["50011_NFO"].tSym });
                     Thread writer = null;
-                    // The streamer raises its ticks on a pool thread; the grid must be written on the thread that made it.
-                    prices.CellValueChanged += (s, e) => writer = prices.Columns[e.ColumnIndex].Name == "Last" ? Thread.CurrentThread : writer;
+                    // The streamer raises its ticks on a pool thread; the grid must be written on the thread that made it (RELIANCE's row).
+                    prices.CellValueChanged += (s, e) => writer = e.RowIndex == 0 && prices.Columns[e.ColumnIndex].Name == "Last" ? Thread.CurrentThread : writer;
 
                     Assert.True(BrokerServerTests.WaitFor(() => writer != null));
                     BrokerServerTests.WaitFor(() => Convert.ToDouble(prices.Rows[1].Cells["SpotPrice"].Value) > 0);
