@@ -190,26 +190,35 @@ namespace BrokerServer.Tests
             // RELIANCE's NSE share, which the contract file lists for margin trading; a limit buy under the market rests.
             frmBuyOrder buy = OrderWindow(GetStaticData.BuySell.Buy, "2000", "2885_NSE");
             int before = Book().Length;
-            EventHandler<PlaceTrade_DataArgs> place = (s, e) => frmMain.GInstance.PlaceTrade(e._tradeRequestData, e._OPT, e._MOT);
-            frmBuyOrder.PlaceTrade_Execute += place;
 
             // Submit, then Enter to confirm, with nothing chosen by hand.
             SubmitAndConfirm(buy);
-            frmBuyOrder.PlaceTrade_Execute -= place;
 
             // The new user's settings name margin trading, which the window keeps for a share listed for it.
             Ord placed = Book().Skip(before).Single();
             Assert.True(placed.exc == "NSE" && placed.prdCode == "MTF" && placed.trsTyp == "BUY" && placed.dur == "DAY");
         }
 
-        /// <summary>Submit, then Enter to confirm, with the program's message boxes closed as they show.</summary>
+        /// <summary>
+        /// Submit, then Enter to confirm, with the program's message boxes closed as they show; the main window places what the
+        /// order window raises.
+        /// </summary>
         private static void SubmitAndConfirm(frmBuyOrder window)
         {
-            Answering(() =>
+            EventHandler<PlaceTrade_DataArgs> place = (s, e) => frmMain.GInstance.PlaceTrade(e._tradeRequestData, e._OPT, e._MOT);
+            frmBuyOrder.PlaceTrade_Execute += place;
+            try
             {
-                Click(window, "buySubmitButton_Click");
-                Click(window, "buySubmitButton_Click");
-            });
+                Answering(() =>
+                {
+                    Click(window, "buySubmitButton_Click");
+                    Click(window, "buySubmitButton_Click");
+                });
+            }
+            finally
+            {
+                frmBuyOrder.PlaceTrade_Execute -= place;
+            }
         }
 
         [Fact]
@@ -218,8 +227,6 @@ namespace BrokerServer.Tests
             // A stop-loss buy triggering well over the market (under RELIANCE's upper circuit): it waits for its trigger.
             frmBuyOrder buy = OrderWindow(GetStaticData.BuySell.Buy, "2900", "2885_NSE");
             int before = Book().Length;
-            EventHandler<PlaceTrade_DataArgs> place = (s, e) => frmMain.GInstance.PlaceTrade(e._tradeRequestData, e._OPT, e._MOT);
-            frmBuyOrder.PlaceTrade_Execute += place;
             Field<ComboBox>(buy, "buyOrderTypeDDL").Text = "SL";
             Field<TextBox>(buy, "buyTrigPriceTextBox").Text = "2899";
             SubmitAndConfirm(buy);
@@ -230,7 +237,6 @@ namespace BrokerServer.Tests
             string opened = Field<ComboBox>(buy, "buyOrderTypeDDL").Text, trigger = Field<TextBox>(buy, "buyTrigPriceTextBox").Text;
             Field<TextBox>(buy, "buyPriceTextBox").Text = "2905";
             SubmitAndConfirm(buy);
-            frmBuyOrder.PlaceTrade_Execute -= place;
 
             Ord modified = Book().Single(o => o.ordID == placed.ordID);
             // The order is cancelled again, so that the cash other tests' buys need is not held.
@@ -246,13 +252,9 @@ namespace BrokerServer.Tests
             // A limit sell well over the market: it rests and changes no position.
             frmBuyOrder sell = OrderWindow(GetStaticData.BuySell.Sell, "3000");
             int before = Book().Length;
-            // The main window places what the order window raises.
-            EventHandler<PlaceTrade_DataArgs> place = (s, e) => frmMain.GInstance.PlaceTrade(e._tradeRequestData, e._OPT, e._MOT);
-            frmBuyOrder.PlaceTrade_Execute += place;
             Field<ComboBox>(sell, "buyProdTypeDDL").Text = "Intraday";
 
             SubmitAndConfirm(sell);
-            frmBuyOrder.PlaceTrade_Execute -= place;
 
             Ord placed = Book().Skip(before).Single();
             Assert.True(placed.exc == "BSE" && placed.prdCode == "MIS" && placed.trsTyp == "SELL" && placed.dur == "EOS");
