@@ -137,8 +137,7 @@ namespace GALNOTIA
                 {
                     cbnfo.Invoke(new MethodInvoker(() =>
                     {
-                        if (rd.fnoLatest != null && rd.fnoLatest.Count > 0 &&
-                        string.IsNullOrEmpty(cbnfo.Text))
+                        if (rd.fnoLatest != null && rd.fnoLatest.Count > 0)
                         {
                             // fnodict holds only the expiry being streamed, keyed by its combo
                             // text, so StopStreaming knows which future to unsubscribe.
@@ -551,7 +550,7 @@ namespace GALNOTIA
                 // The futures check runs for every tick, NSE and BSE ones included, against the
                 // selected expiry's streaming symbol. After a change of expiry, ticks for the old
                 // one no longer update the panel.
-                if (cbnfo.InvokeRequired && cbnfo.IsAccessible)
+                if (cbnfo.InvokeRequired)
                 {
                     cbnfo.Invoke(new MethodInvoker(() =>
                     {

@@ -35,8 +35,8 @@ namespace BrokerServer.Tests
             Assert.True(Count(health, "bs_chasflow_C") > 0);
         }
 
-        [Fact]
-        public void StockQuote_ClosedPageTakesNoMoreTicks()
+        /// <summary>RELIANCE's quote page, opened as the program opens it (logged in, contract files loaded, stream up).</summary>
+        private static PageQuote OpenReliance(out StockQuotePage stock)
         {
             BrokerServerTests.LoginDemo2();
             if (!ContractFileCaching.Bingolist.Any())
@@ -47,19 +47,44 @@ namespace BrokerServer.Tests
                 Directory.Delete(frmMain.GInstance.AppDataPath, true);
                 frmMain.GInstance.AppDataPath = saved;
             }
-            SSLStreamer streamer = BrokerServerTests.StreamUp();
+            BrokerServerTests.StreamUp();
             var page = new PageQuote(new BasicStockInformation("NSE", "RELIANCE") { StreamingSymbol = "2885_NSE", InstrumentType = "EQ", CompanyName = "RELIANCE INDUSTRIES LTD" });
             page.Show();
-            var stock = (StockQuotePage)typeof(PageQuote).GetField("stockQuote", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
-            Label nse = (Label)typeof(StockQuotePage).GetField("StreamNSE", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(stock);
+            stock = (StockQuotePage)typeof(PageQuote).GetField("stockQuote", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page);
+            return page;
+        }
+
+        private static Label Label(StockQuotePage stock, string field)
+        {
+            return (Label)typeof(StockQuotePage).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(stock);
+        }
+
+        [Fact]
+        public void StockQuote_ClosedPageTakesNoMoreTicks()
+        {
+            PageQuote page = OpenReliance(out StockQuotePage stock);
+            Label nse = Label(stock, "StreamNSE");
             nse.Text = "";
             Assert.True(BrokerServerTests.WaitFor(() => nse.Text != ""));
 
             page.Close();
 
             // The streamer's tick handlers: the closed page's would Invoke on its disposed window at every tick.
-            var ticks = (Delegate)typeof(SSLStreamer).GetField("eve_TouchlineTick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(streamer);
+            var ticks = (Delegate)typeof(SSLStreamer).GetField("eve_TouchlineTick", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(SSLStreamer.GetStreamer());
             Assert.DoesNotContain(ticks.GetInvocationList(), d => d.Target == stock);
+        }
+
+        [Fact]
+        public void StockQuote_FuturePanelTicks()
+        {
+            PageQuote page = OpenReliance(out StockQuotePage stock);
+            Label future = Label(stock, "lb_future_stream");
+            future.Text = "";
+            Assert.True(BrokerServerTests.WaitFor(() => future.Text != ""));  // the quote's price
+            future.Text = "";
+
+            Assert.True(BrokerServerTests.WaitFor(() => future.Text != ""));
+            page.Close();
         }
 
         [Fact]
