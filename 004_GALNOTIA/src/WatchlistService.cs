@@ -703,8 +703,8 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// New-API watchlist list. An error is shown in a message box, and CallbackGetWatchlists is
-        /// raised only when the call succeeds.
+        /// New-API watchlist list. An error is shown in a message box, and CallbackGetWatchlists (usrGr)
+        /// and CallbackGetDefaultWatchlists (defGr) are raised only when the call succeeds.
         /// </summary>
         private void New_WatchlistAPI_sendRequestsWatchlists()
         {
@@ -770,6 +770,7 @@ namespace GALNOTIA
                             else
                             {
                                 this.CallbackGetWatchlists((json1["data"])["usrGr"].ToObject<List<WatchlistPOCO>>());
+                                this.CallbackGetDefaultWatchlists((json1["data"])["defGr"].ToObject<List<WatchlistPOCO>>());
                             }
 
                         }
@@ -791,7 +792,8 @@ namespace GALNOTIA
         }
         
         /// <summary>
-        /// Old-API watchlist list. On success it raises CallbackGetWatchlists with data.usrGr.
+        /// Old-API watchlist list. On success it raises CallbackGetWatchlists with data.usrGr, then
+        /// CallbackGetDefaultWatchlists with data.defGr.
         /// </summary>
         private void sendRequestsWatchlists()
         {
@@ -849,6 +851,7 @@ namespace GALNOTIA
                             else
                             {
                                 this.CallbackGetWatchlists(((json1["data"])["usrGr"]).ToObject<List<WatchlistPOCO>>());
+                                this.CallbackGetDefaultWatchlists(((json1["data"])["defGr"]).ToObject<List<WatchlistPOCO>>());
                             }
 
                         }
@@ -1210,6 +1213,7 @@ namespace GALNOTIA
 		public event Action<bool, string> CallbackRemoveSymbols = delegate { };
         public event Action<bool, string> CallbackRemoveWatchlist = delegate { };
         public event Action<List<WatchlistPOCO>> CallbackGetWatchlists = delegate { };
+        public event Action<List<WatchlistPOCO>> CallbackGetDefaultWatchlists = delegate { };
         public event Action<bool, string> CallbackCreateWatchlist = delegate { };
         /// <summary>
         /// Arguments are (success, symbol list, error message, updatedOn). The list can be null on

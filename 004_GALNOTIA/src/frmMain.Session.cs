@@ -218,6 +218,22 @@ namespace GALNOTIA
                     }));
                 }
             };
+            service.CallbackGetDefaultWatchlists += (defLists) =>
+            {
+                foreach (WatchlistPOCO def in defLists)
+                {
+                    string wID = def.wID;
+                    userDefinedWatch.Add(wID);
+                    // Only a tab the layout restored is filled; a default group opens no tab of its own here.
+                    this.BeginInvoke((MethodInvoker)(() =>
+                    {
+                        if (m_DocMan.GetDocumentByText(wID)?.Client is ctlData restored)
+                        {
+                            FillFromAccount(restored, wID);
+                        }
+                    }));
+                }
+            };
             service.requestWatchlists();
         }
 
