@@ -242,7 +242,7 @@ namespace GALNOTIA
 
         private void mnuMostActiveOptions_Click(object sender, CommandEventArgs e)
         {
-            ShowScreen("Most Active Options", ref m_MostActiveOptions, () => new MostActiveOptions(), 810, 640);
+            ShowScreen("Most Active Options", ref m_MostActiveOptions, () => new MostActiveOptions(), 960, 640);
         }
 
         private void mnuOIGainer_Click(object sender, CommandEventArgs e)
