@@ -626,7 +626,7 @@ namespace GALNOTIA
         /// <summary>
         /// A key released in the chart runs what View > Shortcuts' Charting list gives it: the context menu's handlers,
         /// the chart toolbar's command that carries the key as its shortcut (chart types, trend line, retracement), the
-        /// interval popup's button named after it (D, W, M), or the chart's own zoom, scroll, grid and price scale.
+        /// interval popup's button named after it (D, W, M; I its 1 min), or the chart's own zoom, scroll, grid and price scale.
         /// </summary>
         private void StockChartX1_OnKeyUp(object sender, _DStockChartXEvents_OnKeyUpEvent e)
         {
@@ -688,7 +688,7 @@ namespace GALNOTIA
                     if (command != null)
                         command.PerformClick();
                     else
-                        foreach (Control button in frmTimeIntrvl.GInstance.Controls.Find("btn" + key, true))
+                        foreach (Control button in frmTimeIntrvl.GInstance.Controls.Find(key == Keys.I ? "btnOne" : "btn" + key, true))
                             InvokeOnClick(button, EventArgs.Empty);
                     break;
             }
