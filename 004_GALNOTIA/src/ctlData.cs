@@ -9,6 +9,14 @@ namespace GALNOTIA
         public ctlData()
         {
             Name = "ctlData";
+            // A watchlist shows when its tab is selected: Add To Watchlist on another screen then adds to it.
+            VisibleChanged += (s, e) =>
+            {
+                if (Visible)
+                {
+                    frmMain.GInstance.lastWatchlist = this;
+                }
+            };
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
@@ -173,11 +174,17 @@ namespace GALNOTIA
             return "Quantity is above the freeze limit of " + limit + "; the order will be placed as " + orders + " orders.";
         }
 
+        /// <summary>
+        /// The watchlist whose tab was shown last (ctlData sets it); a screen's Add To Watchlist adds to it.
+        /// </summary>
+        public ctlData lastWatchlist;
+
         public void AddToWatchlist(string streamingSymbol)
         {
             try
             {
-                ctlData watchlist = m_DocMan.ActiveDocument?.Client as ctlData;
+                // The watchlist shown last, or (when its tab was closed) another one open.
+                ctlData watchlist = lastWatchlist != null && !lastWatchlist.IsDisposed ? lastWatchlist : m_DocMan.Documents.Select(d => d.Client).OfType<ctlData>().LastOrDefault();
                 if (watchlist == null)
                 {
                     MyMessagebox.Show("Please open a watchlist first.");

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using BrokerServer;
 using GALNOTIA;
+using Nevron.UI.WinForm.Controls;
 using Newtonsoft.Json;
 using Xunit;
 
@@ -87,6 +88,41 @@ namespace BrokerServer.Tests
             finally
             {
                 Utils.RefrashRate = rate;
+            }
+        }
+
+        [Fact]
+        public void ResearchRecommendation_AddToWatchlist_AddsTheRowToTheWatchlistTabShownLast()
+        {
+            BrokerServerTests.LoginDemo2();
+            DerivativesTests.LoadContracts();  // the row's future
+            // The program's document tabs: a watchlist, then the research screen over it.
+            var docs = new NDocumentManager();
+            frmMain.GInstance.m_DocMan = docs;
+            try
+            {
+                using (MarketEventsTests.Host(docs.Host))
+                {
+                    var watch = new ctlData { watchlistType = DDFDataManager.WatchlistTypes.UserDefined, watchlistName = "Research" };
+                    docs.AddDocument(new NUIDocument("Research", -1, watch));
+                    var screen = new ResearchRecommendataion();
+                    docs.AddDocument(new NUIDocument("Research Recommendation", -1, screen));
+                    Func<DataGridViewRow> row = () => screen.grideqty.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => "SBIN26DECFUT".Equals(r.Cells["StockName"].Value));
+                    BrokerServerTests.WaitFor(() => row() != null);
+                    MarketEventsTests.Stop(screen);
+                    screen.grideqty.CurrentCell = row().Cells[0];
+                    // Shift+A on the row: its Add To Watchlist.
+                    typeof(NM4DataGridView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen.grideqty, new object[] { new Message(), Keys.Shift | Keys.A });
+                    DataGridView prices = MarketWatchSearchTests.Field<DataGridView>(watch, "dgvPrices");
+
+                    Assert.True(BrokerServerTests.WaitFor(() => prices.Rows.Cast<DataGridViewRow>().Any(r => "SBIN26DECFUT".Equals(r.Cells["TradingSymbol"].Value))));
+                }
+            }
+            finally
+            {
+                frmMain.GInstance.m_DocMan = null;
+                frmMain.GInstance.lastWatchlist = null;
+                DerivativesTests.Unload();
             }
         }
     }
