@@ -940,14 +940,14 @@ namespace GALNOTIA
         }
         /// <summary>
         /// Escape closes the screen: as a popup panel when the popup setting is on, else as the
-        /// active document. Handled is set first, so typed characters never reach the sender's
-        /// default handling.
+        /// active document. Only Escape is marked handled; other keys go on to the sender, so
+        /// typing reaches the search box.
         /// </summary>
         private void ResearchRecommendataion_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
             {
-                e.Handled = true;
+                e.Handled = e.KeyChar == Convert.ToChar(Keys.Escape);
 
                 if (e.KeyChar == Convert.ToChar(Keys.Escape))
                 {
