@@ -89,5 +89,31 @@ namespace BrokerServer.Tests
                 Assert.Contains("RELIANCE", bulk);
             }
         }
+
+        [Fact]
+        public void Deals_ASecondSearchListsEachRowOnce_AndTheRowTicks()
+        {
+            BrokerServerTests.LoginDemo2();
+            using (var deals = new bulkblockdeals())
+            using (Host(deals))
+            {
+                DataGridView grid = Field<DataGridView>(deals, "grideqty");
+                Field<RadioButton>(deals, "rdBulkBlockDeal").Checked = true;
+                Shown(grid, 0, "SBIN");
+                // The user searches, leaves the box (the full list comes back) and searches again.
+                TextBox search = Field<TextBox>(deals, "txt_StockName");
+                search.Text = "SB";
+                typeof(bulkblockdeals).GetMethod("txt_StockName_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(deals, new object[] { search, EventArgs.Empty });
+                search.Text = "SBI";
+                object[] listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray();
+                DataGridViewCell ltp = grid.Rows[0].Cells["LTP"];
+                ltp.Value = "0";
+                bool ticked = BrokerServerTests.WaitFor(() => Convert.ToDouble(ltp.Value) != 0);
+                Stop(deals);
+
+                Assert.Equal(new[] { "SBIN" }, listed);
+                Assert.True(ticked);
+            }
+        }
     }
 }

@@ -1110,9 +1110,10 @@ namespace GALNOTIA.MarketStats
                 grideqty.Rows.Clear();
                 for (int i = 0; i < dupgrid.Rows.Count; i++)
                 {
-                    // The row key is read from the hidden grid by position, so the backing table's
-                    // column order must not change.
-                    string rc = dupgrid.Rows[i].Cells[15].Value.ToString();
+                    // The row key is the ID column (14), the key rcidtosym and the ticks use. It is
+                    // read from the hidden grid by position, so the backing table's column order must
+                    // not change.
+                    string rc = dupgrid.Rows[i].Cells[14].Value.ToString();
                     grideqty.Rows.Add(rc);
                     grideqty.Rows[rc].Cells["StockName"].Value = dupgrid.Rows[i].Cells[0].Value;
                     grideqty.Rows[rc].Cells["exchange"].Value = dupgrid.Rows[i].Cells[1].Value;
@@ -1184,10 +1185,11 @@ namespace GALNOTIA.MarketStats
             }
             if (rd.data.body.tableData.Count > 0)
             {
-                // The map is cleared together with the grid because the rows are rebuilt with new
-                // keys starting at "0".
+                // The map and the backing table are cleared together with the grid because the rows
+                // are rebuilt (and added to the table again) with new keys starting at "0".
                 grideqty.Rows.Clear();
                 rcidtosym.Clear();
+                table.Rows.Clear();
                 Cursor.Current = Cursors.WaitCursor;
                 // The view is chosen by which button is checked. When neither insider nor
                 // substantial is checked, the deal view is assumed.
