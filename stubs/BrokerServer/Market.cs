@@ -56,6 +56,8 @@ namespace BrokerServer
         /// <summary>Cover/bracket: the exit legs placed once this order fills; legs of one Group cancel each other when one fills.</summary>
         public List<JObject> Legs = new List<JObject>();
         public string Group;
+        /// <summary>The order as the book read at each of its updates (placed, triggered, modified, filled, cancelled, rejected), with the update's time.</summary>
+        public readonly List<JObject> Steps = new List<JObject>();
     }
 
     public class Fill
@@ -489,6 +491,10 @@ namespace BrokerServer
 
         private void Publish(Order o)
         {
+            JObject step = OrderRow(o);
+            step["rcvTim"] = DateTime.Now.ToString("HH:mm:ss");
+            step["rcvDt"] = DateTime.Now.ToString("dd/MM/yyyy");
+            o.Steps.Add(step);
             Raise(o.Acc, LiveOrder(o));
         }
 
@@ -545,8 +551,8 @@ namespace BrokerServer
             return ByAccID(o.Acc).Orders.Where(x => x.Group == o.OrdID).ToList();
         }
 
-        /// <summary>An order's type under the login profile's ordTypes key (SL, SL-M), as the modify window and the stream handler read it.</summary>
-        private static string Typ(Order o)
+        /// <summary>An order's type under the login profile's ordTypes key (SL, SL-M), as the books, the order history, the modify window and the stream handler read it.</summary>
+        public static string Typ(Order o)
         {
             return o.OrdTyp == "STOP_LIMIT" ? "SL" : o.OrdTyp == "STOP_MARKET" ? "SL-M" : o.OrdTyp;
         }
@@ -582,7 +588,7 @@ namespace BrokerServer
         {
             Symbol s = Find(f.Sym);
             Order ord = ByAccID(f.Acc)?.Orders.FirstOrDefault(o => o.OrdID == f.OrdID);
-            string ordTyp = ord?.OrdTyp;
+            string ordTyp = ord == null ? null : Typ(ord);
             var row = new JObject
             {
                 ["flID"] = f.FlID, ["fID"] = f.FlID, ["ordID"] = f.OrdID, ["oID"] = f.OrdID, ["trdID"] = f.FlID, ["sym"] = f.Sym,

@@ -395,7 +395,10 @@ namespace BrokerServer
             double ltp = Price(u.Ltp, expiry, strike ?? 0, typ), close = Price(u.Close, expiry, strike ?? 0, typ, 1);
             double oi = ((code * 7919L) % 90 + 10) * u.Lot * 100, oiChg = Math.Round(oi * ((code % 9) - 4) / 40);
             double chgP = Math.Round((ltp - close) * 100 / close, 2);
-            double iv = typ == null ? 0 : Math.Round(100 * Math.Max(0.05, ltp - Math.Max(0, typ == "CE" ? u.Ltp - strike.Value : strike.Value - u.Ltp)) / (u.Ltp * 0.4 * Math.Sqrt(((expiry - DateTime.Today).TotalDays + 1) / 365)), 2);
+            // An option's IV against a price of its underlying: against the spot (the underlying's price) and against the
+            // future (the underlying's future of the same expiry).
+            Func<double, double> ivAt = und => typ == null ? 0 : Math.Round(100 * Math.Max(0.05, ltp - Math.Max(0, typ == "CE" ? und - strike.Value : strike.Value - und)) / (und * 0.4 * Math.Sqrt(((expiry - DateTime.Today).TotalDays + 1) / 365)), 2);
+            double iv = ivAt(u.Ltp), ivFut = ivAt(Price(u.Ltp, expiry, 0, null));
             long lots = (code * 31) % 50 * 10 + u.Volume;
             bool atm = strike != null && Math.Abs(strike.Value - u.Ltp) <= Step(u.Close) / 2;
             return new JObject
@@ -405,7 +408,7 @@ namespace BrokerServer
                 ["h"] = Math.Max(ltp, Price(u.High, expiry, strike ?? 0, typ)), ["l"] = Math.Min(ltp, Price(u.Low, expiry, strike ?? 0, typ)),
                 ["vol"] = lots, ["lts"] = lots, ["lot"] = u.Lot, ["opInt"] = oi, ["opIntChg"] = oiChg, ["opIntChgP"] = Math.Round(oiChg * 100 / (oi - oiChg), 2),
                 ["stkPrc"] = strike ?? 0, ["opTyp"] = typ ?? "XX", ["cat"] = atm ? "ATM" : (typ == "CE") == (strike < u.Ltp) ? "ITM" : "OTM",
-                ["ltpivspt"] = iv, ["ltpivfut"] = iv, ["askivspt"] = iv, ["askivfut"] = iv, ["bidivspt"] = iv, ["bidivfut"] = iv
+                ["ltpivspt"] = iv, ["ltpivfut"] = ivFut, ["askivspt"] = iv, ["askivfut"] = ivFut, ["bidivspt"] = iv, ["bidivfut"] = ivFut
             };
         }
 

@@ -1,6 +1,7 @@
 // Stand-in for the broker's order-screen services beyond placing orders: square-off of net positions, position
-// conversion, the order history (today's orders of the account plus the data file's earlier ones) and the order /
-// trade details of the transaction log. Answers are computed from the request, the Market state and data.json.
+// conversion, the order history (today's orders of the account plus the data file's earlier ones), an order's
+// details (its steps) and the order / trade details of the transaction log. Answers are computed from the request,
+// the Market state and data.json.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -17,6 +18,7 @@ namespace BrokerServer
             Route(@"/eq/trade/position/sqroff/v2/([^/]+)$", SquareOff);
             Route(@"/trade-services/Trade/PositionConversion/1\.0\.0$", PositionConversion);
             Route(@"/mw-eq/eq/order/history/([^/]+)$", (r, x) => Book(r, x.Groups[1].Value, a => OrderHistory(r, a)));
+            Route(@"/eq/order/details/([^/]+)$", (r, x) => Book(r, x.Groups[1].Value, a => a.Orders.FirstOrDefault(o => o.OrdID == r.Q("ordId")) is Order o ? new JObject { ["type"] = "ORDER_DETAILS", ["ord"] = new JArray(o.Steps.ToList()) } : null, "No such order"));
             Route(@"/trade-services/Trade/GetOrderDetails/", (r, x) => ByAppIdKey(r, a => HttpResp.Json(new JObject { ["response"] = new JObject { ["infoID"] = "0", ["data"] = new JObject { ["ord"] = new JArray(a.Orders.ToList().Select(market.OrderRow)) } } })));
             Route(@"/trade-services/Trade/GetTradeDetails/", (r, x) => ByAppIdKey(r, a => Reply(new JObject { ["type"] = "TRADE_BOOK", ["trade"] = new JArray(a.Fills.ToList().Select(f => market.TradeRow(f))) })));
         }
@@ -103,7 +105,7 @@ namespace BrokerServer
                 return new JObject
                 {
                     ["ordID"] = o.OrdID, ["nstReqID"] = o.OrdID, ["exOID"] = "EX" + o.OrdID, ["exc"] = s?.Exc, ["trdSym"] = s?.TrdSym, ["symName"] = s?.Sym,
-                    ["trsTyp"] = o.Action, ["ordTyp"] = o.OrdTyp, ["prdCode"] = o.PrdCode, ["dur"] = o.Dur, ["qtyTF"] = o.Qty.ToString(), ["flQty"] = o.FlQty.ToString(),
+                    ["trsTyp"] = o.Action, ["ordTyp"] = Market.Typ(o), ["prdCode"] = o.PrdCode, ["dur"] = o.Dur, ["qtyTF"] = o.Qty.ToString(), ["flQty"] = o.FlQty.ToString(),
                     ["unFlSz"] = (o.Qty - o.FlQty).ToString(), ["prcTF"] = Market.F(o.LmPrc), ["trgPrc"] = Market.F(o.TrgPrc), ["avgPrc"] = Market.F(o.AvgPrc),
                     ["dsQty"] = "0", ["sts"] = o.Sts, ["rjRsn"] = o.RjRsn, ["flDtTim"] = o.Time.ToString("dd/MM/yyyy HH:mm:ss"), ["exTimStm"] = o.Time.ToString("dd/MM/yyyy HH:mm:ss"), ["ordSrc"] = "TX3"
                 };

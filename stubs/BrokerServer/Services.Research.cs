@@ -224,14 +224,15 @@ namespace BrokerServer
 
         /// <summary>
         /// SnapQuote {request:{data:{exc,tSym}}}: the touchline (tI) and the best five bids (bFB) and asks (bFA) of the
-        /// contract at the model's current price, with the account's net position in it.
+        /// contract at the model's current price, with the account's net position in it. A currency future is found by its
+        /// contract file's trading symbol (e.g. USDINR26DECFUT).
         /// </summary>
         private HttpResp SnapQuote(HttpReq r, Match x)
         {
             return Authed(r, a =>
             {
                 JObject d = r.Json;
-                Symbol s = market.Symbols.Values.FirstOrDefault(c => c.TrdSym == (string)d["tSym"] && c.Exc == (string)d["exc"]) ?? market.Find((string)d["tSym"]);
+                Symbol s = market.Symbols.Values.FirstOrDefault(c => (c.Exc == "CDS" ? CurrencyTrdSym(c) : c.TrdSym) == (string)d["tSym"] && c.Exc == (string)d["exc"]) ?? market.Find((string)d["tSym"]);
                 if (s == null)
                 {
                     return Error(404, "EGN0404", "No quote for " + (string)d["tSym"]);

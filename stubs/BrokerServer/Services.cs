@@ -267,8 +267,8 @@ namespace BrokerServer
             // BSE also takes EOS (end of session), the validity the order window picks on BSE after a product change.
             Func<string, JArray> validity = e => new JArray(new[] { "DAY", "IOC" }.Concat(e == "BSE" ? new[] { "EOS" } : new string[0]).Select(v => new JObject { ["dpNm"] = v, ["vaVal"] = v }));
             Func<string, JArray> withGtc = e => new JArray(validity(e).Concat(new[] { "GTC", "GTD" }.Select(v => new JObject { ["dpNm"] = v, ["vaVal"] = v })));
-            // The exchanges of the symbols, and NFO, whose contract-file futures and options the model quotes and trades.
-            List<string> excs = market.Symbols.Values.Select(s => s.Exc).Concat(new[] { "NFO" }).Distinct().ToList();
+            // The exchanges of the symbols, and NFO and BFO, whose contract-file futures and options the model quotes and trades.
+            List<string> excs = market.Symbols.Values.Select(s => s.Exc).Concat(new[] { "NFO", "BFO" }).Distinct().ToList();
             // The names the order window and settings give the products: delivery on the cash exchanges (margin trading on
             // NSE, whose contract file lists the MTF shares), carry-forward on the derivatives exchanges.
             Func<string, string> carry = e => e == "NSE" || e == "BSE" ? "Delivery (CNC)" : "Delivery Plus (NRML)";
@@ -532,6 +532,7 @@ namespace BrokerServer
             });
         }
 
+        /// <summary>The user's groups (usrGr) and the default ones (defGr); a default list the user saved stays a default group, listed once.</summary>
         private static JObject GroupList(Account a)
         {
             lock (a.Groups)
@@ -539,7 +540,7 @@ namespace BrokerServer
                 return new JObject
                 {
                     ["type"] = "GROUPS",
-                    ["usrGr"] = new JArray(a.Groups.Keys.Select(g => new JObject { ["wID"] = g, ["wName"] = g, ["grID"] = g, ["grName"] = g, ["tab"] = "USER", ["tabtype"] = "USER", ["edit"] = "true" })),
+                    ["usrGr"] = new JArray(a.Groups.Keys.Where(g => !DefaultGroups.Contains(g)).Select(g => new JObject { ["wID"] = g, ["wName"] = g, ["grID"] = g, ["grName"] = g, ["tab"] = "USER", ["tabtype"] = "USER", ["edit"] = "true" })),
                     ["defGr"] = new JArray(DefaultGroups.Select(g => new JObject { ["wID"] = g, ["wName"] = g, ["grID"] = g, ["grName"] = g, ["edit"] = "false" }))
                 };
             }
