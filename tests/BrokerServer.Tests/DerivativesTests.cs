@@ -117,15 +117,17 @@ namespace BrokerServer.Tests
             }
         }
 
-        /// <summary>The first row's IV as listed is kept (near enough) once the screen has taken a tick of the row.</summary>
+        /// <summary>The first row's future IV as listed is kept (near enough) once the screen has taken a tick of the row, and is the tick's future IV.</summary>
         private static void IvKeptWhileTicking(DataGridView grid)
         {
             string sym = ((SymGridViewRow)grid.Rows[0]).Symbol;
             double listed = Convert.ToDouble(grid.Rows[0].Cells["ltpivfut"].Value);
-            double ticked = BrokerServerTests.Ticked(sym, () => grid.Rows.Cast<SymGridViewRow>().First(r => r.Symbol == sym).Cells["ltpivfut"].Value, t => t.ltpivfut);
+            QuoteStreamingDataPOCO tick = null;
+            double ticked = BrokerServerTests.Ticked(sym, () => grid.Rows.Cast<SymGridViewRow>().First(r => r.Symbol == sym).Cells["ltpivfut"].Value, t => (tick = t).ltpivfut);
 
             Assert.NotEqual(0d, listed);
             Assert.InRange(ticked, listed * 0.5, listed * 2);
+            Assert.Equal(tick.ltpivfut, ticked);
         }
 
         [Fact]
@@ -138,9 +140,7 @@ namespace BrokerServer.Tests
                 {
                     DataGridView grid = Find<DataGridView>(screen, "gridoptionmostactive");
                     Rows(grid, g => true);  // the screen's own first request (NFO) answered, so no late reply replaces the next
-                    Find<RadioButton>(screen, "nBFO").Checked = true;
-                    Rows(grid, g => g.Rows.Cast<SymGridViewRow>().All(r => r.Symbol == "dat_120"));  // BFO has no stock options
-                    Find<RadioButton>(screen, "nIndexOption").Checked = true;
+                    Find<RadioButton>(screen, "nBFO").Checked = true;  // BFO has no stock options: the screen turns to index options
                     List<string> bfo = Rows(grid, g => g.Rows.Cast<SymGridViewRow>().All(r => r.Symbol.EndsWith("_BFO")));
                     IvKeptWhileTicking(grid);
 

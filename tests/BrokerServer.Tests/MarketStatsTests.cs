@@ -19,8 +19,8 @@ namespace BrokerServer.Tests
         public void TopGainers_ListTheExchangeAskedFor()
         {
             frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
-            // The model's walk now and then holds every NSE stock under its close for longer than the wait: SBIN is set a
-            // rupee over its close. The reply's change is rounded to 0.01 %: a stock counts as a mover once it has moved that much.
+            // SBIN is set a rupee over its close, so that one NSE stock is a gainer: the model's walk can hold every NSE stock under
+            // its close for longer than the wait. The reply's change is rounded to 0.01 %: a stock counts as a mover once it has moved that much.
             Symbol sbin = Host.Market.Symbols["3045_NSE"];
             sbin.Ltp = sbin.Close + 1;
             SpinWait.SpinUntil(() => Host.Market.Symbols.Values.Count(s => s.Exc == "NSE" && s.Ltp - s.Close >= s.Close / 10000) >= 1, 10000);

@@ -59,8 +59,8 @@ namespace BrokerServer.Tests
 
         /// <summary>
         /// Ends the program's streamer loop as the program's closing does (frmMain.IsAppClosed) before xunit hears the run is
-        /// over and unloads the tests' AppDomain: Mono's unload aborts the domain's threads until none is left, and now and
-        /// then fails to abort that loop (SSLStreamer.FetchAndSendOut, a pool thread), so it waited for ever.
+        /// over and unloads the tests' AppDomain: Mono's unload aborts the domain's threads until none is left and can fail
+        /// to abort that loop (SSLStreamer.FetchAndSendOut, a pool thread), and would then wait on it for ever.
         /// </summary>
         private class Runner : XunitTestAssemblyRunner
         {
