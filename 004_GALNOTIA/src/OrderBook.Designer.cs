@@ -174,6 +174,7 @@ namespace GALNOTIA
             // 
             // txt_StockName
             // 
+            this.txt_StockName.BackColor = System.Drawing.Color.Black;
             this.txt_StockName.ForeColor = System.Drawing.Color.Gray;
             this.txt_StockName.Location = new System.Drawing.Point(110, 6);
             this.txt_StockName.Name = "txt_StockName";
@@ -680,6 +681,7 @@ namespace GALNOTIA
             // 
             // dupgrid
             // 
+            this.dupgrid.AllowUserToAddRows = false;
             this.dupgrid.Location = new System.Drawing.Point(0, 0);
             this.dupgrid.Name = "dupgrid";
             this.dupgrid.Size = new System.Drawing.Size(10, 10);
@@ -697,6 +699,7 @@ namespace GALNOTIA
             // 
             // txt_cmp_StockName
             // 
+            this.txt_cmp_StockName.BackColor = System.Drawing.Color.Black;
             this.txt_cmp_StockName.ForeColor = System.Drawing.Color.Gray;
             this.txt_cmp_StockName.Location = new System.Drawing.Point(110, 6);
             this.txt_cmp_StockName.Name = "txt_cmp_StockName";
@@ -926,6 +929,7 @@ namespace GALNOTIA
             // 
             // cmpdupgrid
             // 
+            this.cmpdupgrid.AllowUserToAddRows = false;
             this.cmpdupgrid.Location = new System.Drawing.Point(0, 0);
             this.cmpdupgrid.Name = "cmpdupgrid";
             this.cmpdupgrid.Size = new System.Drawing.Size(10, 10);

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GALNOTIA;
@@ -33,6 +34,40 @@ namespace BrokerServer.Tests
             OrderBook.GetInstance().Cancel("NRML", BookedOrder(id));
 
             Assert.Equal("CANCELLED", BookedOrder(id).sts);
+        }
+
+        [Fact]
+        public void OrderBookSearch_ListsTheMatchingOrdersOnly()
+        {
+            BrokerServerTests.LoginDemo2();
+            string id = (string)BrokerServerTests.Place("1594_NSE", TradeType.BUY, OrderType.LIMIT, "1", "1000")["oID"];
+            frmMain.GInstance.ReportSynth = new ReportSynthesizer();
+            typeof(ReportSynthesizer).GetMethod("LoadOrderBook", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frmMain.GInstance.ReportSynth, new object[] { false });
+            BrokerServerTests.WaitFor(() => frmMain.GInstance.ReportSynth.GetAllOpenOrders().ContainsKey(id));
+            string rate = Utils.RefrashRate;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            OrderBook book = OrderBook.GetInstance();
+            var search = (TextBox)typeof(OrderBook).GetField("txt_StockName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(book);
+            Action<string> type = text =>
+            {
+                search.Clear();  // as the box's click clears its hint
+                Array.ForEach(text.ToCharArray(), c => search.AppendText(c.ToString()));  // a search a key
+            };
+            using (var form = new Form())
+            {
+                form.Controls.Add(book);
+                form.Show();  // OrderBook_Load fills the grids from the book loaded above
+                type("INFY");
+                string[] listed = book.DgvOpenOrderBook.Rows.Cast<SymGridViewRow>().Select(r => r.Symbol).ToArray();
+                type("XYZ");
+                int none = book.DgvOpenOrderBook.Rows.Count;
+                form.Controls.Remove(book);  // the shared book outlives this window
+
+                Assert.Contains(id, listed);
+                Assert.All(listed, key => Assert.Equal("1594_NSE", frmMain.GInstance.ReportSynth.GetAllOpenOrders()[key].sym));
+                Assert.Equal(0, none);
+            }
+            Utils.RefrashRate = rate;
         }
 
         [Fact]
