@@ -372,6 +372,11 @@ namespace GALNOTIA
 
         public void mnuorderbook_Click(object sender, CommandEventArgs e)
         {
+            // OrderBook_Load fills the book on its first show only; a book shown before is filled again here.
+            if (m_orderbook != null && m_orderbook.Created)
+            {
+                m_orderbook.LoadOrderBook();
+            }
             ShowScreen("Order Book", ref m_orderbook, () => OrderBook.GetInstance(), 1200, 500, true);
         }
 
