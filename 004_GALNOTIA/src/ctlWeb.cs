@@ -24,6 +24,8 @@ namespace GALNOTIA
         public ctlWeb(string sURL, string sTitle, frmMain oMain,bool clearcache=true)
         {
             InitializeComponent();
+            frmMain.GInstance.ClosePostLogin_Event -= GInstance_ClosePostLogin_Event;
+            frmMain.GInstance.ClosePostLogin_Event += GInstance_ClosePostLogin_Event;
             m_frmMain = oMain;
             URL = sURL;
             Title = sTitle;

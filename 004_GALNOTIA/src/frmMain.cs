@@ -288,7 +288,9 @@ namespace GALNOTIA
             userDefinedWatch = new List<string>();
             BO_listofsym = new List<string>();
             ChartCaching = new Dictionary<string, List<ChartCaching>>();
-            LinkDic = new Dictionary<string, string>();
+            // The web pages' addresses are kept beside the layout, which reopens its pages by title.
+            string links = Path.Combine(AppDataPath, "User", "Layout Persistency", "LinkDic.json");
+            LinkDic = File.Exists(links) ? JsonConvert.DeserializeObject<Dictionary<string, string>>(File.ReadAllText(links)) : new Dictionary<string, string>();
 
             StaticDataInstance = GetStaticData.getStaticDataInstance;
             StaticDataInstance.LogOffListener -= StaticDataInstance_LogOffListener;
@@ -474,6 +476,7 @@ namespace GALNOTIA
             try
             {
                 new LayoutPersistency().Save(true);
+                File.WriteAllText(Path.Combine(AppDataPath, "User", "Layout Persistency", "LinkDic.json"), JsonConvert.SerializeObject(LinkDic));
             }
             catch (Exception ex)
             {
