@@ -191,7 +191,9 @@ namespace GALNOTIA
         public void OpenAllUserWatchLists()
         {
             WatchlistService service = new WatchlistService();
-            service.CallbackGetWatchlists += (wLists) =>
+            // The user's own lists fill a restored tab or open a new one; a default group (My Holdings, My Positions)
+            // fills only a tab the layout restored.
+            Action<List<WatchlistPOCO>, bool> take = (wLists, openNew) =>
             {
                 WatchlistOperations operations = new WatchlistOperations();
                 foreach (WatchlistPOCO wlist in wLists)
@@ -207,6 +209,10 @@ namespace GALNOTIA
                             FillFromAccount(restored, wID);
                             return;
                         }
+                        if (!openNew)
+                        {
+                            return;
+                        }
                         operations.loadFromAccount(wID, ctl =>
                         {
                             if (ctl != null && m_DocMan.GetDocumentByText(wID) == null)
@@ -218,22 +224,8 @@ namespace GALNOTIA
                     }));
                 }
             };
-            service.CallbackGetDefaultWatchlists += (defLists) =>
-            {
-                foreach (WatchlistPOCO def in defLists)
-                {
-                    string wID = def.wID;
-                    userDefinedWatch.Add(wID);
-                    // Only a tab the layout restored is filled; a default group opens no tab of its own here.
-                    this.BeginInvoke((MethodInvoker)(() =>
-                    {
-                        if (m_DocMan.GetDocumentByText(wID)?.Client is ctlData restored)
-                        {
-                            FillFromAccount(restored, wID);
-                        }
-                    }));
-                }
-            };
+            service.CallbackGetWatchlists += (wLists) => take(wLists, true);
+            service.CallbackGetDefaultWatchlists += (defLists) => take(defLists, false);
             service.requestWatchlists();
         }
 
