@@ -3,10 +3,12 @@
 // in its own application domain (ApplicationHost) and each request goes through HttpRuntime.ProcessRequest.
 // Usage: mono WebHost.exe <site folder> <port>   (listens on 127.0.0.1 only)
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Web;
 using System.Web.Hosting;
@@ -107,11 +109,20 @@ namespace WebHost
             return (SiteHost)ApplicationHost.CreateApplicationHost(typeof(SiteHost), "/", Path.GetFullPath(root));
         }
 
+        // A session's requests run one after another, as ASP.NET's own servers run them: Mono's in-process session
+        // store takes a session out and puts it back at the end of each request, and a request of the same session
+        // that looked for it in between would get a new session. Requests of different sessions run at once.
+        private static readonly ConcurrentDictionary<string, object> sessions = new ConcurrentDictionary<string, object>();
+
         public SiteResponse Process(string verb, string page, string query, string[] headers, byte[] body)
         {
             Worker worker = new Worker(verb, page, query, headers, body);
-            HttpRuntime.ProcessRequest(worker);
-            worker.Done.WaitOne();
+            Match session = Regex.Match(worker.GetKnownRequestHeader(HttpWorkerRequest.HeaderCookie) ?? "", "ASP.NET_SessionId=([^;]*)");
+            lock (session.Success ? sessions.GetOrAdd(session.Groups[1].Value, id => new object()) : new object())
+            {
+                HttpRuntime.ProcessRequest(worker);
+                worker.Done.WaitOne();
+            }
             return new SiteResponse { Status = worker.Status, Headers = worker.ResponseHeaders.ToArray(), Body = worker.Output.ToArray() };
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -148,6 +149,16 @@ namespace NevronThinWeb.Tests
         {
             OpenChart();
             Assert.StartsWith("[\"ShowError\"", GetText("/NThinChartControlHttpHandler.axd?Request=LS;Id=Other!GUS;"));
+        }
+
+        [Fact]
+        public void RequestsOfOneSessionAtOnceKeepTheSession()
+        {
+            // an update's images (the toolbar's and the chart's) asked for at once, as the browser does (here each twice, 200
+            // times): no answer gives the page a new session
+            string[] images = Regex.Matches(OpenChart(), "N[A-Za-z]+HttpHandler\\.axd\\?Request=LS;Id=[^\"]*!SSI;[^\"]*").Cast<Match>().Select(m => "/" + m.Value).ToArray();
+            for (int i = 0; i < 200; i++)
+                Assert.All(images.Concat(images).AsParallel().Select(url => Get(url).GetHeader("Set-Cookie")).ToArray(), Assert.Null);
         }
 
         [Fact]
