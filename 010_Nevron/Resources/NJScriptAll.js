@@ -129,9 +129,10 @@ NThinWebControl.prototype.Arguments =
     CreateServerMouseEventTool: 8, CreateTooltipTool: 6, SetAutoUpdate: 2, ClearClientTools: 0, CustomCommand: 1, UpdateSizes: 3
 };
 
+// The control's element has no font size (font-size:0px), so the error's text takes its own.
 NThinWebControl.prototype.ShowError = function (message)
 {
-    $(this.View).empty().append($("<div></div>").html(message));
+    $(this.View).empty().append($("<div></div>").css("font-size", "12px").html(message));
 };
 
 NThinWebControl.prototype.RemoveToolbar = function ()
@@ -145,9 +146,11 @@ NThinWebControl.prototype.CreateToolbar = function (height)
     this.Toolbar = $("<div class='NToolbar'></div>").css({ position: "absolute", left: "0px", top: "0px", height: height + "px" }).prependTo(this.Element)[0];
 };
 
+// A button's image is a request of its own: the button has the toolbar's image size (16 x 16) before its image loads,
+// so the buttons after it keep their places.
 NThinWebControl.prototype.CreateToolbarButton = function (name, imageUrl, tooltip, script, enabled, unpressOnResponse)
 {
-    var button = $("<img class='NToolbarButton'/>").attr({ id: this.Id + "_" + name, src: imageUrl, title: tooltip }).css({ margin: "3px", border: "1px solid #A0A0A0" });
+    var button = $("<img class='NToolbarButton'/>").attr({ id: this.Id + "_" + name, src: imageUrl, title: tooltip }).css({ margin: "3px", border: "1px solid #A0A0A0", width: "16px", height: "16px" });
     if (enabled)
     {
         button.click(function () { eval(script); });
