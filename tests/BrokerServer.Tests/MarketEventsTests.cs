@@ -98,6 +98,7 @@ namespace BrokerServer.Tests
             using (Host(deals))
             {
                 DataGridView grid = Field<DataGridView>(deals, "grideqty");
+                Shown(grid, 0, "INFY");  // the insider trades the screen opens on, before the deals are asked for
                 Field<RadioButton>(deals, "rdBulkBlockDeal").Checked = true;
                 Shown(grid, 0, "SBIN");
                 // The user searches, leaves the box (the full list comes back) and searches again.
