@@ -66,6 +66,7 @@ namespace BrokerServer.Tests
                 Assert.Contains(id, listed);
                 Assert.All(listed, key => Assert.Equal("1594_NSE", frmMain.GInstance.ReportSynth.GetAllOpenOrders()[key].sym));
                 Assert.Equal(0, none);
+                book.Cancel("NRML", BookedOrder(id));  // the order holds DEMO2's funds, which the tests after it spend
             }
             Utils.RefrashRate = rate;
         }
