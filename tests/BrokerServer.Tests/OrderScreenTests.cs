@@ -61,13 +61,14 @@ namespace BrokerServer.Tests
                 string[] listed = book.DgvOpenOrderBook.Rows.Cast<SymGridViewRow>().Select(r => r.Symbol).ToArray();
                 type("XYZ");
                 int none = book.DgvOpenOrderBook.Rows.Count;
-                form.Controls.Remove(book);  // the shared book outlives this window
 
                 Assert.Contains(id, listed);
                 Assert.All(listed, key => Assert.Equal("1594_NSE", frmMain.GInstance.ReportSynth.GetAllOpenOrders()[key].sym));
                 Assert.Equal(0, none);
                 book.Cancel("NRML", BookedOrder(id));  // the order holds DEMO2's funds, which the tests after it spend
             }
+            // The book goes with the window (a book whose window is gone would wait on it for each order update); the next is new.
+            typeof(OrderBook).GetField("GInstance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             Utils.RefrashRate = rate;
         }
 
