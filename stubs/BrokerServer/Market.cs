@@ -330,7 +330,8 @@ namespace BrokerServer
             return action == "BUY" ? qty * (ordTyp.Contains("MARKET") || lmPrc <= 0 ? s.Ltp : lmPrc) : 0;
         }
 
-        public Order Place(Account acc, JObject body)
+        /// <summary>Places an order; one given a refusal (a caller's own rule) is rejected with it.</summary>
+        public Order Place(Account acc, JObject body, string refusal = null)
         {
             lock (gate)
             {
@@ -355,6 +356,10 @@ namespace BrokerServer
                 if (s == null || (o.Action != "BUY" && o.Action != "SELL") || o.Qty <= 0 || o.Qty % s.Lot != 0)
                 {
                     Reject(o, s == null ? "Unknown symbol" : "Invalid quantity or action");
+                }
+                else if (refusal != null)
+                {
+                    Reject(o, refusal);
                 }
                 else if (o.OrdTyp == "LIMIT" && o.LmPrc <= 0)
                 {

@@ -409,10 +409,17 @@ namespace BrokerServer
             {
                 return Error(400, "EQT0001", "Unknown symbol");
             }
-            const double percent = 3;
-            Func<string, double, double, JObject> side = (action, min, max) => new JObject { ["action"] = action, ["trg"] = new JObject { ["minTrg"] = Market.F(min), ["maxTrg"] = Market.F(max), ["tPer"] = Market.F(percent) } };
-            double step = Math.Round(s.Ltp * percent / 100 / s.Tick) * s.Tick;
-            return Envelope("GetTriggerPriceRange", new JObject { ["trgPrc"] = new JArray(side("BUY", s.Ltp - step, s.Ltp - s.Tick), side("SELL", s.Ltp + s.Tick, s.Ltp + step)) });
+            Func<string, double[], JObject> side = (action, range) => new JObject { ["action"] = action, ["trg"] = new JObject { ["minTrg"] = Market.F(range[0]), ["maxTrg"] = Market.F(range[1]), ["tPer"] = Market.F(CoverPercent) } };
+            return Envelope("GetTriggerPriceRange", new JObject { ["trgPrc"] = new JArray(side("BUY", CoverStopRange(s, "BUY")), side("SELL", CoverStopRange(s, "SELL"))) });
+        }
+
+        private const double CoverPercent = 3;
+
+        /// <summary>The cover order stop's range for a main order of this action: up to 3% below the price for a buy, above it for a sell.</summary>
+        private static double[] CoverStopRange(Symbol s, string action)
+        {
+            double step = Math.Round(s.Ltp * CoverPercent / 100 / s.Tick) * s.Tick;
+            return action == "BUY" ? new[] { Math.Round(s.Ltp - step, 2), Math.Round(s.Ltp - s.Tick, 2) } : new[] { Math.Round(s.Ltp + s.Tick, 2), Math.Round(s.Ltp + step, 2) };
         }
 
         /// <summary>AMO orders are taken outside the exchange's session (09:15-15:30 IST, weekdays).</summary>
@@ -467,7 +474,12 @@ namespace BrokerServer
             {
                 string action = ((string)b["action"] ?? "").ToUpper();
                 var leg = new JObject { ["sym"] = b["tSym"], ["action"] = Opposite(action), ["ordTyp"] = "STOP_MARKET", ["prdCode"] = b["prdCode"], ["qty"] = b["qty"], ["trgPrc"] = b["trgPrc"] };
-                return Placed(market.Place(a, new JObject { ["sym"] = b["tSym"], ["action"] = action, ["ordTyp"] = b["ordType"], ["prdCode"] = b["prdCode"], ["dur"] = b["dur"], ["qty"] = b["qty"], ["lmPrc"] = b["ltp"], ["legs"] = new JArray(leg) }));
+                // A stop outside the range GetTriggerPriceRange gives is refused as the other refusals are: the order is rejected with the reason.
+                Symbol s = market.Find((string)b["tSym"]);
+                double[] range = s == null ? null : CoverStopRange(s, action);
+                double trg = Math.Round(Market.ToDouble(b["trgPrc"]), 2);
+                string refusal = range != null && (trg < range[0] || trg > range[1]) ? $"Trigger price {Market.F(trg)} outside the range {Market.F(range[0])} - {Market.F(range[1])}" : null;
+                return Placed(market.Place(a, new JObject { ["sym"] = b["tSym"], ["action"] = action, ["ordTyp"] = b["ordType"], ["prdCode"] = b["prdCode"], ["dur"] = b["dur"], ["qty"] = b["qty"], ["lmPrc"] = b["ltp"], ["legs"] = new JArray(leg) }, refusal));
             }
             Order o = a.Orders.FirstOrDefault(x => x.OrdID == (string)b["vctoID"]);
             if (o == null || !Market.IsOpen(o))

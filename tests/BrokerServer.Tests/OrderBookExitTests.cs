@@ -11,7 +11,7 @@ using Xunit;
 
 namespace BrokerServer.Tests
 {
-    /// <summary>The Order Book's Exit of cover and bracket legs (its own three-argument calls) against the stand-in; the stream closes the bracket.</summary>
+    /// <summary>The Order Book's Exit of cover and bracket legs (its own three-argument calls) against the stand-in; the stream closes the bracket. A cover order's stop outside the trigger range is refused.</summary>
     public class OrderBookExitTests
     {
         private static readonly BrokerHost Host = BrokerServerTests.Host;
@@ -25,7 +25,7 @@ namespace BrokerServer.Tests
         public void CoverAndBracketLegs_ExitFromTheOrderBook_AndTheSessionStays()
         {
             BrokerServerTests.LoginDemo2();
-            string stop = (Host.Market.Symbols["3045_NSE"].Ltp - 20).ToString("0.00", CultureInfo.InvariantCulture);
+            string stop = (Host.Market.Symbols["3045_NSE"].Ltp - 10).ToString("0.00", CultureInfo.InvariantCulture);  // within the 3% the stand-in takes
             string co = Api.GetResponse("https://api.broker.example/trade-services/Trade/PlaceTrade/1.0.0", Api.Get_PlaceCoverTrade_RS("BUY", "0", "DAY", "NSE", "0", "MARKET", "CO", "1", "3045_NSE", "SBIN-EQ", stop), GetStaticData.Methods.POST, true, true);
             var bracket = new JObject { ["sym"] = "3045_NSE", ["action"] = "BUY", ["qty"] = "1", ["dur"] = "DAY", ["lmtPrc"] = "0", ["sqOffValue"] = "20", ["slValue"] = "20", ["prdCode"] = "MIS" };  // the product the entry form sends
             string bo = Api.GetResponse("https://api.broker.example/eq/trade/placebrackettrade/v1/EQ10002", bracket.ToString(), GetStaticData.Methods.POST, true, true);
@@ -51,6 +51,20 @@ namespace BrokerServer.Tests
             Assert.Equal("COMPLETE", boLeg.Sts);
             Assert.True(BrokerServerTests.WaitFor(() => frmMain.GInstance.ReportSynth.GetAllCompletedOrders().ContainsKey(boId)));  // the stream closes the bracket
             Assert.NotNull(frmMain.GInstance.JSessionID);
+        }
+
+        [Fact]
+        public void CoverOrder_StopOutsideTheTriggerRange_IsRefused()
+        {
+            BrokerServerTests.LoginDemo2();
+            string stop = (Host.Market.Symbols["1594_NSE"].Ltp * 0.9).ToString("0.00", CultureInfo.InvariantCulture);  // the ranges reach 3% from the price
+            foreach (string action in new[] { "BUY", "SELL" })
+            {
+                JToken co = JObject.Parse(Api.GetResponse("https://api.broker.example/trade-services/Trade/PlaceTrade/1.0.0", Api.Get_PlaceCoverTrade_RS(action, "0", "DAY", "NSE", "0", "MARKET", "CO", "1", "1594_NSE", "INFY-EQ", stop), GetStaticData.Methods.POST, true, true))["data"];
+
+                Assert.Equal("REJECTED", (string)co["sts"]);
+                Assert.Contains("Trigger price " + stop + " outside the range", (string)co["msg"]);
+            }
         }
     }
 }
