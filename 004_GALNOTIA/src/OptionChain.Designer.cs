@@ -30,6 +30,13 @@ namespace GALNOTIA
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                // The screen's rows are released with it.
+                streamer.eve_TouchlineTick -= Streamer_eve_TouchlineTick;
+                streamer.eve_TouchlineMiniTick -= Streamer_eve_TouchlineMiniTick;
+                gridoptionchain_SymDisplayedChanged(this, new SymDisplayedStateArgs { newlyDisplayedSyms = new System.Collections.Generic.List<string>(), newlyUndisplayedSyms = gridoptionchain.GetAllDisplayedSyms() });
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
@@ -175,6 +182,7 @@ namespace GALNOTIA
             this.gridoptionchain.ShowColumnChooser = true;
             this.gridoptionchain.SymOperations = this.m4CMgridoptionchain;
             this.gridoptionchain.SymOperation += new System.EventHandler<GALNOTIA.SymOperationStateArgs>(this.gridoptionchain_SymOperation);
+            this.gridoptionchain.eve_SymDisplayedChanged += new System.EventHandler<SymDisplayedStateArgs>(this.gridoptionchain_SymDisplayedChanged);
             this.m4CMgridoptionchain.Commands.AddRange(new Nevron.UI.WinForm.Controls.NCommand[] { this.nCommandgridoptionchain });
             this.nCommandgridoptionchain.Properties.Text = "Show / Hide Gridlines";
             this.colCallOI.HeaderText = "Call OI";

@@ -15,6 +15,7 @@ namespace GALNOTIA
     public partial class OptionChain : UserControl
     {
         private static readonly log4net.ILog Logger = log4net.LogManager.GetLogger(typeof(OptionChain));
+        private readonly SSLStreamer streamer = SSLStreamer.GetStreamer();
 
         /// <summary>
         /// Used by LayoutPersistency, which restores the panel empty: the user enters an expiry.
@@ -32,6 +33,14 @@ namespace GALNOTIA
             {
                 InitializeComponent();
                 frmMain.GInstance.GaScreenViewTrack("option_chain", "option_chain", "window");
+                if (frmMain.GInstance.IsMiniQuote)
+                {
+                    streamer.eve_TouchlineMiniTick += Streamer_eve_TouchlineMiniTick;
+                }
+                else
+                {
+                    streamer.eve_TouchlineTick += Streamer_eve_TouchlineTick;
+                }
                 gridoptionchain.UpdateStyle(false, false, false);
                 gridoptionchain.ToggleGridLines();
                 txtSymbol.Text = symbol;
@@ -111,6 +120,81 @@ namespace GALNOTIA
                 };
                 row.CreateCells(gridoptionchain, o.cOI, o.cChgOI, o.cLTP, o.cChg, o.stkPrc, o.pChg, o.pLTP, o.pChgOI, o.pOI);
                 gridoptionchain.Rows.Add(row);
+            }
+        }
+
+        /// <summary>
+        /// The grid hands over the call and put symbols it shows and no longer shows: they are subscribed to and
+        /// released from the stream the settings choose, under this screen's type name, as Most Active Options does.
+        /// </summary>
+        private void gridoptionchain_SymDisplayedChanged(object sender, SymDisplayedStateArgs e)
+        {
+            try
+            {
+                SSLStreamer.StreamingType type = frmMain.GInstance.IsMiniQuote ? SSLStreamer.StreamingType.miniQuote : SSLStreamer.StreamingType.quote3;
+                bool changed = false;
+                foreach (string sym in e.newlyDisplayedSyms)
+                {
+                    changed = streamer.AddStreamingSymbol(sym, type, GetType().Name) || changed;
+                }
+                foreach (string sym in e.newlyUndisplayedSyms)
+                {
+                    changed = streamer.RemoveStreamingSymbol(sym, type, GetType().Name) || changed;
+                }
+                if (changed && frmMain.GInstance.IsMiniQuote)
+                {
+                    streamer.SendMiniTouchlineRequest();
+                }
+                else if (changed)
+                {
+                    streamer.SendTouchlineRequest();
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.Message + ex.StackTrace);
+            }
+        }
+
+        private void Streamer_eve_TouchlineTick(QuoteStreamingDataPOCO _TickData)
+        {
+            ShowTick(_TickData.symbol, _TickData.ltp, _TickData.LTPChange);
+        }
+
+        /// <summary>
+        /// A mini quote field of "--" carries no value.
+        /// </summary>
+        private void Streamer_eve_TouchlineMiniTick(MiniQuoteData _TickData)
+        {
+            if (_TickData.ltp != "--" && _TickData.chg != "--")
+            {
+                ShowTick(_TickData.sym, _TickData.ltp, _TickData.chg);
+            }
+        }
+
+        /// <summary>
+        /// A tick is written, on the UI thread, into the LTP and change cells of its row's call or put side.
+        /// </summary>
+        private void ShowTick(string sym, object ltp, object chg)
+        {
+            try
+            {
+                if (InvokeRequired)    // received by the streamer's thread
+                {
+                    BeginInvoke(new Action<string, object, object>(ShowTick), sym, ltp, chg);
+                    return;
+                }
+                OCGridViewRow row;
+                if (gridoptionchain.Rows.Fetch(sym, out row))
+                {
+                    string side = sym == row.CESymbol ? "colCall" : "colPut";
+                    row.Cells[side + "LTP"].Value = ltp;
+                    row.Cells[side + "Chg"].Value = chg;
+                }
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.Message + ex.StackTrace);
             }
         }
 

@@ -154,6 +154,41 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void OptionChain_APutsLtpFollowsItsTicks()
+        {
+            LoadContracts();
+            BrokerServerTests.StreamUp();
+            QuoteStreamingDataPOCO last = null;
+            OCGridViewRow row = null;
+            Action<QuoteStreamingDataPOCO> seen = q => last = row != null && q.symbol == row.PESymbol ? q : last;
+            SSLStreamer.GetStreamer().eve_TouchlineTick += seen;
+            try
+            {
+                using (var screen = new OptionChain("NIFTY", DateTime.Today.ToString("dd-MMM-yyyy")))
+                using (var form = new Form())
+                {
+                    form.Controls.Add(screen);
+                    form.Show();  // the ticks come on the streamer's thread: the screen hands them to its window's thread
+                    BrokerServerTests.WaitFor(() => screen.gridoptionchain.Rows.Count > 0, 30);
+                    row = screen.gridoptionchain.Rows[screen.gridoptionchain.Rows.Count / 2];
+                    object listed = row.Cells["colPutLTP"].Value;
+                    // Only the screen subscribes the put: its ticks come, and the screen writes the last one into the row.
+                    BrokerServerTests.WaitFor(() => last != null && last.ltp != Convert.ToDouble(listed) && Convert.ToDouble(row.Cells["colPutLTP"].Value) == last.ltp, 10);
+
+                    Assert.True(last != null, "no tick of " + row.PESymbol);
+                    Assert.Equal(last.ltp, Convert.ToDouble(row.Cells["colPutLTP"].Value));
+                    Assert.Equal(last.LTPChange, Convert.ToDouble(row.Cells["colPutChg"].Value));
+                    form.Close();
+                }
+            }
+            finally
+            {
+                SSLStreamer.GetStreamer().eve_TouchlineTick -= seen;
+                Unload();
+            }
+        }
+
+        [Fact]
         public void Futures_PremiumDiscountRowsShowTheirChange_OiTrendItsDays()
         {
             LoadContracts();
