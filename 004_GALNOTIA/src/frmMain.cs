@@ -320,6 +320,8 @@ namespace GALNOTIA
                 LoadContractFiles();
                 StartStreamers();
                 new LayoutPersistency().Load();
+                // A saved document the load gives no control (a screen its table does not name, such as Portfolio) is not restored.
+                m_DocMan.Documents.Where(d => d.Client == null).ToList().ForEach(m_DocMan.RemoveDocument);
             }
             catch (Exception ex)
             {

@@ -52,9 +52,9 @@ namespace GALNOTIA.Main.Tests
             }
         }
 
-        private NCommand Command(string name)
+        private NCommand Command(string name, frmMain form = null)
         {
-            return (NCommand)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(main);
+            return (NCommand)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form ?? main);
         }
 
         [Fact]
@@ -130,6 +130,43 @@ namespace GALNOTIA.Main.Tests
                 closer.Stop();
                 foreach (string title in titles)
                     Utils.POPUPLIST_Settings.Remove(title);
+            }
+        }
+
+        [Fact]
+        public void PortfolioLeftOpenAsATabAtExit_IsNoEmptyTabAtTheNextStart_AndTheExitAfterKeepsTheLayout()
+        {
+            main.Show();
+            Application.DoEvents();
+            // Portfolio opens as a document tab (the Window Style setting) for a logged-in user; with no server its
+            // failed requests' messages are closed.
+            Utils.POPUPLIST_Settings["Portfolio"] = "False";
+            var closer = new Timer { Interval = 200 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+            closer.Start();
+            frmMain next = null;
+            try
+            {
+                main.IsLoggedIn = true;
+                Command("mnuPortfolio").PerformClick();
+                main.IsLoggedIn = false;  // no logout request at the exit, with no server
+                main.Close();  // File > Exit saves the layout
+
+                next = Start(dataHome);
+                next.Show();
+                Application.DoEvents();
+                Assert.All(next.m_DocMan.Documents, d => Assert.NotNull(d.Client));
+                next.IsLoggedIn = true;
+                Command("mnuPortfolio", next).PerformClick();  // Alt+F8
+                next.IsLoggedIn = false;
+                Assert.IsType<PortFolio>(next.m_DocMan.ActiveDocument.Client);
+                next.Close();
+                Assert.True(System.IO.File.Exists(System.IO.Path.Combine(next.AppDataPath, "User", "Layout Persistency", "Layout.xml")));
+            }
+            finally
+            {
+                closer.Stop();
+                next?.Dispose();
             }
         }
 
