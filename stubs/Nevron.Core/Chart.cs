@@ -698,6 +698,7 @@ namespace Nevron.Chart
         {
             RecalcLayout();
             Bitmap bitmap = new Bitmap(Math.Max(1, m_Size.Width), Math.Max(1, m_Size.Height));
+            lock (N2DDeviceGDI.DrawLock)
             using (Graphics g = Graphics.FromImage(bitmap))
             {
                 g.SmoothingMode = SmoothingMode.AntiAlias;

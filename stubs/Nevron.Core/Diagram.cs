@@ -118,6 +118,7 @@ namespace Nevron.Diagram
             Graphics g = GetGraphics(context);
             if (g == null)
                 return;
+            lock (N2DDeviceGDI.DrawLock)
             using (SolidBrush brush = new SolidBrush(BackgroundColor))
                 g.FillRectangle(brush, Bounds.ToRectangleF());
         }
@@ -127,6 +128,7 @@ namespace Nevron.Diagram
             Graphics g = GetGraphics(context);
             if (g == null)
                 return;
+            lock (N2DDeviceGDI.DrawLock)
             using (Font font = new Font(FontFamily.GenericSansSerif, 10f))
             using (StringFormat format = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
             {

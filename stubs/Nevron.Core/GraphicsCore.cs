@@ -498,6 +498,9 @@ namespace Nevron.GraphicsCore
 
     public class N2DDeviceGDI : RenderDevice
     {
+        // The stand-ins draw one at a time: Debian's libgdiplus crashes (SIGSEGV in GdipDrawString) when text is drawn
+        // from two threads at once, and the web host draws the pages of different sessions at once.
+        internal static readonly object DrawLock = new object();
         public N2DDeviceGDI(Graphics graphics) { Graphics = graphics; }
         public Graphics Graphics { get; private set; }
         public override Matrix Transform
