@@ -99,24 +99,33 @@ NThinWebControl.prototype.ExecuteWindowRequest = function (request)
     window.open(this.GetRequestUrl(request));
 };
 
-// Runs the command list: each name takes as many of the following values as the server writes for it.
+// Runs the command list: each name takes as many of the following values as the server writes for it. Every update
+// carries the whole toolbar; the shown one keeps its elements when the update's is the same (a button replaced
+// between mouse-down and mouse-up gets no click). A button's image address (its second value) is new each time.
 NThinWebControl.prototype.ExecuteCommands = function (list)
 {
+    var commands = [];
+    var toolbar = "";
     var i = 0;
-    while (i < list.length)
+    while (i < list.length && this.Arguments[list[i]] !== undefined)
     {
         var name = list[i++];
-        var handler = this[name];
-        var count = this.Arguments[name];
-        if (count === undefined)
+        var args = list.slice(i, i + this.Arguments[name]);
+        i += this.Arguments[name];
+        commands.push({ Name: name, Args: args });
+        if (name.indexOf("Toolbar") >= 0)
         {
-            return;
+            toolbar += JSON.stringify([name, args.slice(0, 1), args.slice(2)]);
         }
-        var args = list.slice(i, i + count);
-        i += count;
-        if (handler)
+    }
+    var keepToolbar = toolbar != "" && toolbar == this.ToolbarCommands;
+    this.ToolbarCommands = toolbar || this.ToolbarCommands;
+    for (var j = 0; j < commands.length; j++)
+    {
+        var handler = this[commands[j].Name];
+        if (handler && !(keepToolbar && commands[j].Name.indexOf("Toolbar") >= 0))
         {
-            handler.apply(this, args);
+            handler.apply(this, commands[j].Args);
         }
     }
 };
