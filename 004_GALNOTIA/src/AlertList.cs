@@ -24,6 +24,8 @@ namespace GALNOTIA
             try
             {
                 InitializeComponent();
+                frmMain.GInstance.ClosePostLogin_Event -= GInstance_ClosePostLogin_Event;
+                frmMain.GInstance.ClosePostLogin_Event += GInstance_ClosePostLogin_Event;
 
                 AddHeaderCheckBox(); // adding check box to header of checkbox column
 
@@ -38,6 +40,11 @@ namespace GALNOTIA
             {
                 AlertList.Logger.Error(ex.ToString());
             }
+        }
+
+        private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
+        {
+            ReportPanels.RemoveDocument(this);
         }
 
         private void AddHeaderCheckBox()

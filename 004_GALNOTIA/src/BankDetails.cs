@@ -12,8 +12,15 @@ namespace GALNOTIA
         public BankDetails()
         {
             InitializeComponent();
+            frmMain.GInstance.ClosePostLogin_Event -= GInstance_ClosePostLogin_Event;
+            frmMain.GInstance.ClosePostLogin_Event += GInstance_ClosePostLogin_Event;
             m4bankdetails.UpdateStyle(false, false, false);
             m4bankdetails.ToggleGridLines();
+        }
+
+        private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
+        {
+            Close();
         }
 
         private void nButtonGen_Click(object sender, EventArgs e)

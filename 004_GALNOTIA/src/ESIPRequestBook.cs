@@ -24,6 +24,8 @@ namespace GALNOTIA
             try
             {
                 InitializeComponent();
+                frmMain.GInstance.ClosePostLogin_Event -= GInstance_ClosePostLogin_Event;
+                frmMain.GInstance.ClosePostLogin_Event += GInstance_ClosePostLogin_Event;
                 frmMain.GInstance.GaScreenViewTrack("ESIP_Request_Book", "ESIP_Request_Book", "window");
                 gridsip.UpdateStyle(false, false, false);
                 gridsip.ToggleGridLines();
@@ -49,6 +51,11 @@ namespace GALNOTIA
             {
                 Logger.Error(ex.Message);
             }
+        }
+
+        private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
+        {
+            ReportPanels.RemoveDocument(this);
         }
         private void ESIPRequestBook_Load(object sender, EventArgs e)
         {

@@ -40,11 +40,18 @@ namespace GALNOTIA
         public FundsNew()
         {
             InitializeComponent();
+            frmMain.GInstance.ClosePostLogin_Event -= GInstance_ClosePostLogin_Event;
+            frmMain.GInstance.ClosePostLogin_Event += GInstance_ClosePostLogin_Event;
             GInstance = this;
             GetDetails();
             addfunds = new addfundcontol { Dock = DockStyle.Fill };
             frmMain.GInstance.GaScreenViewTrack("fund_transfer", "fund_transfer", "window");
             ShowPanel(addfunds);
+        }
+
+        private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
+        {
+            ReportPanels.RemoveDocument(this);
         }
 
         #region Data

@@ -35,6 +35,8 @@ namespace GALNOTIA
             try
             {
                 InitializeComponent();
+                frmMain.GInstance.ClosePostLogin_Event -= GInstance_ClosePostLogin_Event;
+                frmMain.GInstance.ClosePostLogin_Event += GInstance_ClosePostLogin_Event;
                 DataChange += MyHoldings_DataChange;
                 ds = new DataSet();
                 dv = new DataView();
@@ -79,6 +81,11 @@ namespace GALNOTIA
                 // DP ID.
                 MyMessagebox.Show("No DP ID Linked with User", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
+        }
+
+        private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
+        {
+            ReportPanels.RemoveDocument(this);
         }
 
         void streamer_GetValue(object sender, object e)

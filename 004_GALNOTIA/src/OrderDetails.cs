@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -12,6 +13,8 @@ namespace GALNOTIA
         public OrderDetails(List<BrkOrd> brkOrd, string orderNumber)
         {
             InitializeComponent();
+            frmMain.GInstance.ClosePostLogin_Event -= GInstance_ClosePostLogin_Event;
+            frmMain.GInstance.ClosePostLogin_Event += GInstance_ClosePostLogin_Event;
             lblOrder.Text = "Bracket Order " + orderNumber;
             if (brkOrd == null)
             {
@@ -23,6 +26,11 @@ namespace GALNOTIA
                 AddLeg("Stop Loss", legs.slLg);
                 AddLeg("Target", legs.tgtLg);
             }
+        }
+
+        private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
+        {
+            ReportPanels.RemoveDocument(this);
         }
 
         /// <summary>

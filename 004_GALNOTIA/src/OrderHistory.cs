@@ -17,9 +17,16 @@ namespace GALNOTIA
         public OrderHistory(Ord order)
         {
             InitializeComponent();
+            frmMain.GInstance.ClosePostLogin_Event -= GInstance_ClosePostLogin_Event;
+            frmMain.GInstance.ClosePostLogin_Event += GInstance_ClosePostLogin_Event;
             m_order = order;
             lblOrder.Text = order.trdSym + "  Order No. " + order.ordID;
             LoadHistory();
+        }
+
+        private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
+        {
+            ReportPanels.RemoveDocument(this);
         }
 
         private void LoadHistory()

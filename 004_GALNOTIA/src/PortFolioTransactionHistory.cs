@@ -25,6 +25,8 @@ namespace GALNOTIA
             try
             {
                 InitializeComponent();
+                frmMain.GInstance.ClosePostLogin_Event -= GInstance_ClosePostLogin_Event;
+                frmMain.GInstance.ClosePostLogin_Event += GInstance_ClosePostLogin_Event;
                 frmMain.GInstance.GaScreenViewTrack("portfolio_transaction_history", "portfolio_transaction_history", "window");
                 gridpftransactiondetails.UpdateStyle(false, false, false);
                 gridpftransactiondetails.ToggleGridLines();
@@ -39,6 +41,11 @@ namespace GALNOTIA
                 // its grid styling.
                 Logger.Error(ex.ToString());
             }
+        }
+
+        private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
+        {
+            ReportPanels.RemoveDocument(this);
         }
 
         private void gridpftransactiondetails_SymOperation(object sender, SymOperationStateArgs e)

@@ -43,6 +43,8 @@ namespace GALNOTIA
             {
                 Logger.Debug("PortFolioUc - IN");
                 InitializeComponent();
+                frmMain.GInstance.ClosePostLogin_Event -= GInstance_ClosePostLogin_Event;
+                frmMain.GInstance.ClosePostLogin_Event += GInstance_ClosePostLogin_Event;
                 frmMain.GInstance.GaScreenViewTrack("portfolio", "portfolio", "window");
                 streamer = SSLStreamer.GetStreamer();
                 // Removing before adding keeps exactly one subscription of this handler, even if
@@ -98,6 +100,11 @@ namespace GALNOTIA
             {
                 Logger.Error(ex.ToString());
             }
+        }
+
+        private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
+        {
+            ReportPanels.RemoveDocument(this);
         }
 
         /// <summary>

@@ -136,13 +136,17 @@ namespace GALNOTIA
 
         /// <summary>
         /// On log-off a hosted report document is removed, as the siblings' ClosePostLogin
-        /// handlers do.
+        /// handlers do, and a report shown as a pop-up (a docking panel) is closed.
         /// </summary>
         internal static void RemoveDocument(Control panel)
         {
             if (panel.Parent != null && panel.Parent.Parent is INUIDocumentHost)
             {
                 frmMain.GInstance.m_DocMan.RemoveDocument((panel.Parent.Parent as INUIDocumentHost).Document);
+            }
+            else
+            {
+                (panel.Parent as M4DockingPanel)?.Close();
             }
         }
 

@@ -54,6 +54,8 @@ namespace GALNOTIA
             try
             {
                 InitializeComponent();
+                frmMain.GInstance.ClosePostLogin_Event -= GInstance_ClosePostLogin_Event;
+                frmMain.GInstance.ClosePostLogin_Event += GInstance_ClosePostLogin_Event;
                 frmMain.GInstance.GaScreenViewTrack("trade_history", "trade_history", "popup");
 
                 thro = new TradeHistoryRootobject();
@@ -72,6 +74,11 @@ namespace GALNOTIA
             }
         }
 
+
+        private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
+        {
+            ReportPanels.RemoveDocument(this);
+        }
 
         /// <summary>
         /// DisplayIndex changes only where columns appear on screen. SetValues still fills them by

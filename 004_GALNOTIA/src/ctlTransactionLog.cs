@@ -23,11 +23,18 @@ namespace GALNOTIA
         {
 
             InitializeComponent();
+            frmMain.GInstance.ClosePostLogin_Event -= GInstance_ClosePostLogin_Event;
+            frmMain.GInstance.ClosePostLogin_Event += GInstance_ClosePostLogin_Event;
             GALNOTIA.Utils.UpdateGridColors(this.outputListViewLog);
             PopulateData();
             // Focusing the grid routes Escape to the KeyDown and KeyPress handlers, which the
             // designer wires to the grid as well as the control.
             this.outputListViewLog.Select();
+        }
+
+        private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
+        {
+            ReportPanels.RemoveDocument(this);
         }
         private void PopulateData()
         {
