@@ -427,6 +427,17 @@ namespace GALNOTIA
             return false;
         }
 
+        /// <summary>
+        /// Empties the grid for another account's rows, as a new tab starts: blank rows are taken again, and no add
+        /// counts as the user's (which would save the list at each row the next fill adds).
+        /// </summary>
+        public void ClearGridRecords()
+        {
+            dgvPrices.Rows.Clear();
+            firsttime = true;
+            isScripAdded = false;
+        }
+
        /// <summary>
        /// Inserts a row for each stock that is not already in the grid and fills its quote cells.
        /// It then subscribes the new symbols on the first load only, loads news and research icons

@@ -354,13 +354,22 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Raises ClosePostLogin_Event so the post-login screens remove themselves, and forgets
-        /// the book instances.
+        /// Empties the account lists' tabs, raises ClosePostLogin_Event so the post-login screens remove themselves,
+        /// and forgets the book instances.
         /// </summary>
         public void Close_PostLoginWindows(bool forced)
         {
             try
             {
+                // The next login fills each from the new account alone: a list the new user doesn't have stays empty.
+                foreach (NUIDocument doc in m_DocMan.Documents)
+                {
+                    if (doc.Client is ctlData list && (list.watchlistType == DDFDataManager.WatchlistTypes.UserDefined || list.watchlistType == DDFDataManager.WatchlistTypes.defgrp))
+                    {
+                        list.ClearGridRecords();
+                    }
+                }
+                userDefinedWatch.Clear();
                 ClosePostLogin_Event(forced, EventArgs.Empty);
                 ReportSynth?.ClearReportsCache();
                 m_orderbook = null;

@@ -118,6 +118,11 @@ namespace BrokerServer.Tests
             return user;
         }
 
+        internal static UserInfoRootObject LoginDemo1()
+        {
+            return Login("DEMO1", "Demo@123", Totp.Code("JBSWY3DPEHPK3PXP", DateTime.UtcNow));
+        }
+
         internal static UserInfoRootObject LoginDemo2()
         {
             return Login("DEMO2", "Demo@456", Totp.Code("KRSXG5CTMVRXEZLU", DateTime.UtcNow));

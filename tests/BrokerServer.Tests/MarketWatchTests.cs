@@ -34,7 +34,7 @@ namespace BrokerServer.Tests
             return rows;
         }
 
-        private static Tuple<bool, List<BSIPOCO>> Account(string wID)
+        internal static Tuple<bool, List<BSIPOCO>> Account(string wID)
         {
             Tuple<bool, List<BSIPOCO>> result = null;
             var done = new ManualResetEventSlim();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -7,6 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using GALNOTIA;
 using GALNOTIA.ExternalTOTP;
+using Nevron.UI.WinForm.Controls;
 using Newtonsoft.Json.Linq;
 using Xunit;
 
@@ -104,6 +106,61 @@ namespace BrokerServer.Tests
             {
                 CloseOtpWindow();
                 Console.SetOut(console);
+            }
+        }
+
+        /// <summary>
+        /// File > Logout, then another user's login: the logout empties a restored My Holdings tab that DEMO1's login
+        /// filled, so DEMO2's login fills it with DEMO2's holdings alone (the fill keeps the rows it finds).
+        /// </summary>
+        [Fact]
+        public void LogoutThenAnotherUsersLogin_FillsTheHoldingsTabFromTheNewAccountAlone()
+        {
+            frmMain main = frmMain.GInstance;
+            MethodInfo fill = typeof(frmMain).GetMethod("FillFromAccount", BindingFlags.Instance | BindingFlags.NonPublic);
+            string config = main.New_watch_list_Api_Config;
+            main.New_watch_list_Api_Config = "OFF";
+            main.appidkey = main.appidkey ?? string.Empty;
+            BrokerServerTests.LoginDemo2();
+            List<string> demo2 = MarketWatchTests.Account("My Holdings").Item2.Select(r => r.streamingSymbol).ToList();
+            BrokerServerTests.LoginDemo1();
+            main.UserName = "DEMO1";
+            List<string> demo1 = MarketWatchTests.Account("My Holdings").Item2.Select(r => r.streamingSymbol).ToList();
+            // A row is made only for a symbol of the contract cache, which holds no equity here.
+            List<string> unknown = demo1.Union(demo2).Where(s => !ContractFileCaching.sym2BSI.ContainsKey(s)).ToList();
+            unknown.ForEach(s => ContractFileCaching.sym2BSI[s] = new BasicStockInformation { StreamingSymbol = s, Exchange = "NSE" });
+            Utils.RefrashRate = Utils.RefrashRate ?? "2";
+            List<string> watch = main.userDefinedWatch;
+            main.userDefinedWatch = new List<string>();
+            main.m_DocMan = new NDocumentManager();
+            // The tab as the layout restores it.
+            var holdings = new ctlData { Dock = DockStyle.Fill, watchlistType = DDFDataManager.WatchlistTypes.UserDefined, watchlistName = "My Holdings" };
+            main.m_DocMan.AddDocument(new NUIDocument("My Holdings", -1, holdings));
+            DataGridView prices = MarketWatchSearchTests.Field<DataGridView>(holdings, "dgvPrices");
+            Func<List<string>> rows = () => prices.Rows.Cast<SymGridViewRow>().Select(r => r.Symbol).OrderBy(s => s).ToList();
+            try
+            {
+                using (var form = new Form())
+                {
+                    form.Controls.Add(main.m_DocMan.Host);
+                    form.Show();
+                    fill.Invoke(main, new object[] { holdings, "My Holdings" });
+                    Assert.True(BrokerServerTests.WaitFor(() => rows().Count == demo1.Count));
+
+                    main.StaticDataInstance_LogOffListener(false, EventArgs.Empty);
+                    BrokerServerTests.LoginDemo2();
+                    fill.Invoke(main, new object[] { holdings, "My Holdings" });
+                    BrokerServerTests.WaitFor(() => demo2.All(rows().Contains));
+
+                    Assert.Equal(demo2.OrderBy(s => s), rows());
+                }
+            }
+            finally
+            {
+                main.m_DocMan = null;
+                main.userDefinedWatch = watch;
+                main.New_watch_list_Api_Config = config;
+                unknown.ForEach(s => ContractFileCaching.sym2BSI.Remove(s));
             }
         }
 
