@@ -287,6 +287,8 @@ namespace GALNOTIA
         {
             try
             {
+                // The reports were emptied before this event: a book shown as a pop-up stays open, with no order.
+                FillGridViews();
                 // With no parent the control is not docked, so there is no document to remove.
                 if (this.Parent != null)
                 {

@@ -2520,10 +2520,10 @@ namespace GALNOTIA
 
         /// <summary>
         /// Reloads the open and completed order books from the web service. The call runs off the
-        /// calling thread and is awaited, so the caller resumes before the books are rebuilt. Being
-        /// async void, it cannot be awaited by callers, and any failure is only logged.
+        /// calling thread and is awaited, so the caller resumes before the books are rebuilt; the
+        /// task returned ends when they are. Any failure is only logged.
         /// </summary>
-        async internal void LoadOrderBook(bool check)
+        async internal Task LoadOrderBook(bool check)
         {
             if (!frmMain.GInstance.IsLoggedIn)
                 return;

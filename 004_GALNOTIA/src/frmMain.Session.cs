@@ -253,7 +253,15 @@ namespace GALNOTIA
             try
             {
                 m_orderbook = OrderBook.GetInstance();
-                m_orderbook.LoadOrderBook();
+                // The book fills from the reports before its reload's reply is in: an Order Book left open across a
+                // logout is loaded again once the new user's book has come, as Orders > Order Book loads it.
+                ReportSynth.LoadOrderBook(false).ContinueWith(t =>
+                {
+                    if (m_orderbook != null && m_orderbook.Created)
+                    {
+                        m_orderbook.LoadOrderBook();
+                    }
+                }, TaskScheduler.FromCurrentSynchronizationContext());
                 m_tradebook = TradeBook.getInstance();
                 m_tradebook.LoadTradeBook();
                 if (interop_switch)
@@ -354,8 +362,8 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Empties the account lists' tabs, raises ClosePostLogin_Event so the post-login screens remove themselves,
-        /// and forgets the book instances.
+        /// Empties the account lists' tabs, raises ClosePostLogin_Event so the post-login screens remove themselves
+        /// (the reports are emptied first, for the books that stay open), and forgets the book instances.
         /// </summary>
         public void Close_PostLoginWindows(bool forced)
         {
@@ -370,8 +378,8 @@ namespace GALNOTIA
                     }
                 }
                 userDefinedWatch.Clear();
-                ClosePostLogin_Event(forced, EventArgs.Empty);
                 ReportSynth?.ClearReportsCache();
+                ClosePostLogin_Event(forced, EventArgs.Empty);
                 m_orderbook = null;
                 m_tradebook = null;
                 m_netposition = null;
