@@ -153,7 +153,13 @@ namespace Nevron.UI.WinForm.Controls
         public NDocumentManager()
         {
             Host = new NDocumentTabs { Manager = this };
-            Host.SelectedIndexChanged += (s, e) => ActiveDocumentChanged?.Invoke(this, EventArgs.Empty);
+            Host.SelectedIndexChanged += (s, e) =>
+            {
+                // The activated document's control takes the focus, as in Nevron's manager (a watchlist's grid fetches
+                // its rows when it gets the focus).
+                Host.SelectedTab?.SelectNextControl(null, true, true, true, false);
+                ActiveDocumentChanged?.Invoke(this, EventArgs.Empty);
+            };
         }
 
         /// <summary>The control that shows the documents.</summary>
