@@ -9,10 +9,11 @@ namespace GALNOTIA
         public ctlData()
         {
             Name = "ctlData";
-            // A watchlist shows when its tab is selected: Add To Watchlist on another screen then adds to it.
+            // A watchlist shows when its tab is selected: Add To Watchlist on another screen then adds to it (a default
+            // group, which takes no symbols, is passed over).
             VisibleChanged += (s, e) =>
             {
-                if (Visible)
+                if (Visible && watchlistType != WatchlistTypes.defgrp)
                 {
                     frmMain.GInstance.lastWatchlist = this;
                 }

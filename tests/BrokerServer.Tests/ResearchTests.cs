@@ -96,7 +96,8 @@ namespace BrokerServer.Tests
         {
             BrokerServerTests.LoginDemo2();
             DerivativesTests.LoadContracts();  // the row's future
-            // The program's document tabs: a watchlist, then the research screen over it.
+            // The program's document tabs: two watchlists, the first shown again, a default group (which takes no
+            // symbols) shown last, then the research screen over them.
             var docs = new NDocumentManager();
             frmMain.GInstance.m_DocMan = docs;
             try
@@ -104,7 +105,11 @@ namespace BrokerServer.Tests
                 using (MarketEventsTests.Host(docs.Host))
                 {
                     var watch = new ctlData { watchlistType = DDFDataManager.WatchlistTypes.UserDefined, watchlistName = "Research" };
-                    docs.AddDocument(new NUIDocument("Research", -1, watch));
+                    var shown = new NUIDocument("Research", -1, watch);
+                    docs.AddDocument(shown);
+                    docs.AddDocument(new NUIDocument("Other", -1, new ctlData { watchlistType = DDFDataManager.WatchlistTypes.UserDefined, watchlistName = "Other" }));
+                    docs.ActiveDocument = shown;
+                    docs.AddDocument(new NUIDocument("My Holdings", -1, new ctlData { watchlistType = DDFDataManager.WatchlistTypes.defgrp, watchlistName = "My Holdings" }));
                     var screen = new ResearchRecommendataion();
                     docs.AddDocument(new NUIDocument("Research Recommendation", -1, screen));
                     Func<DataGridViewRow> row = () => screen.grideqty.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => "SBIN26DECFUT".Equals(r.Cells["StockName"].Value));
