@@ -206,6 +206,8 @@ namespace GALNOTIA
                         // A tab the layout restored is filled from the account; another list opens in a new tab.
                         if (m_DocMan.GetDocumentByText(wID)?.Client is ctlData restored)
                         {
+                            // The layout restores every account list as the user's own: a default group takes no symbols.
+                            restored.watchlistType = openNew ? restored.watchlistType : DDFDataManager.WatchlistTypes.defgrp;
                             FillFromAccount(restored, wID);
                             return;
                         }

@@ -184,7 +184,7 @@ namespace GALNOTIA
             try
             {
                 // The watchlist shown last, or (when its tab was closed) another one open; never a default group.
-                ctlData watchlist = lastWatchlist != null && !lastWatchlist.IsDisposed ? lastWatchlist : m_DocMan.Documents.Select(d => d.Client).OfType<ctlData>().LastOrDefault(w => w.watchlistType != DDFDataManager.WatchlistTypes.defgrp);
+                ctlData watchlist = lastWatchlist != null && !lastWatchlist.IsDisposed && lastWatchlist.watchlistType != DDFDataManager.WatchlistTypes.defgrp ? lastWatchlist : m_DocMan.Documents.Select(d => d.Client).OfType<ctlData>().LastOrDefault(w => w.watchlistType != DDFDataManager.WatchlistTypes.defgrp);
                 if (watchlist == null)
                 {
                     MyMessagebox.Show("Please open a watchlist first.");
