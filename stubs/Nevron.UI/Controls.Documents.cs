@@ -155,8 +155,8 @@ namespace Nevron.UI.WinForm.Controls
             Host = new NDocumentTabs { Manager = this };
             Host.SelectedIndexChanged += (s, e) =>
             {
-                // The activated document's control takes the focus, as in Nevron's manager (a watchlist's grid fetches
-                // its rows when it gets the focus).
+                // The activated document's control takes the focus, as in a tabbed document manager (a watchlist's
+                // grid fetches its rows when it gets the focus).
                 Host.SelectedTab?.SelectNextControl(null, true, true, true, false);
                 ActiveDocumentChanged?.Invoke(this, EventArgs.Empty);
             };
