@@ -101,12 +101,7 @@ namespace GALNOTIA
 
         private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
         {
-            if (this.Parent != null)
-            {
-                // Parent.Parent must be an INUIDocumentHost. Otherwise "as" yields null and
-                // reading Document throws.
-                frmMain.GInstance.m_DocMan.RemoveDocument((this.Parent.Parent as INUIDocumentHost).Document);
-            }
+            ReportPanels.RemoveDocument(this);
         }
 
         #endregion Constructor

@@ -85,9 +85,7 @@ namespace GALNOTIA
 
         private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
         {
-            // Only a hosted view has a document to remove.
-            if (this.Parent != null)
-                frmMain.GInstance.m_DocMan.RemoveDocument((this.Parent.Parent as INUIDocumentHost).Document);
+            ReportPanels.RemoveDocument(this);
         }
 
 

@@ -89,12 +89,7 @@ namespace GALNOTIA
 
         private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
         {
-            if (this.Parent != null)
-            {
-                // This expects the grandparent to be an INUIDocumentHost, meaning the control is
-                // hosted as a document.
-                GALNOTIA.frmMain.GInstance.m_DocMan.RemoveDocument((((this.Parent.Parent) as Nevron.UI.WinForm.Controls.INUIDocumentHost).Document));
-            }
+            ReportPanels.RemoveDocument(this);
         }
 
         private void nButtonGen_Click(object sender, EventArgs e)

@@ -69,10 +69,7 @@ namespace GALNOTIA
 
         private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
         {
-            if (Parent!=null)
-            {
-                frmMain.GInstance.m_DocMan.RemoveDocument((Parent.Parent as INUIDocumentHost).Document);
-            }
+            ReportPanels.RemoveDocument(this);
         }
 
         private void Streamer_eve_TouchlineTick(QuoteStreamingDataPOCO _TickData)

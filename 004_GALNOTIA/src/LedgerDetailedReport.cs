@@ -97,20 +97,7 @@ namespace GALNOTIA
 
         private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
         {
-            try
-            {
-                // With no parent the control is not hosted yet, so there is nothing to remove.
-                // Parent.Parent is expected to be the INUIDocumentHost.
-                if (this.Parent != null)
-                {
-                    if (frmMain.GInstance.m_DocMan != null)
-                        frmMain.GInstance.m_DocMan.RemoveDocument((this.Parent.Parent as Nevron.UI.WinForm.Controls.INUIDocumentHost).Document);
-                }
-            }
-            catch (Exception ex)
-            {
-                Logger.Error(ex.Message);
-            }
+            ReportPanels.RemoveDocument(this);
         }
 
         private static readonly log4net.ILog Logger =

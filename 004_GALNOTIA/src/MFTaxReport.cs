@@ -129,9 +129,7 @@ namespace GALNOTIA
         /// </summary>
         private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
         {
-            // A control that was never placed in a host has no document to remove.
-            if (this.Parent != null)
-                frmMain.GInstance.m_DocMan.RemoveDocument((this.Parent.Parent as INUIDocumentHost).Document);
+            ReportPanels.RemoveDocument(this);
         }
 
         private void nButtonGen_Click(object sender, EventArgs e)

@@ -146,10 +146,7 @@ namespace GALNOTIA
         }
         private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
         {
-            if (this.Parent != null)
-            {
-                frmMain.GInstance.m_DocMan.RemoveDocument(((this.Parent.Parent as INUIDocumentHost).Document));
-            }
+            ReportPanels.RemoveDocument(this);
         }
         /// <summary>
         /// Handles a full quote tick for one symbol. Rows are looked up by symbol, so ticks for

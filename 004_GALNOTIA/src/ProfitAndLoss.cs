@@ -120,10 +120,7 @@ namespace GALNOTIA
         /// </summary>
         void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
         {
-            if (this.Parent != null)
-            {
-                frmMain.GInstance.m_DocMan.RemoveDocument((this.Parent.Parent as INUIDocumentHost).Document);
-            }
+            ReportPanels.RemoveDocument(this);
         }
 
         private void btnsummurry_Click(object sender, EventArgs e)

@@ -76,12 +76,7 @@ namespace GALNOTIA
 
         private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
         {
-            if (Parent != null)
-            {
-                // Parent.Parent is the docking host of this control's document. A control that was
-                // never parented has nothing to remove.
-                frmMain.GInstance.m_DocMan.RemoveDocument((Parent.Parent as INUIDocumentHost).Document);
-            }
+            ReportPanels.RemoveDocument(this);
         }
 
         #endregion

@@ -381,6 +381,9 @@ namespace GALNOTIA
                 }
                 userDefinedWatch.Clear();
                 ReportSynth?.ClearReportsCache();
+                // The holdings are fetched only while these are empty: the next user's Holdings fetches its own.
+                HoldingReport.mtfhdg.Clear();
+                HoldingReport.mfData.Clear();
                 ClosePostLogin_Event(forced, EventArgs.Empty);
                 m_orderbook = null;
                 m_tradebook = null;

@@ -83,17 +83,7 @@ namespace GALNOTIA
 
         private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
         {
-            try
-            {
-                if (this.Parent != null)
-                {
-                    frmMain.GInstance.m_DocMan.RemoveDocument((this.Parent.Parent as INUIDocumentHost).Document);
-                }
-            }
-            catch (Exception ex)
-            {
-                Logger.Error(ex.ToString());
-            }
+            ReportPanels.RemoveDocument(this);
         }
     }
 }

@@ -111,17 +111,18 @@ namespace BrokerServer.Tests
 
         /// <summary>
         /// File > Logout, then another user's login: the logout empties a restored My Holdings tab that DEMO1's login
-        /// filled, so DEMO2's login fills it with DEMO2's holdings alone (the fill keeps the rows it finds).
+        /// filled, so DEMO2's login fills it with DEMO2's holdings alone (the fill keeps the rows it finds); it also
+        /// forgets the holdings that Account > Holdings keeps.
         /// </summary>
         [Fact]
         public void LogoutThenAnotherUsersLogin_FillsTheHoldingsTabFromTheNewAccountAlone()
         {
+            BrokerServerTests.LoginDemo2();
             frmMain main = frmMain.GInstance;
             MethodInfo fill = typeof(frmMain).GetMethod("FillFromAccount", BindingFlags.Instance | BindingFlags.NonPublic);
             string config = main.New_watch_list_Api_Config;
             main.New_watch_list_Api_Config = "OFF";
             main.appidkey = main.appidkey ?? string.Empty;
-            BrokerServerTests.LoginDemo2();
             List<string> demo2 = MarketWatchTests.Account("My Holdings").Item2.Select(r => r.streamingSymbol).ToList();
             BrokerServerTests.LoginDemo1();
             main.UserName = "DEMO1";
@@ -147,7 +148,9 @@ namespace BrokerServer.Tests
                     fill.Invoke(main, new object[] { holdings, "My Holdings" });
                     Assert.True(BrokerServerTests.WaitFor(() => rows().Count == demo1.Count));
 
+                    HoldingReport.mtfhdg.Add(new RmsHdgEQTradebleholding());  // DEMO1's Holdings as it keeps them
                     main.StaticDataInstance_LogOffListener(false, EventArgs.Empty);
+                    Assert.Empty(HoldingReport.mtfhdg);  // the next user's Holdings fetches its own
                     BrokerServerTests.LoginDemo2();
                     fill.Invoke(main, new object[] { holdings, "My Holdings" });
                     BrokerServerTests.WaitFor(() => demo2.All(rows().Contains));
