@@ -782,6 +782,8 @@ namespace GALNOTIA
         {
             try
             {
+                // The reports were emptied before this event: a list shown as a pop-up stays open, with no position.
+                FillGridView();
                 if (this.Parent != null)
                     frmMain.GInstance.m_DocMan.RemoveDocument((this.Parent.Parent as INUIDocumentHost).Document);
             }
