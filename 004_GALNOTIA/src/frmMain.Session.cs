@@ -207,7 +207,10 @@ namespace GALNOTIA
                         if (m_DocMan.GetDocumentByText(wID)?.Client is ctlData restored)
                         {
                             // The layout restores every account list as the user's own: a default group takes no symbols.
-                            restored.watchlistType = openNew ? restored.watchlistType : DDFDataManager.WatchlistTypes.defgrp;
+                            if (!openNew)
+                            {
+                                restored.watchlistType = DDFDataManager.WatchlistTypes.defgrp;
+                            }
                             FillFromAccount(restored, wID);
                             return;
                         }
