@@ -101,10 +101,15 @@ namespace BrokerServer.Tests
                 Shown(grid, 0, "INFY");  // the insider trades the screen opens on, before the deals are asked for
                 Field<RadioButton>(deals, "rdBulkBlockDeal").Checked = true;
                 Shown(grid, 0, "SBIN");
-                // The user searches, leaves the box (the full list comes back) and searches again.
+                // The user searches, leaves the box (the searched rows stay), empties it and leaves it
+                // (the full list comes back) and searches again.
                 TextBox search = Field<TextBox>(deals, "txt_StockName");
+                MethodInfo leave = typeof(bulkblockdeals).GetMethod("txt_StockName_Leave", BindingFlags.Instance | BindingFlags.NonPublic);
                 search.Text = "SB";
-                typeof(bulkblockdeals).GetMethod("txt_StockName_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(deals, new object[] { search, EventArgs.Empty });
+                leave.Invoke(deals, new object[] { search, EventArgs.Empty });
+                object[] kept = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray();
+                search.Text = string.Empty;
+                leave.Invoke(deals, new object[] { search, EventArgs.Empty });
                 search.Text = "SBI";
                 object[] listed = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value).ToArray();
                 DataGridViewCell ltp = grid.Rows[0].Cells["LTP"];
@@ -112,6 +117,7 @@ namespace BrokerServer.Tests
                 bool ticked = BrokerServerTests.WaitFor(() => Convert.ToDouble(ltp.Value) != 0);
                 Stop(deals);
 
+                Assert.Equal(new[] { "SBIN" }, kept);
                 Assert.Equal(new[] { "SBIN" }, listed);
                 Assert.True(ticked);
             }

@@ -1160,9 +1160,9 @@ namespace GALNOTIA.MarketStats
         }
 
         /// <summary>
-        /// On leaving the search box, the placeholder is restored when the box is empty. The full
+        /// On leaving the search box, the placeholder is restored when the box is empty, and the full
         /// list for the checked view is then rebuilt from the last fetched response, with no new
-        /// request.
+        /// request. A search left in the box keeps its rows.
         /// </summary>
         private void txt_StockName_Leave(object sender, EventArgs e)
         {
@@ -1183,7 +1183,7 @@ namespace GALNOTIA.MarketStats
             {
                 return;
             }
-            if (rd.data.body.tableData.Count > 0)
+            if (rd.data.body.tableData.Count > 0 && txt_StockName.Text == "Search Stocks")
             {
                 // The map and the backing table are cleared together with the grid because the rows
                 // are rebuilt (and added to the table again) with new keys starting at "0".
