@@ -314,7 +314,7 @@ namespace GALNOTIA
                 for (int i = 0; i < dupgridsip.Rows.Count; i++)
                 {
                     int rowindex = i;
-                    gridsip.Rows.Add();
+                    gridsip.Rows.Add(Convert.ToString(dupgridsip.Rows[i].Cells["Symbol"].Value));
                     gridsip.Rows[rowindex].Cells["Segment"].Value = dupgridsip.Rows[i].Cells["Segment"].Value;
                     gridsip.Rows[rowindex].Cells["Symbol"].Value = dupgridsip.Rows[i].Cells["Symbol"].Value;
                     gridsip.Rows[rowindex].Cells["Action"].Value = dupgridsip.Rows[i].Cells["Action"].Value;

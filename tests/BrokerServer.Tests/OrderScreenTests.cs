@@ -98,5 +98,39 @@ namespace BrokerServer.Tests
 
             Assert.Contains(JObject.Parse(book).SelectTokens("$..spreq[*]"), s => s.ToString().Contains("INFY"));
         }
+
+        [Fact]
+        public void EquitySipBookSearch_ListsTheMatchingSipsWithTheirCancelButton()
+        {
+            BrokerServerTests.LoginDemo2();
+            string body = Api.Order_ESIP("NSE", "INFY", "MONTHLY", "12", "QTY", "QTY", DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), "3", "1594");
+            Api.GetResponse("https://api.broker.example/edelmw-eq/eq/trade/placesip/EQ10002", body, GetStaticData.Methods.POST, true, true);
+            string rate = Utils.RefrashRate;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            using (var form = new Form())
+            {
+                var book = new ESIPRequestBook { Dock = DockStyle.Fill };
+                form.Controls.Add(book);
+                form.Show();  // ESIPRequestBook_Load fills the grid from the stand-in's SIP book
+                var search = (TextBox)typeof(ESIPRequestBook).GetField("txt_StockName", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(book);
+                int all = book.gridsip.Rows.Count;
+                Func<string, string[]> type = text =>
+                {
+                    search.Clear();  // as the box's click clears its hint
+                    Array.ForEach(text.ToCharArray(), c => search.AppendText(c.ToString()));  // a search a key
+                    return book.gridsip.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Symbol"].Value + " " + r.Cells["BAction"].Value).ToArray();
+                };
+
+                string[] listed = type("INF");
+                string[] none = type("ZZ");
+                string[] cleared = type("");
+
+                Assert.NotEmpty(listed);
+                Assert.All(listed, row => Assert.Equal("INFY-EQ Cancel SIP", row));
+                Assert.Empty(none);
+                Assert.Equal(all, cleared.Length);
+            }
+            Utils.RefrashRate = rate;
+        }
     }
 }
