@@ -103,11 +103,14 @@ namespace GALNOTIA
                         row.Cells["totalValue"].Value = Math.Round(totalVal, 3);
 
                     double total = 0;
+                    double mfTotal = 0;
 
                     foreach (SymGridViewRow mrow in nM4DGVHolding.Rows)
                     {
                         if (cBEquity.Checked)
                             total += Convert.ToDouble(mrow.Cells["totalVal"].Value);
+                        else if (Convert.ToString(mrow.Cells["AssetClass"].Value).Equals("MF"))
+                            mfTotal += Convert.ToDouble(mrow.Cells["totalValue"].Value);
                         else
                             total += Convert.ToDouble(mrow.Cells["totalValue"].Value);
                     }
@@ -117,9 +120,9 @@ namespace GALNOTIA
                     }));
 
                     labelTV.Invoke(new MethodInvoker(delegate {
-                        if (labelMF.Text.Trim().Equals("NA"))
+                        if (labelMF.Text.Trim().Equals("NA") || isallmyholding)
                         {
-                            labelTV.Text = Convert.ToDouble(total).ToString("0,0", CuInfo);
+                            labelTV.Text = Convert.ToDouble(total + mfTotal).ToString("0,0", CuInfo);
                         }
                         else
                         {
@@ -165,11 +168,14 @@ namespace GALNOTIA
                         row.Cells["totalValue"].Value = Math.Round(totalVal, 3);
 
                     double total = 0;
+                    double mfTotal = 0;
 
                     foreach (SymGridViewRow mrow in nM4DGVHolding.Rows)
                     {
                         if (cBEquity.Checked)
                             total += Convert.ToDouble(mrow.Cells["totalVal"].Value);
+                        else if (Convert.ToString(mrow.Cells["AssetClass"].Value).Equals("MF"))
+                            mfTotal += Convert.ToDouble(mrow.Cells["totalValue"].Value);
                         else
                             total += Convert.ToDouble(mrow.Cells["totalValue"].Value);
                     }
@@ -179,9 +185,9 @@ namespace GALNOTIA
                     }));
 
                     labelTV.Invoke(new MethodInvoker(delegate {
-                        if (labelMF.Text.Trim().Equals("NA"))
+                        if (labelMF.Text.Trim().Equals("NA") || isallmyholding)
                         {
-                            labelTV.Text = Convert.ToDouble(total).ToString("0,0", CuInfo);
+                            labelTV.Text = Convert.ToDouble(total + mfTotal).ToString("0,0", CuInfo);
                         }
                         else
                         {
@@ -226,11 +232,14 @@ namespace GALNOTIA
                         row.Cells["totalValue"].Value = Math.Round(totalVal, 3);
 
                     double total = 0;
+                    double mfTotal = 0;
 
                     foreach (SymGridViewRow mrow in nM4DGVHolding.Rows)
                     {
                         if (cBEquity.Checked)
                             total += Convert.ToDouble(mrow.Cells["totalVal"].Value);
+                        else if (Convert.ToString(mrow.Cells["AssetClass"].Value).Equals("MF"))
+                            mfTotal += Convert.ToDouble(mrow.Cells["totalValue"].Value);
                         else
                             total += Convert.ToDouble(mrow.Cells["totalValue"].Value);
                     }
@@ -240,9 +249,9 @@ namespace GALNOTIA
                     }));
 
                     labelTV.Invoke(new MethodInvoker(delegate {
-                        if(labelMF.Text.Trim().Equals("NA"))
+                        if(labelMF.Text.Trim().Equals("NA") || isallmyholding)
                         {
-                            labelTV.Text = Convert.ToDouble(total).ToString("0,0", CuInfo);
+                            labelTV.Text = Convert.ToDouble(total + mfTotal).ToString("0,0", CuInfo);
                         }
                         else
                         {
@@ -270,11 +279,14 @@ namespace GALNOTIA
                         row.Cells["totalValue"].Value = Math.Round(totalVal, 3);
 
                     double total = 0;
+                    double mfTotal = 0;
 
                     foreach (SymGridViewRow mrow in nM4DGVHolding.Rows)
                     {
                         if (cBEquity.Checked)
                             total += Convert.ToDouble(mrow.Cells["totalVal"].Value);
+                        else if (Convert.ToString(mrow.Cells["AssetClass"].Value).Equals("MF"))
+                            mfTotal += Convert.ToDouble(mrow.Cells["totalValue"].Value);
                         else
                             total += Convert.ToDouble(mrow.Cells["totalValue"].Value);
                     }
@@ -284,9 +296,9 @@ namespace GALNOTIA
                     }));
 
                     labelTV.Invoke(new MethodInvoker(delegate {
-                        if (labelMF.Text.Trim().Equals("NA"))
+                        if (labelMF.Text.Trim().Equals("NA") || isallmyholding)
                         {
-                            labelTV.Text = Convert.ToDouble(total).ToString("0,0", CuInfo);
+                            labelTV.Text = Convert.ToDouble(total + mfTotal).ToString("0,0", CuInfo);
                         }
                         else
                         {
