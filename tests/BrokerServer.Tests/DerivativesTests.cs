@@ -173,11 +173,17 @@ namespace BrokerServer.Tests
                     row = screen.gridoptionchain.Rows[screen.gridoptionchain.Rows.Count / 2];
                     object listed = row.Cells["colPutLTP"].Value;
                     // Only the screen subscribes the put: its ticks come, and the screen writes the last one into the row.
-                    BrokerServerTests.WaitFor(() => last != null && last.ltp != Convert.ToDouble(listed) && Convert.ToDouble(row.Cells["colPutLTP"].Value) == last.ltp, 10);
+                    // Each look takes one copy of the last tick (the streamer's thread replaces it) and keeps the one the row shows.
+                    QuoteStreamingDataPOCO shown = null;
+                    Assert.True(BrokerServerTests.WaitFor(() =>
+                    {
+                        QuoteStreamingDataPOCO t = last;
+                        shown = t != null && t.ltp != Convert.ToDouble(listed) && Convert.ToDouble(row.Cells["colPutLTP"].Value) == t.ltp ? t : shown;
+                        return shown != null;
+                    }, 10), "no tick of " + row.PESymbol + " shown");
 
-                    Assert.True(last != null, "no tick of " + row.PESymbol);
-                    Assert.Equal(last.ltp, Convert.ToDouble(row.Cells["colPutLTP"].Value));
-                    Assert.Equal(last.LTPChange, Convert.ToDouble(row.Cells["colPutChg"].Value));
+                    Assert.Equal(shown.ltp, Convert.ToDouble(row.Cells["colPutLTP"].Value));
+                    Assert.Equal(shown.LTPChange, Convert.ToDouble(row.Cells["colPutChg"].Value));
                     form.Close();
                 }
             }
