@@ -422,8 +422,10 @@ namespace BrokerServer
             }
         }
 
+        /// <summary>Publishes the order as received (OPEN), then rejected, as a broker's server does: the program's book takes a final state only for an order it holds.</summary>
         private void Reject(Order o, string why)
         {
+            Publish(o);
             o.Sts = "REJECTED";
             o.RjRsn = why;
             Publish(o);

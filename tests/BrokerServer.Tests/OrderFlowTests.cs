@@ -67,6 +67,33 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void OrderBook_Open_ListsARefusedOrderAsRejectedWithItsReason()
+        {
+            BrokerServerTests.LoginDemo2();
+            frmMain.GInstance.ReportSynth = new ReportSynthesizer();
+            Utils.RefrashRate = "2";
+            typeof(SSLStreamer).GetMethod("SendOrderFilerRequest", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(BrokerServerTests.StreamUp(), null);
+            Thread.Sleep(500);
+            FieldInfo single = typeof(OrderBook).GetField("GInstance", BindingFlags.Static | BindingFlags.NonPublic);
+            object before = single.GetValue(null);
+            single.SetValue(null, null);
+            OrderBook book = OrderBook.GetInstance();
+            using (var form = new Form())
+            {
+                form.Controls.Add(book);
+                form.Show();
+                BrokerServerTests.WaitFor(() => false, 2);  // the book's own reload on display lands first
+
+                string id = (string)BrokerServerTests.Place("3045_NSE", TradeType.BUY, OrderType.LIMIT, "1000000", "400")["oID"];  // beyond DEMO2's funds
+
+                Assert.True(BrokerServerTests.WaitFor(() => book.DgvCompletedOrderBook.Rows.HasSym(id)));
+                Assert.Equal("REJECTED", book.DgvCompletedOrderBook.Rows[id].Cells["cmpstatus"].Value);
+                Assert.Equal("Insufficient funds", book.DgvCompletedOrderBook.Rows[id].Cells["cmprejection"].Value);
+            }
+            single.SetValue(null, before);
+        }
+
+        [Fact]
         public void ConvertedPosition_SquaresOffAndShowsInOrderHistory()
         {
             BrokerServerTests.LoginDemo2();
