@@ -47,7 +47,7 @@ namespace BrokerServer
     public class Order
     {
         public string OrdID, Acc, Sym, Action, OrdTyp, PrdCode, Dur, Sts = "OPEN", RjRsn = "";
-        public int Qty, FlQty;
+        public int Qty, FlQty, DsQty;
         public double LmPrc, TrgPrc, AvgPrc;
         public bool Triggered;
         /// <summary>An after-market order: kept pending (AmoStatus) until the next session, never matched here.</summary>
@@ -346,6 +346,7 @@ namespace BrokerServer
                     PrdCode = (string)body["prdCode"] ?? "CNC",
                     Dur = (string)body["dur"] ?? "DAY",
                     Qty = ToInt(body["qty"]),
+                    DsQty = ToInt(body["dscQty"]),
                     LmPrc = ToDouble(body["lmPrc"]),
                     TrgPrc = ToDouble(body["trgPrc"]),
                     Group = (string)body["group"],
@@ -399,6 +400,7 @@ namespace BrokerServer
                 }
                 o.LmPrc = ToDouble(body["lmPrc"]);
                 o.TrgPrc = ToDouble(body["trgPrc"]);
+                o.DsQty = body["dscQty"] == null ? o.DsQty : ToInt(body["dscQty"]);
                 o.OrdTyp = ((string)body["ordTyp"] ?? o.OrdTyp).ToUpper();
                 o.Sts = o.Amo ? AmoStatus : o.OrdTyp.StartsWith("STOP") && !o.Triggered ? "TRIGGER PENDING" : "OPEN";
                 Publish(o);
@@ -524,7 +526,7 @@ namespace BrokerServer
                 ["ordID"] = o.OrdID, ["nstReqID"] = o.OrdID, ["sym"] = o.Sym, ["trdSym"] = s?.TrdSym ?? o.Sym, ["exc"] = s?.Exc ?? "",
                 ["dpName"] = s?.Sym ?? o.Sym, ["cpName"] = s?.Name ?? "", ["dpInsTyp"] = "EQ", ["asTyp"] = "EQUITY",
                 ["trsTyp"] = o.Action, ["ordTyp"] = Typ(o), ["prdCode"] = o.PrdCode, ["dur"] = o.Dur, ["boSeqId"] = BoSeqId(o),
-                ["ntQty"] = o.Qty.ToString(), ["flQty"] = o.FlQty.ToString(), ["pdQty"] = (open ? o.Qty - o.FlQty : 0).ToString(), ["dsQty"] = "0",
+                ["ntQty"] = o.Qty.ToString(), ["flQty"] = o.FlQty.ToString(), ["pdQty"] = (open ? o.Qty - o.FlQty : 0).ToString(), ["dsQty"] = o.DsQty.ToString(),
                 ["prc"] = F(o.LmPrc), ["trgPrc"] = F(o.TrgPrc), ["avgPrc"] = F(o.AvgPrc), ["sts"] = o.Sts, ["rjRsn"] = o.RjRsn,
                 ["ltSz"] = (s?.Lot ?? 1).ToString(), ["tkSz"] = F(s?.Tick ?? 0.05), ["exONo"] = "EX" + o.OrdID,
                 ["rcvTim"] = o.Time.ToString("HH:mm:ss"), ["rcvDt"] = o.Time.ToString("dd/MM/yyyy"), ["ordTim"] = o.Time.ToString("dd/MM/yyyy HH:mm:ss"),

@@ -107,7 +107,7 @@ namespace BrokerServer
                     ["ordID"] = o.OrdID, ["nstReqID"] = o.OrdID, ["exOID"] = "EX" + o.OrdID, ["exc"] = s?.Exc, ["trdSym"] = s?.TrdSym, ["symName"] = s?.Sym,
                     ["trsTyp"] = o.Action, ["ordTyp"] = Market.Typ(o), ["prdCode"] = o.PrdCode, ["dur"] = o.Dur, ["qtyTF"] = o.Qty.ToString(), ["flQty"] = o.FlQty.ToString(),
                     ["unFlSz"] = (o.Qty - o.FlQty).ToString(), ["prcTF"] = Market.F(o.LmPrc), ["trgPrc"] = Market.F(o.TrgPrc), ["avgPrc"] = Market.F(o.AvgPrc),
-                    ["dsQty"] = "0", ["sts"] = o.Sts, ["rjRsn"] = o.RjRsn, ["flDtTim"] = o.Time.ToString("dd/MM/yyyy HH:mm:ss"), ["exTimStm"] = o.Time.ToString("dd/MM/yyyy HH:mm:ss"), ["ordSrc"] = "TX3"
+                    ["dsQty"] = o.DsQty.ToString(), ["sts"] = o.Sts, ["rjRsn"] = o.RjRsn, ["flDtTim"] = o.Time.ToString("dd/MM/yyyy HH:mm:ss"), ["exTimStm"] = o.Time.ToString("dd/MM/yyyy HH:mm:ss"), ["ordSrc"] = "TX3"
                 };
             }));
             return new JObject { ["type"] = "ORDER_HISTORY", ["hstOrdBk"] = new JArray(rows) };
