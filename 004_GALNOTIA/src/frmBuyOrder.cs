@@ -891,7 +891,12 @@ namespace GALNOTIA
                     buyTrigPriceTextBox.Text = _trgprc;
                 }
 
-                // Disclosed Qty
+                // Disclosed Qty: a new order takes the configured percentage of its quantity, rounded up
+                if (_OPT == OrderPlacementType.NewOrder && !string.IsNullOrEmpty(configSetDifaultDisclosedQty()) && buyDiscQtyTextBox.Enabled == true)
+                {
+                    buyDiscQtyTextBox.Text = Math.Ceiling(Convert.ToDouble(buyQtyTextBox.Text) * Convert.ToDouble(configSetDifaultDisclosedQty()) / 100).ToString();
+                }
+
                 if (!string.IsNullOrEmpty(_discqty) && buyDiscQtyTextBox.Enabled == true)
                 {
                     buyDiscQtyTextBox.Text = _discqty;

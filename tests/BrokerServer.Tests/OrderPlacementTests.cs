@@ -247,6 +247,31 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void DefaultDisclosedQty_SetInTheSettings_FillsTheBuyWindowOfANewOrder()
+        {
+            Start();
+            string qty = Utils.OP_DefaultCashMarket, disclosed = Utils.OP_SetDefaultDisclosedQty;
+            try
+            {
+                // Order Placement settings as Apply saves them and the login reads them: 25 shares by default, disclosed quantity ticked at 10 %.
+                Utils.OP_DefaultCashMarket = "25";
+                Utils.OP_SetDefaultDisclosedQty = "True,10";
+
+                // A new Buy for INFY: 10 % of 25 rounded up, which the window's own 10 % check passes.
+                frmBuyOrder buy = frmBuyOrder.GetInstance(GetStaticData.BuySell.Buy, ContractFileCaching.sym2BSI["1594_NSE"]);
+                buy.Show();
+                Assert.Equal("25", Field<TextBox>(buy, "buyQtyTextBox").Text);
+                Assert.Equal("3", Field<TextBox>(buy, "buyDiscQtyTextBox").Text);
+            }
+            finally
+            {
+                // The defaults again, for the tests after.
+                Utils.OP_DefaultCashMarket = qty;
+                Utils.OP_SetDefaultDisclosedQty = disclosed;
+            }
+        }
+
+        [Fact]
         public void SellOrder_OnBseIntraday_IsPlacedWithTheValidityTheWindowPicks()
         {
             // A limit sell well over the market: it rests and changes no position.
