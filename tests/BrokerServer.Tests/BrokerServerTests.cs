@@ -89,15 +89,23 @@ namespace BrokerServer.Tests
         }
 
         /// <summary>
-        /// Takes the symbol's ticks until a screen's cell holds the figure of the last one (a list filled late is written
-        /// over by the next tick), and returns the cell's value then.
+        /// Takes the symbol's ticks until one moves the figure a screen's cell held before it and the cell then holds that
+        /// tick's figure (a list filled late is written over by the next tick), and returns the cell's value so compared;
+        /// NaN when none of 20 ticks was shown.
         /// </summary>
         internal static double Ticked(string sym, Func<object> cell, Func<QuoteStreamingDataPOCO, double> figure)
         {
-            for (int i = 0; i < 20 && Convert.ToDouble(cell()) != figure(FirstTick(sym)); i++)
+            for (int i = 0; i < 20; i++)
             {
+                double before = Convert.ToDouble(cell());
+                double ticked = figure(FirstTick(sym));
+                double shown = Convert.ToDouble(cell());
+                if (ticked != before && shown == ticked)
+                {
+                    return shown;
+                }
             }
-            return Convert.ToDouble(cell());
+            return double.NaN;
         }
 
         internal static GetStaticData Api
