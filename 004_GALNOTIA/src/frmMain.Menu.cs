@@ -296,6 +296,11 @@ namespace GALNOTIA
 
         private void smenucoverorderbuy_Click(object sender, CommandEventArgs e)
         {
+            if (WatchlistOrder("Cover Buy Order"))
+            {
+                smenucoverorderbuy.Checked = buyCoverOrderForm != null;
+                return;
+            }
             BasicStockInformation bsi = SelectedOrDefaultSymbol();
             if (bsi != null && EnsureLoggedIn())
             {
@@ -310,6 +315,11 @@ namespace GALNOTIA
 
         private void smenucoverordersell_Click(object sender, CommandEventArgs e)
         {
+            if (WatchlistOrder("Cover Sell Order"))
+            {
+                smenucoverordersell.Checked = sellCoverOrderForm != null;
+                return;
+            }
             BasicStockInformation bsi = SelectedOrDefaultSymbol();
             if (bsi != null && EnsureLoggedIn())
             {
@@ -324,6 +334,12 @@ namespace GALNOTIA
 
         private void OpenOrderEntry(GetStaticData.BuySell side)
         {
+            if (WatchlistOrder(side == GetStaticData.BuySell.Buy ? "Buy" : "Sell"))
+            {
+                smenubuy.Checked = IsLoggedIn && side == GetStaticData.BuySell.Buy;
+                smenusell.Checked = IsLoggedIn && side == GetStaticData.BuySell.Sell;
+                return;
+            }
             BasicStockInformation bsi = SelectedOrDefaultSymbol();
             if (bsi == null || !EnsureLoggedIn())
             {
@@ -332,6 +348,26 @@ namespace GALNOTIA
             ShowForm(() => frmBuyOrder.GetInstance(side, bsi, "0", "0", "", "", "", "", OrderPlacementType.NewOrder, GetStaticData.MarketOrderType.MO));
             smenubuy.Checked = side == GetStaticData.BuySell.Buy;
             smenusell.Checked = side == GetStaticData.BuySell.Sell;
+        }
+
+        /// <summary>
+        /// Runs the watchlist's own order command, named by its text, on the row selected in the watchlist the user
+        /// last clicked (Previous_DocumentName): with shortmenuflag raised, which the command lowers, it opens the
+        /// window with the row's Ask / Bid as F1 / F2 do. False when there is no such row.
+        /// </summary>
+        private bool WatchlistOrder(string command)
+        {
+            if (m_DocMan.GetDocumentByText(Previous_DocumentName ?? "")?.Client is DDFDataManager watchlist
+                && watchlist.Controls.Find("dgvPrices", true).FirstOrDefault() is SymGridView grid && grid.SelectedRows.Count > 0
+                && ContractFileCaching.sym2BSI.ContainsKey(((SymGridViewRow)grid.SelectedRows[0]).Symbol))
+            {
+                shortmenuflag = true;
+                NCommand nCommand = new NCommand();
+                nCommand.Properties.Text = command;
+                watchlist.handleEventFrmMain(nCommand);
+                return true;
+            }
+            return false;
         }
 
         /// <summary>

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using GALNOTIA;
 using GALNOTIA.Forms;
+using Nevron.UI.WinForm.Controls;
 using Newtonsoft.Json;
 using Xunit;
 
@@ -119,6 +120,42 @@ namespace BrokerServer.Tests
                 Assert.True(buy != null && buy.Visible);
                 Assert.Equal("2885_NSE", Field<BasicStockInformation>(buy, "m_bsi").StreamingSymbol);
                 Assert.Equal(GetStaticData.BuySell.Buy, Field<GetStaticData.BuySell>(buy, "__buysell"));
+            }
+        }
+
+        [Fact]
+        public void OrdersMenu_BuyOrder_OpensOnTheSelectedWatchlistRowAtItsAsk()
+        {
+            Start();
+            // The program's document tabs: a watchlist, the one the user last clicked, with its RELIANCE row selected.
+            var docs = new NDocumentManager();
+            frmMain.GInstance.m_DocMan = docs;
+            frmMain.GInstance.smenubuy = frmMain.GInstance.smenubuy ?? new NCommand();
+            frmMain.GInstance.smenusell = frmMain.GInstance.smenusell ?? new NCommand();
+            try
+            {
+                using (Form form = MarketEventsTests.Host(docs.Host))
+                {
+                    DataGridView prices = MarketWatchTests.RelianceWatchlist(form, "Menu");
+                    docs.AddDocument(new NUIDocument("Menu", -1, form.Controls.OfType<ctlData>().Single()));
+                    frmMain.GInstance.Previous_DocumentName = "Menu";
+                    Assert.True(BrokerServerTests.WaitFor(() => prices.Rows[0].Cells["Ask"].Value != null && prices.Rows[0].Cells["Bid"].Value != null));
+                    prices.CurrentCell = prices.Rows[0].Cells["Ask"];
+                    string ask = prices.Rows[0].Cells["Ask"].Value.ToString();
+
+                    // Orders > Buy Order.
+                    typeof(frmMain).GetMethod("smenubuy_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frmMain.GInstance, new object[] { null, null });
+
+                    frmBuyOrder buy = frmBuyOrder.Instance;
+                    Assert.Equal("2885_NSE", Field<BasicStockInformation>(buy, "m_bsi").StreamingSymbol);
+                    Assert.Equal(ask, Field<TextBox>(buy, "buyPriceTextBox").Text);
+                    Assert.True(buy.Visible);
+                }
+            }
+            finally
+            {
+                frmMain.GInstance.m_DocMan = null;
+                frmMain.GInstance.Previous_DocumentName = null;
             }
         }
 
