@@ -276,6 +276,7 @@ namespace GALNOTIA
             _Price = Price;
             _FQTY = FQTY;
             _OPT = OPT;
+            _buysell = GetStaticData.BuySell.Sell;
             GetTriggerPriceRange(m_bsi.StreamingSymbol);
             streamTriggerPriceRange(m_bsi.StreamingSymbol);
             UIChanges();

@@ -160,6 +160,29 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void SellCoverWindow_OpenedWithoutAPrice_TakesTheQuotesPrice()
+        {
+            Start();
+            frmMain.GInstance.appsettings.Set("sellCoverOrderX", "0");
+            frmMain.GInstance.appsettings.Set("sellCoverOrderY", "0");
+            // As the buy cover window's Shift+F2 opens it: no price, which the window's own Enter on its instrument (raised by
+            // the selection control once Load has filled it) takes from a quote.
+            var sell = new frmSellCoverOrderEntry(ContractFileCaching.sym2BSI["2885_NSE"], null, null, OrderPlacementType.NewOrder, out bool allowed);
+            try
+            {
+                Assert.True(allowed);
+                sell.Show();
+                TextBox price = Field<TextBox>(sell, "tbprice");
+                Assert.True(BrokerServerTests.WaitFor(() => price.Text != ""));
+                Assert.True(decimal.Parse(price.Text, System.Globalization.CultureInfo.InvariantCulture) > 0);
+            }
+            finally
+            {
+                sell.Dispose();
+            }
+        }
+
+        [Fact]
         public void BracketOrder_IsPlacedWithItsTargetAndStopLoss()
         {
             BrokerServerTests.LoginDemo2();
