@@ -537,7 +537,10 @@ namespace GALNOTIA
                     using (var memory_stream = new MemoryStream())
                     {
                         chart.SaveImage(memory_stream, ChartImageFormat.Jpeg);
-                        chartimg = new Bitmap(memory_stream);
+                        using (var streamimg = new Bitmap(memory_stream))
+                        {
+                            chartimg = new Bitmap(streamimg);
+                        }
                     }
                     chartglobal.Series[0]["PixelPointWidth"] = "20";
                     chartglobal.Series[1]["PixelPointWidth"] = "20";
