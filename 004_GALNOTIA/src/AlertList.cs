@@ -241,8 +241,8 @@ namespace GALNOTIA
                         {
                             // Only the first selected row is acted on. With no selection the index
                             // throws and the catch logs it.
-                            DeleteAlert(((SymGridViewRow)symgrid.SelectedRows[0]).Symbol);
-                            alertgrid?.Rows.RemoveAt(alertgrid.SelectedRows[0].Index);
+                            if (DeleteAlert(((SymGridViewRow)symgrid.SelectedRows[0]).Symbol))
+                                alertgrid?.Rows.RemoveAt(alertgrid.SelectedRows[0].Index);
                         }
 
                         break;
@@ -316,6 +316,16 @@ namespace GALNOTIA
                         }
 
                         else if (segment.Equals("EQUITY"))
+                        {
+                            if (!ContractFileCaching.sym2BSI.ContainsKey(symbol))
+                            {
+                                MyMessagebox.Show("Operation not allowed for the scrip", "TX3", MessageBoxButtons.OK);
+                                return;
+                            }
+
+                            (((M4DockingPanel)panel).Controls[0] as SetAlert).SetBSI_Others(ContractFileCaching.sym2BSI[symbol], modifyalert, AlertType.Modify);
+                        }
+                        else
                         {
                             if (!ContractFileCaching.sym2BSI.ContainsKey(symbol))
                             {
