@@ -64,10 +64,18 @@ namespace GALNOTIA
                         {
                             var json = e.Result;
 
-                            // The body must be a JSON array; an object or empty body makes
-                            // JArray.Parse throw inside the handler, outside the try block around
-                            // the request.
-                            IList<AllMyHoldings> PositionPortfolio = JArray.Parse(json).ToObject<IList<AllMyHoldings>>(); ;
+                            // The body must be a JSON array; an object or empty body is logged
+                            // and the callback is not raised.
+                            IList<AllMyHoldings> PositionPortfolio;
+                            try
+                            {
+                                PositionPortfolio = JArray.Parse(json).ToObject<IList<AllMyHoldings>>(); ;
+                            }
+                            catch (Exception ex)
+                            {
+                                Logger.Error(ex.Message);
+                                return;
+                            }
                             CallbackAllShowMyHoldings.Invoke(PositionPortfolio);
                         }
                     };
