@@ -135,7 +135,7 @@ namespace GALNOTIA
         {
             if (this.IsRoot())
             {
-                BSINode node = null;
+                BSINode node = this;
                 if (!string.IsNullOrEmpty(series)) node = GetChild(series);
                 if (!string.IsNullOrEmpty(symbol)) node = node.GetChild(symbol);
                 if (!string.IsNullOrEmpty(expiry)) node = node.GetChild(expiry);
