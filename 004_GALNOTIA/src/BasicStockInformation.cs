@@ -80,7 +80,7 @@ namespace GALNOTIA
         /// <summary>
         /// get or set the Symbol Series
         /// </summary>
-        public string Series { get; set; }    // Received Only in NSE
+        public new string Series { get { return base.Series; } set { base.Series = value; } }    // Received Only in NSE
         public string OpenPrice { get; set; }
         public string HighPrice { get; set; }
         public string LowPrice { get; set; }
