@@ -865,22 +865,30 @@ namespace GALNOTIA
 
             // For new orders, the entry price plus or minus the offsets is checked against the
             // circuit limits. For a modify, the price field itself is checked.
-            if (_OPT == OrderPlacementType.NewOrder)
+            try
             {
-                if (!CheckCircuitLimit_sl(out sl))
-                    return;
+                if (_OPT == OrderPlacementType.NewOrder)
+                {
+                    if (!CheckCircuitLimit_sl(out sl))
+                        return;
 
-                if (!CheckCircuitLimit_tgt(out tgt))
-                    return;
+                    if (!CheckCircuitLimit_tgt(out tgt))
+                        return;
+                }
+
+                if (_OPT == OrderPlacementType.ModifyOrder)
+                {
+                    if (!CheckCircuitLimit_sl_mod())
+                        return;
+
+                    if (!CheckCircuitLimit_tgt_mod())
+                        return;
+                }
             }
-
-            if (_OPT == OrderPlacementType.ModifyOrder)
+            catch (FormatException)
             {
-                if (!CheckCircuitLimit_sl_mod())
-                    return;
-
-                if (!CheckCircuitLimit_tgt_mod())
-                    return;
+                MyMessagebox.Show("Please enter a valid price", "TX3");
+                return;
             }
 
 
@@ -1232,9 +1240,9 @@ namespace GALNOTIA
                 checkmargin();
             }
             #endregion
-            if (opened_)
+            if (opened_ && buyselection.getBSI() != null)
             {
-                // getBSI() is not checked for null here, so it throws when no item is selected.
+                // The quote is fetched only when an item is selected.
                 var val = frmMain.GInstance.StaticDataInstance.GetResponse("https://quotes.broker.example/content/quote/multiquote/v1", frmMain.GInstance.StaticDataInstance.Get_Quote_V1(buyselection.getBSI().StreamingSymbol), GetStaticData.Methods.POST);
 
                 if (val != null)
