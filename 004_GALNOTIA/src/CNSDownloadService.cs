@@ -41,14 +41,15 @@ namespace GALNOTIA
                         }
                         else if (e.Error != null)
                         {
-                            // A session-expiry error forces a log-off. Other errors are dropped
-                            // without a message or a callback.
+                            // A session-expiry error forces a log-off. Other errors are reported
+                            // to the user with a message.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            MyMessagebox.Show("Fetching Data Failed", "Operation Interrupted");
                         }
                         else
                         {
