@@ -53,13 +53,17 @@ namespace GALNOTIA
                         }
                         else if (e.Error != null)
                         {
-                            // Only session-expiry errors are acted on. The flag is set before the
-                            // log-off listener runs, so it is already true when the listener
-                            // starts.
+                            // Session-expiry errors log the user off; other errors are shown. The
+                            // flag is set before the log-off listener runs, so it is already true
+                            // when the listener starts.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, EventArgs.Empty);
+                            }
+                            else
+                            {
+                                MyMessagebox.Show("The Mail is not sent please contact the support", "Info");
                             }
                         }
                         else
