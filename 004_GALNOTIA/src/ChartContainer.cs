@@ -30,9 +30,8 @@ namespace GALNOTIA
                 var _loopcount = true;
                 var index = 0;
                 // Tries cash EQ contracts in order until one returns daily chart data. If none
-                // ever answers, the index runs past the end of the list and the catch logs the
-                // error.
-                while (_loopcount)
+                // ever answers, the search stops at the end of the list.
+                while (_loopcount && index < ContractFileCaching.NSEdick["EQ"].Item3.Count())
                 {
                     bsi = ContractFileCaching.NSEdick["EQ"].Item3[index];
                     var Futcont = bsi.InstrumentType.Contains("FUT") && frmMain.GInstance.m_ActiveChart.Continious;
