@@ -140,15 +140,17 @@ namespace GALNOTIA {
         }
 
         /// <summary>
-        /// Closing only hides the form, and cancelling keeps it undisposed. That lets GInstance
+        /// A user close only hides the form, and cancelling keeps it undisposed. That lets GInstance
         /// hand back the same palette, with its images and handlers intact, the next time it is
         /// shown. Without the cancel, the singleton field would keep pointing at a closed form.
         /// </summary>
         private void ChartTools_FormClosing(object sender, FormClosingEventArgs e) {
             // The form is hidden before the cancel is set. The Escape handlers call Close and end
             // up here, so pressing Escape more than once only hides a form that is already hidden.
-            Hide();
-            e.Cancel = true;
+            if (e.CloseReason == CloseReason.UserClosing) {
+                Hide();
+                e.Cancel = true;
+            }
         }
 
         /// <summary>
