@@ -104,9 +104,8 @@ namespace GALNOTIA
                     if (TryConnectStreamerServer())
                     {
                         // After a failed write, one reconnect is tried and the request is sent
-                        // again. If the write keeps failing while reconnects succeed, these two
-                        // methods keep calling each other.
-                        SendStreamerRequest();
+                        // again. A second failed write ends in the outer catch.
+                        WriteStreamerRequest();
 
                         if (!streamReaderThread.IsAlive)
                         {
@@ -118,6 +117,16 @@ namespace GALNOTIA
             }
             catch (Exception)
             {
+            }
+        }
+
+        private void WriteStreamerRequest()
+        {
+            string req = CreateStreamerJsonRequest();
+            if (req != null)
+            {
+                Byte[] reqBytes = Encoding.ASCII.GetBytes(req);
+                stream.Write(reqBytes, 0, reqBytes.Length);
             }
         }
 
@@ -258,16 +267,21 @@ namespace GALNOTIA
         }
         public void Dispose()
         {
-            // Dispose assumes both threads and the stream and client exist; any of them being null
-            // throws here.
+            // Dispose assumes both threads exist; the stream and client are closed only when set.
             retryConnectionThread.Abort();
             streamReaderThread.Abort();
             retryConnectionThread = null;
             streamReaderThread = null;
             connectionTimer.Stop();
             connectionTimer.Dispose();
-            stream.Close();
-            client.Close();
+            if (stream != null)
+            {
+                stream.Close();
+            }
+            if (client != null)
+            {
+                client.Close();
+            }
         }
     }
 }
