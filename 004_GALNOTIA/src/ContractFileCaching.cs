@@ -765,7 +765,7 @@ namespace GALNOTIA
                                     if (bsi.CompanyName.ToLower().Contains("fut"))
                                         Bingolist.Insert(0, new SearchFormatter
                                         {
-                                            VolumeTraded = bhavlist.ContainsKey(string.Join("_", new[] { bsi.Symbol, bsi.InstrumentType, bsi.ExpiryDate.Replace(" ", string.Empty).ToUpper(), "0", "XX" })) ? bhavlist[string.Join("_", new[] { bsi.Symbol, bsi.InstrumentType, bsi.ExpiryDate.Replace(" ", string.Empty).ToUpper(), "0", "XX" })] : 0d,
+                                            VolumeTraded = bhavlist.ContainsKey(string.Join("_", new[] { bsi.Symbol, bsi.InstrumentType, bsi.ExpiryDate.Replace(" ", string.Empty), "0", "XX" })) ? bhavlist[string.Join("_", new[] { bsi.Symbol, bsi.InstrumentType, bsi.ExpiryDate.Replace(" ", string.Empty), "0", "XX" })] : 0d,
                                             Symbol = bsi.Symbol,
                                             InstrumenetType = bsi.InstrumentType,
                                             Exchange = bsi.Exchange,
@@ -776,7 +776,7 @@ namespace GALNOTIA
                                     else
                                         Bingolist.Add(new SearchFormatter
                                         {
-                                            VolumeTraded = bhavlist.ContainsKey(string.Join("_", new[] { bsi.Symbol, bsi.InstrumentType, bsi.ExpiryDate.Replace(" ", string.Empty).ToUpper(), bsi.StrikePrice, bsi.CEPE })) ? bhavlist[string.Join("_", new[] { bsi.Symbol, bsi.InstrumentType, bsi.ExpiryDate.Replace(" ", string.Empty).ToUpper(), bsi.StrikePrice, bsi.CEPE })] : 0d,
+                                            VolumeTraded = bhavlist.ContainsKey(string.Join("_", new[] { bsi.Symbol, bsi.InstrumentType, bsi.ExpiryDate.Replace(" ", string.Empty), bsi.StrikePrice, bsi.CEPE })) ? bhavlist[string.Join("_", new[] { bsi.Symbol, bsi.InstrumentType, bsi.ExpiryDate.Replace(" ", string.Empty), bsi.StrikePrice, bsi.CEPE })] : 0d,
                                             Symbol = bsi.Symbol,
                                             InstrumenetType = bsi.InstrumentType,
                                             Exchange = bsi.Exchange,
