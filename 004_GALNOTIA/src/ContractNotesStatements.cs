@@ -182,15 +182,15 @@ namespace GALNOTIA
                         m4DGVContractNotesStatements[e.ColumnIndex, e.RowIndex].Value = true;
                         var fPath = m4DGVContractNotesStatements.Rows[e.RowIndex].Cells["dowloadhide"].Value.ToString();
                         file_naame = m4DGVContractNotesStatements.Rows[e.RowIndex].Cells["colFileName"].Value.ToString();
+                        bool isPdf = true;
+                        filePathpdf = getPathCNSpdf(isPdf);
                         CNSDownloadService CNSDownloadObj = new CNSDownloadService();
                         // This runs when the service answers. It writes to Downloads as the
-                        // current file_naame plus ".pdf", and File.WriteAllBytes replaces any file
+                        // clicked row's file name plus ".pdf", and File.WriteAllBytes replaces any file
                         // already at that path.
                         CNSDownloadObj.CallbackCNSDownloadService += (ndata) =>
                         {
                             byte[] pdfbytearray = Convert.FromBase64String(ndata);
-                            bool isPdf = true;
-                            filePathpdf = getPathCNSpdf(isPdf);
 
                             File.WriteAllBytes(filePathpdf, pdfbytearray);
                             pdflist.Add(filePathpdf);
@@ -200,12 +200,13 @@ namespace GALNOTIA
                     else
                     {
                         m4DGVContractNotesStatements[e.ColumnIndex, e.RowIndex].Value = false;
+                        string rowFileName = m4DGVContractNotesStatements.Rows[e.RowIndex].Cells["colFileName"].Value.ToString();
                         // Walks backwards so removing an entry does not shift the items still to
                         // be checked.
                         for (int i = pdflist.Count - 1; i >= 0; i--)
                         {
                             string path = pdflist[i];
-                            if (file_naame + ".pdf" == Path.GetFileName(path))
+                            if (rowFileName + ".pdf" == Path.GetFileName(path))
                             {
                                 pdflist.Remove(path);
                             }
@@ -393,6 +394,7 @@ namespace GALNOTIA
                         {
                             File.Delete(pdflist[i]);
                         }
+                        pdflist.Clear();
                         // Disposing writes the archive's central directory. It must happen before
                         // the zip is shown or opened.
                         zip.Dispose();
