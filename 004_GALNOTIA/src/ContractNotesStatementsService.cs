@@ -46,15 +46,16 @@ namespace GALNOTIA
                         }
                         else if (e.Error != null)
                         {
-                            // Only a session-expiry error is handled here: it marks the session
-                            // expired and logs the user off. Any other error ends with no message
-                            // and no callback.
+                            // A session-expiry error marks the session expired and logs the user
+                            // off. Any other error is logged and shown to the user.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            Logger.Error(e.Error.Message + e.Error.StackTrace);
+                            MyMessagebox.Show("Fetching Data Failed", "Operation Interrupted");
                         }
                         else
                         {
