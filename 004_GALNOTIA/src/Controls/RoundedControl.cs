@@ -145,6 +145,7 @@ namespace GALNOTIA.Controls
           myPath.AddLine(p2, p3);
 
           g.SmoothingMode = SmoothingMode.HighQuality;
+          ArrowBrush.Dispose();
 
                     // An orange arrow and orange border mark the open list; otherwise the arrow is
                     // white.
@@ -164,6 +165,9 @@ namespace GALNOTIA.Controls
                     }
             
           g.FillPath(ArrowBrush, myPath);
+          myPath.Dispose();
+          myPen.Dispose();
+          g.Dispose();
 
 
         }
@@ -245,7 +249,9 @@ namespace GALNOTIA.Controls
       DropDownItem item = new DropDownItem(this.Items[e.Index].ToString());
       e.Graphics.DrawImage(item.Image, e.Bounds.Left, e.Bounds.Top);
       // Text starts after the swatch width and 2 pixels below the item's top.
-      e.Graphics.DrawString(item.Value, e.Font, new SolidBrush(e.ForeColor), e.Bounds.Left + item.Image.Width, e.Bounds.Top + 2);
+      using (Brush textBrush = new SolidBrush(e.ForeColor))
+        e.Graphics.DrawString(item.Value, e.Font, textBrush, e.Bounds.Left + item.Image.Width, e.Bounds.Top + 2);
+      item.Image.Dispose();
 
       base.OnDrawItem(e);
     }
@@ -286,6 +292,8 @@ namespace GALNOTIA.Controls
       
       g.DrawRectangle(Pens.White, 0, 0, img.Width, img.Height);
       g.FillRectangle(brush, 1, 1, img.Width - 1, img.Height - 1);
+      brush.Dispose();
+      g.Dispose();
     }
 
     public override string ToString()
