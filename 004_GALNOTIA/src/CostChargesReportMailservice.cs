@@ -65,14 +65,15 @@ namespace GALNOTIA
                         }
                         else if (e.Error != null)
                         {
-                            // Only session expiry is acted on, by logging the user off. Any other
-                            // error ends without a callback.
+                            // Session expiry logs the user off. Any other
+                            // error is shown to the user without a callback.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            MyMessagebox.Show("The Mail is not sent please contact the support", "Info");
                         }
                         else
                         {
