@@ -40,14 +40,16 @@ namespace GALNOTIA
                         }
                         else if (e.Error != null)
                         {
-                            // Only a session-expiry error gets handling, which logs the user off.
-                            // Any other error ends silently.
+                            // A session-expiry error logs the user off.
+                            // Any other error is logged and shown to the user.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            Logger.Error(e.Error.Message + e.Error.StackTrace);
+                            MyMessagebox.Show("Fetching Data Failed", "Operation Interrupted");
                         }
                         else
                         {
