@@ -146,9 +146,8 @@ namespace GALNOTIA
             try
             {
                 string skprice = string.Empty;
-                // Chartfill runs on a pool thread when called from cbcall_CheckedChanged, and on
-                // the UI thread when called from the timeframe and strike handlers. Invoke works
-                // from both and runs inline on the UI thread.
+                // Chartfill runs on a pool thread, started by cbcall_CheckedChanged (also for the
+                // timeframe and strike handlers), so the controls are reached through Invoke.
                 this.Invoke(new MethodInvoker(() => { this.Cursor = Cursors.WaitCursor; }));
                 // skprice is assigned inside the delegate. Invoke returns only after the delegate
                 // has run, so the value is set before the URL is built.
@@ -806,9 +805,9 @@ namespace GALNOTIA
         /// </summary>
         public void Commonfillgraph()
         {
-            // This only refreshes rd; the series are redrawn by cbcall_CheckedChanged. When called
-            // from a click handler it runs on the UI thread and waits for the response.
-            this.Chartfill();
+            // Refreshes rd and redraws the checked series through cbcall_CheckedChanged, which
+            // fetches on a pool thread.
+            this.cbcall_CheckedChanged(this, EventArgs.Empty);
         }
 
         /// <summary>

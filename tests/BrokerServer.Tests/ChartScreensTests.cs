@@ -101,6 +101,33 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void CustomOptionChart_ATimeframeClickRedrawsTheCheckedSeries()
+        {
+            optinchartData chain = Chain("BANKNIFTY", Expiry());
+            Utils.optionchartstocktype = "OPTIDX";
+            Utils.optionchartstock = "BANKNIFTY";
+            Utils.optionchartexpdate = Expiry();
+            using (var form = new Form { Width = 1300, Height = 700 })
+            {
+                var custom = new CustomOptionchart { Dock = DockStyle.Fill };
+                form.Controls.Add(custom);
+                form.Show();
+                custom.LoadData(chain, null, true);
+                Field<CheckBox>(custom, "cbcall").Checked = true;
+                Chart chart = Field<Chart>(custom, "optionchnchart");
+                Assert.True(BrokerServerTests.WaitFor(() => chart.Series["Call"].Points.Count > 0));
+
+                // the 1 week label: the call OI is drawn again from weekly points, which span more than a year
+                typeof(CustomOptionchart).GetMethod("lb1Week_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(custom, new object[] { null, EventArgs.Empty });
+                Assert.True(BrokerServerTests.WaitFor(() =>
+                {
+                    DataPoint[] call = chart.Series["Call"].Points.ToArray();
+                    return call.Length > 0 && (DateTime.Parse(call.Last().AxisLabel) - DateTime.Parse(call.First().AxisLabel)).TotalDays > 300;
+                }));
+            }
+        }
+
+        [Fact]
         public void DepthAnalysis_ChartsTheStreamsBuyAndSellTotals()
         {
             BrokerServerTests.StreamUp();
