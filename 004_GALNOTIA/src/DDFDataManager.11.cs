@@ -43,15 +43,15 @@ namespace GALNOTIA
                 }
                 else
                 {
-                    // The existing file is the base of the merge, so entries already saved keep
-                    // their stored values and only symbols not yet present are appended. A symbol
-                    // already in the file is never updated with newer quotes.
-                    List<BSIPOCO> newbsi = Newtonsoft.Json.JsonConvert.DeserializeObject<List<BSIPOCO>>(File.ReadAllText(RTDXMLPath));
+                    // The current watchlists are the base of the merge, so symbols present now get
+                    // their newest quotes, and entries from the file are kept only for symbols not
+                    // in any open watchlist.
+                    List<BSIPOCO> oldbsi = Newtonsoft.Json.JsonConvert.DeserializeObject<List<BSIPOCO>>(File.ReadAllText(RTDXMLPath));
+                    List<BSIPOCO> newbsi = null;
                     foreach (BSIPOCO b in GetAllWatchlistBSIPOCO())
                     {
-                        // An empty or "null" file deserializes to null. The list is then created
-                        // with the current item, and the Exists check below finds that item, so it
-                        // is not added twice.
+                        // The list starts as null. It is then created with the current item, and
+                        // the Exists check below finds that item, so it is not added twice.
                         if (newbsi == null)
                         {
                             newbsi = new List<BSIPOCO>();
@@ -63,6 +63,22 @@ namespace GALNOTIA
                         if (!newbsi.Exists(n => n.streamingSymbol.Equals(b.streamingSymbol)))
                         {
                             newbsi.Add(b);
+                        }
+                    }
+
+                    // An empty or "null" file deserializes to null and contributes nothing.
+                    if (oldbsi != null)
+                    {
+                        if (newbsi == null)
+                        {
+                            newbsi = new List<BSIPOCO>();
+                        }
+                        foreach (BSIPOCO o in oldbsi)
+                        {
+                            if (!newbsi.Exists(n => n.streamingSymbol.Equals(o.streamingSymbol)))
+                            {
+                                newbsi.Add(o);
+                            }
                         }
                     }
 
