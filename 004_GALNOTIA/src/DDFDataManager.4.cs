@@ -238,9 +238,9 @@ namespace GALNOTIA
                         }
                     }
                 }
-                // Display indexes are ordered by their string values, so "10" sorts before "2".
-                // Setting them in that order can shift columns that were set earlier.
-                foreach (KeyValuePair<string, string> pair in dict.OrderBy(x => x.Value))
+                // Display indexes are ordered by their numeric values, so "2" sorts before "10".
+                // Setting them in that order keeps columns that were set earlier in place.
+                foreach (KeyValuePair<string, string> pair in dict.OrderBy(x => Convert.ToInt32(x.Value)))
                 {
                     dgvPrices.Columns[pair.Key].DisplayIndex = Convert.ToInt32(pair.Value);
                     // Files that were saved without Buy and Sell columns still place those two
