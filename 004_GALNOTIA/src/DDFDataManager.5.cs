@@ -364,8 +364,8 @@ namespace GALNOTIA
                             }
                             
                             // isSaved is set only when the response has data. A null or data-less
-                            // response leaves it false but still reaches beingclosed and returns
-                            // true.
+                            // response leaves it false, still reaches beingclosed, and the method
+                            // returns false.
                             isSaved = true;
                         }
                     }
@@ -401,7 +401,7 @@ namespace GALNOTIA
                 Logger.Error(ex.ToString());
                 return false;
             }
-            return true;
+            return isSaved;
 
         }
 
@@ -543,12 +543,12 @@ namespace GALNOTIA
                     {
                         var old_syms = SavedData.Select(n => n.streamingSymbol).ToList();
                         // Example: saved {A,B,C} and grid {B,C,D} give common {B,C}. If nothing is
-                        // shared, common falls back to the whole grid list, so an empty common
-                        // below only happens when syms is empty.
+                        // shared, common falls back to the whole grid list, and the branch below
+                        // then appends the grid and removes the saved symbols.
                         var common_syms = old_syms.Intersect(syms);
                         if (common_syms.Count() <= 0)
                             common_syms = syms;
-                        if (!common_syms.Any())
+                        if (!old_syms.Intersect(syms).Any())
                         {
                             wlService.CallbackAppendSymbols += delegate (bool appendStatus, string apmsg)
                             {
@@ -812,7 +812,7 @@ namespace GALNOTIA
         /// <summary>
         /// Deletes every "100_X" only when the list also holds real symbols. A list of spacers
         /// alone is left as it is and reported as true. A list that is empty or missing also
-        /// returns true, while an empty syLst returns false.
+        /// returns true, as does an empty syLst.
         /// </summary>
         private bool RemoveAllSapces(string wlname)
         {
@@ -864,7 +864,7 @@ namespace GALNOTIA
                         return true;
                 }
             }
-            return false;
+            return true;
         }
 
     }
