@@ -58,7 +58,6 @@ namespace GALNOTIA
                 frmC.ShowDialog();
                 string result = frmC.watchlistname;
 
-                filename = Path.Combine(WatchListPath, result + ".wl");
                 // An empty name, an existing file or an invalid name all return false and leave
                 // the type as Predefined, so nothing is written.
                 if (string.IsNullOrEmpty(result))
@@ -67,17 +66,18 @@ namespace GALNOTIA
                     return false;
                 }
 
-                if (File.Exists(filename))
-                {
-                    watchlistType = WatchlistTypes.Predefined;
-                    MyMessagebox.Show("A Watchlist with the same name already exists on this device", "Invalid Filename");
-                    return false;
-                }
-
                 if (!Utils.IsValidFileName(result))
                 {
                     watchlistType = WatchlistTypes.Predefined;
                     MyMessagebox.Show("This name is not allowed", "Invalid Filename");
+                    return false;
+                }
+
+                filename = Path.Combine(WatchListPath, result + ".wl");
+                if (File.Exists(filename))
+                {
+                    watchlistType = WatchlistTypes.Predefined;
+                    MyMessagebox.Show("A Watchlist with the same name already exists on this device", "Invalid Filename");
                     return false;
                 }
 
@@ -780,9 +780,9 @@ namespace GALNOTIA
         {
             try
             {
-                // The sort order is read before the loop below resets every glyph. This saved
-                // value is what drives the None → Ascending → Descending cycle.
-                SortOrder order = dgvPrices.SortOrder;
+                // The clicked column's sort glyph is read before the loop below resets every
+                // glyph. This saved value is what drives the None → Ascending → Descending cycle.
+                SortOrder order = dgvPrices.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection;
                 foreach (DataGridViewColumn column in dgvPrices.Columns)
                 {
                     column.HeaderCell.SortGlyphDirection = SortOrder.None;
