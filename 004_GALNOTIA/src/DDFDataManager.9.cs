@@ -71,9 +71,8 @@ namespace GALNOTIA
                 // document is open, or when this grid has no watch list name.
                 if (e != null && e.isTabClick && !frmMain.GInstance.isFloatingDocOpen && !String.IsNullOrEmpty(watchlistName))
                 {
-                    // Picks the first custom id that contains the name as a substring, not one
-                    // that equals it.
-                    String customwatchid = frmMain.GInstance.userDefinedWatch.FirstOrDefault(x => x.Contains(watchlistName));
+                    // Picks the custom id that equals the name, not one that merely contains it.
+                    String customwatchid = frmMain.GInstance.userDefinedWatch.FirstOrDefault(x => x == watchlistName);
                     if (!String.IsNullOrEmpty(customwatchid))
                     {
                         WatchlistService watchService = new WatchlistService();
