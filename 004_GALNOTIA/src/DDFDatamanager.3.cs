@@ -569,10 +569,9 @@ namespace GALNOTIA
                 else
                 {
                     if (m_ddfClient == null || string.IsNullOrEmpty(m_ddfClient.Symbols) || string.IsNullOrEmpty(symbol)) return;
-                    // "symbol," is removed first, so an entry in the middle leaves no empty slot.
-                    // The bare replace then catches the last entry, which has no trailing comma.
-                    m_ddfClient.Symbols = m_ddfClient.Symbols.Replace(symbol + ",", "");
-                    m_ddfClient.Symbols = m_ddfClient.Symbols.Replace(symbol, "");
+                    // Only entries that match the symbol exactly are dropped, and the rest are
+                    // joined again, so no empty slot or stray comma is left.
+                    m_ddfClient.Symbols = string.Join(",", m_ddfClient.Symbols.Split(',').Where(s => s != symbol));
                 }
             }
             catch (Exception e)
