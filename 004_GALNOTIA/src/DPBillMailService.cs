@@ -58,11 +58,15 @@ namespace GALNOTIA
                         if (e.Error != null)
                         {
                             // An expired session sets the flag and then logs the user off; other
-                            // errors return without notice.
+                            // errors are reported to the user.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
+                            }
+                            else
+                            {
+                                MyMessagebox.Show("The Mail is not sent please contact the support", "Info");
                             }
                             return;
                         }
