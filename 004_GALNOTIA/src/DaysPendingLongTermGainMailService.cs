@@ -62,14 +62,15 @@ namespace GALNOTIA
                         }
                         else if (e.Error != null)
                         {
-                            // Only a session-expiry error is handled, by logging the user off.
-                            // Other errors give no callback.
+                            // A session-expiry error is handled by logging the user off.
+                            // Other errors are reported to the user with a message box.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            MyMessagebox.Show("The Mail is not sent please contact the support", "Info");
                         }
                         else
                         {
