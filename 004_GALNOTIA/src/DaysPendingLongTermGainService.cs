@@ -39,8 +39,8 @@ namespace GALNOTIA
                     }
                     else if (e.Error != null)
                     {
-                        // Only a session-expiry error is logged and handled, by logging the user
-                        // off. Other errors end without a message.
+                        // A session-expiry error is logged and handled by logging the user off.
+                        // Other errors are logged and shown to the user.
                         if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                         {
                             Logger.Error(e.Error.Message);
@@ -48,6 +48,9 @@ namespace GALNOTIA
                             frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                             return;
                         }
+                        Logger.Error(e.Error.Message);
+                        MyMessagebox.Show("Fetching Data Failed", "Operation Interrupted");
+                        return;
                     }
                     else
                     {
