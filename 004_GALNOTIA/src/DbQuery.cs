@@ -315,7 +315,8 @@ namespace GALNOTIA
                 {
                     T data = new T();
                     // Only the first row is mapped and any further rows are ignored.
-                    reader.Read();
+                    if (!reader.Read())
+                        return data;
                     // When two columns share a name, the later one overwrites the earlier value on
                     // the same property.
                     for (int i = 0; i < reader.FieldCount; i++)
@@ -462,6 +463,7 @@ namespace GALNOTIA
             if (com != null)
             {
                 Console.WriteLine("disposing command");
+                com.Parameters.Clear();
                 com.Dispose();
             }
         }
