@@ -17,7 +17,7 @@ namespace GALNOTIA
         private SSLStreamer streamer = null;
 
         /// <summary>
-        /// Counts depth ticks for this symbol only. Both charts use it to slide their X axis
+        /// Counts depth ticks for this symbol only. The depth chart uses it to slide its X axis
         /// window.
         /// </summary>
         private int tickcount = 0;
@@ -155,12 +155,12 @@ namespace GALNOTIA
                     try
                     {
                         ltpanalysis.Series["LTP"].Points.AddY(_TickData.ltp);
-                        if (tickcount > 50)
+                        if (ltpanalysis.Series["LTP"].Points.Count > 50)
                         {
-                            // The window follows the depth tick count, not the number of LTP
-                            // points. Points keep accumulating and only the visible range narrows.
-                            ltpanalysis.ChartAreas["ltptick"].AxisX.Minimum = tickcount - 50;
-                            ltpanalysis.ChartAreas["ltptick"].AxisX.Maximum = tickcount;
+                            // The window follows the number of LTP points, not the depth tick
+                            // count. Points keep accumulating and only the visible range narrows.
+                            ltpanalysis.ChartAreas["ltptick"].AxisX.Minimum = ltpanalysis.Series["LTP"].Points.Count - 50;
+                            ltpanalysis.ChartAreas["ltptick"].AxisX.Maximum = ltpanalysis.Series["LTP"].Points.Count;
                         }
                     }
                     catch (Exception me)
@@ -284,10 +284,10 @@ namespace GALNOTIA
                     try
                     {
                         ltpanalysis.Series["LTP"].Points.AddY(_TickData.ltp);
-                        if (tickcount > 50)
+                        if (ltpanalysis.Series["LTP"].Points.Count > 50)
                         {
-                            ltpanalysis.ChartAreas["ltptick"].AxisX.Minimum = tickcount - 50;
-                            ltpanalysis.ChartAreas["ltptick"].AxisX.Maximum = tickcount;
+                            ltpanalysis.ChartAreas["ltptick"].AxisX.Minimum = ltpanalysis.Series["LTP"].Points.Count - 50;
+                            ltpanalysis.ChartAreas["ltptick"].AxisX.Maximum = ltpanalysis.Series["LTP"].Points.Count;
                         }
                     }
                     catch (Exception me)

@@ -148,5 +148,39 @@ namespace BrokerServer.Tests
                 screen.Close();
             }
         }
+
+        [Fact]
+        public void DepthAnalysis_KeepsTheNewestLtpInViewWhenDepthTicksOutnumberIt()
+        {
+            BrokerServerTests.StreamUp();
+            // A symbol the stand-in does not stream: only the ticks below reach the screen.
+            var bsi = new BasicStockInformation("NSE", "NOSTREAM") { StreamingSymbol = "99991_NSE", InstrumentType = "EQ" };
+            var screen = new DepthAnalysis(bsi);
+            try
+            {
+                screen.Show();
+                MethodInfo depthTick = typeof(DepthAnalysis).GetMethod("Streamer_eve_MarketDepthTick", BindingFlags.Instance | BindingFlags.NonPublic);
+                MethodInfo ltpTick = typeof(DepthAnalysis).GetMethod("Streamer_eve_TouchlineTick", BindingFlags.Instance | BindingFlags.NonPublic);
+                for (int i = 0; i < 60; i++)
+                {
+                    depthTick.Invoke(screen, new object[] { new SQSRootObject { response = new SQSResponse { data = new SQSData { symbol = "99991_NSE", tbq = "1500", taq = "1000" } } } });
+                }
+                for (int i = 0; i < 5; i++)
+                {
+                    ltpTick.Invoke(screen, new object[] { new QuoteStreamingDataPOCO { symbol = "99991_NSE", ltp = 100 + i } });
+                }
+
+                // The LTP chart's window follows its own points: the fifth and newest is in view.
+                Chart ltp = Field<Chart>(screen, "ltpanalysis");
+                Axis axis = ltp.ChartAreas["ltptick"].AxisX;
+                Assert.Equal(5, ltp.Series["LTP"].Points.Count);
+                Assert.True(double.IsNaN(axis.Minimum) || axis.Minimum <= 5);
+                Assert.True(double.IsNaN(axis.Maximum) || axis.Maximum >= 5);
+            }
+            finally
+            {
+                screen.Close();
+            }
+        }
     }
 }
