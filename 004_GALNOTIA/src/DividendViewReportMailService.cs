@@ -57,8 +57,8 @@ namespace GALNOTIA
                             MyMessagebox.Show("Fetching Data Cancelled", "Operation Interrupted");
                             return;
                         }
-                        // Any failure other than an expired session returns here without a message
-                        // or a callback.
+                        // Any failure other than an expired session shows a message and returns
+                        // without a callback.
                         if (e.Error != null)
                         {
                             // The session flag is set before the log-off listener runs, so the
@@ -67,6 +67,10 @@ namespace GALNOTIA
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
+                            }
+                            else
+                            {
+                                MyMessagebox.Show("The Mail is not sent please contact the support", "Info");
                             }
                             return;
                         }
