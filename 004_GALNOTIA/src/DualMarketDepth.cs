@@ -76,9 +76,10 @@ namespace GALNOTIA
                 this.NSEBSI = nsebsi;
                 this.BSEBSI = bsebsi;
                 this.PrimaryBSI = primarybsi; 
-                // The title reads nsebsi.Symbol. If nsebsi is null this line throws and the catch
-                // skips the snapshot, streaming, Owner and focus steps.
-                this.Text = this.FormTitle + " - " + nsebsi.Symbol;
+                // The title reads the NSE symbol, or the BSE symbol when NSE is absent. If both are
+                // null this line throws and the catch skips the snapshot, streaming, Owner and focus
+                // steps.
+                this.Text = this.FormTitle + " - " + (nsebsi ?? bsebsi).Symbol;
                 GetApiData();
                 StartStreaming();
                 this.Owner = frmMain.GInstance;
@@ -197,17 +198,17 @@ namespace GALNOTIA
                 // Resetting first clears the previous stock's depth from view while the new
                 // snapshot is fetched in the background.
                 SetInitialVal();
-                // These fields are reassigned before StopStreaming runs below, so that call works
-                // with the stock just passed in.
+                // StopStreaming runs before these fields are reassigned, so that call works with
+                // the stock being replaced.
+                StopStreaming();
                 this.NSEBSI = nsebsi;
                 this.BSEBSI = bsebsi;
                 this.PrimaryBSI = primarybsi;
                 this.ItemSelector.PopulateUIValues(this.PrimaryBSI, true);
-                this.Text = this.FormTitle + " - " + nsebsi.Symbol;
+                this.Text = this.FormTitle + " - " + (nsebsi ?? bsebsi).Symbol;
                 // GetApiData returns at once because the HTTP fetch runs on a worker task. The
                 // streaming restart below does not wait for the snapshot.
                 GetApiData();
-                StopStreaming();
                 StartStreaming();
             }
             catch (Exception ex)
@@ -229,7 +230,7 @@ namespace GALNOTIA
                 streamer = SSLStreamer.GetStreamer();
                 // Flag records whether a touchline subscription add returned true, and id does the
                 // same for a depth add. A request is sent only when the flag is true. When both
-                // exchanges are present, the BSE add's result is what remains.
+                // exchanges are present, each flag is true if either exchange's add returned true.
                 Boolean Flag = false;
                 Boolean id = false;
                 if (frmMain.GInstance.IsMiniQuote)
@@ -243,8 +244,8 @@ namespace GALNOTIA
                     }
                     if (BSEBSI != null)
                     {
-                        id = BSEstreamer.AddStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.quote2, this.GetType().Name);
-                        Flag = streamer.AddStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.miniQuote, this.GetType().Name);
+                        id |= BSEstreamer.AddStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.quote2, this.GetType().Name);
+                        Flag |= streamer.AddStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.miniQuote, this.GetType().Name);
                     }
                     // Removing the handler before adding it keeps exactly one subscription when
                     // this method runs again from LoadData. Removing a handler that is not
@@ -263,8 +264,8 @@ namespace GALNOTIA
                     }
                     if (BSEBSI != null)
                     {
-                        id = BSEstreamer.AddStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.quote2, this.GetType().Name);
-                        Flag = streamer.AddStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.quote3, this.GetType().Name);
+                        id |= BSEstreamer.AddStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.quote2, this.GetType().Name);
+                        Flag |= streamer.AddStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.quote3, this.GetType().Name);
                     }
                     // Same remove-then-add pattern for the full touchline event.
                     streamer.eve_TouchlineTick -= new Action<QuoteStreamingDataPOCO>(Streamer_eve_TouchlineTick);
@@ -348,15 +349,15 @@ namespace GALNOTIA
         {
             try
             {
-                // Touchline ticks are ignored unless both exchanges are set. A one-exchange stock
-                // therefore gets its last-trade panel only from the snapshot.
-                if (NSEBSI == null || BSEBSI == null)
+                // Touchline ticks are ignored when neither exchange is set. A missing exchange is
+                // skipped when matching.
+                if (NSEBSI == null && BSEBSI == null)
                 {
                     return;
                 }
                 // Each tick is matched against NSE first and then BSE. A symbol that matches
                 // neither is dropped.
-                if (_TickData.symbol.Equals(NSEBSI.StreamingSymbol))
+                if (NSEBSI != null && _TickData.symbol.Equals(NSEBSI.StreamingSymbol))
                 {
                     ((DualDepth)DualMarketDepthCtrl.Child).nseltqprice = _TickData.ltp.ToString();
                     ((DualDepth)DualMarketDepthCtrl.Child).nseltq = _TickData.LastTradedQuantity.ToString();
@@ -364,7 +365,7 @@ namespace GALNOTIA
                     ((DualDepth)DualMarketDepthCtrl.Child).nsevolume = _TickData.Volume.ToString();
 
                 }
-                else if (_TickData.symbol.Equals(BSEBSI.StreamingSymbol))
+                else if (BSEBSI != null && _TickData.symbol.Equals(BSEBSI.StreamingSymbol))
                 {
                     ((DualDepth)DualMarketDepthCtrl.Child).bseltqprice = _TickData.ltp.ToString();
                     ((DualDepth)DualMarketDepthCtrl.Child).bseltq = _TickData.LastTradedQuantity.ToString();
@@ -385,18 +386,18 @@ namespace GALNOTIA
         {
             try
             {
-                if (NSEBSI == null || BSEBSI == null)
+                if (NSEBSI == null && BSEBSI == null)
                 {
                     return;
                 }
-                if (_TickData.sym.Equals(NSEBSI.StreamingSymbol))
+                if (NSEBSI != null && _TickData.sym.Equals(NSEBSI.StreamingSymbol))
                 {
                     ((DualDepth)DualMarketDepthCtrl.Child).nseltqprice = _TickData.ltp.ToString();
                     ((DualDepth)DualMarketDepthCtrl.Child).nseltq = _TickData.ltq.ToString();
                     ((DualDepth)DualMarketDepthCtrl.Child).nsechgp = _TickData.chgp.ToString();
                     ((DualDepth)DualMarketDepthCtrl.Child).nsevolume = _TickData.vol.ToString();
                 }
-                else if (_TickData.sym.Equals(BSEBSI.StreamingSymbol))
+                else if (BSEBSI != null && _TickData.sym.Equals(BSEBSI.StreamingSymbol))
                 {
                     ((DualDepth)DualMarketDepthCtrl.Child).bseltqprice = _TickData.ltp.ToString();
                     ((DualDepth)DualMarketDepthCtrl.Child).bseltq = _TickData.ltq.ToString();
@@ -897,11 +898,11 @@ namespace GALNOTIA
                         }
                         if (BSEBSI != null)
                         {
-                            id = BSEstreamer.RemoveStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.quote2, this.GetType().Name);
-                            Flag = streamer.RemoveStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.miniQuote, this.GetType().Name);
+                            id |= BSEstreamer.RemoveStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.quote2, this.GetType().Name);
+                            Flag |= streamer.RemoveStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.miniQuote, this.GetType().Name);
                         }
-                        // The touchline request is resent only when the last removal returned
-                        // true.
+                        // The touchline request is resent when either exchange's removal
+                        // returned true.
                         if (Flag)
                             streamer.SendMiniTouchlineRequest();
                     }
@@ -914,8 +915,8 @@ namespace GALNOTIA
                         }
                         if (BSEBSI != null)
                         {
-                            id = BSEstreamer.RemoveStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.quote2, this.GetType().Name);
-                            Flag = streamer.RemoveStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.quote3, this.GetType().Name);
+                            id |= BSEstreamer.RemoveStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.quote2, this.GetType().Name);
+                            Flag |= streamer.RemoveStreamingSymbol(BSEBSI.StreamingSymbol, SSLStreamer.StreamingType.quote3, this.GetType().Name);
                         }
                         if (Flag)
                             streamer.SendTouchlineRequest();
