@@ -74,7 +74,7 @@ namespace GALNOTIA
                 try
                 {
                     var response = frmMain.GInstance.StaticDataInstance.GetResponse("https://trade.example/trade-services/EQSIP/EQSIPBook/1.0.0", frmMain.GInstance.StaticDataInstance.Get_ESIP(), GetStaticData.Methods.POST, true, false, false, false, 2000000, false, false, false, true, false, false);
-                    // On a null response or an empty payload the grid stays cleared, but table
+                    // On a null response or a missing payload the grid stays cleared, but table
                     // keeps the previous rows. A later search therefore filters the older list.
                     if (response == null)
                     {
@@ -97,8 +97,9 @@ namespace GALNOTIA
                     { return; }
 
 
-                    // With zero plans nothing below runs, so the grid stays empty and table is not
-                    // cleared.
+                    // With zero plans the grid stays empty and table is cleared here, so a later
+                    // search finds nothing.
+                    table.Rows.Clear();
                     if (ESIPobj.response.data.spreq.Count > 0)
                     {
                         table.Rows.Clear();
