@@ -71,11 +71,16 @@ namespace GALNOTIA
                         if (e.Error != null)
                         {
                             // The session flag is set before the log-off listener runs; other
-                            // errors return without a message.
+                            // errors are logged and shown to the user.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
+                            }
+                            else
+                            {
+                                Logger.Error("Equity tax report email request failed", e.Error);
+                                MyMessagebox.Show("The Mail is not sent please contact the support", "Info");
                             }
                             return;
                         }
