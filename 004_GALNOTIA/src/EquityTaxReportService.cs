@@ -43,11 +43,16 @@ namespace GALNOTIA
                         if (e.Error != null)
                         {
                             // An expired session sets the flag before the log-off listener runs;
-                            // any other error is dropped without a message.
+                            // any other error is logged and shown to the user.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
+                            }
+                            else
+                            {
+                                Logger.Error(e.Error.Message + e.Error.StackTrace);
+                                MyMessagebox.Show("Fetching Data Failed", "Operation Interrupted");
                             }
                             return;
                         }
