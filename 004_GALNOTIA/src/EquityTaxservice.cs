@@ -69,11 +69,16 @@ namespace GALNOTIA
                         if (e.Error != null)
                         {
                             // An expired session marks the flag and then logs off; other errors
-                            // end the callback silently.
+                            // are logged and reported to the user.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
+                            }
+                            else
+                            {
+                                Logger.Error("Equity tax report export failed", e.Error);
+                                MyMessagebox.Show("Failed to Download Report");
                             }
                             return;
                         }
