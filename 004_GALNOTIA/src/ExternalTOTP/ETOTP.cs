@@ -233,9 +233,16 @@ namespace GALNOTIA.ExternalTOTP
                 {
                     try
                     {
+                        // A failed server call shows a general error and clears the boxes.
                         // A null response is treated as a wrong code: the boxes are cleared and
                         // the error label is shown.
-                        if (Output == null)
+                        if (args.Error != null)
+                        {
+                            Logger.Error("BgWrk - DoWork - " + args.Error.ToString());
+                            Cursor.Current = Cursors.Default;
+                            ShowMsg();
+                        }
+                        else if (Output == null)
                         {
                             lblError.Visible = true;
                             lblError.Text = "Enter correct TOTP";
@@ -245,15 +252,16 @@ namespace GALNOTIA.ExternalTOTP
                         else
                         {
                             Logger.Debug("ETOTLogin - Response - " + Output.ToString());
-                            // A null from deserialization is passed on to Correct_response before
-                            // the null check below, and usrrootObj.ToString() in the log line
-                            // throws first, so a null object ends in the outer catch rather than
-                            // the error box.
+                            // A null from deserialization is logged as empty and skips
+                            // Correct_response, so it reaches the error box below.
                             UserInfoRootObject usrrootObj = JsonConvert.DeserializeObject<UserInfoRootObject>
                             (Output);
-                            Logger.Debug("ETOTLogin - DeserializedResponse - " + usrrootObj.ToString());
-                            frmMain.GInstance.loginResponse = usrrootObj;
-                            frmMain.GInstance.Correct_response(usrrootObj);
+                            Logger.Debug("ETOTLogin - DeserializedResponse - " + Convert.ToString(usrrootObj));
+                            if (usrrootObj != null)
+                            {
+                                frmMain.GInstance.loginResponse = usrrootObj;
+                                frmMain.GInstance.Correct_response(usrrootObj);
+                            }
                             Cursor.Current = Cursors.Default;
                             if (usrrootObj != null && usrrootObj.data != null && usrrootObj.data.accs != null)
                             {
@@ -391,11 +399,9 @@ namespace GALNOTIA.ExternalTOTP
                                         }
 
                                         // 23 minus the user id length gives the padding width for
-                                        // the menu caption; a user id longer than 23 characters
-                                        // makes this negative, and new string(' ', negative) then
-                                        // throws, which the outer catch logs and the remaining
-                                        // login steps never run.
-                                        int maxValue = 23 - frmMain.GInstance.loginResponse.data.accs.uid.Length;
+                                        // the menu caption; it is floored at zero for user ids
+                                        // longer than 23 characters.
+                                        int maxValue = Math.Max(0, 23 - frmMain.GInstance.loginResponse.data.accs.uid.Length);
                                         frmMain.GInstance.nopenaccout.Properties.Text = "";
                                         frmMain.GInstance.nopenaccout.Enabled = false;
                                         frmMain.GInstance.nopenaccout.Properties.Visible = false;
