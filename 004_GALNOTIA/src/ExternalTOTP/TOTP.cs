@@ -422,9 +422,9 @@ namespace GALNOTIA.ExternalTOTP
                                             string.Format("Welcome {0} to TX3 " + frmMain.GetRevision() + " Ixvetra Wealth Management", frmMain.GInstance.loginResponse.data.accs.uid);
                                     }
 
-                                    // Goes negative for a user ID longer than 23 characters, and
+                                    // Held at zero for a user ID longer than 23 characters, since
                                     // new string(' ', n) throws for a negative count.
-                                    int spacesLeft = 23 - frmMain.GInstance.loginResponse.data.accs.uid.Length;
+                                    int spacesLeft = Math.Max(0, 23 - frmMain.GInstance.loginResponse.data.accs.uid.Length);
                                     frmMain.GInstance.nopenaccout.Properties.Text = "";
                                     frmMain.GInstance.nopenaccout.Enabled = false;
                                     frmMain.GInstance.nopenaccout.Properties.Visible = false;
