@@ -392,10 +392,9 @@ namespace GALNOTIA.ExternalTOTP
                                     }
 
                                     // padLength is based on a width of 23 characters. For example,
-                                    // an 8-character uid gives 15. A uid longer than 23 makes it
-                                    // negative, and new string(' ', padLength) then throws, which
-                                    // the outer catch logs.
-                                    int padLength = 23 - frmMain.GInstance.loginResponse.data.accs.uid.Length;
+                                    // an 8-character uid gives 15. A uid longer than 23 gives 0,
+                                    // so no padding is added.
+                                    int padLength = Math.Max(0, 23 - frmMain.GInstance.loginResponse.data.accs.uid.Length);
                                     frmMain.GInstance.nopenaccout.Properties.Text = "";
                                     frmMain.GInstance.nopenaccout.Enabled = false;
                                     frmMain.GInstance.nopenaccout.Properties.Visible = false;
