@@ -20,9 +20,10 @@ namespace GALNOTIA.ExternalTOTP
                 flowLayoutPanel1.Hide();
                 // Removing before adding keeps this form's handler attached only once on the
                 // shared static data instance. The handler holds this form alive until it is
-                // removed again after a successful disable.
+                // removed again when the form closes.
                 frmMain.GInstance.StaticDataInstance.ETOTPErrorEvent -= StaticDataInstance_ETOTPErrorEvent;
                 frmMain.GInstance.StaticDataInstance.ETOTPErrorEvent += StaticDataInstance_ETOTPErrorEvent;
+                FormClosed += (s, args) => frmMain.GInstance.StaticDataInstance.ETOTPErrorEvent -= StaticDataInstance_ETOTPErrorEvent;
             }
             catch (Exception ex)
             {
@@ -221,7 +222,7 @@ namespace GALNOTIA.ExternalTOTP
 
         /// <summary>
         /// Raised by the verification dialog. The password is reset every time it closes, and this
-        /// form closes only when isSuccess is true. Only then is the error handler detached.
+        /// form closes only when isSuccess is true.
         /// </summary>
         private void Otp_OTPIsClosedEvent(object sender, OTP e)
         {
