@@ -257,10 +257,14 @@ namespace GALNOTIA
                     }
                 }
 
-                // Here a bracketed total leaves totaltaxes as it was, and the cursor is not reset.
+                // Here a bracketed or non-positive total shows "0.00" tax, and the cursor is not reset.
                 if (!lbltotalcharges.Text.Contains("(") && Convert.ToDouble(lbltotalcharges.Text) > 0)
                 {
                     totaltaxes.Text = (Convert.ToDouble(lbltotalcharges.Text) * (Convert.ToDouble(String.IsNullOrEmpty(nTextBoxTaxRate.Text) ? 0 : Convert.ToDouble(nTextBoxTaxRate.Text)) * 0.01)).ToString();
+                }
+                else
+                {
+                    totaltaxes.Text = "0.00";
                 }
 
             }
@@ -446,14 +450,24 @@ namespace GALNOTIA
         private void nrtnMail_Click(object sender, EventArgs e)
         {
             frmMain.GInstance.GaEventTrack("tax_report|fno_tax_report", "my_account", "fno_tax_report", "send_mail|fno_tax_report", "fno_tax_report", null);
-            // This has no try/catch, so a rate that does not parse as an integer throws out of the
-            // click handler.
+            // A rate that does not parse as an integer is reported to the user and the mail form
+            // is not opened.
             if (nComboBoxYear.SelectedItem == null)
             {
                 return;
             }
             string yearId = nComboBoxYear.SelectedItem.ToString();
-            int TaxRate = Convert.ToInt32(String.IsNullOrEmpty(nTextBoxTaxRate.Text) ? 0 : Convert.ToInt32(nTextBoxTaxRate.Text));
+            int TaxRate;
+            try
+            {
+                TaxRate = Convert.ToInt32(String.IsNullOrEmpty(nTextBoxTaxRate.Text) ? 0 : Convert.ToInt32(nTextBoxTaxRate.Text));
+            }
+            catch (Exception ex)
+            {
+                Logger.Error(ex.Message + ex.StackTrace);
+                MyMessagebox.Show("Please enter a valid whole number tax rate.");
+                return;
+            }
             string reporttype = "FNOTaxReport";
             frmMailfortaxreport emailForm = new frmMailfortaxreport(yearId, reporttype, TaxRate,0,0);
             // The dialog is modal, so this screen waits until the mail form closes.
