@@ -61,12 +61,17 @@ namespace GALNOTIA
                         }
                         if (e.Error != null)
                         {
-                            // The flag is set before the log-off listener runs; other errors drop
-                            // the request silently.
+                            // The flag is set before the log-off listener runs; other errors are
+                            // logged and shown to the user.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
+                            }
+                            else
+                            {
+                                Logger.Error("FNO tax report mail request failed", e.Error);
+                                MyMessagebox.Show("The Mail is not sent please contact the support", "Info");
                             }
                             return;
                         }
