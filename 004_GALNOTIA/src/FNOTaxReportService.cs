@@ -50,6 +50,10 @@ namespace GALNOTIA
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                             }
+                            else
+                            {
+                                MyMessagebox.Show("Fetching Data Failed", "Operation Interrupted");
+                            }
                             return;
                         }
                         // Only "FIFO" raises CallbackFNOTaxReport; every other type, including an
