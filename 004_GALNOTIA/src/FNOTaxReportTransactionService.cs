@@ -55,6 +55,11 @@ namespace GALNOTIA
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                             }
+                            else
+                            {
+                                Logger.Error(e.Error.Message + e.Error.StackTrace);
+                                MyMessagebox.Show("Fetching Data Failed", "Operation Interrupted");
+                            }
                             return;
                         }
                         // Only the exact reply "[]" shows the empty notice; other empty arrays
