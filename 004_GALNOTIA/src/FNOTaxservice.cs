@@ -66,11 +66,16 @@ namespace GALNOTIA
                         if (e.Error != null)
                         {
                             // An expired session sets the flag and then calls the log-off
-                            // listener; other errors end silently.
+                            // listener; other errors are logged and reported to the user.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
+                            }
+                            else
+                            {
+                                Logger.Error("FNO tax report export failed", e.Error);
+                                MyMessagebox.Show("Failed to Download Report");
                             }
                             return;
                         }
