@@ -131,7 +131,7 @@ namespace GALNOTIA.Forms
                         // Any failure in the request or deserialization is logged, and the window
                         // is closed instead of showing partial figures.
                         Logger.Error("Task Run - " + ex.ToString());
-                        Close();
+                        BeginInvoke(new MethodInvoker(Close));
                     }
 
                 });
