@@ -80,9 +80,8 @@ namespace GALNOTIA
 			this.fnnew = fn;
 			this.gridfndshistorystatus.UpdateStyle(false, false, false);
 			this.gridfndshistorystatus.ToggleGridLines();
-			// This overload loads the list as soon as the control is built, by simulating a Submit
-			// click.
-			this.btnsubmit.PerformClick();
+			// This overload loads the list once the control has loaded, as a Submit click would.
+			base.Load += (s, ev) => this.btnsubmit_Click(this.btnsubmit, EventArgs.Empty);
 		}
 
 		private void btnsubmit_Click(object sender, EventArgs e)
@@ -237,7 +236,7 @@ namespace GALNOTIA
 				}
 				if (this.gridfndshistorystatus.Rows[e.RowIndex].Cells["Edit"].Value.Equals("Edit"))
 				{
-					frmEditPayout frmEditPayout = new frmEditPayout(this.gridfndshistorystatus.Rows[e.RowIndex].Cells["Instruction_Num"].Value.ToString(), this.gridfndshistorystatus.Rows[e.RowIndex].Cells["Amount"].Value.ToString(), this.gridfndshistorystatus.Rows[e.RowIndex].Cells["Remarks"].Value.ToString());
+					frmEditPayout frmEditPayout = new frmEditPayout(this.gridfndshistorystatus.Rows[e.RowIndex].Cells["Instruction_Num"].Value.ToString(), this.gridfndshistorystatus.Rows[e.RowIndex].Cells["Amount"].Value.ToString(), Convert.ToString(this.gridfndshistorystatus.Rows[e.RowIndex].Cells["Remarks"].Value));
 					frmEditPayout.Show();
 					// When the edit form raises autoupdate, the list reloads so the edited
 					// withdrawal shows its new values.
