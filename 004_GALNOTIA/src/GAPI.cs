@@ -643,7 +643,7 @@ namespace GALNOTIA
         /// <summary>
         /// Ends with "?", so the query is appended directly.
         /// </summary>
-        public const string edisurl = @"http://www.broker.example/edis-process?";
+        public const string edisurl = @"https://www.broker.example/edis-process?";
 
         /// <summary>
         /// Proxy host and port are text; the port must be parsed to a number before building a
