@@ -57,6 +57,8 @@ namespace GALNOTIA
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            Logger.Error("Margin Files - " + e.Error.Message + e.Error.StackTrace);
+                            MyMessagebox.Show(e.Error.Message, "Fetching Data Failed");
                         }
                         else
                         {
