@@ -570,7 +570,7 @@ namespace GALNOTIA
                         // replaced with asterisks before the body is written to the log. The same
                         // URL list and field list appear again in both catch blocks, and all three
                         // copies must stay identical or secrets will reach the log.
-                        if (RequestURL.Contains("validatepassword") || RequestURL.Contains("2falogin") || RequestURL.Contains("setpassword") || RequestURL.Contains("secretkey") || RequestURL.Contains("validateuidpwd") || RequestURL.Contains("verifyuidpwd") || RequestURL.Contains("totplogin"))
+                        if (RequestURL.Contains("validatepassword") || RequestURL.Contains("2falogin") || RequestURL.Contains("setpassword") || RequestURL.Contains("secretkey") || RequestURL.Contains("validateuidpwd") || RequestURL.Contains("verifyuidpwd") || RequestURL.Contains("totplogin") || RequestURL.Contains("changepassword"))
                         {
                             if (jsonReq["pwd"] != null)
                             {
@@ -587,6 +587,18 @@ namespace GALNOTIA
                             if (jsonReq["secretKey"] != null)
                             {
                                 jsonReq["secretKey"] = "**********";
+                            }
+                            if (jsonReq["oldPwd"] != null)
+                            {
+                                jsonReq["oldPwd"] = "******";
+                            }
+                            if (jsonReq["newPwd"] != null)
+                            {
+                                jsonReq["newPwd"] = "******";
+                            }
+                            if (jsonReq["consPwd"] != null)
+                            {
+                                jsonReq["consPwd"] = "******";
                             }
                             string fn = jsonReq.ToString(Newtonsoft.Json.Formatting.None);
                             if (!string.IsNullOrEmpty(fn))
@@ -779,7 +791,7 @@ namespace GALNOTIA
                     if (!string.IsNullOrEmpty(Request))
                     {
                         JObject jsonReq = JObject.Parse(Request);
-                        if (RequestURL.Contains("validatepassword") || RequestURL.Contains("2falogin") || RequestURL.Contains("setpassword") || RequestURL.Contains("secretkey") || RequestURL.Contains("validateuidpwd") || RequestURL.Contains("verifyuidpwd") || RequestURL.Contains("totplogin"))
+                        if (RequestURL.Contains("validatepassword") || RequestURL.Contains("2falogin") || RequestURL.Contains("setpassword") || RequestURL.Contains("secretkey") || RequestURL.Contains("validateuidpwd") || RequestURL.Contains("verifyuidpwd") || RequestURL.Contains("totplogin") || RequestURL.Contains("changepassword"))
                         {
                             if (jsonReq["pwd"] != null)
                             {
@@ -796,6 +808,18 @@ namespace GALNOTIA
                             if (jsonReq["secretKey"] != null)
                             {
                                 jsonReq["secretKey"] = "**********";
+                            }
+                            if (jsonReq["oldPwd"] != null)
+                            {
+                                jsonReq["oldPwd"] = "******";
+                            }
+                            if (jsonReq["newPwd"] != null)
+                            {
+                                jsonReq["newPwd"] = "******";
+                            }
+                            if (jsonReq["consPwd"] != null)
+                            {
+                                jsonReq["consPwd"] = "******";
                             }
                             string fn = jsonReq.ToString(Newtonsoft.Json.Formatting.None);
                             if (!string.IsNullOrEmpty(fn))
@@ -888,6 +912,11 @@ namespace GALNOTIA
                         if (r != null && !string.IsNullOrEmpty(r.msgID))
                         {
                             Logger.Error("Msg Id - " + r.msgID);
+                        }
+                        if (r == null || r.error == null)
+                        {
+                            if (frmMain.GInstance.ctlmsgs_instance != null) { frmMain.GInstance.ctlmsgs_instance.DisplayError(ex.Message, OutputListViewLog.OutputIcon.Warning, "ERROR"); }
+                            return null;
                         }
                         // Precedence from here: maintenance, then a session-expiry code, then the
                         // specific trade codes, then the 2FA, password-change, ETOTP and generic
@@ -1056,7 +1085,7 @@ namespace GALNOTIA
                     if (!string.IsNullOrEmpty(Request))
                     {
                         JObject jsonReq = JObject.Parse(Request);
-                        if (RequestURL.Contains("validatepassword") || RequestURL.Contains("2falogin") || RequestURL.Contains("setpassword") || RequestURL.Contains("secretkey") || RequestURL.Contains("validateuidpwd") || RequestURL.Contains("verifyuidpwd") || RequestURL.Contains("totplogin"))
+                        if (RequestURL.Contains("validatepassword") || RequestURL.Contains("2falogin") || RequestURL.Contains("setpassword") || RequestURL.Contains("secretkey") || RequestURL.Contains("validateuidpwd") || RequestURL.Contains("verifyuidpwd") || RequestURL.Contains("totplogin") || RequestURL.Contains("changepassword"))
                         {
                             if (jsonReq["pwd"] != null)
                             {
@@ -1073,6 +1102,18 @@ namespace GALNOTIA
                             if (jsonReq["secretKey"] != null)
                             {
                                 jsonReq["secretKey"] = "**********";
+                            }
+                            if (jsonReq["oldPwd"] != null)
+                            {
+                                jsonReq["oldPwd"] = "******";
+                            }
+                            if (jsonReq["newPwd"] != null)
+                            {
+                                jsonReq["newPwd"] = "******";
+                            }
+                            if (jsonReq["consPwd"] != null)
+                            {
+                                jsonReq["consPwd"] = "******";
                             }
                             string fn = jsonReq.ToString(Newtonsoft.Json.Formatting.None);
                             if (!string.IsNullOrEmpty(fn))
