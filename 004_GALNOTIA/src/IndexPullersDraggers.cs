@@ -825,6 +825,12 @@ namespace GALNOTIA
         {
             if (disposing)
             {
+                if (refreshTimer != null)
+                {
+                    refreshTimer.Stop();
+                    refreshTimer.Tick -= TimerExpired;
+                    refreshTimer.Dispose();
+                }
                 if (frmMain.GInstance.IsMiniQuote)
                 {
                     this.streamer.eve_TouchlineMiniTick -= Streamer_eve_TouchlineMiniTick;
