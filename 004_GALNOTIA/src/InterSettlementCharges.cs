@@ -47,15 +47,16 @@ namespace GALNOTIA
 
                         if (e.Error != null)
                         {
-                            // Only a session-expired error is acted on: it flags the session and
-                            // triggers log-off. Any other error falls through and is dropped
-                            // without a message.
+                            // A session-expired error flags the session and triggers log-off.
+                            // Any other error is logged and shown to the user.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            Logger.Error(e.Error.Message + e.Error.StackTrace);
+                            MyMessagebox.Show("Unable to fetch data: " + e.Error.Message, "Error");
                         }
                         else
                         {
@@ -156,6 +157,7 @@ namespace GALNOTIA
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            MyMessagebox.Show("Unable to export report: " + e.Error.Message, "Error");
                         }
                         else
                         {
@@ -229,6 +231,7 @@ namespace GALNOTIA
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            MyMessagebox.Show("Unable to send report email: " + e.Error.Message, "Error");
                         }
                         else
                         {
