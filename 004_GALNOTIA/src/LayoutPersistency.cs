@@ -235,12 +235,12 @@ namespace GALNOTIA
                         frmMain.GInstance.m_ActiveChart.period = "All";
                         frmMain.GInstance.JumboPeriodicity = frmMain.GInstance.m_ActiveChart.m_Periodicity;
                         frmMain.GInstance.m_ActiveChart.StockChartX1.ShowTimeInterval(frmMain.GInstance.GetEquivalentInterval(frmMain.GInstance.JumboPeriodicity));
-                        // An unknown symbol returns from Load entirely, so later panels, the
-                        // cleanup pass and documents are not restored.
+                        // An unknown symbol skips this panel, and the loop moves on to the next
+                        // one.
                         if (!ContractFileCaching.sym2BSI.ContainsKey(keyPanel[1]))
                         {
                             MyMessagebox.Show("Operation not allowed for the scrip", "TX3", MessageBoxButtons.OK);
-                            return;
+                            continue;
                         }
                         // Loads into m_ActiveChart, which is then hosted in the new panel and
                         // given it as pnl.
@@ -434,6 +434,7 @@ namespace GALNOTIA
             catch (Exception ex)
             {
                 Loggerfrm.Error(ex.Message + ex.StackTrace);
+                frmMain.GInstance.m_DockManager.RootContainer.Visible = true;
             }
             return null;
 
