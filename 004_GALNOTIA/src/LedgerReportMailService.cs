@@ -50,7 +50,7 @@ namespace GALNOTIA
                             return;
                         }
 
-                        // Errors other than an expired session are ignored silently and no
+                        // Errors other than an expired session are shown to the user and no
                         // callback is raised.
                         if (e.Error != null)
                         {
@@ -60,6 +60,7 @@ namespace GALNOTIA
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            MyMessagebox.Show("The Mail is not sent please contact the support", "Info");
                         }
                         else
                         {
