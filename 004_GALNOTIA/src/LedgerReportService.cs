@@ -71,6 +71,11 @@ namespace GALNOTIA
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 Logger.Error(e.Error);
                             }
+                            else
+                            {
+                                Logger.Error(e.Error);
+                                MyMessagebox.Show("Failed to Download Report");
+                            }
                         }
                         else
                         {
