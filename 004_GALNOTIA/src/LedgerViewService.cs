@@ -71,6 +71,7 @@ namespace GALNOTIA
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            MyMessagebox.Show("Fetching Data Failed", "Operation Interrupted");
                         }
                         else
                         {
