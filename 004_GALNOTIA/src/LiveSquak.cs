@@ -61,6 +61,7 @@ namespace GALNOTIA
 
                 // A 500 ms debounce. It starts only when the search text changes.
                 this.thetimer = new System.Timers.Timer(500);
+                thetimer.SynchronizingObject = this;
                 thetimer.Elapsed += thetimer_Elapsed;
 
             }
@@ -71,9 +72,9 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread. Three or more characters run a filtered search, and an
-        /// empty box reloads the unfiltered feeds. For one or two characters the timer keeps
-        /// running and nothing is fetched.
+        /// Runs on the UI thread through the timer's SynchronizingObject. Three or more characters
+        /// run a filtered search, and an empty box reloads the unfiltered feeds. For one or two
+        /// characters the timer keeps running and nothing is fetched.
         /// </summary>
         private void thetimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
@@ -376,22 +377,21 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Shared by all three radio buttons and by the control itself. It only closes the docked
-        /// host, while closingEvent also releases the tabs and the stream subscription.
+        /// Shared by all three radio buttons and by the control itself. It closes through
+        /// closingEvent, which also releases the tabs and the stream subscription.
         /// </summary>
         private void cbgeneral_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.Escape)
             {
-                (this.Parent as M4DockingPanel).Close();
-                FocusEnabler.Enabler();
+                this.closingEvent();
             }
         }
 
         /// <summary>
         /// The order matters: the tabs are nulled first so in-flight fetches skip their update,
-        /// then the stream handler is detached and the main form's reference cleared, and the host
-        /// panel is closed last.
+        /// then the stream handler is detached, the search timer released and the main form's
+        /// reference cleared, and the host panel is closed last.
         /// </summary>
         internal void closingEvent()
         {
@@ -401,6 +401,8 @@ namespace GALNOTIA
                 this._resup = null;
                 this._Blockdeals = null;
                 streamer.eve_NewsResponse -= Streamer_eve_NewsResponse;
+                thetimer.Stop();
+                thetimer.Dispose();
                 frmMain.GInstance.m_livesquawk = null;
                 (this.Parent as M4DockingPanel).Close();
                 FocusEnabler.Enabler();
