@@ -204,7 +204,7 @@ namespace GALNOTIA.Login2FA
                                         frmMain.GInstance.Text = string.Format("Welcome {0} to TX3 " + frmMain.GetRevision() + " Ixvetra Wealth Management", UserID);
                                     }
 
-                                    var d = 23 - UserID.Length;
+                                    var d = Math.Max(0, 23 - UserID.Length);
                                     frmMain.GInstance.nopenaccout.Properties.Text = "";
                                     frmMain.GInstance.nopenaccout.Enabled = false;
                                     frmMain.GInstance.nopenaccout.Properties.Visible = false;
