@@ -163,6 +163,9 @@ namespace GALNOTIA
                         ArrowBrush = new SolidBrush(Color.White);
                     }
                     graphics.FillPath(ArrowBrush, gp);
+                    gp.Dispose();
+                    pen.Dispose();
+                    graphics.Dispose();
                 }
             }
             catch (Exception e)
@@ -228,11 +231,11 @@ namespace GALNOTIA
             {
                 thetimer.Stop();
                 thetimer.Start();
-                // With nothing selected, every key is reported as an input key and no wrap-around
-                // takes place.
+                // With nothing selected, every key except Tab and Escape is reported as an input key
+                // and no wrap-around takes place.
                 if (string.IsNullOrEmpty(SelectedText))
                 {
-                    return true;
+                    return ((keyData & Keys.KeyCode) == Keys.Tab || (keyData & Keys.KeyCode) == Keys.Escape) ? base.IsInputKey(keyData) : true;
                 }
 
                 int selectedindex = Items.IndexOf(SelectedText);
@@ -304,8 +307,7 @@ namespace GALNOTIA
                         SelectAll();
                         SelectedText=Text;
                     }
-                    // Raises KeyDown for Return since reporting it as an input key is done here.
-                    base.OnKeyDown(new KeyEventArgs(keyData));
+                    // KeyDown for Return is raised by normal dispatch since it is reported as an input key here.
                     return true;
                 }
                 return base.IsInputKey(keyData);
