@@ -59,8 +59,8 @@ namespace GALNOTIA
                             MyMessagebox.Show("Fetching Data Cancelled", "Operation Interrupted");
                             return;
                         }
-                        // Only session expiry is acted on; other errors end silently and the
-                        // caller gets no event.
+                        // Session expiry logs the user off; other errors are logged and shown to
+                        // the user, and the caller gets no event.
                         if (e.Error != null)
                         {
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
@@ -71,6 +71,8 @@ namespace GALNOTIA
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            Logger.Error("MF tax report mail request failed", e.Error);
+                            MyMessagebox.Show("The Mail is not sent please contact the support", "Info");
                         }
                         else
                         {
