@@ -43,6 +43,8 @@ namespace GALNOTIA
                             frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                             return;
                         }
+                        MyMessagebox.Show("Fetching Data Failed", "Operation Interrupted");
+                        return;
                     }
                     else
                     {
