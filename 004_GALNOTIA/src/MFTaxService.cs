@@ -72,8 +72,8 @@ namespace GALNOTIA
                             MyMessagebox.Show("Fetching Data Cancelled", "Operation Interrupted");
                             return;
                         }
-                        // A failure that is not a session expiry is dropped with no message and no
-                        // callback.
+                        // A failure that is not a session expiry is logged and reported to the
+                        // user, with no callback.
                         if (e.Error != null)
                         {
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
@@ -84,6 +84,8 @@ namespace GALNOTIA
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            Logger.Error("MF tax report export failed", e.Error);
+                            MyMessagebox.Show("Failed to Download Report");
                         }
                         else
                         {
