@@ -256,8 +256,8 @@ namespace GALNOTIA
                 this.marginctlItemSelection.cbTradeType.Visible = false;
 
                 // When the exchange list starts with "NSE", its first three entries are dropped so
-                // that Items[0] names a derivatives exchange. The edit and save paths read
-                // Items[0] to choose between the NFO and BFO contract caches.
+                // that Items[0] names a derivatives exchange. The edit and save paths choose
+                // between the NFO and BFO contract caches from the leg's own exchange.
                 if (marginctlItemSelection.cbexchange.Items[0].Equals("NSE"))
                 {
                     marginctlItemSelection.cbexchange.Items.RemoveAt(0);
@@ -343,15 +343,14 @@ namespace GALNOTIA
                         });
                         if (searchelementindexobj1 != null)
                         {
-                            // The NFO cache is checked first and the BFO cache second, so a match
-                            // in both ends up as the BFO entry.
-                            if (ContractFileCaching.NFOdick[searchelementindexobj1.InstrumenetType][searchelementindexobj1.Symbol].Item3.Exists(n => n.CompanyName.Equals(searchelementindexobj1.CompanyName)))
+                            // The cache is chosen from the "NFO:" or "BFO:" tag inside the row key.
+                            if (searchelementselect1.Contains("NFO:") && ContractFileCaching.NFOdick[searchelementindexobj1.InstrumenetType][searchelementindexobj1.Symbol].Item3.Exists(n => n.CompanyName.Equals(searchelementindexobj1.CompanyName)))
                             {
                                 selectedsearchstockinfo1 = ContractFileCaching.NFOdick[searchelementindexobj1.InstrumenetType][searchelementindexobj1.Symbol].Item3.First(n =>
                                     n.CompanyName.Equals(searchelementindexobj1.CompanyName));
                             }
 
-                            if (ContractFileCaching.BFOdick[searchelementindexobj1.InstrumenetType][searchelementindexobj1.Symbol].Item3.Exists(n => n.CompanyName.Equals(searchelementindexobj1.CompanyName)))
+                            if (searchelementselect1.Contains("BFO:") && ContractFileCaching.BFOdick[searchelementindexobj1.InstrumenetType][searchelementindexobj1.Symbol].Item3.Exists(n => n.CompanyName.Equals(searchelementindexobj1.CompanyName)))
                             {
                                 selectedsearchstockinfo1 = ContractFileCaching.BFOdick[searchelementindexobj1.InstrumenetType][searchelementindexobj1.Symbol].Item3.First(n =>
                                     n.CompanyName.Equals(searchelementindexobj1.CompanyName));
@@ -714,6 +713,7 @@ namespace GALNOTIA
             // back on save.
             if (gridmargin.Columns[e.ColumnIndex].Name.Equals("bedit"))
             {
+                mardata.margexchange = ContractFileCaching.sym2BSI[gridmargin.Rows[e.RowIndex].Symbol].Exchange;
                 if (gridmargin.Rows[e.RowIndex].Cells["OptionType"].Value.Equals("Options"))
                 {
                     lbindex.Text = e.RowIndex.ToString();
@@ -888,14 +888,14 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Saves the quantity editor. The contract is looked up again by the text of cbstrikeprice
+        /// Saves the quantity editor. The contract is looked up again by the row's contract name
         /// within the same instrument type and company, and mardata is refilled from it.
         /// </summary>
         private void btneditsave_Click(object sender, EventArgs e)
         {
-            if (marginctlItemSelection.cbexchange.Items[0].Equals("NFO"))
+            if (mardata.margexchange.Equals("NFO"))
             {
-                BasicStockInformation selectedsearchstockinfo = ContractFileCaching.NFOdick[mardata.marginstumenttype][mardata.margcompany].Item3.First((BasicStockInformation n) => n.StrikePrice.Equals(cbstrikeprice.Text));
+                BasicStockInformation selectedsearchstockinfo = ContractFileCaching.NFOdick[mardata.marginstumenttype][mardata.margcompany].Item3.First((BasicStockInformation n) => n.CompanyName.Equals(mardata.margcontract));
 
                 mardata.margsym = selectedsearchstockinfo.StreamingSymbol;
                 mardata.margexchange = selectedsearchstockinfo.Exchange;
@@ -909,9 +909,9 @@ namespace GALNOTIA
                 mardata.margqty = txtqtyeditfno.Text;
             }
 
-            if (marginctlItemSelection.cbexchange.Items[0].Equals("BFO"))
+            if (mardata.margexchange.Equals("BFO"))
             {
-                BasicStockInformation selectedsearchstockinfo = ContractFileCaching.BFOdick[mardata.marginstumenttype][mardata.margcompany].Item3.First((BasicStockInformation n) => n.StrikePrice.Equals(cbstrikeprice.Text));
+                BasicStockInformation selectedsearchstockinfo = ContractFileCaching.BFOdick[mardata.marginstumenttype][mardata.margcompany].Item3.First((BasicStockInformation n) => n.CompanyName.Equals(mardata.margcontract));
 
                 mardata.margsym = selectedsearchstockinfo.StreamingSymbol;
                 mardata.margexchange = selectedsearchstockinfo.Exchange;
@@ -1098,7 +1098,7 @@ namespace GALNOTIA
         /// </summary>
         public void optioneditload(int index)
         {
-            if (marginctlItemSelection.cbexchange.Items[0].Equals("NFO"))
+            if (mardata.margexchange.Equals("NFO"))
             {
                 lbcompany.Text = mardata.margcompany + " - " + mardata.margexpdate;
                 List<string> list = ContractFileCaching.NFOdick[mardata.marginstumenttype][mardata.margcompany].Item2[mardata.margexpdate];
@@ -1114,7 +1114,7 @@ namespace GALNOTIA
                 txtqtyoptionedit.Text = mardata.margqty;
             }
 
-            if (marginctlItemSelection.cbexchange.Items[0].Equals("BFO"))
+            if (mardata.margexchange.Equals("BFO"))
             {
                 lbcompany.Text = mardata.margcompany + " - " + mardata.margexpdate;
                 List<string> list = ContractFileCaching.BFOdick[mardata.marginstumenttype][mardata.margcompany].Item2[mardata.margexpdate];
@@ -1133,13 +1133,14 @@ namespace GALNOTIA
 
         /// <summary>
         /// Saves the option editor. The chosen strike selects a new contract within the same
-        /// instrument type and company, so the strike can change while the leg keeps its side.
+        /// instrument type, company, expiry and call/put type, so the strike can change while the
+        /// leg keeps its side.
         /// </summary>
         private void btnsaveeditoption_Click(object sender, EventArgs e)
         {
-            if (marginctlItemSelection.cbexchange.Items[0].Equals("NFO"))
+            if (mardata.margexchange.Equals("NFO"))
             {
-                BasicStockInformation selectedsearchstockinfo = ContractFileCaching.NFOdick[mardata.marginstumenttype][mardata.margcompany].Item3.First((BasicStockInformation n) => n.StrikePrice.Equals(cbstrikeprice.Text));
+                BasicStockInformation selectedsearchstockinfo = ContractFileCaching.NFOdick[mardata.marginstumenttype][mardata.margcompany].Item3.First((BasicStockInformation n) => n.StrikePrice.Equals(cbstrikeprice.Text) && n.ExpiryDate.Equals(mardata.margexpdate) && n.CEPE.Equals(mardata.margcepe));
 
                 mardata.margsym = selectedsearchstockinfo.StreamingSymbol;
                 mardata.margexchange = selectedsearchstockinfo.Exchange;
@@ -1153,9 +1154,9 @@ namespace GALNOTIA
                 mardata.margqty = txtqtyoptionedit.Text;
             }
 
-            if (marginctlItemSelection.cbexchange.Items[0].Equals("BFO"))
+            if (mardata.margexchange.Equals("BFO"))
             {
-                BasicStockInformation selectedsearchstockinfo = ContractFileCaching.BFOdick[mardata.marginstumenttype][mardata.margcompany].Item3.First((BasicStockInformation n) => n.StrikePrice.Equals(cbstrikeprice.Text));
+                BasicStockInformation selectedsearchstockinfo = ContractFileCaching.BFOdick[mardata.marginstumenttype][mardata.margcompany].Item3.First((BasicStockInformation n) => n.StrikePrice.Equals(cbstrikeprice.Text) && n.ExpiryDate.Equals(mardata.margexpdate) && n.CEPE.Equals(mardata.margcepe));
 
                 mardata.margsym = selectedsearchstockinfo.StreamingSymbol;
                 mardata.margexchange = selectedsearchstockinfo.Exchange;
@@ -1234,6 +1235,22 @@ namespace GALNOTIA
         /// </summary>
         public void adddata(Margincalgetdata mardata, List<Marginlistadd> marginlistaddele, int index)
         {
+            // Works on a copy so later picks into the shared object do not change this leg.
+            mardata = new Margincalgetdata
+            {
+                margsym = mardata.margsym,
+                margexchange = mardata.margexchange,
+                marginstumenttype = mardata.marginstumenttype,
+                margcontract = mardata.margcontract,
+                margexpdate = mardata.margexpdate,
+                margcepe = mardata.margcepe,
+                margstrikeprice = mardata.margstrikeprice,
+                margcompany = mardata.margcompany,
+                marglotsize = mardata.marglotsize,
+                margqty = mardata.margqty,
+                margaction = mardata.margaction,
+                margactionshort = mardata.margactionshort
+            };
             Task.Run(delegate
             {
                 string result = frmMain.GInstance.StaticDataInstance.GetResponse("https://broker.example/mw-eq/eq/span/calculate",
