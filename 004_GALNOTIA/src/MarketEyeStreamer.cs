@@ -34,6 +34,7 @@ namespace GALNOTIA
         private static readonly object _lockArr = new object();
         private static readonly object _lockReconnecting = new object();
         private static MarketEyeStreamer _SSLStreamerInstance = null;
+        private static MarketEyeStreamer _ClickSubscriber = null;
         private bool IsSocketReconnecting = false;//To avoid multiple reconnect call on socket let only one call at a time.
         private bool IsSocketReconnectingManually = false;
         private int _UnprocessedLength = 0;
@@ -100,13 +101,18 @@ namespace GALNOTIA
 
                 list_ReceivedBytes = new List<byte>();
 
-                // Removing the handler before adding it keeps a single subscription. Without this,
-                // building a new instance after the old one was dropped would run one reconnect
-                // per instance on each click.
+                // Removing the previous instance's handler and this one's before adding keeps a
+                // single subscription. Without this, building a new instance after the old one was
+                // dropped would run one reconnect per instance on each click.
                 if (frmMain.GInstance.reconnect != null)
                 {
+                    if (_ClickSubscriber != null)
+                    {
+                        frmMain.GInstance.reconnect.Click -= _ClickSubscriber.Reconnect_Click;
+                    }
                     frmMain.GInstance.reconnect.Click -= Reconnect_Click;
                     frmMain.GInstance.reconnect.Click += Reconnect_Click;
+                    _ClickSubscriber = this;
                 }
 
                 // The consumer runs on its own task and drains dict_MarketEye while the Market Eye
@@ -186,10 +192,11 @@ namespace GALNOTIA
                         Logger.Info(string.Format("MarketEye ReconnectSocket Skipped. | MarketEye IsSocketReconnecting [{0}] | "
                             + "MarketEye IsSocketReconnectingManually [{1}]. ID [{2}]", IsSocketReconnecting, IsSocketReconnectingManually, Thread.CurrentThread.ManagedThreadId));
 
-                        // If a reconnect looks stuck but the internet check passes, the flag and
-                        // the attempt budget are reset. The call then recurses on the same thread,
-                        // which can re-enter the monitor and now takes the connect branch.
-                        if (frmMain.GInstance.CheckForInternetConnection())
+                        // If no socket exists, so a reconnect looks stuck, and the internet check
+                        // passes, the flag and the attempt budget are reset. The call then recurses
+                        // on the same thread, which can re-enter the monitor and now takes the
+                        // connect branch.
+                        if (soc_MarketEye == null && frmMain.GInstance.CheckForInternetConnection())
                         {
                             _ReconnectAttempts = 0;
                             IsSocketReconnecting = false;
@@ -362,6 +369,7 @@ namespace GALNOTIA
                             {
                                 Logger.Info("MarketEye Reconnect called from ParseAndStorePackets");
                                 ReconnectSocket();
+                                return;
                             }
                         }
                         soc_ReceiveData.BeginReceive(arr_Buffer, 0, arr_Buffer.Length, SocketFlags.None, new AsyncCallback(AsyncReceiveCallback), soc_ReceiveData);
@@ -461,10 +469,10 @@ namespace GALNOTIA
                             {
                                 JObject jObj_MarketEyeData = JObject.Parse(Encoding.UTF8.GetString(arr_DecompressedDataBytes, 0, arr_DecompressedDataBytes.Length));
                                 string str_StreamingType = jObj_MarketEyeData["response"]["streaming_type"].ToString();
-                                // The running counter makes each key unique, so two updates of the
-                                // same streaming type never overwrite each other before the
-                                // consumer reads them.
-                                dict_MarketEye.TryAdd(str_StreamingType + count_TotalUpdates.ToString(), jObj_MarketEyeData);
+                                // The zero-padded running counter at the front makes each key unique
+                                // and sortable in arrival order, so two updates of the same streaming
+                                // type never overwrite each other before the consumer reads them.
+                                dict_MarketEye.TryAdd(count_TotalUpdates.ToString("D10") + str_StreamingType, jObj_MarketEyeData);
                                 count_TotalUpdates++;
                             }
                             catch (Exception ex)
@@ -533,7 +541,7 @@ namespace GALNOTIA
             {
                 while (frmMain.GInstance.IsMarketEyeOpen)
                 {
-                    foreach (var key in dict_MarketEye.Keys.ToList())
+                    foreach (var key in dict_MarketEye.Keys.OrderBy(k => k, StringComparer.Ordinal).ToList())
                     {
                         if (dict_MarketEye.TryRemove(key, out JObject jObj_MarketEyeData))
                         {
