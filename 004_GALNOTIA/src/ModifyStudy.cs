@@ -86,6 +86,8 @@ namespace GALNOTIA
         /// </summary>
         private void showHideDrawings_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+                return;
             try
             {
 
