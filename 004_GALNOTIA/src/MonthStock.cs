@@ -114,12 +114,21 @@ namespace GALNOTIA
                 {
                     if (resp != null)
                     {
-                        var RootObjResult = JsonConvert.DeserializeObject<RootObjectBestStock>(resp);
+                        RootObjectBestStock RootObjResult = null;
+                        try
+                        {
+                            RootObjResult = JsonConvert.DeserializeObject<RootObjectBestStock>(resp);
+                        }
+                        catch (Exception ex)
+                        {
+                            Logger.Error(ex.Message);
+                        }
                         SeasonGrid.Rows.Clear();
                         // The grid and the captured order are reset before the null checks. An
                         // empty or unparsable response then leaves an empty grid, and the next
                         // sort re-captures the order.
                         sortorderCollected = false;
+                        sorterColIndex = -1;
                         if (RootObjResult == null) return;
                         if (RootObjResult.data == null) return;
                         if (RootObjResult.data.lst == null) return;
