@@ -109,33 +109,36 @@ namespace GALNOTIA
         {
             try {
                 int rowind = 0;
+                Holdings match = null;
                 // The row is found through the RowIndex stored when the holding was added. If no
-                // streaming symbol matches, rowind stays 0 and row 0 is updated. The break leaves
+                // streaming symbol matches, the update fails and is logged. The break leaves
                 // only the inner loop, so the last matching holding wins.
                 foreach (Holdings x in HoldingsList) {
                     foreach (BasicStockInformation bsi in x.BSI) {
                         if (bsi.StreamingSymbol.Equals(e.Symbol)) {
                             rowind = x.RowIndex;
+                            match = x;
                             break;
                         }
                     }
                 }
                 DataGridViewRow myrow = dgvholdings.Rows[rowind];
                 string LTP = e.Data.LastTradingPrice;
-                // Cells are read by column Name, not header text, so these are the values
-                // bw_DoWork put there. Example: LTP 105.5, NetQuantity 10 and InvestedAmount 1000
-                // give 1055 - 1000 = 55.
-                string PL = (Math.Round(Convert.ToDouble(LTP) * Convert.ToDouble(myrow.Cells["NetQuantity"].Value) - Convert.ToDouble(myrow.Cells["InvestedAmount"].Value), 2)).ToString();
+                // Quantity and invested amount come from the matched holding, as in bw_DoWork.
+                // Example: LTP 105.5, free quantity 10 and value 1000 give 1055 - 1000 = 55.
+                double netQty = Convert.ToDouble(match.DPholdingRO.FreeQty);
+                double invested = Convert.ToDouble(match.DPholdingRO.Value);
+                string PL = (Math.Round(Convert.ToDouble(LTP) * netQty - invested, 2)).ToString();
 
                 string DayGainLoss = null;
                 // When BoughtToday minus SoldToday is 0, the day figure equals PL. Otherwise it is
-                // InvestedAmount minus LTP times that difference, e.g. 1000 - 105.5 × 4 = 578.
+                // the invested amount minus LTP times that difference, e.g. 1000 - 105.5 × 4 = 578.
                 if (Convert.ToDouble(Convert.ToDouble(myrow.Cells["BoughtToday"].Value) - Convert.ToDouble(myrow.Cells["SoldToday"].Value)) == 0)
                     DayGainLoss = PL;
                 else
-                    DayGainLoss = (Math.Round(Convert.ToDouble(myrow.Cells["InvestedAmount"].Value) - Convert.ToDouble(LTP) * Convert.ToDouble(Convert.ToDouble(myrow.Cells["BoughtToday"].Value) - Convert.ToDouble(myrow.Cells["SoldToday"].Value)), 2)).ToString();
+                    DayGainLoss = (Math.Round(invested - Convert.ToDouble(LTP) * Convert.ToDouble(Convert.ToDouble(myrow.Cells["BoughtToday"].Value) - Convert.ToDouble(myrow.Cells["SoldToday"].Value)), 2)).ToString();
 
-                string CurrentValue = (Convert.ToDouble(myrow.Cells["NetQuantity"].Value) * Convert.ToDouble(LTP)).ToString();
+                string CurrentValue = (netQty * Convert.ToDouble(LTP)).ToString();
 
                 myrow.Cells["LTP"].Value = LTP;
                 myrow.Cells["PL"].Value = PL;
@@ -152,9 +155,10 @@ namespace GALNOTIA
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
             try {
-                // Any exception in the loop is caught once, outside it, so the holdings after the
-                // failing one are not added.
+                // An exception for one holding is caught inside the loop, so the holdings after
+                // it are still added.
                 foreach (var item in dpholdings) {
+                    try {
                     if (!string.IsNullOrEmpty(item.Security)) {
                         object values = frmMain.GInstance.StaticDataInstance.GetResponse("https://services.broker.example/Search/EquitySymbolDetails/1.0.0", frmMain.GInstance.StaticDataInstance.get_Search_RS(item.ISIN), GetStaticData.Methods.POST, false, false, false, false, 2000000, false, false, false, true, false, false);
 
@@ -222,8 +226,8 @@ namespace GALNOTIA
                             }
 
 
-                            // RowIndex counts only rows added in this branch. Rows for holdings
-                            // without a security, or with a non-zero infoID, don't advance it.
+                            // RowIndex counts every row added to the grid. Holdings with a
+                            // non-zero infoID add no row and don't advance it.
                             H.RowIndex = RowIndex++;
                             HoldingsList.Add(H);
                         }
@@ -238,7 +242,12 @@ namespace GALNOTIA
                             {
                                 dgvholdings.Rows.Add(item.ISIN, null, null, null, null, null, null, null, null, item.Value, null, null, null);
                             });
+                            RowIndex++;
                         }
+                    }
+                    }
+                    catch (Exception itemEx) {
+                        Logger.Error(itemEx.Message + itemEx.StackTrace);
                     }
                 }
             }
@@ -265,8 +274,9 @@ namespace GALNOTIA
                  {
                      cbdpids.Items.Add(n.DPID);
                  });
-            // Needs at least one DP ID in dpobj, or setting index 0 throws.
-            cbdpids.SelectedIndex = 0;
+            // Index 0 is selected only when dpobj has at least one DP ID.
+            if (cbdpids.Items.Count > 0)
+                cbdpids.SelectedIndex = 0;
             cbholdings.Items.AddRange(new string[] { "DP", "MF" });
             cbholdings.SelectedIndex = 0;
 
@@ -307,37 +317,15 @@ namespace GALNOTIA
         private void txtsearch_TextChanged(object sender, EventArgs e)
         {
             try {
-                ds = new DataSet();
-                dv = new DataView();
-                // dpholding is the raw DP holdings response kept from the constructor.
-                ds.ReadXml(dpholding);
-                dv.Table = ds.Tables[0];
-                dgvholdings.DataSource = dv;
-                dv.RowFilter = "Symbol like '%" + EscapeLikeValue(txtsearch.Text) + "%'";
-                dgvholdings.DataSource = dv;
+                // The grid's rows are added one by one, so the search hides the rows whose
+                // Symbol cell does not hold the text, in any letter case.
+                foreach (DataGridViewRow row in dgvholdings.Rows) {
+                    row.Visible = Convert.ToString(row.Cells["Symbol"].Value).IndexOf(txtsearch.Text, StringComparison.OrdinalIgnoreCase) >= 0;
+                }
             }
             catch (Exception ex) {
                 Logger.Error(ex.Message + ex.StackTrace);
             }
-        }
-
-        /// <summary>
-        /// Wraps *, %, [ and ] in brackets so they match literally in a DataView LIKE. Doubles
-        /// single quotes so the text stays inside the quoted literal. Null is treated as empty
-        /// text. Example: a%b'c becomes a[%]b''c.
-        /// </summary>
-        private static string EscapeLikeValue(string value)
-        {
-            StringBuilder sb = new StringBuilder();
-            foreach (char c in value ?? string.Empty) {
-                if (c == '*' || c == '%' || c == '[' || c == ']')
-                    sb.Append('[').Append(c).Append(']');
-                else if (c == '\'')
-                    sb.Append("''");
-                else
-                    sb.Append(c);
-            }
-            return sb.ToString();
         }
 
         protected override void Dispose(bool disposing)
