@@ -12,9 +12,9 @@ namespace GALNOTIA
     static public class NMessageBox
     {
         /// <summary>
-        /// Settings live in static fields and are not reset between calls. An overload that omits a
-        /// setting reuses the value from the previous call. For example, Show("Done") after a YesNo
-        /// prompt shows Yes and No again under the old caption.
+        /// Settings live in static fields. Show(text) restores the initial caption, buttons, icon
+        /// and default button. Any other overload that omits a setting reuses the value from the
+        /// previous call.
         /// </summary>
         private static string _text = "";
         private static string _caption = "";
@@ -29,9 +29,12 @@ namespace GALNOTIA
         /// <returns>One of the DialogResult values.</returns>
         static public DialogResult Show(string text)
         {
-            // Only the text changes. Caption, buttons, icon and default button stay as they were
-            // last set.
+            // Caption, buttons, icon and default button return to their initial values.
             _text = text;
+            _caption = "";
+            _buttons = MessageBoxButtons.OK;
+            _icon = MessageBoxIcon.Asterisk;
+            _defaultButton = MessageBoxDefaultButton.Button1;
             return Show();
         }
 
