@@ -116,11 +116,11 @@ namespace GALNOTIA
 
         /// <summary>
         /// There is a single panel instance per process. The static reference keeps it alive, and a
-        /// disposed instance would still be returned.
+        /// disposed instance is replaced with a new one.
         /// </summary>
         public static NetPosition getInstance()
         {
-            if (GInstance == null)
+            if (GInstance == null || GInstance.IsDisposed)
             {
                 GInstance = new NetPosition();
             }
@@ -542,9 +542,9 @@ namespace GALNOTIA
                         var thepos = dic_NetPositions[_NetPositionKey];
 
                         var _InstanceNetQty = Convert.ToInt32(thepos.ntQty);
-                        // Only CDS triggers the multiplier here. BCD positions use the unscaled
-                        // quantity on this path.
-                        var _NetQtyWithMultiplier = thepos.pstns.Any(x => x.exc.Equals("CDS")) ? _InstanceNetQty * Convert.ToInt32(thepos.pstns[0].mul) : _InstanceNetQty;
+                        // CDS and BCD trigger the multiplier here, as on the full-quote path.
+                        var _NetQtyWithMultiplier = (thepos.pstns.Any(x => x.exc.Equals("CDS"))
+                                                || thepos.pstns.Any(x => x.exc.Equals("BCD"))) ? _InstanceNetQty * Convert.ToInt32(thepos.pstns[0].mul) : _InstanceNetQty;
                         var _AbsNetQtyWithMultiplier = Math.Abs(_NetQtyWithMultiplier);
                         double gnGdPnPdValue = (Convert.ToDouble(thepos.pstns[0].GN) / Convert.ToDouble(thepos.pstns[0].GD)) *
                                         (Convert.ToDouble(thepos.pstns[0].PN) / Convert.ToDouble(thepos.pstns[0].PD));
@@ -921,9 +921,9 @@ namespace GALNOTIA
                                     Logger.Info("Subscription :" + item.Value.pstns[0].sym);
                                 }
 
-                                // The table stores the unscaled buy, sell and net quantities,
-                                // unlike the grid. Rows rebuilt by search therefore show raw
-                                // exchange quantities.
+                                // The table stores the unscaled buy and sell quantities, unlike
+                                // the grid, while the net quantity matches the grid. Rows rebuilt
+                                // by search therefore show raw buy and sell quantities.
                                 DataRow dr = table.NewRow();
                                 dr["Key"] = item.Key;
                                 dr["accountid"] = frmMain.GInstance.UserName;
@@ -938,7 +938,7 @@ namespace GALNOTIA
                                 dr["buyavgprice"] = ByPrice;
                                 dr["netsellqty"] = item.Value.slQty;
                                 dr["sellavgprice"] = SlPrice;
-                                dr["netqty"] = item.Value.ntQty;
+                                dr["netqty"] = tmpNtQty;
                                 dr["lotqty"] = ((item.Value.pstns[0].exc == "CDS") || (item.Value.pstns[0].exc == "NFO")
                                    || (item.Value.pstns[0].exc == "BCD") || (item.Value.pstns[0].exc == "BFO")) //lot qty
                                     ? (item.Value.ntQty != "0" ? (Convert.ToDouble(Math.Abs(Convert.ToDouble(item.Value.ntQty)) / Convert.ToDouble(item.Value.pstns[0].ltSz))).ToString() : "0") : "--";
@@ -1839,8 +1839,7 @@ namespace GALNOTIA
                 frmMain.GInstance.GaEventTrack("netposition|" + Utils.removespace(btnadd.Text.ToString()), "report", "netposition", (Utils.removespace(btnadd.Text.ToString())), "netposition");
                 foreach (SymGridViewRow row in DGVNetPosition.Rows)
                 {
-                    // This cast throws if the selector cell holds no boolean.
-                    if ((bool)(row.Cells[0].Value))
+                    if (Convert.ToBoolean(row.Cells[0].Value))
                     {
                         Add(row.Symbol);
                     }
@@ -2394,11 +2393,11 @@ namespace GALNOTIA
                 // ticked.
                 if (e.RowIndex > -1 && (e.ColumnIndex == 0))
                 {
-                    senderGrid.Rows[e.RowIndex].Cells[0].Value = !(bool)senderGrid.Rows[e.RowIndex].Cells[0].Value;
+                    senderGrid.Rows[e.RowIndex].Cells[0].Value = !Convert.ToBoolean(senderGrid.Rows[e.RowIndex].Cells[0].Value);
                     int _count = 0;
                     foreach (DataGridViewRow row in senderGrid.Rows)
                     {
-                        if ((bool)row.Cells[0].Value)
+                        if (Convert.ToBoolean(row.Cells[0].Value))
                         {
                             _count++;
                         }
@@ -2509,6 +2508,11 @@ namespace GALNOTIA
             if (disposing)
             {
                 
+                if (NetPosTmr != null)
+                {
+                    NetPosTmr.Stop();
+                    NetPosTmr.Dispose();
+                }
                 // Every streaming symbol of the active type is cleared, not only the symbols this
                 // panel subscribed.
                 if (frmMain.GInstance.IsMiniQuote)
