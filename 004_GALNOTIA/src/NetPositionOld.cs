@@ -486,7 +486,7 @@ namespace GALNOTIA
                                 // the designer changes which value lands where.
                                 DGVNetPosition.Rows[position.Key].SetValues(false, frmMain.GInstance.UserName, position.Value.exc, position.Value.prdCode, position.Value.asTyp, symbolName,
                                     position.Value.opTyp, position.Value.stkPrc, position.Value.dpExpDt, position.Value.byQty, buyAvgPrice, position.Value.slQty, sellAvgPrice,
-                                    position.Value.ntQty, "", position.Value.ltp, position.Value.mtm, position.Value.mtm, previousClose, position.Value.urlzPL, position.Value.rlzPL,
+                                    position.Value.ntQty, "", "", position.Value.ltp, position.Value.mtm, position.Value.mtm, previousClose, position.Value.urlzPL, position.Value.rlzPL,
                                     position.Value.byAmt, position.Value.slAmt, seriesExpiry);
                                 ChangeForeColor(position.Value.ntQty, position.Value.mtm, DGVNetPosition, position.Key);
 
@@ -1650,7 +1650,8 @@ namespace GALNOTIA
                 {
                     string columnName = DGVNetPosition.Columns[i].Name;
                     if (columnName.Equals("optiontype") || columnName.Equals("selector") || columnName.Equals("StrikePrice") ||
-                        columnName.Equals("Expiry") || columnName.Equals("TotalPNL") || columnName.Equals("SeriesExpiry"))
+                        columnName.Equals("Expiry") || columnName.Equals("TotalPNL") || columnName.Equals("SeriesExpiry") ||
+                        !table.Columns.Contains(columnName))
                         continue;
 
                     // Single quotes are doubled so the text cannot break the DataView LIKE
@@ -1688,6 +1689,7 @@ namespace GALNOTIA
                 {
                     string key = dupgrid.Rows[i].Cells["Key"].Value.ToString();
                     DGVNetPosition.Rows.Add(key);
+                    DGVNetPosition.Rows[key].Cells["selector"].Value = false;
                     foreach (string column in PositionColumns)
                     {
                         DGVNetPosition.Rows[key].Cells[column].Value = dupgrid.Rows[i].Cells[column].Value;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -70,6 +71,41 @@ namespace BrokerServer.Tests
                 }));
                 Assert.Equal(shown.MTM, synth.dict_MTMList["3045_NSE"].mtm);
             });
+        }
+
+        [Fact]
+        public void OldLayout_ShowsEachPositionFigureInItsColumn()
+        {
+            // The Net Position screen the settings give by default (interop_switch off).
+            FieldInfo single = typeof(NetPositionOld).GetField("GInstance", BindingFlags.Static | BindingFlags.NonPublic);
+            object before = single.GetValue(null);
+            BrokerServerTests.LoginDemo2();
+            BrokerServerTests.Place("3045_NSE", TradeType.BUY, OrderType.MARKET, "1", "0");
+            frmMain.GInstance.ReportSynth = new ReportSynthesizer();
+            single.SetValue(null, null);
+            try
+            {
+                using (NetPositionOld screen = frmMain.GInstance.m_netpositionold = NetPositionOld.getInstance())
+                using (var form = new Form())
+                {
+                    form.Controls.Add(screen);
+                    form.Show();
+                    screen.LoadNP();
+                    var held = frmMain.GInstance.ReportSynth.GetAllNetPositionOrdersold().First(p => p.Value.sym == "3045_NSE");
+                    SymGridViewRow row;
+                    Assert.True(screen.DGVNetPosition.Rows.Fetch(held.Key, out row));
+                    Assert.Equal(held.Value.ltp, row.Cells["lasttradedprice"].Value);
+                    Assert.Equal(held.Value.mtm, row.Cells["marktomarket"].Value);
+                    form.Controls.Remove(screen);
+                }
+            }
+            finally
+            {
+                frmMain.GInstance.m_netpositionold = null;
+                single.SetValue(null, before);
+                // Sold back: the account's cash is shared by the other tests' orders.
+                BrokerServerTests.Place("3045_NSE", TradeType.SELL, OrderType.MARKET, "1", "0");
+            }
         }
 
         [Fact]
