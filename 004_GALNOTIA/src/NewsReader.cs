@@ -148,7 +148,7 @@ namespace GALNOTIA
 
 		private void _autoRefreshTimer_Tick(object sender, EventArgs e)
 		{
-			UpdateNews();
+			EnableControls(false);
 
 			WaitCursor(true);
 			// Threaded load.
@@ -211,6 +211,7 @@ namespace GALNOTIA
 
 		List<string> _feeds = new List<string>();
 		int _history = 7;
+		private readonly object _updateLock = new object();
 
 		/// <summary>
 		/// ActiveFeeds holds one URL per line. All spaces are removed and blank lines are dropped,
@@ -266,14 +267,10 @@ namespace GALNOTIA
 			}
 			try
 			{
-				// When the view is empty, the new list goes in before the size changes, so rows
-				// requested during the change can be found.
-				if (_newsFiltered.Count == 0)
-				{
-					_newsFiltered = f;
-				}
-				listView1.VirtualListSize = f.Count;
+				// The new list goes in before the size changes, so rows requested during the
+				// change can be found.
 				_newsFiltered = f;
+				listView1.VirtualListSize = f.Count;
 			}
 			catch (Exception e)
 			{
@@ -368,10 +365,10 @@ namespace GALNOTIA
 			//
 			// Reload all RSSs.
 			//
-			ReloadFeeds();
-
-			lock (_feeds)
+			lock (_updateLock)
 			{
+				ReloadFeeds();
+
 				foreach (string i in _feeds)
 				{
 					List<NewsEvent> events = new List<NewsEvent>();
@@ -398,14 +395,14 @@ namespace GALNOTIA
 							return;
 					}
 				}
-			}
 
-			//
-			// Cleanup.
-			//
-			RemoveOldNews(DateTime.Now.AddDays(-1 * _history));
-			//sort by date
-			_news = _news.OrderByDescending(x => x.DateTime).ToList();
+				//
+				// Cleanup.
+				//
+				RemoveOldNews(DateTime.Now.AddDays(-1 * _history));
+				//sort by date
+				_news = _news.OrderByDescending(x => x.DateTime).ToList();
+			}
 
 			if (this.IsDisposed)
 				return;
@@ -542,6 +539,8 @@ namespace GALNOTIA
 			if (_newsFiltered.Count <= e.ItemIndex)
 			{
 				listView1.VirtualListSize = _newsFiltered.Count;
+				e.Item = new ListViewItem("");
+				return;
 			}
 
 			NewsEvent ev = _newsFiltered[e.ItemIndex];
