@@ -217,6 +217,8 @@ namespace GALNOTIA
             if (httpResult == null)
                 return;
             BDRootObject bdnews = JsonConvert.DeserializeObject<BDRootObject>(httpResult);
+            if (bdnews == null)
+                return;
 
             // Same shape and rules as the general news loop, using the block deals category.
             foreach (var news in bdnews.data.content)
