@@ -197,8 +197,11 @@ namespace GALNOTIA
                 if (base.DesignMode)
                     return;
 
-                hs_DisplayedSymbols.Add(this.Rows[e.RowIndex].CESymbol);
-                hs_DisplayedSymbols.Add(this.Rows[e.RowIndex].PESymbol);
+                for (int i = e.RowIndex; i < e.RowIndex + e.RowCount; i++)
+                {
+                    hs_DisplayedSymbols.Add(this.Rows[i].CESymbol);
+                    hs_DisplayedSymbols.Add(this.Rows[i].PESymbol);
+                }
 
                 // Listeners should treat newlyDisplayedSyms as the full current set, since earlier
                 // symbols are sent again here.
