@@ -226,7 +226,7 @@ namespace GALNOTIA
                 {
                     this.dict_Symbol2Row.Remove(_OCGridRow.PESymbol);
                 }
-                base.Remove(_OCGridRow);
+                base.RemoveAt(_OCGridRow.Index);
             }
         }
 
