@@ -18,6 +18,14 @@ namespace GALNOTIA
         public Nullable<DateTime> rowUpdatedTime = null;
         protected override void Dispose(bool disposing)
         {
+            System.Timers.Timer timer = this._timer;
+            if (disposing && timer != null)
+            {
+                timer.Elapsed -= this._timer_Tick;
+                timer.Stop();
+                timer.Dispose();
+                this._timer = null;
+            }
             base.Dispose(disposing);
         }
         public string CESymbol { get; set; }
