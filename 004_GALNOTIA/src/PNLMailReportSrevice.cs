@@ -96,7 +96,7 @@ namespace GALNOTIA
                             MyMessagebox.Show("Fetching Data Cancelled", "Operation Interrupted");
                             return;
                         }
-                        // Errors other than session expiry give no feedback to the user.
+                        // Errors other than session expiry are shown to the user in a message box.
                         if (e.Error != null)
                         {
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
@@ -107,6 +107,7 @@ namespace GALNOTIA
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            MyMessagebox.Show("The Mail is not sent please contact the support", "Info");
                         }
                         else
                         {
