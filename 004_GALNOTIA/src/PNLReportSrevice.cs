@@ -119,8 +119,8 @@ namespace GALNOTIA
                         }
                         if (e.Error != null)
                         {
-                            // Only on session expiry is the error logged; it is logged after
-                            // log-off has started.
+                            // On session expiry the error is logged after log-off has started;
+                            // any other error is logged and shown to the user.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
@@ -128,6 +128,8 @@ namespace GALNOTIA
                                 Logger.Error(e.Error?.ToString());
                                 return;
                             }
+                            Logger.Error(e.Error.ToString());
+                            MyMessagebox.Show("Failed to Download Report");
                         }
                         else
                         {
