@@ -272,6 +272,7 @@ namespace GALNOTIA
                             optionchnchart.ChartAreas[0].AxisY2.Enabled = AxisEnabled.True;
                             optionchnchart.Series["PCR"].Points.AddXY(Convert.ToDouble(item.stkPrc), item.pcr);
                             optionchnchart.Series["PCR"].MarkerStyle = MarkerStyle.Circle;
+                            optionchnchart.Series["PCR"].YAxisType = AxisType.Secondary;
                         }
                         else
                             optionchnchart.Series["PCR"].Points.Clear();
@@ -390,6 +391,28 @@ namespace GALNOTIA
             if (e.KeyData == Keys.Escape)
                 frmMain.GInstance.objoptionchart.closeedit();
         }
+        private DataPoint FindStrikePoint(string seriesName, string strikePrice)
+        {
+            double x = Convert.ToDouble(strikePrice);
+            foreach (DataPoint dp in optionchnchart.Series[seriesName].Points)
+                if (dp.XValue == x)
+                    return dp;
+            return null;
+        }
+        private double GetStrikeValue(string seriesName, string strikePrice)
+        {
+            DataPoint dp = FindStrikePoint(seriesName, strikePrice);
+            return dp != null ? dp.YValues[0] : double.NaN;
+        }
+        private void SetStrikeValue(string seriesName, string strikePrice, double value)
+        {
+            DataPoint dp = FindStrikePoint(seriesName, strikePrice);
+            if (dp != null)
+            {
+                dp.YValues[0] = value;
+                optionchnchart.Invalidate();
+            }
+        }
         internal void pumpValue(EqStreamRootObject eqro)
         {
             try
@@ -408,19 +431,19 @@ namespace GALNOTIA
                     switch (kk)
                     {
                         case "CE":
-                            // Values are stored under the strike price string as the key, so the
-                            // key must match the strike text from the contract cache.
-                            optionchnchart.Series["Call"][strikePrice] = eqro.response.data.oI;
+                            // Updates the point whose X value equals the strike price from the
+                            // contract cache.
+                            SetStrikeValue("Call", strikePrice, Convert.ToDouble(eqro.response.data.oI));
                             break;
                         case "PE":
-                            optionchnchart.Series["Put"][strikePrice] = eqro.response.data.oI;
+                            SetStrikeValue("Put", strikePrice, Convert.ToDouble(eqro.response.data.oI));
                             break;
                     }
-                    // Put over Call at the same strike key. This is floating-point division, so a
+                    // Put over Call at the same strike. This is floating-point division, so a
                     // zero call value yields Infinity or NaN instead of throwing. The result is
                     // rounded to two places.
-                    double pcr = Convert.ToDouble(optionchnchart.Series["Put"][strikePrice]) / Convert.ToDouble(optionchnchart.Series["Call"][strikePrice]);
-                    optionchnchart.Series["PCR"][strikePrice] = Convert.ToString(Math.Round(pcr, 2));
+                    double pcr = GetStrikeValue("Put", strikePrice) / GetStrikeValue("Call", strikePrice);
+                    SetStrikeValue("PCR", strikePrice, Math.Round(pcr, 2));
                 }
 
                 else if (ptxt.Equals("OI Change"))
@@ -428,10 +451,10 @@ namespace GALNOTIA
                     switch (kk)
                     {
                         case "CE":
-                            optionchnchart.Series["Call"][strikePrice] = eqro.response.data.oiChg;
+                            SetStrikeValue("Call", strikePrice, Convert.ToDouble(eqro.response.data.oiChg));
                             break;
                         case "PE":
-                            optionchnchart.Series["Put"][strikePrice] = eqro.response.data.oiChg;
+                            SetStrikeValue("Put", strikePrice, Convert.ToDouble(eqro.response.data.oiChg));
                             break;
                     }
 
@@ -459,24 +482,24 @@ namespace GALNOTIA
                     {
                         case "CE":
                             // This overload takes OI and OIPChange from the quote tick.
-                            optionchnchart.Series["Call"][strikePrice] = (_TickData.OI).ToString();
+                            SetStrikeValue("Call", strikePrice, Convert.ToDouble((_TickData.OI).ToString()));
                             break;
                         case "PE":
-                            optionchnchart.Series["Put"][strikePrice] = (_TickData.OI).ToString();
+                            SetStrikeValue("Put", strikePrice, Convert.ToDouble((_TickData.OI).ToString()));
                             break;
                     }
-                    double pcr = Convert.ToDouble(optionchnchart.Series["Put"][strikePrice]) / Convert.ToDouble(optionchnchart.Series["Call"][strikePrice]);
-                    optionchnchart.Series["PCR"][strikePrice] = Convert.ToString(Math.Round(pcr, 2));
+                    double pcr = GetStrikeValue("Put", strikePrice) / GetStrikeValue("Call", strikePrice);
+                    SetStrikeValue("PCR", strikePrice, Math.Round(pcr, 2));
                 }
                 else if (ptxt.Equals("OI Change"))
                 {
                     switch (kk)
                     {
                         case "CE":
-                             optionchnchart.Series["Call"][strikePrice] = (_TickData.OIPChange).ToString();
+                             SetStrikeValue("Call", strikePrice, Convert.ToDouble((_TickData.OIPChange).ToString()));
                             break;
                         case "PE":
-                            optionchnchart.Series["Put"][strikePrice] = (_TickData.OIPChange).ToString();
+                            SetStrikeValue("Put", strikePrice, Convert.ToDouble((_TickData.OIPChange).ToString()));
                             break;
                     }
 
@@ -503,24 +526,24 @@ namespace GALNOTIA
                     {
                         case "CE":
                             // Same update rule as pumpValue, fed from mini quotes.
-                            optionchnchart.Series["Call"][strikePrice] = _TickData.oI;
+                            SetStrikeValue("Call", strikePrice, Convert.ToDouble(_TickData.oI));
                             break;
                         case "PE":
-                            optionchnchart.Series["Put"][strikePrice] = _TickData.oI;
+                            SetStrikeValue("Put", strikePrice, Convert.ToDouble(_TickData.oI));
                             break;
                     }
-                    double pcr = Convert.ToDouble(optionchnchart.Series["Put"][strikePrice]) / Convert.ToDouble(optionchnchart.Series["Call"][strikePrice]);
-                    optionchnchart.Series["PCR"][strikePrice] = Convert.ToString(Math.Round(pcr, 2));
+                    double pcr = GetStrikeValue("Put", strikePrice) / GetStrikeValue("Call", strikePrice);
+                    SetStrikeValue("PCR", strikePrice, Math.Round(pcr, 2));
                 }
                 else if (ptxt.Equals("OI Change"))
                 {
                     switch (kk)
                     {
                         case "CE":
-                            optionchnchart.Series["Call"][strikePrice] = _TickData.oiChg;
+                            SetStrikeValue("Call", strikePrice, Convert.ToDouble(_TickData.oiChg));
                             break;
                         case "PE":
-                            optionchnchart.Series["Put"][strikePrice] = _TickData.oiChg;
+                            SetStrikeValue("Put", strikePrice, Convert.ToDouble(_TickData.oiChg));
                             break;
                     }
 
