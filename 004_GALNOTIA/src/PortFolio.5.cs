@@ -313,7 +313,7 @@ namespace GALNOTIA
                                 }
                             }
                         }
-                        if (ObjectNewncd != null && pfobjnew.EquityResult != null && ObjectNewncd.EquityResult != null)
+                        if (ObjectNewncd != null && ObjectNewncd.EquityResult != null)
                         {
                             foreach (StocksList_newpoftfolioapiclass item in ObjectNewncd.EquityResult.StocksLists)
                             {
