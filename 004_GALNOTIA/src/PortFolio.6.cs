@@ -401,7 +401,7 @@ namespace GALNOTIA
         {
             // The state is read before the glyphs are cleared and before any sort, so it reflects
             // the previous click.
-            SortOrder sotOrdr = mportfolio.SortOrder;
+            SortOrder sotOrdr = mportfolio.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderCell.SortGlyphDirection).FirstOrDefault(s => s != SortOrder.None);
 
             foreach (DataGridViewColumn column in mportfolio.Columns)
             {
