@@ -93,7 +93,7 @@ namespace GALNOTIA
                 return true;
             }
             FocusEnabler.Enabler();
-            return base.ProcessDialogKey(keyData);
+            return base.ProcessCmdKey(ref msg, keyData);
         }
         private void GetTransactionData()
         {
