@@ -1982,7 +1982,7 @@ namespace GALNOTIA
         }
         /// <summary>
         /// Flattens the detail lists behind the Total tab and the transaction-history lookup:
-        /// equity, MF, FI, FnO, others and MAP. etfResponse is not among them. Null responses and
+        /// equity, MF, FI, ETF, FnO, others and MAP. Null responses and
         /// null lists are skipped, so no data gives an empty list. Null comes back only if building
         /// the list throws.
         /// </summary>
@@ -1995,6 +1995,7 @@ namespace GALNOTIA
                         eqResponse?.data?.pnLDetails,
                         mfResponse?.data?.pnLDetails,
                         ncdResponse?.data?.pnLDetails,
+                        etfResponse?.data?.pnLDetails,
                         fnoResponse?.data?.pnLDetails,
                         othrResponse?.data?.pnLDetails,
                         mapResponse?.data?.pnLDetails
@@ -2197,8 +2198,8 @@ namespace GALNOTIA
                         lblUnRealVal.ForeColor = Color.White;
                         lblUnRealVal.BackColor = Color.FromArgb(43, 42, 42);
                     }
-                    currntVal = Convert.ToDouble(mportfolio.Rows[keys].Cells["colCurrentVal"].Value);
-                    investVal = Convert.ToDouble(mportfolio.Rows[keys].Cells["colInvest"].Value);
+                    currntVal += Convert.ToDouble(mportfolio.Rows[keys].Cells["colCurrentVal"].Value);
+                    investVal += Convert.ToDouble(mportfolio.Rows[keys].Cells["colInvest"].Value);
                 }
                 if (currntVal != 0)
                 {

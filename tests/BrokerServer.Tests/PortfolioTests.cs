@@ -78,6 +78,29 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void PortfolioPnl_ASearchMatchingSeveralRows_ShowsTheirSummedInvestment()
+        {
+            BrokerServerTests.LoginDemo2();
+            string rate = Utils.RefrashRate;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            using (var form = new Form { Width = 1300, Height = 600 })
+            {
+                var pnl = new PortFolioUc { Dock = DockStyle.Fill };
+                form.Controls.Add(pnl);
+                form.Show();
+                Assert.True(BrokerServerTests.WaitFor(() => pnl.mportfolio.Rows.Count > 1));
+
+                // Clicking the search box empties it, and empty text matches every row.
+                Field<TextBox>(pnl, "txt_StockName").Text = string.Empty;
+                double invested = pnl.mportfolio.Rows.Cast<DataGridViewRow>().Sum(r => Convert.ToDouble(r.Cells["colInvest"].Value));
+
+                Assert.True(pnl.mportfolio.Rows.Count > 1);
+                Assert.Equal(invested, Convert.ToDouble(Field<Label>(pnl, "lblIvestVal").Text), 2);
+            }
+            Utils.RefrashRate = rate;
+        }
+
+        [Fact]
         public void PnlTransactionHistory_OfAStock_ShowsItsTradesAndTheRunningQuantity()
         {
             BrokerServerTests.LoginDemo2();
