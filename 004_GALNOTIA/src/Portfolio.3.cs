@@ -322,9 +322,9 @@ namespace GALNOTIA
 
                                     foreach (MFList item in MFnewdata.result.MFList)
                                     {
-                                        // This branch filters only on CompanyCode and not on Qty,
-                                        // so zero-quantity entries are included here.
-                                        if (item.CompanyCode != "" && item.CompanyCode != null)
+                                        // This branch filters on CompanyCode and non-zero Qty,
+                                        // so zero-quantity entries are left out here.
+                                        if (item.Qty != 0 && item.CompanyCode != "" && item.CompanyCode != null)
                                         {
                                             TIV = TIV + Convert.ToDouble(item.InvestedValue);
                                             TCV = TCV + Convert.ToDouble(item.CurrentValue);
@@ -366,7 +366,7 @@ namespace GALNOTIA
                                     double ugl = 0;
                                     foreach (var item in MFnewdata.result.MFList)
                                     {
-                                        if (item.CompanyCode != "" && item.CompanyCode != null)
+                                        if (item.Qty == 0 && item.CompanyCode != "" && item.CompanyCode != null)
                                         {
                                             // The row is added keyed by CompanyCode and then
                                             // looked up by that key to set its cell values.
@@ -646,11 +646,11 @@ namespace GALNOTIA
 
                 double totalIV = Convert.ToDouble(investment);
                 // The gain is current minus investment, and its percentage is over investment. A
-                // zero investment is passed straight into these divisions.
+                // zero investment gives zero percentages.
                 double totalCV = Convert.ToDouble(current) - Convert.ToDouble(investment);
-                double eqGLPerc = Convert.ToDouble(totalCV / Convert.ToDouble(investment)) * 100;
-                double eqdGLPerc = Convert.ToDouble(daysgl / Convert.ToDouble(investment)) * 100;
-                double uglPerc = Convert.ToDouble(unrlgl / Convert.ToDouble(investment)) * 100;
+                double eqGLPerc = investment != 0 ? Convert.ToDouble(totalCV / Convert.ToDouble(investment)) * 100 : 0;
+                double eqdGLPerc = investment != 0 ? Convert.ToDouble(daysgl / Convert.ToDouble(investment)) * 100 : 0;
+                double uglPerc = investment != 0 ? Convert.ToDouble(unrlgl / Convert.ToDouble(investment)) * 100 : 0;
                 lblEQdgl.Text = getcurformat(daysgl.ToString()) + " (" + getcurformat(eqdGLPerc.ToString()) + ")";
                 // When the current total is zero, the difference would equal minus the investment.
                 // For example, investment 500 and current 0 would show -500. The supplied unrlgl
