@@ -499,9 +499,9 @@ namespace GALNOTIA
                             }
                             if (profitnlossdata.EQTotalPNLList[i].PNLType.Equals("EQLongTerm"))
                             {
-                                if (profitnlossdata.EQLongTermList[i].PNL > 0)
+                                if (profitnlossdata.EQTotalPNLList[i].PNL > 0)
                                 {
-                                    incometax = Math.Round((profitnlossdata.EQLongTermList[i].PNL * (Convert.ToDouble(nTextBoxLongTerm.Text) / 100)), 2);
+                                    incometax = Math.Round((profitnlossdata.EQTotalPNLList[i].PNL * (Convert.ToDouble(nTextBoxLongTerm.Text) / 100)), 2);
                                 }
                                 else { incometax = 0; }
                             }
@@ -538,9 +538,9 @@ namespace GALNOTIA
                         }
                         if (profitnlossdata.EQTotalPNLList[i].PNLType.Equals("EQLongTerm") && profitnlossdata.EQTotalPNLList[i].SellQty > 0)
                         {
-                            if (profitnlossdata.EQLongTermList[i].PNL > 0)
+                            if (profitnlossdata.EQTotalPNLList[i].PNL > 0)
                             {
-                                incometax = Math.Round((profitnlossdata.EQLongTermList[i].PNL * (Convert.ToDouble(nTextBoxLongTerm.Text) / 100)), 2);
+                                incometax = Math.Round((profitnlossdata.EQTotalPNLList[i].PNL * (Convert.ToDouble(nTextBoxLongTerm.Text) / 100)), 2);
                             }
                             else { incometax = 0; }
                             
@@ -1205,7 +1205,8 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// A start date in the future falls back to the selected preset's start date.
+        /// A start date in the future falls back to the selected preset's start date, or to today
+        /// when the selected period has no preset.
         /// </summary>
         private void nDateTimeFrom_ValueChanged(object sender, EventArgs e)
         {
@@ -1215,13 +1216,18 @@ namespace GALNOTIA
                 
                 
                 MyMessagebox.Show("Please Select Valid Date");
-                nDateTimeFrom.Value = DurToDatesMap[nComboDuration.SelectedItem.ToString()].from;
+                DatesFromTo preset;
+                if (DurToDatesMap.TryGetValue(nComboDuration.SelectedItem.ToString(), out preset))
+                    nDateTimeFrom.Value = preset.from;
+                else
+                    nDateTimeFrom.Value = DateTime.Today;
             }
             
         }
 
         /// <summary>
-        /// An end date earlier than the start date falls back to the selected preset's end date.
+        /// An end date earlier than the start date falls back to the selected preset's end date,
+        /// or to the start date when the selected period has no preset.
         /// </summary>
         private void nDateTimeTo_ValueChanged(object sender, EventArgs e)
         {
@@ -1229,7 +1235,11 @@ namespace GALNOTIA
             {
                 
                 MyMessagebox.Show("Please Select Valid Date");
-                nDateTimeTo.Value = DurToDatesMap[nComboDuration.SelectedItem.ToString()].to;
+                DatesFromTo preset;
+                if (DurToDatesMap.TryGetValue(nComboDuration.SelectedItem.ToString(), out preset))
+                    nDateTimeTo.Value = preset.to;
+                else
+                    nDateTimeTo.Value = nDateTimeFrom.Value;
             }
         }
 

@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
+using System.Windows.Forms;
 using BrokerServer;
 using GALNOTIA;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace BrokerServer.Tests
@@ -42,6 +45,31 @@ namespace BrokerServer.Tests
 
             Assert.Equal("CN_20112026_EQ", november.Single().FileName);
             Assert.StartsWith("%PDF-1.4", Encoding.ASCII.GetString(Convert.FromBase64String(pdf)));
+        }
+
+        [Fact]
+        public void ProfitAndLoss_Details_TaxALongTermSaleOnItsOwnGain()
+        {
+            BrokerServerTests.LoginDemo2();
+            Utils.FinanceDates();  // the periods' dates, which the screen's date pickers start on
+            // As the P&L report sends it: the total list holds every row, the long-term list only the long-term sale.
+            string shortTerm = "{\"PNLType\":\"EQShortTerm\",\"ScriptName\":\"RELIANCE\",\"SellQty\":2,\"PNL\":200}";
+            string longTerm = "{\"PNLType\":\"EQLongTerm\",\"ScriptName\":\"INFY\",\"SellQty\":5,\"PNL\":1000}";
+            var data = JsonConvert.DeserializeObject<ProfitNlossRootObject>("{\"EQTotalPNLList\":[" + shortTerm + "," + longTerm + "],\"EQShortTermList\":[" + shortTerm + "],\"EQLongTermList\":[" + longTerm + "]}");
+            using (var form = new Form())
+            {
+                var pnl = new ProfitAndLoss { Dock = DockStyle.Fill };
+                form.Controls.Add(pnl);
+                typeof(ProfitAndLoss).GetField("profitnlossdata", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(pnl, data);
+                ((TextBox)typeof(ProfitAndLoss).GetField("nTextBoxLongTerm", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pnl)).Text = "10";
+
+                pnl.getsdetequity();
+
+                // Realised and unrealised both shown: the section header row, then the two sales; INFY's tax is 10 % of its own 1000.
+                Assert.Equal(3, pnl.griddetails.Rows.Count);
+                Assert.Equal("INFY", pnl.griddetails.Rows[2].Cells[0].Value);
+                Assert.Equal(100.0, Convert.ToDouble(pnl.griddetails.Rows[2].Cells[10].Value));
+            }
         }
 
         [Fact]
