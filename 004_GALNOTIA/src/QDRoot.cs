@@ -9,7 +9,7 @@ namespace GALNOTIA
     public class QDSyLst
     {
         /// <summary>
-        /// Quote-detail row that the screens read. The mapper below never fills bbs, sName, oI,
+        /// Quote-detail row that the screens read. The mapper below never fills bss, sName, oI,
         /// cName, bsp or isMTFEnabled, so those stay null for rows built from multi-quote replies.
         /// </summary>
         public string tSym { get; set; }
@@ -112,14 +112,14 @@ namespace GALNOTIA
         public QDConfig config { get; set; }
     }
     /// <summary>
-    /// Straight field copy with renames, for example trdSym to tSym, ltTQty to ltq, bdSz to bss and
+    /// Straight field copy with renames, for example trdSym to tSym, ltTQty to ltq, bdSz to bbs and
     /// tkSz to tsz. No parsing is done, so empty or null values pass through as they are.
     /// </summary>
     public class MulQtSyLstToQdSyLstMapper : IMapper<MulQtSyLst, QDSyLst>
     {
         public QDSyLst Map(MulQtSyLst source)
         {
-            // The source bdSz feeds bss, and the source bidPr feeds bbp. Any field not listed here
+            // The source bdSz feeds bbs, and the source bidPr feeds bbp. Any field not listed here
             // is left null.
             return new QDSyLst
             {
@@ -145,7 +145,7 @@ namespace GALNOTIA
                 ltq = source.ltTQty,
                 ltp = source.ltp,
                 c = source.c,
-                bss = source.bdSz,
+                bbs = source.bdSz,
                 chg = source.chg,
                 rmsAllowedQty = source.rmsAllowedQty
             };
