@@ -142,8 +142,8 @@ namespace GALNOTIA
                 // Key is the fill ID followed by the order ID, matching LoadTradeBook.
                 string fid_oid = _TradeData.response.data.fID + _TradeData.response.data.oID;
 
-                // The trade-book record is mapped before flQty is recomputed below, so the record
-                // keeps the flQty value the message arrived with.
+                // The trade-book record is mapped before flQty is recomputed below. New trades
+                // then take the recomputed incremental flQty.
                 TradeBookTrade _TradeBookTradeData = live_to_trade_Converter(_TradeData.response.data);
 
                 // A modified trade replaces its existing entry only if already known. An unknown
@@ -202,6 +202,7 @@ namespace GALNOTIA
                         }
                     }
                     _TradeData.response.data.flQty = (Convert.ToInt32(_TradeData.response.data.fQty) - totqty).ToString();
+                    _TradeBookTradeData.flQty = _TradeData.response.data.flQty;
 
                     dict_TempTradeAdd.Add(fid_oid, _TradeBookTradeData);
                     // Add throws if the same fill arrives twice. The outer catch then logs it and
@@ -1046,13 +1047,15 @@ namespace GALNOTIA
                 List<string> Skeys = Netposition.Keys.ToList<string>()
                       .FindAll(n => n.Split(new char[] { '#' })[0].Equals(_BSISymbol));
 
-                // A trade in a symbol with no position triggers a full reload. Skeys is still
-                // empty, so the totals below are all zero, the cache entry gets zero quantities,
-                // and screens rebuild from the Netposition_Event.
+                // A trade in a symbol with no position triggers a full reload. Keys are matched
+                // again on the reloaded positions for the totals below, and screens rebuild from
+                // the Netposition_Event.
                 if (!Skeys.Any())
                 {
                     LoadNePosition_new();
                     Netposition = GetAllNetPositionOrders();
+                    Skeys = Netposition.Keys.ToList<string>()
+                          .FindAll(n => n.Split(new char[] { '#' })[0].Equals(_BSISymbol));
 
                     double pass_total_buyqty = 0;
                     double pass_total_buyprc = 0;
@@ -1474,8 +1477,8 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Mini-quote version of the interop tick handler. Only CDS positions apply the multiplier
-        /// here, not BCD, and the tick's ltp is converted from its stored type.
+        /// Mini-quote version of the interop tick handler. CDS and BCD positions apply the
+        /// multiplier, and the tick's ltp is converted from its stored type.
         /// </summary>
         private void NetPositionSnapQuoteInterop(MiniQuoteData _TickData)
         {
@@ -1531,8 +1534,8 @@ namespace GALNOTIA
                     double pass_buy_price = Convert.ToDouble(ptn.avgByPrc);
                     int pass_sell_qty = Convert.ToInt32(ptn.slQty);
                     double pass_sell_price = Convert.ToDouble(ptn.avgSlPrc);
-                    // Only CDS uses the multiplier in this path.
-                    int gqty = ptn.pstns.Any(x => x.exc.Equals("CDS")) ? (Convert.ToInt32(ptn.ntQty) * Convert.ToInt32(ptn.pstns[0].mul)) : Convert.ToInt32(ptn.ntQty);
+                    // CDS and BCD use the multiplier in this path.
+                    int gqty = (ptn.pstns.Any(x => x.exc.Equals("CDS")) || ptn.pstns.Any(x => x.exc.Equals("BCD"))) ? (Convert.ToInt32(ptn.ntQty) * Convert.ToInt32(ptn.pstns[0].mul)) : Convert.ToInt32(ptn.ntQty);
                     int sqty = Math.Abs(gqty);
                     double gn_gd = Convert.ToDouble(ptn.pstns[0].GN) / Convert.ToDouble(ptn.pstns[0].GD) * (Convert.ToDouble(ptn.pstns[0].PN) / Convert.ToDouble(ptn.pstns[0].PD));
                     double pass_urpl = 0; //UnRealised PL
@@ -1894,11 +1897,11 @@ namespace GALNOTIA
         {
             try
             {
-                // Reads the legs from the last list entry. After GetAllOpenOrders runs, the last
-                // entry shares the first entry's leg list. An unknown id throws
+                // Reads the legs from the first list entry, where they are stored. An unknown id
+                // throws
                 // KeyNotFoundException, which is logged, and sendstatus keeps whatever value it
                 // had.
-                foreach (BrkOrd item in dict_OpenOrders[id].Last().brkOrd)
+                foreach (BrkOrd item in dict_OpenOrders[id].First().brkOrd)
                 {
                     // A leg with no status yet counts as not finished. The check runs before
                     // ToUpper so a null status cannot throw.
@@ -1937,7 +1940,7 @@ namespace GALNOTIA
         {
             bool istrue = false;
 
-            foreach (BrkOrd item in dict_OpenOrders[ord.syomID].Last().brkOrd)
+            foreach (BrkOrd item in dict_OpenOrders[ord.syomID].First().brkOrd)
             {
                 if (item.tgtLg.ordID == null)
                 {
