@@ -136,7 +136,7 @@ namespace GALNOTIA
                     // Three terms by three segments gives nine list requests. An empty or null
                     // response skips that pair.
                     Response = frmMain.GInstance.StaticDataInstance.GetResponse("https://content.example/research-content/content/research/active?seg=" + segment[j] + "&term=" + durations[i], null, GetStaticData.Methods.GET, false, false, false, false, 2000000, false, false, false, true, false, false);
-                    if (Response != null)
+                    if (!string.IsNullOrWhiteSpace(Response))
                     {
                         rd = JsonConvert.DeserializeObject<ResearchRoot>(Response);
                         if (rd.data.lst.Count > 0)
