@@ -105,13 +105,16 @@ namespace GALNOTIA
             if (e.VerticalChange > 0 && Math.Abs(e.VerticalOffset + e.ViewportHeight - e.ExtentHeight) < 5)
             {
                 string url = "";
+                RNContent lastGroup = _rnro.data.content.LastOrDefault(c => c.newsItems != null);
+                if (lastGroup == null)
+                    return;
                 if (string.IsNullOrEmpty(LiveSquak.GInstance.txtbxsearch.Text))
                 {
                     // The paging cursor is the date of the last news item in the last group shown,
                     // so _rnro must already hold the current page from flashData before the first
                     // scroll.
                     url = "https://news.example/content/liveNews/results?before=" + 
-                        _rnro.data.content.Last().newsItems.Last().date;
+                        lastGroup.newsItems.Last().date;
                 }
                 else
                 {
@@ -119,7 +122,7 @@ namespace GALNOTIA
                     if (LiveSquak.GInstance.txtbxsearch.Text.Length > 2)
                     {
                         url = "https://news.example/content/liveNews/results?before=" +
-                           _rnro.data.content.Last().newsItems.Last().date + "&search=" + Uri.EscapeDataString(LiveSquak.GInstance.txtbxsearch.Text);
+                           lastGroup.newsItems.Last().date + "&search=" + Uri.EscapeDataString(LiveSquak.GInstance.txtbxsearch.Text);
                     }
                 }
 
