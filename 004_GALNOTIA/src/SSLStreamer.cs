@@ -221,7 +221,7 @@ namespace GALNOTIA
                             $"| IsSocketReconnectingManually [{IsSocketReconnectingManually}]. " +
                             $"ID [{Thread.CurrentThread.ManagedThreadId}]");
 
-                        if (frmMain.GInstance.CheckForInternetConnection())
+                        if (soc_ClientMiddleware == null && frmMain.GInstance.CheckForInternetConnection())
                         {
                             _ReconnectAttempts = 0;
                             IsSocketReconnecting = false;
@@ -346,6 +346,7 @@ namespace GALNOTIA
                     {
                         Logger.Info("Reconnect called from ParseAndStorePackets");
                         ReconnectSocket();
+                        return;
                     }
                     soc.BeginReceive(arr_Buffer, 0, arr_Buffer.Length, SocketFlags.None, new AsyncCallback(AsyncReceiveCallback), soc);
                 }
@@ -1811,7 +1812,7 @@ namespace GALNOTIA
                 Logger.Info("ReconnectStreamerOnStart - Start Time - " + today.ToString("hh:mm:ss tt"));
                 Logger.Info("ReconnectStreamerOnStart - End Time - " + today2.ToString("hh:mm:ss tt"));
                 Logger.Info("ReconnectStreamerOnStart - Current Time - " + today3.ToString("hh:mm:ss tt"));
-                if ((time >= start) && (time <= end))
+                if ((time >= start2min) && (time <= end2min))
                 {//time is between start and end time
                     Logger.Info("Going for ReconnectStreamerOnStart for " + after2minTimer.Interval + " at current time " + today3.ToString("hh:mm:ss tt"));
                     ReconnectSocket();
@@ -1827,7 +1828,7 @@ namespace GALNOTIA
                         Logger.Info("Stopped ReconnectStreamerOnStart Timer");
                     }
                 }
-                else if (time > end)
+                else if (time > end2min)
                 {//time is after end time
                     Logger.Info("Current time " + today3.ToString("hh:mm:ss tt") + " is greater than \ntime interval " + today.ToString("hh:mm:ss tt") + " - " + today2.ToString("hh:mm:ss tt"));
                     if (after2minTimer != null)
