@@ -79,7 +79,10 @@ namespace GALNOTIA
                 }
                 // With no matches, the control keeps its previous height.
                 if (panel1.Controls.Count > 0)
+                {
                     this.Height = y;
+                    panel1.Visible = true;
+                }
             }
             else
             {
