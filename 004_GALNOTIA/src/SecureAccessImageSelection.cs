@@ -224,7 +224,7 @@ namespace GALNOTIA
             // 
             // pictureBox4
             // 
-            this.pictureBox4.Location = new System.Drawing.Point(61, 153);
+            this.pictureBox4.Location = new System.Drawing.Point(61, 209);
             this.pictureBox4.Name = "pictureBox4";
             this.pictureBox4.Size = new System.Drawing.Size(100, 50);
             this.pictureBox4.TabIndex = 2;
@@ -240,7 +240,7 @@ namespace GALNOTIA
             // 
             // pictureBox3
             // 
-            this.pictureBox3.Location = new System.Drawing.Point(61, 209);
+            this.pictureBox3.Location = new System.Drawing.Point(61, 153);
             this.pictureBox3.Name = "pictureBox3";
             this.pictureBox3.Size = new System.Drawing.Size(100, 50);
             this.pictureBox3.TabIndex = 2;
