@@ -70,12 +70,28 @@ namespace GALNOTIA
         {
             if (ar.IsCompleted)
             {
-                int num = stream.EndRead(ar);
+                int num;
+                try
+                {
+                    num = stream.EndRead(ar);
+                }
+                catch (System.Exception)
+                {
+                    TryConnectStreamServer();
+                    return;
+                }
                 if (num > 0)
                 {
                     // Only the first num bytes of the shared buffer are valid for this read; older
                     // bytes past num are ignored.
-                    dynamic obj = JsonConvert.DeserializeObject(Encoding.ASCII.GetString(inStream, 0, num));
+                    dynamic obj = null;
+                    try
+                    {
+                        obj = JsonConvert.DeserializeObject(Encoding.ASCII.GetString(inStream, 0, num));
+                    }
+                    catch (JsonException)
+                    {
+                    }
                     if (obj != null)
                     {
                         // With an owner control, Invoke runs the handlers on that control's UI
@@ -144,9 +160,16 @@ namespace GALNOTIA
         {
             if (ar.IsCompleted)
             {
-                // EndAuthenticateAsClient throws here if the handshake failed. Nothing in this
-                // method catches it.
-                stream.EndAuthenticateAsClient(ar);
+                // EndAuthenticateAsClient throws here if the handshake failed. The connection is
+                // then left unused.
+                try
+                {
+                    stream.EndAuthenticateAsClient(ar);
+                }
+                catch (System.Exception)
+                {
+                    return;
+                }
                 SendStreamerRequest();
                 stream.BeginRead(inStream, 0, inStream.Length, new AsyncCallback(ReadStreamerResponse), inStream);
             }
@@ -231,7 +254,7 @@ namespace GALNOTIA
                 {
                     // ASCII encoding turns any non-ASCII character in a symbol into '?'.
                     byte[] bytes = Encoding.ASCII.GetBytes(csq);
-                    stream.BeginWrite(bytes, 0, bytes.Length, new AsyncCallback(this.endstreamrequest), null);
+                    stream.Write(bytes, 0, bytes.Length);
                 }
 
                 // Snap Quote Req
@@ -239,7 +262,7 @@ namespace GALNOTIA
                 if (csq1 != null)
                 {
                     byte[] bytes = Encoding.ASCII.GetBytes(csq1);
-                    stream.BeginWrite(bytes, 0, bytes.Length, new AsyncCallback(this.endstreamrequest), null);
+                    stream.Write(bytes, 0, bytes.Length);
                 }
 
                 string csq2 = CreateStreamerJsonRequest(ST.AdvanceDecline);
