@@ -450,6 +450,7 @@ namespace GALNOTIA
                 SymGridViewRow SymGridRow = new SymGridViewRow();
 
                 SymGridRow.Symbol = _Symbol;
+                SymGridRow.CreateCells(this.DataGridView);
                 SymGridRow.SetValues(arr_Objects);
 
                 Add(SymGridRow);
@@ -628,6 +629,16 @@ namespace GALNOTIA
         public void Dispose()
         {
             this.DictionaryIsNull();
+
+            foreach (DataGridViewRow dgvRow in this)
+            {
+                SymGridViewRow symRow = dgvRow as SymGridViewRow;
+                if (symRow != null && symRow._timer != null)
+                {
+                    symRow._timer.Stop();
+                    symRow._timer.Dispose();
+                }
+            }
         }
 
         private Boolean DictionaryIsNull()
