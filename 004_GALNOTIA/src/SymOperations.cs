@@ -319,6 +319,12 @@ namespace GALNOTIA
             {
                 var singleBSI = bsi;
 
+                if (singleBSI.tSym == null)
+                {
+                    MyMessagebox.Show("Trading not allowed for this Scrip");
+                    return;
+                }
+
                 frmBuyOrder form = frmBuyOrder.GetInstance(BuySell.Sell, singleBSI);
                 form.Show();
 
@@ -353,7 +359,7 @@ namespace GALNOTIA
                     MyMessagebox.Show("Trading not allowed for this Scrip");
                     return;
                 }
-                if (frmMain.GInstance.buyCoverOrderForm == null)
+                if (frmMain.GInstance.buyCoverOrderForm == null || frmMain.GInstance.buyCoverOrderForm.IsDisposed)
                 {
                     bool toShow;
                     // The constructor reports through toShow whether the form should be displayed
@@ -418,7 +424,7 @@ namespace GALNOTIA
                     return;
                 }
 
-                if (frmMain.GInstance.sellCoverOrderForm == null)
+                if (frmMain.GInstance.sellCoverOrderForm == null || frmMain.GInstance.sellCoverOrderForm.IsDisposed)
                 {
                     bool toShow;
                     frmMain.GInstance.sellCoverOrderForm = new frmSellCoverOrderEntry(singleBSI, askPrice, null, OrderPlacementType.NewOrder, out toShow);
@@ -1018,7 +1024,7 @@ namespace GALNOTIA
         /// </summary>
         internal void SymOptionCalculator(object sender, string symm)
         {
-            if (symm != null && ContractFileCaching.sym2BSI[symm].InstrumentType.Contains("O"))
+            if (symm != null && ContractFileCaching.sym2BSI.ContainsKey(symm) && ContractFileCaching.sym2BSI[symm].InstrumentType.Contains("O"))
             {
                 frmMain.GInstance.m_optioncalc = frmoptioncalc.getInstance(ContractFileCaching.sym2BSI[symm]);
             }
@@ -1349,7 +1355,22 @@ namespace GALNOTIA
 
             if (sym2 != null)
             {
+                if (!ContractFileCaching.sym2BSI.ContainsKey(sym2))
+                {
+                    MyMessagebox.Show("Operation not allowed for the scrip", "TX3", MessageBoxButtons.OK);
+                    return;
+                }
                 singleBSI = ContractFileCaching.sym2BSI[sym2];
+                if (singleBSI.tSym == null)
+                {
+                    MyMessagebox.Show("Trading not allowed for this Scrip", "Blocked Scrips");
+                    return;
+                }
+                if (singleBSI.CEPE == null || singleBSI.CEPE == "XX")
+                {
+                    MyMessagebox.Show("Please Select atleast a option stock", "PUTorCALL");
+                    return;
+                }
                 ImpliedVolitility s1 = new ImpliedVolitility(singleBSI);
                 s1.Owner = frmMain.GInstance;
                 s1.Show();
@@ -1388,7 +1409,22 @@ namespace GALNOTIA
 
             if (PESymbol != null)
             {
+                if (!ContractFileCaching.sym2BSI.ContainsKey(PESymbol))
+                {
+                    MyMessagebox.Show("Operation not allowed for the scrip", "TX3", MessageBoxButtons.OK);
+                    return;
+                }
                 singleBSI = ContractFileCaching.sym2BSI[PESymbol];
+                if (singleBSI.tSym == null)
+                {
+                    MyMessagebox.Show("Trading not allowed for this Scrip", "Blocked Scrips");
+                    return;
+                }
+                if (singleBSI.CEPE == null || singleBSI.CEPE == "XX")
+                {
+                    MyMessagebox.Show("Please Select atleast a option stock", "PUTorCALL");
+                    return;
+                }
                 ImpliedVolitility s1 = new ImpliedVolitility(singleBSI);
                 s1.Owner = frmMain.GInstance;
                 s1.Show();
