@@ -81,14 +81,15 @@ namespace GALNOTIA
                             }
                             else if (e.Error != null)
                             {
-                                // Errors that are not session expiry are dropped with no message
-                                // and no callback.
+                                // Errors that are not session expiry are shown as a message
+                                // and raise no callback.
                                 if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                                 {
                                     frmMain.GInstance.SESSION_EXPIRED = true;
                                     frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                     return;
                                 }
+                                MyMessagebox.Show("Failed to Download Report");
 
                             }
                             else
