@@ -303,9 +303,9 @@ namespace GALNOTIA
                 var uInfo = frmMain.GInstance.UserInfoRootObj;
                 // Product types are always taken from the NSE entry of the user's product list.
                 var SelectedExchange = "NSE";
-                // uInfo is dereferenced here before the null check further down, so a null
-                // UserInfoRootObj throws at this line.
-                var userexchange = uInfo.data.prds.Where(n => n.exc.Equals(SelectedExchange)).FirstOrDefault();
+                // A null UserInfoRootObj gives a null userexchange here, so the product list is
+                // skipped.
+                var userexchange = uInfo?.data.prds.Where(n => n.exc.Equals(SelectedExchange)).FirstOrDefault();
                 if (userexchange != null)
                 {
                     var MTF = 0;
@@ -567,10 +567,12 @@ namespace GALNOTIA
 
         /// <summary>
         /// Deletes every .txt file in Documents\TX3, where the saved grid layouts are kept.
-        /// Directory.GetFiles throws DirectoryNotFoundException if that folder does not exist.
+        /// Nothing is deleted if that folder does not exist.
         /// </summary>
         public void restoregridlayout()
         {
+            if (!Directory.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TX3")))
+                return;
             var filess = Directory.GetFiles(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "TX3"), "*.txt");
             foreach (String file in filess)
             {
