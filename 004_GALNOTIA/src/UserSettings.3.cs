@@ -212,7 +212,8 @@ namespace GALNOTIA
                 return false;
             }
 
-            if (cbSetDefaultDisclosedQty.Checked && Convert.ToDouble(txtSetDefaultDisclodedQty.Text) < 10)
+            double disclosedQty;
+            if (cbSetDefaultDisclosedQty.Checked && (!double.TryParse(txtSetDefaultDisclodedQty.Text, out disclosedQty) || disclosedQty < 10))
             {
                 MyMessagebox.Show("Disclose qty cannot be lesser than 10% of order qty");
                 return false;
