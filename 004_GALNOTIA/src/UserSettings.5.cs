@@ -164,6 +164,7 @@ namespace GALNOTIA
 
         private void Colour_Refresh_Rate_Leave(object sender, EventArgs e)
         {
+            int refreshRate;
             if (string.IsNullOrEmpty(Colour_Refresh_Rate.Text))
             {
                 MyMessagebox.Show("Enter Color refresh rate");
@@ -172,7 +173,7 @@ namespace GALNOTIA
                 Colour_Refresh_Rate.Select();
                 return;
             }
-            else if (!string.IsNullOrEmpty(Colour_Refresh_Rate.Text) && Convert.ToInt32(Colour_Refresh_Rate.Text) < 1)
+            else if (!string.IsNullOrEmpty(Colour_Refresh_Rate.Text) && (!int.TryParse(Colour_Refresh_Rate.Text, out refreshRate) || refreshRate < 1))
             {
                 // Any value below 1 is refused, not only zero; "-3" gets this same message.
                 MyMessagebox.Show("Color refresh rate can not be zero");
