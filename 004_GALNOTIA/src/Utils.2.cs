@@ -66,11 +66,11 @@ namespace GALNOTIA
                     // throw here.
                     if (attcontent.Type == "image")
                     {
-                        _result.Append("&files[" + attcontent.Nm + "]=" + attcontent.Cont.Split(',')[1]);
+                        _result.Append("&files[" + attcontent.Nm + "]=" + System.Web.HttpUtility.UrlEncode(attcontent.Cont.Split(',')[1]));
                     }
                     else
                     {
-                        _result.Append("&files[" + attcontent.Nm + "]=" + attcontent.Cont);
+                        _result.Append("&files[" + attcontent.Nm + "]=" + System.Web.HttpUtility.UrlEncode(attcontent.Cont));
                     }
                 }
                 // This flag is appended only when at least one attachment was added, telling the
@@ -205,7 +205,7 @@ namespace GALNOTIA
             
         }
         /// <summary>
-        /// Returns every run of digits and decimal separators as a number, in order of appearance.
+        /// Returns every run of digits holding at most one decimal separator as a number, in order of appearance.
         /// For "Buy 25 @ 101.5" this gives 25 and 101.5.
         /// </summary>
         public static List<double> ExtractNumbers(string expression)
@@ -224,7 +224,7 @@ namespace GALNOTIA
                 c = Convert.ToChar(expression.Substring(i, 1));
                 // char.IsNumber also accepts non-ASCII digits and numeric symbols such as
                 // fractions, which double.Parse may reject.
-                if (char.IsNumber(c) || c == sepDecimal)
+                if (char.IsNumber(c) || (c == sepDecimal && !num.Contains(sepDecimal)))
                 {
                     num += c.ToString();
                 }
