@@ -94,8 +94,8 @@ namespace GALNOTIA
                         // This fixed width replaces whatever AutoFit just set, so every data
                         // column ends up 25 wide.
                         range1.Columns.ColumnWidth = 25;
-                        range1.Columns.Style.Font.Bold = true;
-                        range1.Columns.Style.Font.Size = 13;
+                        range1.Font.Bold = true;
+                        range1.Font.Size = 13;
                         range1.Font.Color = Color.White;
                         range1.Interior.Color = Color.Blue;
                         range1.Columns.Borders.Color = Color.Black;
