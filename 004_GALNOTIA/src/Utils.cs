@@ -78,7 +78,7 @@ public static partial class Utils
 
     public static bool SpecialcharcterNotAllowed(string val)
     {
-        return Regex.IsMatch(val, "^[ A-Za-z0-9]$");
+        return Regex.IsMatch(val, "^[ A-Za-z0-9]+$");
     }
 
     public static void DeleteFile()
@@ -606,9 +606,12 @@ public static partial class Utils
             try
             {
                 var jsn = JsonConvert.DeserializeObject<TimeData>(myLine);
+                if (jsn == null)
+                    continue;
                 // Each JSON line becomes one tuple in a single multi-row INSERT. A line that fails
-                // to parse is skipped. The comma check compares the count of parsed lines with the
-                // count of all lines.
+                // to parse is skipped. A comma goes before every tuple after the first.
+                if (counter > 0)
+                    dbInsertCommand.Append(',');
                 dbInsertCommand.Append('(');
                 dbInsertCommand.Append("'" + EscapeSqlValue(jsn.exchange) + "'");
                 dbInsertCommand.Append(',');
@@ -623,8 +626,6 @@ public static partial class Utils
 
                 counter += 1;
                 // No comma follows the last tuple, so the statement ends "...),(...);".
-                if (counter < myLines.Length)
-                    dbInsertCommand.Append(',');
             }
             catch (Exception)
             {
@@ -843,6 +844,8 @@ public static partial class Utils
                     // the line is left out.
                     var exchange = jsn.exchangetoken.ToString();
                     var reportdate = jsn.reportdate;
+                    if (counter > 0)
+                        dbInsertCommand.Append(',');
                     dbInsertCommand.Append('(');
                     dbInsertCommand.Append("'" + EscapeSqlValue(exchange) + "'");
                     dbInsertCommand.Append(',');
@@ -852,8 +855,6 @@ public static partial class Utils
                     dbInsertCommand.Append(')');
 
                     counter += 1;
-                    if (counter < myLines.Length)
-                        dbInsertCommand.Append(',');
                 }
             }
             catch (Exception e)

@@ -71,6 +71,26 @@ namespace GALNOTIA.Jobs.Tests
             Assert.Null(Utils.Getdata("tx3_chart_nse_d1", "OTHER_NSE"));
         }
 
+        [Fact]
+        public void ChartCacheFileEndingInABlankLineStillStoresItsBars()
+        {
+            string day = "{\"exchangetoken\":\"2885_NSE\",\"reportdate\":\"2024-03-01\",\"datajson\":{\"ltt\":[\"2024-03-01 15:00:00\"],"
+                + "\"open\":[\"1\"],\"high\":[\"1\"],\"low\":[\"1\"],\"close\":[\"102\"],\"vol\":[\"1\"],\"oi\":[\"0\"]}}";
+            string file = Path.Combine(main.AppDataPath, "tx3_chart_nse_d1.txt");
+            File.WriteAllText(file, day + "\n\n");
+
+            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(main.AppDataPath, "Chart.db") + "; Version = 3; New = True"))
+            {
+                conn.Open();
+                Sql(conn, "CREATE TABLE tx3_chart_nse_d1 (exchangetoken TEXT, reportdate TEXT, datajson TEXT)");
+                Utils.InsertData(conn, "tx3_chart_nse_d1", file);
+            }
+
+            ChartCaching cached = Utils.Getdata("tx3_chart_nse_d1", "2885_NSE");
+            Assert.NotNull(cached);
+            Assert.Equal(new[] { "102" }, cached.datajson.close);
+        }
+
         private static long Exp(string token)
         {
             return JsonConvert.DeserializeObject<JWTRootobject>(JWT.JsonWebToken.Decode(token, "JWT_SECRET_KEY", true)).exp;
