@@ -126,8 +126,8 @@ namespace GALNOTIA
                         {
                             // This runs on a worker thread and only fills the captured result; the
                             // UI is touched in RunWorkerCompleted. If DoWork throws,
-                            // BackgroundWorker puts the exception in args.Error, so result stays
-                            // null and the completion takes the "already exists" branch.
+                            // BackgroundWorker puts the exception in args.Error, and the completion
+                            // reports that error without clearing the fields.
                             result = frmMain.GInstance.StaticDataInstance.GetResponse($"https://nd.broker.example/mw-login/login/accounts/" + userID + "/changeuserid", frmMain.GInstance.StaticDataInstance.ChangeUserId(userName));
                         };
 
@@ -135,7 +135,13 @@ namespace GALNOTIA
                         {
                             try
                             {
-                                // A null or empty response is the only failure path. Any non-empty
+                                if (args.Error != null)
+                                {
+                                    Logger.Error("BgWorker - " + args.Error.Message);
+                                    message.Text = "Unable to change login ID. Please try again.";
+                                    return;
+                                }
+                                // Apart from a worker error, a null or empty response is the only failure path. Any non-empty
                                 // body closes the form and returns to login with the new ID,
                                 // whatever the body says.
                                 if (!string.IsNullOrEmpty(result))
