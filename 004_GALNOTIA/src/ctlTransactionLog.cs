@@ -50,7 +50,7 @@ namespace GALNOTIA
             // The order book is read under response.data, but the trade book sits directly under
             // data.
             var contactDetails = Newtonsoft.Json.JsonConvert.DeserializeObject<OrderBookRootObject>(jsonResponse);
-            var contactDetail = Newtonsoft.Json.JsonConvert.DeserializeObject<TradeBookRootObject>(jsonResponses);
+            var contactDetail = jsonResponses != null ? Newtonsoft.Json.JsonConvert.DeserializeObject<TradeBookRootObject>(jsonResponses) : null;
             if (contactDetails.response.data.ord != null)
             {
                 contactDetails.response.data.ord.Reverse();
@@ -122,7 +122,7 @@ namespace GALNOTIA
                 }
                 isOrderData = true;
             }
-            if (contactDetail.data != null)
+            if (contactDetail != null && contactDetail.data != null && contactDetail.data.trade != null)
             {
                 foreach(var item in contactDetail.data.trade)
                 {
