@@ -103,16 +103,19 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// The browser's status text at the moment of the popup is used as both the address and the
-        /// title of a new document; with no status text the popup is cancelled.
+        /// The browser's status text at the moment of the popup, when it is an absolute address, is
+        /// used as both the address and the title of a new document, which replaces the popup; with
+        /// no status text the popup is cancelled, and any other status text lets the popup open.
         /// </summary>
         void webBrowser1_NewWindow(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (!string.IsNullOrEmpty((sender as WebBrowser).StatusText))
+            Uri popupUri;
+            if (Uri.TryCreate((sender as WebBrowser).StatusText, UriKind.Absolute, out popupUri))
             {
                 frmMain.GInstance.OpenURL((sender as WebBrowser).StatusText, (sender as WebBrowser).StatusText,false);
+                e.Cancel = true;
             }
-            else
+            else if (string.IsNullOrEmpty((sender as WebBrowser).StatusText))
             {
                 e.Cancel = true;
             }
