@@ -214,9 +214,9 @@ namespace GALNOTIA
 
                 GiveTabForCTLItem();
 
-                // The trade-quantity argument is passed as empty here, so the first construction
-                // never sets _TQTY.
-                LoadData(buy_sell, BSI, BuyPrice, SellPrice, OID, FQTY, pcode, otype, OPT, MOT, COType, IsCOScdLeg, reqid, triggerPrice, discqty, nQTY, ltp, "", dur, validitydate, mtmsquareoff);
+                // The trade-quantity argument is passed on here, so the first construction also
+                // sets _TQTY.
+                LoadData(buy_sell, BSI, BuyPrice, SellPrice, OID, FQTY, pcode, otype, OPT, MOT, COType, IsCOScdLeg, reqid, triggerPrice, discqty, nQTY, ltp, tradedQty, dur, validitydate, mtmsquareoff);
 
                 if (frmMain.GInstance.showBrokerage)
                 {
@@ -1864,7 +1864,7 @@ namespace GALNOTIA
 
                 if (exchange == "NSE" || exchange == "BSE")
                 {
-                    if (Utils.OP_Product_Type == "Margin Trading (MTF)")
+                    if (Utils.OP_Product_Type == "Margin Trading (MTF)" && _isStockMtfEnabled)
                     {
                         buyProdTypeDDL.Text = "Margin Trading (MTF)";
                     }
