@@ -120,7 +120,7 @@ namespace GALNOTIA
 
                     Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 
-                    if (ContractFileCaching.sym2BSI.ContainsKey(searchBean.streamingsymbol) == true)
+                    if (searchBean != null && ContractFileCaching.sym2BSI.ContainsKey(searchBean.streamingsymbol) == true)
                     {
                         BasicStockInformation bsiTemp = ContractFileCaching.sym2BSI[searchBean.streamingsymbol];
 
@@ -226,7 +226,7 @@ namespace GALNOTIA
             }
 
             Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            if (ContractFileCaching.sym2BSI.ContainsKey(searchBean.streamingsymbol) == true)
+            if (searchBean != null && ContractFileCaching.sym2BSI.ContainsKey(searchBean.streamingsymbol) == true)
             {
                 BasicStockInformation bsiTemp = ContractFileCaching.sym2BSI[searchBean.streamingsymbol];
 
@@ -669,8 +669,8 @@ namespace GALNOTIA
             if (frmMain.GInstance.m_ActiveChart.ChartBeingLoaded)
                 return;
             Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
-            // In this handler the objects are saved only after the reload, at the end. Every other
-            // interval handler saves them before switching.
+            // As in every other interval handler, the objects are saved before switching.
+            frmMain.GInstance.m_ActiveChart.SaveObjectTemplate();
             frmMain.GInstance.m_ActiveChart.m_Periodicity = GetStaticData.ChartInterval.M3;
             // period "All" requests the whole available range for the new interval.
             frmMain.GInstance.m_ActiveChart.period = "All";
@@ -706,7 +706,6 @@ namespace GALNOTIA
             DaySeparators();
 
             frmMain.GInstance.m_ActiveChart.LoadTemplate = false;
-            frmMain.GInstance.m_ActiveChart.SaveObjectTemplate();
             frmMain.GInstance.m_ActiveChart.Focus();
         }
         private void menufive_Click(object sender, CommandEventArgs e)
@@ -1307,7 +1306,7 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Closing is always cancelled and the form is only hidden. GInstance keeps handing out
+        /// Closing is cancelled and the form is only hidden, unless the owner is closing. GInstance keeps handing out
         /// this one instance, so a disposed form must never be left behind. The search box is reset
         /// to the "Search" placeholder so the next show starts clean.
         /// </summary>
@@ -1321,7 +1320,7 @@ namespace GALNOTIA
             searchtb.Text = "Search";
             // Setting Cancel keeps the window handle alive. Without it, the next GInstance call
             // would return a disposed form.
-            e.Cancel = true;
+            e.Cancel = e.CloseReason != CloseReason.FormOwnerClosing;
         }
 
         private void frmChartToolBar_VisibleChanged(object sender, EventArgs e)
