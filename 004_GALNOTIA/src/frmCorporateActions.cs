@@ -120,7 +120,9 @@ namespace GALNOTIA
                     ContractFileCaching.sym2BSI[index].Exchange = exchange;
                 }
 
+                checkall.CheckedChanged -= new EventHandler(checkall_CheckedChanged);
                 checkall.Checked = false;
+                checkall.CheckedChanged += new EventHandler(checkall_CheckedChanged);
                 rdToday_CheckedChanged(null, null);
             }
             catch (Exception ex)
@@ -147,11 +149,10 @@ namespace GALNOTIA
                     Row.Cells["LTPC"].Style.ForeColor = ltpColor;
                 }
 
-                if (dict_RCIDToSymbol.ContainsValue(_TickData.symbol))
+                foreach (var RCID in dict_RCIDToSymbol.Where(x => x.Value == _TickData.symbol).Select(x => x.Key).ToList())
                 {
-                    // Only the first key holding this symbol is updated. ContainsValue and
-                    // FirstOrDefault each scan the whole map on every tick.
-                    var RCID = dict_RCIDToSymbol.FirstOrDefault(x => x.Value == _TickData.symbol).Key;
+                    // Every key holding this symbol is updated. The whole map is scanned on
+                    // every tick.
                     Color ltpColor = _TickData.percentChange > 0 ? Color.Green : (_TickData.percentChange < 0 ? Color.Red : System.Drawing.Color.White);
                     if (gridCA.Rows != null && gridCA.Rows[RCID] != null && gridCA.Rows[RCID].Cells != null)
                     {
@@ -195,9 +196,8 @@ namespace GALNOTIA
                     }
                 }
 
-                if (dict_RCIDToSymbol.ContainsValue(_TickData.sym))
+                foreach (var RCID in dict_RCIDToSymbol.Where(x => x.Value == _TickData.sym).Select(x => x.Key).ToList())
                 {
-                    var RCID = dict_RCIDToSymbol.FirstOrDefault(x => x.Value == _TickData.sym).Key;
                     Color ltpColor = Convert.ToDouble(_TickData.chgp) > 0 ? Color.Green : (Convert.ToDouble(_TickData.chgp) < 0 ? Color.Red : System.Drawing.Color.White);
                     if (gridCA.Rows != null && gridCA.Rows[RCID] != null && gridCA.Rows[RCID].Cells != null)
                     {
@@ -319,7 +319,15 @@ namespace GALNOTIA
                 {
                     if (result != null)
                     {
-                        RCRootObject root = JsonConvert.DeserializeObject<RCRootObject>(result);
+                        RCRootObject root = null;
+                        try
+                        {
+                            root = JsonConvert.DeserializeObject<RCRootObject>(result);
+                        }
+                        catch (Exception ex)
+                        {
+                            Logger.Error("BgWrk - " + ex.Message);
+                        }
                         if (root != null && root.data != null)
                         {
                             gridRC.Invoke(new MethodInvoker(() => {
