@@ -141,7 +141,7 @@ namespace GALNOTIA
             }
             else
             {
-                string[] allLogText = AllLogText;
+                string[] allLogText = AllLogText ?? new string[0];
                 rtxtloginfo.Clear();
                 var allLogTextCount = allLogText.Count();
                 for (int i = 0; i < allLogTextCount; i++)
@@ -165,7 +165,7 @@ namespace GALNOTIA
             }
             else
             {
-                string[] allLogText = AllLogText;
+                string[] allLogText = AllLogText ?? new string[0];
                 // Matching lines are rebuilt from scratch with the same blank-line spacing.
                 rtxtloginfo.Clear();
                 var allLogTextCount = allLogText.Count();
