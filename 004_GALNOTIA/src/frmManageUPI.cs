@@ -109,21 +109,6 @@ namespace GALNOTIA
                 if (e.RowIndex == -1)
                     return;
                 Utils.onetimecheck = 1;
-                // The check marks change in the grid before the service call and are not rolled
-                // back if the call fails or reports failure.
-                gridmanageupi.Rows[e.RowIndex].Cells["cbsetdefault"].Value = true;
-                // Only one ID per account is primary, so every other row with the same bankid is
-                // unchecked. IDs of other accounts keep their flags.
-                for (int iRow = 0; iRow < gridmanageupi.Rows.Count; iRow++)
-                {
-                    // The bankid values are compared as objects with Equals; both come from the
-                    // same string list, so string equality applies.
-                    if (gridmanageupi.Rows[e.RowIndex].Cells["bankid"].Value.Equals(gridmanageupi.Rows[iRow].Cells["bankid"].Value)
-                        && iRow != e.RowIndex)
-                    {
-                        gridmanageupi.Rows[iRow].Cells["cbsetdefault"].Value = false;
-                    }
-                }
                 frmMain.GInstance.GaEventTrack("fund_transfer", "myaccount", "fund_transfer", "manageupi|default|" 
                     + Utils.removespace(gridmanageupi.Rows[e.RowIndex].Cells["UpiId"].Value.ToString()), "fund_transfer");
                 Cursor.Current = Cursors.WaitCursor;
@@ -131,9 +116,31 @@ namespace GALNOTIA
                 if (datarespone == null)
                     return;
                 UPIRootObject rootObject2;
-                rootObject2 = JsonConvert.DeserializeObject<UPIRootObject>(datarespone);
-                if (rootObject2 != null && rootObject2.data.status.Equals("true"))
+                try
                 {
+                    rootObject2 = JsonConvert.DeserializeObject<UPIRootObject>(datarespone);
+                }
+                catch (JsonException)
+                {
+                    rootObject2 = null;
+                }
+                if (rootObject2 != null && rootObject2.data != null && "true".Equals(rootObject2.data.status))
+                {
+                    // The check marks change in the grid only after the service confirms the
+                    // new primary.
+                    gridmanageupi.Rows[e.RowIndex].Cells["cbsetdefault"].Value = true;
+                    // Only one ID per account is primary, so every other row with the same bankid is
+                    // unchecked. IDs of other accounts keep their flags.
+                    for (int iRow = 0; iRow < gridmanageupi.Rows.Count; iRow++)
+                    {
+                        // The bankid values are compared as objects with Equals; both come from the
+                        // same string list, so string equality applies.
+                        if (gridmanageupi.Rows[e.RowIndex].Cells["bankid"].Value.Equals(gridmanageupi.Rows[iRow].Cells["bankid"].Value)
+                            && iRow != e.RowIndex)
+                        {
+                            gridmanageupi.Rows[iRow].Cells["cbsetdefault"].Value = false;
+                        }
+                    }
                     MyMessagebox.Show(gridmanageupi.Rows[e.RowIndex].Cells["UpiId"].Value.ToString() + " is set as primary UPI Id");
                     addfundcontol.GInstance.loaddata();
                 }
