@@ -35,10 +35,16 @@ namespace GALNOTIA
 
         private void btnok_Click(object sender, EventArgs e)
         {
-            // First() throws if the exchange has no product list or the chosen text is not one of
-            // its products; the combo only holds values added on load, so an empty combo fails
-            // here.
-            string prodcode = frmMain.GInstance.UserInfoRootObj.data.prds.Where(n => n.exc.Equals(this.tbt.exc)).First().prd.Where(m => m.prdVal.Equals(cbpcode.Text)).First().prdVal;
+            // The click does nothing if the exchange has no product list or the chosen text is not
+            // one of its products; the combo only holds values added on load, so an empty combo
+            // ends here.
+            var excPrds = frmMain.GInstance.UserInfoRootObj.data.prds.Where(n => n.exc.Equals(this.tbt.exc)).FirstOrDefault();
+            var selPrd = excPrds == null ? null : excPrds.prd.Where(m => m.prdVal.Equals(cbpcode.Text)).FirstOrDefault();
+            if (selPrd == null)
+            {
+                return;
+            }
+            string prodcode = selPrd.prdVal;
 
             frmMain.GInstance.GaEventTrack("tradebook|convert_position", "report", "tradebook", Utils.removespace(btnok.Text.ToString()) + "|" + Utils.removespace(prodcode), "tradebook", null);
 
