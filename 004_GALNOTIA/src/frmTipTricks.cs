@@ -32,7 +32,7 @@ namespace GALNOTIA
                     Properties.Settings.Default.Tipcount = 1;
                     Properties.Settings.Default.Save();
                 }
-                bool flag3 = Properties.Settings.Default.Tipcount > 0;
+                bool flag3 = Properties.Settings.Default.Tipcount > 0 && Properties.Settings.Default.Tipcount < this.tutobj.Count;
                 if (flag3)
                 {
                     // Random.Next excludes the upper bound, so this picks an index from the saved
