@@ -72,6 +72,7 @@ namespace GALNOTIA
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            MyMessagebox.Show("Failed to Download Report");
                         }
                         else
                         {
