@@ -114,13 +114,23 @@ namespace GALNOTIA
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            MyMessagebox.Show("Fetching Data Failed", "Operation Interrupted");
                         }
                         else
                         {
                             // Unlike the charges service, no empty-result check is made: "[]"
-                            // yields an empty list and still raises the callback, while a null or
-                            // non-array result makes JArray.Parse throw.
-                            List<ledgerdetpoco> jsonfeed = JArray.Parse(e.Result).ToObject<List<ledgerdetpoco>>();
+                            // yields an empty list and still raises the callback, while a reply
+                            // that is not a JSON array shows a message instead.
+                            List<ledgerdetpoco> jsonfeed;
+                            try
+                            {
+                                jsonfeed = JArray.Parse(e.Result).ToObject<List<ledgerdetpoco>>();
+                            }
+                            catch (Newtonsoft.Json.JsonException)
+                            {
+                                MyMessagebox.Show("Fetching Data Failed", "Operation Interrupted");
+                                return;
+                            }
                             CallbackLedgerdetailservice(jsonfeed);
                         }
                     };
