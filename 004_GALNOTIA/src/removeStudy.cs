@@ -31,8 +31,8 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Created lazily on first access. FormClosing always cancels, so the cached form is never
-        /// disposed through a close.
+        /// Created lazily on first access. FormClosing cancels user closes, so the cached form is
+        /// not disposed through a user close.
         /// </summary>
         public static removeStudy GInstance
         {
@@ -56,12 +56,16 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Cancelling turns every close (title bar, Escape, OK) into a hide, which keeps the
+        /// Cancelling turns every user close (title bar, Escape, OK) into a hide, which keeps the
         /// instance alive for GInstance. The list is emptied, so the caller must refill it before
         /// showing the form again.
         /// </summary>
         private void showHideDrawings_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing)
+            {
+                return;
+            }
             Hide();
             e.Cancel = true;
             lstBox_AddedStd.Items.Clear();
