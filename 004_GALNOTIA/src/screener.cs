@@ -155,7 +155,7 @@ namespace GALNOTIA
                             this.SelectedEvents.Add(m4scanner.Rows[e.RowIndex].Cells[columinindex].Tag.ToString());
                         }
                     }
-                    else
+                    else if (e.RowIndex == 0)
                     {
                         // A click on row 0 sets every box in that column, row 0 included, to the
                         // opposite of row 0's current state.
@@ -182,7 +182,7 @@ namespace GALNOTIA
                             foreach (DataGridViewRow row in m4scanner.Rows)
                             {
                                 row.Cells[columinindex].Value = true;
-                                if (row.Index != 0)
+                                if (row.Index != 0 && !this.SelectedEvents.Contains(row.Cells[columinindex].Tag.ToString()))
                                 {
                                     this.SelectedEvents.Add(row.Cells[columinindex].Tag.ToString());
                                 }
