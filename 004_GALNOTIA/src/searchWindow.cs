@@ -177,8 +177,8 @@ namespace GALNOTIA
             try
             {
                 // The cast runs before the Return check can guard it, so a sender that is not a
-                // BasicStockInformation throws here. The empty catch below swallows that
-                // exception, and any later one, silently.
+                // BasicStockInformation throws here. The catch below logs that exception, and
+                // any later one, and restores the cursor.
                 if (e.KeyCode == Keys.Return && ((BasicStockInformation)sender).StreamingSymbol != null)
                 {
                     Cursor.Current = Cursors.WaitCursor;
@@ -240,8 +240,10 @@ namespace GALNOTIA
                 this.DaySeparators();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Cursor.Current = Cursors.Default;
+                Logger.Error("search window item selection failed", ex);
             }
         }
 
