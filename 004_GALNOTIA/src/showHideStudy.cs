@@ -16,8 +16,8 @@ namespace GALNOTIA
 
         #region Global Definition
         /// <summary>
-        /// The instance is created lazily on first access. Because FormClosing always cancels the
-        /// close, the window is never disposed and later accesses return the same form.
+        /// The instance is created lazily on first access. Because FormClosing cancels a close by the
+        /// user, the window is not disposed then and later accesses return the same form.
         /// </summary>
         public static showHideStudy GInstance
         {
@@ -63,8 +63,15 @@ namespace GALNOTIA
         /// </summary>
         private void showHideStudy_FormClosing(object sender, FormClosingEventArgs e)
         {
-            this.Hide();
-            e.Cancel = true;
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                this.Hide();
+                e.Cancel = true;
+            }
+            else
+            {
+                _Ginstance = null;
+            }
             // The items are cleared on every close, so whoever shows the form again must refill
             // the list for the chart that is active then.
             this.lstBox_showHideStd.Items.Clear();
@@ -226,7 +233,7 @@ namespace GALNOTIA
                 // "CMomentum Oscillator".
                 return newValues.Replace("CMO", "Chande Momentum Oscillator");
             }
-            else if (newValues.Contains("MO"))
+            else if (newValues.Contains("MO") && !newValues.Contains("PMO"))
             {
                 return newValues.Replace("MO", "Momentum Oscillator");
             }
@@ -411,7 +418,7 @@ namespace GALNOTIA
             {
                 return newValues.Replace("Force", "Elder Force Index");
             }
-            else if (newValues.Contains("ELT"))
+            else if (newValues.Contains("ELT") && !newValues.Contains("KELT"))
             {
                 return newValues.Replace("ELT", "Elder Thermometer");
             }
@@ -492,8 +499,8 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// The designer container is disposed only on an explicit Dispose. Closing never reaches
-        /// here because FormClosing cancels the close.
+        /// The designer container is disposed only on an explicit Dispose. A close by the user never
+        /// reaches here because FormClosing cancels it.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
