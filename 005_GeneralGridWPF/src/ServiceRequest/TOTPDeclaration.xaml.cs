@@ -9,7 +9,7 @@ namespace GeneralGridWPF.ServiceRequest
     /// <summary>
     /// Interaction logic for TOTPDeclaration.xaml
     /// </summary>
-    public partial class TOTPDeclaration : Window
+    public partial class TOTPDeclaration : Window, INotifyPropertyChanged
     {
         string _Ans1;
         string _Ans2;
