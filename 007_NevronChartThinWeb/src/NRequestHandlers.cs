@@ -445,13 +445,15 @@ namespace Nevron.Chart.ThinWeb
             NDataZoomTool tool = (NDataZoomTool)chartControl.Controller.Tools.FindToolOfType(typeof(NDataZoomTool));
 			// Without a tool, a zoom that leaves the chart range unchanged turns paging off.
 			bool bResetDisabledRangeSelectionRange = tool == null || tool.ZoomOutResetsAxes;
+			// Without a tool, the ascending zoom flags come from a default range selection.
+			NRangeSelection defaultSel = settings.CreateRangeSelection();
 			bool bChartRangeChanged;
 			NViewportD r = server.GetZoomViewport(	pt1, 
 												pt2, 
 												settings.MinZoomXRange,
 												settings.MinZoomYRange,
-												tool.HorizontalAscendingZoom, 
-												tool.VerticalAscendingZoom,
+												tool != null ? tool.HorizontalAscendingZoom : defaultSel.HorizontalAscendingZoom, 
+												tool != null ? tool.VerticalAscendingZoom : defaultSel.VerticalAscendingZoom,
                                                 out bChartRangeChanged);
 
 			if ( bXValueZoomed )
@@ -500,8 +502,11 @@ namespace Nevron.Chart.ThinWeb
 				sel.VerticalAxisId = tool.YAxisId;
 			}
 
-			sel.HorizontalAscendingZoom = tool.HorizontalAscendingZoom;
-			sel.VerticalAscendingZoom = tool.VerticalAscendingZoom;
+			if ( tool != null )
+			{
+				sel.HorizontalAscendingZoom = tool.HorizontalAscendingZoom;
+				sel.VerticalAscendingZoom = tool.VerticalAscendingZoom;
+			}
 
 			chart.RangeSelections.Add( sel );
 
@@ -509,7 +514,8 @@ namespace Nevron.Chart.ThinWeb
             chartControl.RecalcLayout();
 
             sel.SetRangeFromViewPoints(chartControl.ChartView.Context, pt1, pt2);
-            sel.ZoomOutResetsAxis = tool.ZoomOutResetsAxes;
+            if (tool != null)
+                sel.ZoomOutResetsAxis = tool.ZoomOutResetsAxes;
 
             // The selection decides whether to zoom in or out from the way it was dragged.
             if (sel.IsZoomIn())
