@@ -116,7 +116,7 @@ namespace Nevron.Examples.Framework.WebForm
 						searchRegexp = new System.Text.RegularExpressions.Regex(System.Text.RegularExpressions.Regex.Escape(splitted[searchI]), RegexOpts);
 						result += searchRegexp.Matches(content).Count;
 					}
-					result = result / totalWords;
+					result = (result + totalWords - 1) / totalWords;
 					break;
 				case (SearchMatch.Phrase):
 					searchRegexp = new System.Text.RegularExpressions.Regex(System.Text.RegularExpressions.Regex.Escape(searchString), RegexOpts);
