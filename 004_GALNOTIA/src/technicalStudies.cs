@@ -57,13 +57,16 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Closing never destroys this window: it is hidden and the close is cancelled, so key
+        /// A user close never destroys this window: it is hidden and the close is cancelled, so key
         /// handlers can call Close and keep using the controls afterwards.
         /// </summary>
         private void technicalStudies_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Hide();
-            e.Cancel = true;
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                Hide();
+                e.Cancel = true;
+            }
             _Ginstance = null;
         }
 
