@@ -307,9 +307,9 @@ namespace GALNOTIA
                 Task.Run(() =>
                 {
                     // Equity, then derivatives, then currency results are merged into one list. A
-                    // null response skips that segment only.
+                    // null or empty response skips that segment only.
                     resp = frmMain.GInstance.StaticDataInstance.GetResponse("https://research.example/content/research/active?seg=EQ&term=" + filter, null);
-                    if (resp != null)
+                    if (!string.IsNullOrWhiteSpace(resp))
                     {
                         rd = JsonConvert.DeserializeObject<ResearchRoot>(resp);
 
@@ -323,7 +323,7 @@ namespace GALNOTIA
                     }
 
                     resp = frmMain.GInstance.StaticDataInstance.GetResponse("https://research.example/content/research/active?seg=FNO&term=" + filter, null);
-                    if (resp != null)
+                    if (!string.IsNullOrWhiteSpace(resp))
                     {
                         rd = JsonConvert.DeserializeObject<ResearchRoot>(resp);
                         if (rd.data.lst.Count > 0)
@@ -336,7 +336,7 @@ namespace GALNOTIA
                     }
 
                     resp = frmMain.GInstance.StaticDataInstance.GetResponse("https://research.example/content/research/active?seg=CUR&term=" + filter, null);
-                    if (resp != null)
+                    if (!string.IsNullOrWhiteSpace(resp))
                     {
                         rd = JsonConvert.DeserializeObject<ResearchRoot>(resp);
 
