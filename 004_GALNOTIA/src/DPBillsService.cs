@@ -42,6 +42,10 @@ namespace GALNOTIA
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                             }
+                            else
+                            {
+                                MyMessagebox.Show("Fetching Data Failed", "Operation Interrupted");
+                            }
                             return;
                         }
                         // Only the exact text "[]" counts as empty; a reply such as "[ ]" still
