@@ -65,11 +65,15 @@ namespace GALNOTIA
                         if (e.Error != null)
                         {
                             // On an expired session the flag is set first and the log-off listener
-                            // is called after it; other errors end silently.
+                            // is called after it; other errors show a message.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
+                            }
+                            else
+                            {
+                                MyMessagebox.Show("Failed to Download Report");
                             }
                             return;
                         }
