@@ -63,13 +63,14 @@ namespace GALNOTIA
                         }
                         else if (e.Error != null)
                         {
-                            // Only session expiry is acted on, by logging the user off.
+                            // Session expiry logs the user off; other errors show a message.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            MyMessagebox.Show("The Mail is not sent please contact the support", "Info");
                         }
                         else
                         {
