@@ -77,14 +77,15 @@ namespace GALNOTIA
                         }
                         else if (e.Error != null)
                         {
-                            // A session-expiry error logs the user off. Other errors produce no
-                            // callback.
+                            // A session-expiry error logs the user off. Other errors show a
+                            // message and produce no callback.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            MyMessagebox.Show("Failed to Download Report");
                         }
                         else
                         {
