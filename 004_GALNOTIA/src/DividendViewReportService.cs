@@ -75,13 +75,14 @@ namespace GALNOTIA
                         }
                         else if (e.Error != null)
                         {
-                            // A session-expiry error logs the user off. Other errors are dropped.
+                            // A session-expiry error logs the user off. Others show a message.
                             if (Utils.HasSessionExpired(e.Error.Message.ToString()))
                             {
                                 frmMain.GInstance.SESSION_EXPIRED = true;
                                 frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
                                 return;
                             }
+                            MyMessagebox.Show("Failed to Download Report");
                         }
                         else
                         {
