@@ -125,12 +125,12 @@ namespace GALNOTIA
         public pstype pstype = GALNOTIA.pstype.NET;
 
         /// <summary>
-        /// Lazily created single instance shared by every caller. It is only ever set here, so the
-        /// same instance is returned for the rest of the process.
+        /// Lazily created single instance shared by every caller. A disposed instance is replaced
+        /// with a new one.
         /// </summary>
         public static NetPositionOld getInstance()
         {
-            if (GInstance == null)
+            if (GInstance == null || GInstance.IsDisposed)
             {
                 GInstance = new NetPositionOld();
             }
