@@ -101,6 +101,33 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void CustomOptionChart_ATimeframeClickRedrawsTheCheckedSeries()
+        {
+            optinchartData chain = Chain("BANKNIFTY", Expiry());
+            Utils.optionchartstocktype = "OPTIDX";
+            Utils.optionchartstock = "BANKNIFTY";
+            Utils.optionchartexpdate = Expiry();
+            using (var form = new Form { Width = 1300, Height = 700 })
+            {
+                var custom = new CustomOptionchart { Dock = DockStyle.Fill };
+                form.Controls.Add(custom);
+                form.Show();
+                custom.LoadData(chain, null, true);
+                Field<CheckBox>(custom, "cbcall").Checked = true;
+                Chart chart = Field<Chart>(custom, "optionchnchart");
+                Assert.True(BrokerServerTests.WaitFor(() => chart.Series["Call"].Points.Count > 0));
+
+                // the 1 week label: the call OI is drawn again from weekly points, which span more than a year
+                typeof(CustomOptionchart).GetMethod("lb1Week_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(custom, new object[] { null, EventArgs.Empty });
+                Assert.True(BrokerServerTests.WaitFor(() =>
+                {
+                    DataPoint[] call = chart.Series["Call"].Points.ToArray();
+                    return call.Length > 0 && (DateTime.Parse(call.Last().AxisLabel) - DateTime.Parse(call.First().AxisLabel)).TotalDays > 300;
+                }));
+            }
+        }
+
+        [Fact]
         public void DepthAnalysis_ChartsTheStreamsBuyAndSellTotals()
         {
             BrokerServerTests.StreamUp();
@@ -115,6 +142,40 @@ namespace BrokerServer.Tests
                 Assert.True(BrokerServerTests.WaitFor(() => depth.Series["Buyers"].Points.Count >= 3));
                 Assert.Equal(double.Parse(buyers.Text), depth.Series["Buyers"].Points.Last().YValues[0]);
                 Assert.True(BrokerServerTests.WaitFor(() => Field<Chart>(screen, "ltpanalysis").Series["LTP"].Points.Count > 0));
+            }
+            finally
+            {
+                screen.Close();
+            }
+        }
+
+        [Fact]
+        public void DepthAnalysis_KeepsTheNewestLtpInViewWhenDepthTicksOutnumberIt()
+        {
+            BrokerServerTests.StreamUp();
+            // A symbol the stand-in does not stream: only the ticks below reach the screen.
+            var bsi = new BasicStockInformation("NSE", "NOSTREAM") { StreamingSymbol = "99991_NSE", InstrumentType = "EQ" };
+            var screen = new DepthAnalysis(bsi);
+            try
+            {
+                screen.Show();
+                MethodInfo depthTick = typeof(DepthAnalysis).GetMethod("Streamer_eve_MarketDepthTick", BindingFlags.Instance | BindingFlags.NonPublic);
+                MethodInfo ltpTick = typeof(DepthAnalysis).GetMethod("Streamer_eve_TouchlineTick", BindingFlags.Instance | BindingFlags.NonPublic);
+                for (int i = 0; i < 60; i++)
+                {
+                    depthTick.Invoke(screen, new object[] { new SQSRootObject { response = new SQSResponse { data = new SQSData { symbol = "99991_NSE", tbq = "1500", taq = "1000" } } } });
+                }
+                for (int i = 0; i < 5; i++)
+                {
+                    ltpTick.Invoke(screen, new object[] { new QuoteStreamingDataPOCO { symbol = "99991_NSE", ltp = 100 + i } });
+                }
+
+                // The LTP chart's window follows its own points: the fifth and newest is in view.
+                Chart ltp = Field<Chart>(screen, "ltpanalysis");
+                Axis axis = ltp.ChartAreas["ltptick"].AxisX;
+                Assert.Equal(5, ltp.Series["LTP"].Points.Count);
+                Assert.True(double.IsNaN(axis.Minimum) || axis.Minimum <= 5);
+                Assert.True(double.IsNaN(axis.Maximum) || axis.Maximum >= 5);
             }
             finally
             {
