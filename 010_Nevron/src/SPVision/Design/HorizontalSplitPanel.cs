@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Nevron.SPVision.Design
 {
@@ -39,7 +40,7 @@ namespace Nevron.SPVision.Design
 				for (int i = 0; i < nodesCount; i++)
 				{
 					ColElement col = new ColElement();
-					col.Width = (100f / nodesCount).ToString() + "%";
+					col.Width = (100f / nodesCount).ToString(CultureInfo.InvariantCulture) + "%";
 					colgroup.AddChild(col);
 				}
 			}
