@@ -886,7 +886,12 @@ namespace Nevron.ThinWeb
 				}
 			}
 			catch(Exception)
-			{}
+			{
+				// A state that did not load (the session holds none) skips the handler, as OnInit goes on
+				// without it; an error of the handler itself reaches the page
+				if( IsInitialized )
+					throw;
+			}
 		}
 
 		#endregion
