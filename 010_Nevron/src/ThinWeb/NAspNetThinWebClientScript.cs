@@ -67,13 +67,19 @@ namespace Nevron.ThinWeb
 		#region Public Methods
 
 		/// <summary>
-		/// The string goes between double quotes as it is.
+		/// The string goes between double quotes, with backslashes, quotes and line breaks escaped.
 		/// </summary>
 		public override void AppendParam(ScriptBuilder writer, object param)
 		{
 			writer.m_Builder.Append("\"");
-			writer.m_Builder.Append((string)param);
+			writer.m_Builder.Append(EscapeString((string)param));
 			writer.m_Builder.Append("\"");
+		}
+
+		private static string EscapeString(string value)
+		{
+			return value.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n").Replace("\r", "\\r")
+				.Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029");
 		}
 
 		#endregion
