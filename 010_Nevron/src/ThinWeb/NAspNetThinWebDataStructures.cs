@@ -254,12 +254,13 @@ namespace Nevron.ThinWeb
 			set
 			{
 				// Non-node values, null included, throw NIncompatibleTypeException. The setter
-				// goes through InsertChild at index, the same path as Insert.
+				// removes the child at index, then goes through InsertChild at index.
 				INNode node = value as INNode;
 				if (node == null)
 				{
 					throw new NIncompatibleTypeException();
 				}
+				RemoveChildAt(index);
 				InsertChild(index, node);
 			}
 		}
