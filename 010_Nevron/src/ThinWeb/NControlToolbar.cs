@@ -162,23 +162,22 @@ namespace Nevron.ThinWeb
                 for (int i = 0; i < count; i++)
                 {
                     NToolbarItem currentItem = (NToolbarItem)m_Items[i];
-                    currentWidth += currentItem.m_Size.Width;
-                    currentMaxHeight = Math.Max(currentItem.m_Size.Height, currentMaxHeight);
-
-                    // The row closes on the item that overflows, so that item is counted in the
-                    // closing row rather than starting a new one. Example: available width 50 and
-                    // three 22-wide items give 22, 44, 66; the third item ends row one, so total
-                    // height is 22 plus the background height.
-                    if (currentWidth > availableWidth)
+                    // The row closes before the item that overflows, so that item starts the next
+                    // row. Example: available width 50 and three 22-wide items give 22, 44, 66;
+                    // the third item starts row two, so total height is 44 plus the background height.
+                    if (currentWidth > 0 && currentWidth + currentItem.m_Size.Width > availableWidth)
                     {
                         totalHeight += currentMaxHeight;
                         
                         currentMaxHeight = 0;
                         currentWidth = 0;
                     }
+
+                    currentWidth += currentItem.m_Size.Width;
+                    currentMaxHeight = Math.Max(currentItem.m_Size.Height, currentMaxHeight);
                 }
 
-                // Adds the last, unfinished row; this is 0 if the last item closed a row.
+                // Adds the last, unfinished row.
                 totalHeight += currentMaxHeight;
 
                 return totalHeight + m_Control.ServerSettings.Css.ViewBackground.Height;
