@@ -17,7 +17,7 @@ namespace Nevron.ThinWeb
 
 		public ToolToggleRequest(Type toolType)
 		{
-			paramList.SetString(ToolTypeKey, toolType.Name);
+			paramList.SetString(ToolTypeKey, toolType.FullName);
 		}
 
 		#endregion
