@@ -145,6 +145,16 @@ namespace NevronThinWeb.Tests
         }
 
         [Fact]
+        public void PageOpenedWithAQuoteInItsQueryWritesAScriptThatParses()
+        {
+            // the control's script in the page names the page's address between quotes; parsed here, not run
+            string page = GetText("/Chart.aspx?title=%22Sales%22");
+            string script = Regex.Match(page, "<script type='text/javascript'>(.*?)</script>", RegexOptions.Singleline).Groups[1].Value;
+            Assert.Contains("new NThinChartControl(", script);
+            new Engine().Execute("(function () {" + script + "})");
+        }
+
+        [Fact]
         public void RequestForAStateNotInTheSessionShowsAnError()
         {
             OpenChart();

@@ -209,7 +209,8 @@ namespace Nevron.ThinWeb
 					if( Page == null )
 						return string.Empty;
 
-					return HttpContext.Current.Request.Url.ToString();
+					// The escaped form: the URL goes between quotes into the control's script.
+					return HttpContext.Current.Request.Url.AbsoluteUri;
 				}
 				catch 
 				{
