@@ -156,10 +156,10 @@ NThinWebControl.prototype.CreateToolbar = function (height)
 };
 
 // A button's image is a request of its own: the button has the toolbar's image size (16 x 16) before its image loads,
-// so the buttons after it keep their places.
+// so the buttons after it keep their places. With its border and margin it takes the 22 x 22 the server counts for an item.
 NThinWebControl.prototype.CreateToolbarButton = function (name, imageUrl, tooltip, script, enabled, unpressOnResponse)
 {
-    var button = $("<img class='NToolbarButton'/>").attr({ id: this.Id + "_" + name, src: imageUrl, title: tooltip }).css({ margin: "3px", border: "1px solid #A0A0A0", width: "16px", height: "16px" });
+    var button = $("<img class='NToolbarButton'/>").attr({ id: this.Id + "_" + name, src: imageUrl, title: tooltip }).css({ margin: "2px", border: "1px solid #A0A0A0", width: "16px", height: "16px" });
     if (enabled)
     {
         button.click(function () { eval(script); });
