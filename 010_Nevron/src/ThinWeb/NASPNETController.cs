@@ -209,7 +209,8 @@ namespace Nevron.ThinWeb
 					if( Page == null )
 						return string.Empty;
 
-					return HttpContext.Current.Request.Url.ToString();
+					// The escaped form: the URL goes between quotes into the control's script.
+					return HttpContext.Current.Request.Url.AbsoluteUri;
 				}
 				catch 
 				{
@@ -886,7 +887,12 @@ namespace Nevron.ThinWeb
 				}
 			}
 			catch(Exception)
-			{}
+			{
+				// A state that did not load (the session holds none) skips the handler, as OnInit goes on
+				// without it; an error of the handler itself reaches the page
+				if( IsInitialized )
+					throw;
+			}
 		}
 
 		#endregion
