@@ -67,19 +67,11 @@ namespace Nevron.ThinWeb
 		#region Public Methods
 
 		/// <summary>
-		/// The string goes between double quotes, with backslashes, quotes and line breaks escaped.
+		/// The string goes between double quotes, escaped as the command lists write strings.
 		/// </summary>
 		public override void AppendParam(ScriptBuilder writer, object param)
 		{
-			writer.m_Builder.Append("\"");
-			writer.m_Builder.Append(EscapeString((string)param));
-			writer.m_Builder.Append("\"");
-		}
-
-		private static string EscapeString(string value)
-		{
-			return value.Replace("\\", "\\\\").Replace("\"", "\\\"").Replace("\n", "\\n").Replace("\r", "\\r")
-				.Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029");
+			new NJSStringBuilder(writer.m_Builder).Write((string)param);
 		}
 
 		#endregion
