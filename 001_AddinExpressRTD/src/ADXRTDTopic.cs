@@ -3,9 +3,9 @@ using System.Collections;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Runtime.InteropServices;
-using ObroVik.Projects.Common;
+using AddinExpress.Projects.Common;
 
-namespace ObroVik.RTD
+namespace AddinExpress.RTD
 {
 	/// <summary>
 	/// Process-wide registries. Every topic adds itself to Topics when it is built and removes
@@ -18,13 +18,13 @@ namespace ObroVik.RTD
 	}
 }
 
-namespace ObroVik.RTD
+namespace AddinExpress.RTD
 {
 	// Add-in Express RTD topic
 	[ComVisible(false), 
 	ToolboxItem(false), DesignTimeVisible(true), 
 	ADXToolBoxItem(typeof(ADXRTDTopic), new string[] { "RTDTopic.bmp", "RTDTopic-11.bmp" })]
-	[Designer("ObroVik.Design.ADXRTDTopicDesigner, ObroVik.Design.2005")]
+	[Designer("AddinExpress.Design.ADXRTDTopicDesigner, AddinExpress.Design.2005")]
 	public sealed class ADXRTDTopic : System.ComponentModel.Component, System.ICloneable
 	{
 		// Fixed number of parameter slots. The indexer and CalculateParamCount hard-code 27, which

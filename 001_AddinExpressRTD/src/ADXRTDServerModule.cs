@@ -5,9 +5,9 @@ using System.IO;
 using System.Runtime.CompilerServices;
 using Newtonsoft.Json.Linq;
 
-[assembly: InternalsVisibleTo("ObroVikRTD.Tests")]
+[assembly: InternalsVisibleTo("AddinExpressRTD.Tests")]
 
-namespace ObroVik.RTD
+namespace AddinExpress.RTD
 {
 	/// <summary>
 	/// The RTD server module Excel talks to: it creates a topic for each =RTD(...) string set, answers the topics'

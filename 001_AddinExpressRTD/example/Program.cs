@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Threading;
-using ObroVik.RTD;
+using AddinExpress.RTD;
 
 namespace RtdExample
 {

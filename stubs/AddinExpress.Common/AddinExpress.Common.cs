@@ -1,11 +1,11 @@
 // Stand-in for the RTD add-in framework's common library, which no registry serves. It holds only the members that
-// 001_ObroVikRTD calls: the string list of a topic, the toolbox attribute, the RefreshData delegate and the base
+// 001_AddinExpressRTD calls: the string list of a topic, the toolbox attribute, the RefreshData delegate and the base
 // class of a module.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-namespace ObroVik.Projects.Common
+namespace AddinExpress.Projects.Common
 {
     /// <summary>
     /// A list that compares equal to another list holding the same items in the same order.
@@ -45,7 +45,7 @@ namespace ObroVik.Projects.Common
     }
 }
 
-namespace ObroVik.RTD
+namespace AddinExpress.RTD
 {
     /// <summary>
     /// Handler of a topic's RefreshData: returns the value to show in the cell.

@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using ObroVik.RTD;
+using AddinExpress.RTD;
 using Xunit;
 
 namespace Tests
