@@ -1,4 +1,4 @@
-// Stand-in for the RTD add-in framework's common library, which no registry serves. It holds only the members that
+// Stand-in for Add-in Express's common library, which no registry serves. It holds only the members that
 // 001_AddinExpressRTD calls: the string list of a topic, the toolbox attribute, the RefreshData delegate and the base
 // class of a module.
 using System;
