@@ -51,12 +51,7 @@ namespace GALNOTIA
 								}
 								else
 								{
-									frmMain gInstance = frmMain.GInstance;
-									string str = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-									string str1 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-									string str2 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-									string str3 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-									gInstance.GaEventTrack(str, "watchList", str1, str2, str3, "shortcut");
+									frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 								}
 								// Predefined watchlists cannot lose rows. The usage event is still
 								// recorded before the user is refused.
@@ -87,12 +82,7 @@ namespace GALNOTIA
 								}
 								else
 								{
-									frmMain gInstance1 = frmMain.GInstance;
-									string str4 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-									string str5 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-									string str6 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-									string str7 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-									gInstance1.GaEventTrack(str4, "watchList", str5, str6, str7, "shortcut");
+									frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 								}
 								if (watchlistType != DDFDataManager.WatchlistTypes.Predefined)
 								{
@@ -159,12 +149,7 @@ namespace GALNOTIA
 									}
 									else
 									{
-										frmMain gInstance2 = frmMain.GInstance;
-										string str10 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str11 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str12 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str13 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance2.GaEventTrack(str10, "watchList", str11, str12, str13, "shortcut");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 									}
 									if (watchlistType == DDFDataManager.WatchlistTypes.Predefined)
 									{
@@ -188,21 +173,11 @@ namespace GALNOTIA
 									{
 										if (!e.accessedViaShortcut)
 										{
-											frmMain gInstance3 = frmMain.GInstance;
-											string str14 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-											string str15 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											string str16 = string.Concat("right_click|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-											string str17 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											gInstance3.GaEventTrack(str14, "watchList", str15, str16, str17, "click");
+											frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 										}
 										else
 										{
-											frmMain gInstance4 = frmMain.GInstance;
-											string str18 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-											string str19 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											string str20 = string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-											string str21 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											gInstance4.GaEventTrack(str18, "watchList", str19, str20, str21, "shortcut");
+											frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 										}
 										if (watchlistType != DDFDataManager.WatchlistTypes.Predefined)
 										{
@@ -323,42 +298,22 @@ namespace GALNOTIA
 								case "Snap Quote":
 									if (!e.accessedViaShortcut)
 									{
-										frmMain gInstance5 = frmMain.GInstance;
-										string str24 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str25 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str26 = string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str27 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance5.GaEventTrack(str24, "watchList", str25, str26, str27, "click");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 									}
 									else
 									{
-										frmMain gInstance6 = frmMain.GInstance;
-										string str28 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str29 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str30 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str31 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance6.GaEventTrack(str28, "watchList", str29, str30, str31, "shortcut");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 									}
 									SymOperations.Instance.SymSnapQuote(dgvPrices, symbol);
 									break;
 								case "Dual Depth":
 									if (!e.accessedViaShortcut)
 									{
-										frmMain gInstance7 = frmMain.GInstance;
-										string str32 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str33 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str34 = string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str35 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance7.GaEventTrack(str32, "watchList", str33, str34, str35, "click");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 									}
 									else
 									{
-										frmMain gInstance8 = frmMain.GInstance;
-										string str36 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str37 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str38 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str39 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance8.GaEventTrack(str36, "watchList", str37, str38, str39, "shortcut");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 									}
 									SymOperations.Instance.SymDualDepth(dgvPrices, symbol);
 									break;
@@ -368,42 +323,22 @@ namespace GALNOTIA
 								case "Quote Page":
 									if (!e.accessedViaShortcut)
 									{
-										frmMain gInstance9 = frmMain.GInstance;
-										string str40 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str41 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str42 = string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str43 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance9.GaEventTrack(str40, "watchList", str41, str42, str43, "click");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 									}
 									else
 									{
-										frmMain gInstance10 = frmMain.GInstance;
-										string str44 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str45 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str46 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str47 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance10.GaEventTrack(str44, "watchList", str45, str46, str47, "shortcut");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 									}
 									SymOperations.Instance.SymOuotePage(dgvPrices, symbol);
 									break;
 								case "Chart":
 									if (!e.accessedViaShortcut)
 									{
-										frmMain gInstance11 = frmMain.GInstance;
-										string str48 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str49 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str50 = string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str51 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance11.GaEventTrack(str48, "watchList", str49, str50, str51, "click");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 									}
 									else
 									{
-										frmMain gInstance12 = frmMain.GInstance;
-										string str52 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str53 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str54 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str55 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance12.GaEventTrack(str52, "watchList", str53, str54, str55, "shortcut");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 									}
 									SymOperations.Instance.SymChart(dgvPrices, symbol);
 									break;
@@ -594,21 +529,11 @@ namespace GALNOTIA
 									{
 										if (e.accessedViaShortcut)
 										{
-											frmMain gInstance13 = frmMain.GInstance;
-											string str56 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-											string str57 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											string str58 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-											string str59 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											gInstance13.GaEventTrack(str56, "watchList", str57, str58, str59, "shortcut");
+											frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 										}
 										else
 										{
-											frmMain gInstance14 = frmMain.GInstance;
-											string str60 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-											string str61 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											string str62 = string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-											string str63 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											gInstance14.GaEventTrack(str60, "watchList", str61, str62, str63, "click");
+											frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 										}
 										((DataGridView)dgvPrices).SortedColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
 									}
@@ -648,21 +573,11 @@ namespace GALNOTIA
 										{
 											if (e.accessedViaShortcut)
 											{
-												frmMain gInstance15 = frmMain.GInstance;
-												string str65 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-												string str66 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-												string str67 = string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-												string str68 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-												gInstance15.GaEventTrack(str65, "watchList", str66, str67, str68, "shortcut");
+												frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 											}
 											else
 											{
-												frmMain gInstance16 = frmMain.GInstance;
-												string str69 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-												string str70 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-												string str71 = string.Concat("right_click|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-												string str72 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-												gInstance16.GaEventTrack(str69, "watchList", str70, str71, str72, "click");
+												frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 											}
 											((DataGridView)dgvPrices).SortedColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
 										}
@@ -704,12 +619,7 @@ namespace GALNOTIA
 									// it opens for both shortcuts and menu clicks.
 									if (e.accessedViaShortcut)
 									{
-										frmMain gInstance17 = frmMain.GInstance;
-										string str75 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str76 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str77 = string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-										string str78 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance17.GaEventTrack(str75, "watchList", str76, str77, str78, "shortcut");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 									}
 									SymOperations.Instance.Symimpliedvolitility(dgvPrices, symbol);
 									break;
@@ -763,12 +673,7 @@ namespace GALNOTIA
 						}
 						else
 						{
-							frmMain gInstance21 = frmMain.GInstance;
-							string str93 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-							string str94 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							string str95 = string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-							string str96 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							gInstance21.GaEventTrack(str93, "watchList", str94, str95, str96, "shortcut");
+							frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 						}
 						// The watchlist is saved through saveWatchlist with these four fixed
 						// flags, not through SaveWatchChanges.
@@ -781,12 +686,7 @@ namespace GALNOTIA
 						}
 						else
 						{
-							frmMain gInstance22 = frmMain.GInstance;
-							string str98 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-							string str99 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							string str100 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-							string str101 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							gInstance22.GaEventTrack(str98, "watchList", str99, str100, str101, "shortcut");
+							frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 						}
 						// frmMain.flag is set only for the duration of the menu handler call and
 						// is cleared straight after it. Code in that handler can use it to tell
@@ -802,12 +702,7 @@ namespace GALNOTIA
 						}
 						else
 						{
-							frmMain gInstance23 = frmMain.GInstance;
-							string str102 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-							string str103 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							string str104 = string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-							string str105 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							gInstance23.GaEventTrack(str102, "watchList", str103, str104, str105, "shortcut");
+							frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 						}
 						frmMain.flag = true;
 						frmMain.GInstance.mnutradebook_Click(dgvPrices, null);
@@ -820,12 +715,7 @@ namespace GALNOTIA
 						}
 						else
 						{
-							frmMain gInstance24 = frmMain.GInstance;
-							string str106 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-							string str107 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							string str108 = string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-							string str109 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							gInstance24.GaEventTrack(str106, "watchList", str107, str108, str109, "shortcut");
+							frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 						}
 						frmMain.flag = true;
 						frmMain.GInstance.mnunetposition_Click(dgvPrices, null);
@@ -868,12 +758,7 @@ namespace GALNOTIA
 						}
 						else
 						{
-							frmMain gInstance25 = frmMain.GInstance;
-							string str111 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-							string str112 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							string str113 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-							string str114 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							gInstance25.GaEventTrack(str111, "watchList", str112, str113, str114, "shortcut");
+							frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 						}
 						frmMain.GInstance.mnuIndices_Click_1(dgvPrices, null);
 						break;
