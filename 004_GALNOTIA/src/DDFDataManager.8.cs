@@ -86,19 +86,15 @@ namespace GALNOTIA
 								}
 								if (watchlistType != DDFDataManager.WatchlistTypes.Predefined)
 								{
-									SymGridViewCollection rows = dgvPrices.Rows;
 									// The blank row is inserted at the index of the first entry in
 									// SelectedRows. With several rows selected, that entry may not
 									// be the topmost row.
-									int index = ((DataGridView)dgvPrices).SelectedRows[0].Index;
-									string str8 = "BLANK_";
-									Guid guid = Guid.NewGuid();
 									// Each blank row gets a unique symbol: "BLANK_" followed by a
 									// 32-digit hex GUID with no hyphens (the "N" format). This
 									// keeps several blank rows distinct in a collection keyed by
 									// symbol, and the "BLANK_" prefix lets them be recognised
 									// later.
-									rows.Insert(index, string.Concat(str8, guid.ToString("N")));
+									dgvPrices.Rows.Insert(((DataGridView)dgvPrices).SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 									if (SaveWatchChanges())
 									{
 										Logger.Info("User/Device Defined Watchlist with blanck rows Saved Successfully.");
@@ -107,11 +103,7 @@ namespace GALNOTIA
 								else if (MyMessagebox.Show("You have chosen to add blanck rows into a Pre-Defined watchlist, you have to save this watchlist with a new name. Do you wish to proceed?", "TX3 ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 								{
 									Logger.Info("Pre-Defined Watchlist now saving watchlist with blanck rows hence creating new name for Pre-Defined");
-									SymGridViewCollection symGridViewCollections = dgvPrices.Rows;
-									int num2 = ((DataGridView)dgvPrices).SelectedRows[0].Index;
-									string str9 = "BLANK_";
-									Guid guid1 = Guid.NewGuid();
-									symGridViewCollections.Insert(num2, string.Concat(str9, guid1.ToString("N")));
+									dgvPrices.Rows.Insert(((DataGridView)dgvPrices).SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 									if (SaveWatchChanges())
 									{
 										Logger.Info("Pre-Defined Watchlist with blanck rows Saved Successfully.");
@@ -181,11 +173,7 @@ namespace GALNOTIA
 										}
 										if (watchlistType != DDFDataManager.WatchlistTypes.Predefined)
 										{
-											SymGridViewCollection rows1 = dgvPrices.Rows;
-											int num3 = ((DataGridView)dgvPrices).SelectedRows[0].Index;
-											string str22 = "BLANK_";
-											Guid guid2 = Guid.NewGuid();
-											rows1.Insert(num3, string.Concat(str22, guid2.ToString("N")));
+											dgvPrices.Rows.Insert(((DataGridView)dgvPrices).SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 											if (SaveWatchChanges())
 											{
 												Logger.Info("User/Device Defined Watchlist with blanck row Saved Successfully.");
@@ -195,11 +183,7 @@ namespace GALNOTIA
 										else if (MyMessagebox.Show("You have chosen to add blanck row into a Pre-Defined watchlist, you have to save this watchlist with a new name. Do you wish to proceed?", "TX3 ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 										{
 											Logger.Info("Pre-Defined Watchlist now saving watchlist with blanck row hence creating new name for Pre-Defined");
-											SymGridViewCollection symGridViewCollections1 = dgvPrices.Rows;
-											int index1 = ((DataGridView)dgvPrices).SelectedRows[0].Index;
-											string str23 = "BLANK_";
-											Guid guid3 = Guid.NewGuid();
-											symGridViewCollections1.Insert(index1, string.Concat(str23, guid3.ToString("N")));
+											dgvPrices.Rows.Insert(((DataGridView)dgvPrices).SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 											if (SaveWatchChanges())
 											{
 												Logger.Info("Pre-Defined Watchlist with blanck row Saved Successfully.");
@@ -546,8 +530,7 @@ namespace GALNOTIA
 									}
 									else
 									{
-										string str64 = symbol;
-										dgvPrices.Rows.Remove(str64);
+										dgvPrices.Rows.Remove(symbol);
 										if (SaveWatchChanges())
 										{
 											Logger.Info("User/Device Defined Watchlist Saved Successfully on removal of scrip.");
@@ -583,11 +566,7 @@ namespace GALNOTIA
 										}
 										if (watchlistType != DDFDataManager.WatchlistTypes.Predefined)
 										{
-											SymGridViewCollection symGridViewCollections2 = dgvPrices.Rows;
-											int num4 = ((DataGridView)dgvPrices).SelectedRows[0].Index;
-											string str73 = "BLANK_";
-											Guid guid4 = Guid.NewGuid();
-											symGridViewCollections2.Insert(num4, string.Concat(str73, guid4.ToString("N")));
+											dgvPrices.Rows.Insert(((DataGridView)dgvPrices).SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 											if (SaveWatchChanges())
 											{
 												Logger.Info("User/Device Defined Watchlist with blanck row Saved Successfully.");
@@ -597,11 +576,7 @@ namespace GALNOTIA
 										else if (MyMessagebox.Show("You have chosen to add blanck row into a Pre-Defined watchlist, you have to save this watchlist with a new name. Do you wish to proceed?", "TX3 ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 										{
 											Logger.Info("Pre-Defined Watchlist now saving watchlist with blanck row hence creating new name for Pre-Defined");
-											SymGridViewCollection symGridViewCollections3 = dgvPrices.Rows;
-											int num5 = ((DataGridView)dgvPrices).SelectedRows[0].Index;
-											string str74 = "BLANK_";
-											Guid guid5 = Guid.NewGuid();
-											symGridViewCollections3.Insert(num5, string.Concat(str74, guid5.ToString("N")));
+											dgvPrices.Rows.Insert(((DataGridView)dgvPrices).SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 											if (SaveWatchChanges())
 											{
 												Logger.Info("Pre-Defined Watchlist with blanck row Saved Successfully.");
