@@ -30,7 +30,7 @@ namespace GALNOTIA
 				// With more than one row selected, only Remove and Insert Blank are handled here,
 				// and both return. Every other operation falls through to the single-row handling,
 				// which uses only e.rowIndex.
-				if (((DataGridView)dgvPrices).SelectedRows.Count > 1)
+				if (dgvPrices.SelectedRows.Count > 1)
 				{
 					string symOperation = e.symOperation.Properties.Text;
 					if (symOperation != null)
@@ -62,7 +62,7 @@ namespace GALNOTIA
 								}
 								// Rows are removed from the symbol-keyed collection by each
 								// selected row's Symbol, not by position.
-								foreach (SymGridViewRow selectedRow in ((DataGridView)dgvPrices).SelectedRows)
+								foreach (SymGridViewRow selectedRow in dgvPrices.SelectedRows)
 								{
 									dgvPrices.Rows.Remove(selectedRow.Symbol);
 								}
@@ -94,7 +94,7 @@ namespace GALNOTIA
 									// keeps several blank rows distinct in a collection keyed by
 									// symbol, and the "BLANK_" prefix lets them be recognised
 									// later.
-									dgvPrices.Rows.Insert(((DataGridView)dgvPrices).SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
+									dgvPrices.Rows.Insert(dgvPrices.SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 									if (SaveWatchChanges())
 									{
 										Logger.Info("User/Device Defined Watchlist with blanck rows Saved Successfully.");
@@ -103,7 +103,7 @@ namespace GALNOTIA
 								else if (MyMessagebox.Show("You have chosen to add blanck rows into a Pre-Defined watchlist, you have to save this watchlist with a new name. Do you wish to proceed?", "TX3 ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 								{
 									Logger.Info("Pre-Defined Watchlist now saving watchlist with blanck rows hence creating new name for Pre-Defined");
-									dgvPrices.Rows.Insert(((DataGridView)dgvPrices).SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
+									dgvPrices.Rows.Insert(dgvPrices.SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 									if (SaveWatchChanges())
 									{
 										Logger.Info("Pre-Defined Watchlist with blanck rows Saved Successfully.");
@@ -114,7 +114,7 @@ namespace GALNOTIA
 										// This rollback assumes the insert moved the selected row
 										// down by one place, so the inserted blank sits one index
 										// above the current selection.
-										dgvPrices.Rows.RemoveAt(((DataGridView)dgvPrices).SelectedRows[0].Index - 1);
+										dgvPrices.Rows.RemoveAt(dgvPrices.SelectedRows[0].Index - 1);
 									}
 								}
 								return;
@@ -161,7 +161,7 @@ namespace GALNOTIA
 								case "Insert Blank":
 									// Insert Blank on a blank row needs at least one selected row,
 									// because the insert position comes from SelectedRows[0].
-									if (((DataGridView)dgvPrices).SelectedRows != null && ((DataGridView)dgvPrices).SelectedRows.Count > 0)
+									if (dgvPrices.SelectedRows != null && dgvPrices.SelectedRows.Count > 0)
 									{
 										if (!e.accessedViaShortcut)
 										{
@@ -173,7 +173,7 @@ namespace GALNOTIA
 										}
 										if (watchlistType != DDFDataManager.WatchlistTypes.Predefined)
 										{
-											dgvPrices.Rows.Insert(((DataGridView)dgvPrices).SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
+											dgvPrices.Rows.Insert(dgvPrices.SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 											if (SaveWatchChanges())
 											{
 												Logger.Info("User/Device Defined Watchlist with blanck row Saved Successfully.");
@@ -183,7 +183,7 @@ namespace GALNOTIA
 										else if (MyMessagebox.Show("You have chosen to add blanck row into a Pre-Defined watchlist, you have to save this watchlist with a new name. Do you wish to proceed?", "TX3 ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 										{
 											Logger.Info("Pre-Defined Watchlist now saving watchlist with blanck row hence creating new name for Pre-Defined");
-											dgvPrices.Rows.Insert(((DataGridView)dgvPrices).SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
+											dgvPrices.Rows.Insert(dgvPrices.SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 											if (SaveWatchChanges())
 											{
 												Logger.Info("Pre-Defined Watchlist with blanck row Saved Successfully.");
@@ -191,7 +191,7 @@ namespace GALNOTIA
 											else
 											{
 												Logger.Info("Pre-Defined Watchlist with blanck rows Saved Successfully to previous state.");
-												dgvPrices.Rows.RemoveAt(((DataGridView)dgvPrices).SelectedRows[0].Index - 1);
+												dgvPrices.Rows.RemoveAt(dgvPrices.SelectedRows[0].Index - 1);
 											}
 										}
 									}
@@ -443,7 +443,7 @@ namespace GALNOTIA
 									// A count of 11 or more is refused, so a basket holds at most
 									// 10 scrips. For example, 10 selected rows proceed and 11 are
 									// rejected.
-									if (((DataGridView)dgvPrices).SelectedRows.Count >= 11)
+									if (dgvPrices.SelectedRows.Count >= 11)
 									{
 										MyMessagebox.Show("Basket Order has a limit of 10 scrips", "TX3", MessageBoxButtons.OK);
 										break;
@@ -453,11 +453,11 @@ namespace GALNOTIA
 										// The selected rows are added from the last entry in
 										// SelectedRows to the first. Afterwards the selection is
 										// cleared.
-										for (num1 = ((DataGridView)dgvPrices).SelectedRows.Count - 1; num1 >= 0; num1--)
+										for (num1 = dgvPrices.SelectedRows.Count - 1; num1 >= 0; num1--)
 										{
-											SymOperations.Instance.SymNormalBasketOrder_bulk(this, dgvPrices.Rows[((DataGridView)dgvPrices).SelectedRows[num1].Index].Symbol);
+											SymOperations.Instance.SymNormalBasketOrder_bulk(this, dgvPrices.Rows[dgvPrices.SelectedRows[num1].Index].Symbol);
 										}
-										((DataGridView)dgvPrices).ClearSelection();
+										dgvPrices.ClearSelection();
 										break;
 									}
 								case "After Market Basket Order":
@@ -471,18 +471,18 @@ namespace GALNOTIA
 									// logged.
 									if (SymOperations.Instance.checkAMOFlag())
 									{
-										if (((DataGridView)dgvPrices).SelectedRows.Count >= 11)
+										if (dgvPrices.SelectedRows.Count >= 11)
 										{
 											MyMessagebox.Show("After Market Basket Order has a limit of 10 scrips", "TX3", MessageBoxButtons.OK);
 											break;
 										}
 										else
 										{
-											for (num = ((DataGridView)dgvPrices).SelectedRows.Count - 1; num >= 0; num--)
+											for (num = dgvPrices.SelectedRows.Count - 1; num >= 0; num--)
 											{
-												SymOperations.Instance.SymAfterMarketBaksetOrder(this, dgvPrices.Rows[((DataGridView)dgvPrices).SelectedRows[num].Index].Symbol);
+												SymOperations.Instance.SymAfterMarketBaksetOrder(this, dgvPrices.Rows[dgvPrices.SelectedRows[num].Index].Symbol);
 											}
-											((DataGridView)dgvPrices).ClearSelection();
+											dgvPrices.ClearSelection();
 											break;
 										}
 									}
@@ -509,7 +509,7 @@ namespace GALNOTIA
 									// rows are edited. The usage event is recorded only on this
 									// sorted path, so removals from an unsorted grid send no
 									// event.
-									if (((DataGridView)dgvPrices).SortOrder != SortOrder.None)
+									if (dgvPrices.SortOrder != SortOrder.None)
 									{
 										if (e.accessedViaShortcut)
 										{
@@ -519,7 +519,7 @@ namespace GALNOTIA
 										{
 											frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 										}
-										((DataGridView)dgvPrices).SortedColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
+										dgvPrices.SortedColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
 									}
 									// The refusal for predefined lists comes after the sort reset,
 									// so the glyph is cleared even when the removal is refused.
@@ -547,12 +547,12 @@ namespace GALNOTIA
 									{
 										return;
 									}
-									if (((DataGridView)dgvPrices).SelectedRows != null && ((DataGridView)dgvPrices).SelectedRows.Count > 0)
+									if (dgvPrices.SelectedRows != null && dgvPrices.SelectedRows.Count > 0)
 									{
 										// Like Remove, Insert Blank records a usage event only
 										// when the grid is sorted. The sort glyph is cleared
 										// before the insert.
-										if (((DataGridView)dgvPrices).SortOrder != SortOrder.None)
+										if (dgvPrices.SortOrder != SortOrder.None)
 										{
 											if (e.accessedViaShortcut)
 											{
@@ -562,11 +562,11 @@ namespace GALNOTIA
 											{
 												frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 											}
-											((DataGridView)dgvPrices).SortedColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
+											dgvPrices.SortedColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
 										}
 										if (watchlistType != DDFDataManager.WatchlistTypes.Predefined)
 										{
-											dgvPrices.Rows.Insert(((DataGridView)dgvPrices).SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
+											dgvPrices.Rows.Insert(dgvPrices.SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 											if (SaveWatchChanges())
 											{
 												Logger.Info("User/Device Defined Watchlist with blanck row Saved Successfully.");
@@ -576,7 +576,7 @@ namespace GALNOTIA
 										else if (MyMessagebox.Show("You have chosen to add blanck row into a Pre-Defined watchlist, you have to save this watchlist with a new name. Do you wish to proceed?", "TX3 ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 										{
 											Logger.Info("Pre-Defined Watchlist now saving watchlist with blanck row hence creating new name for Pre-Defined");
-											dgvPrices.Rows.Insert(((DataGridView)dgvPrices).SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
+											dgvPrices.Rows.Insert(dgvPrices.SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 											if (SaveWatchChanges())
 											{
 												Logger.Info("Pre-Defined Watchlist with blanck row Saved Successfully.");
@@ -584,7 +584,7 @@ namespace GALNOTIA
 											else
 											{
 												Logger.Info("Pre-Defined Watchlist with blanck row Saved Successfully to previous state.");
-												dgvPrices.Rows.RemoveAt(((DataGridView)dgvPrices).SelectedRows[0].Index - 1);
+												dgvPrices.Rows.RemoveAt(dgvPrices.SelectedRows[0].Index - 1);
 											}
 										}
 									}
@@ -763,7 +763,7 @@ namespace GALNOTIA
 						break;
 					case "Show / Hide Gridlines":
 						frmMain.GInstance.GaEventTrack("show_hide_gridlines", "show_hide_gridlines", "show_hide_gridlines", string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString())), "show_hide_gridlines", "click");
-						((DataGridView)dgvPrices).GridColor = ColorTranslator.FromHtml("#3d3c3c");
+						dgvPrices.GridColor = ColorTranslator.FromHtml("#3d3c3c");
 						dgvPrices.ToggleGridLines();
 						break;
 					case "Go to Search":
