@@ -25,8 +25,8 @@ namespace GALNOTIA
 		{
 			try
 			{
-				int num;
-				int num1;
+				int afterMarketBasketRow;
+				int normalBasketRow;
 				// With more than one row selected, only Remove and Insert Blank are handled here,
 				// and both return. Every other operation falls through to the single-row handling,
 				// which uses only e.rowIndex.
@@ -129,10 +129,10 @@ namespace GALNOTIA
 					// never see a blank symbol.
 					if (symbol.StartsWith("BLANK_"))
 					{
-						string symOperation1 = e.symOperation.Properties.Text;
-						if (symOperation1 != null)
+						string symOperation = e.symOperation.Properties.Text;
+						if (symOperation != null)
 						{
-							switch (symOperation1)
+							switch (symOperation)
 							{
 								case "Remove":
 									if (!e.accessedViaShortcut)
@@ -201,10 +201,10 @@ namespace GALNOTIA
 					}
 					else
 					{
-						string symOperation2 = e.symOperation.Properties.Text;
-						if (symOperation2 != null)
+						string symOperation = e.symOperation.Properties.Text;
+						if (symOperation != null)
 						{
-							switch (symOperation2)
+							switch (symOperation)
 							{
 								case "Buy":
 									// shortcutsflag and shortmenuflag make the order open one time
@@ -453,9 +453,9 @@ namespace GALNOTIA
 										// The selected rows are added from the last entry in
 										// SelectedRows to the first. Afterwards the selection is
 										// cleared.
-										for (num1 = dgvPrices.SelectedRows.Count - 1; num1 >= 0; num1--)
+										for (normalBasketRow = dgvPrices.SelectedRows.Count - 1; normalBasketRow >= 0; normalBasketRow--)
 										{
-											SymOperations.Instance.SymNormalBasketOrder_bulk(this, dgvPrices.Rows[dgvPrices.SelectedRows[num1].Index].Symbol);
+											SymOperations.Instance.SymNormalBasketOrder_bulk(this, dgvPrices.Rows[dgvPrices.SelectedRows[normalBasketRow].Index].Symbol);
 										}
 										dgvPrices.ClearSelection();
 										break;
@@ -478,9 +478,9 @@ namespace GALNOTIA
 										}
 										else
 										{
-											for (num = dgvPrices.SelectedRows.Count - 1; num >= 0; num--)
+											for (afterMarketBasketRow = dgvPrices.SelectedRows.Count - 1; afterMarketBasketRow >= 0; afterMarketBasketRow--)
 											{
-												SymOperations.Instance.SymAfterMarketBaksetOrder(this, dgvPrices.Rows[dgvPrices.SelectedRows[num].Index].Symbol);
+												SymOperations.Instance.SymAfterMarketBaksetOrder(this, dgvPrices.Rows[dgvPrices.SelectedRows[afterMarketBasketRow].Index].Symbol);
 											}
 											dgvPrices.ClearSelection();
 											break;
@@ -611,10 +611,10 @@ namespace GALNOTIA
 				{
 					// A negative row index means no row was targeted. Only Set Alert, Shortcuts
 					// and Option Calculator act in that case.
-					string symOperation3 = e.symOperation.Properties.Text;
-					if (symOperation3 != null)
+					string symOperation = e.symOperation.Properties.Text;
+					if (symOperation != null)
 					{
-						switch (symOperation3)
+						switch (symOperation)
 						{
 							case "Set Alert":
 								if (!e.accessedViaShortcut)
@@ -780,11 +780,11 @@ namespace GALNOTIA
 						break;
 				}
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
 				// Errors from any stage, including null price cells or unknown symbols, are only
 				// logged here. The user is not told.
-				Logger.Error(exception1.ToString());
+				Logger.Error(exception.ToString());
 			}
 		}
 	}
