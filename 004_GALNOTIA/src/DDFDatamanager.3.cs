@@ -627,7 +627,7 @@ namespace GALNOTIA
                     try
                     {
                         NewTimestampDelegate nt = new NewTimestampDelegate(m_ddfClient_NewTimestamp);
-                        object[] o = new object[] { sender, (object)e };
+                        object[] o = new object[] { sender, e };
                         this.Invoke(nt, o);
                     }
                     catch (Exception e2)
@@ -667,7 +667,7 @@ namespace GALNOTIA
                     try
                     {
                         NewOHLCQuoteDelegate nohlc = new NewOHLCQuoteDelegate(m_ddfClient_NewOHLCQuote);
-                        object[] o = new object[] { sender, (object)e };
+                        object[] o = new object[] { sender, e };
                         this.Invoke(nohlc, o);
                     }
                     catch (Exception exception)
@@ -701,7 +701,7 @@ namespace GALNOTIA
                     try
                     {
                         NewConnectionStatusDelegate nc = new NewConnectionStatusDelegate(Connection_StatusChange);
-                        object[] o = new object[] { sender, (object)e };
+                        object[] o = new object[] { sender, e };
                         this.Invoke(nc, o);
                     }
                     catch (Exception exception)
@@ -991,7 +991,7 @@ namespace GALNOTIA
                     try
                     {
                         ErrorDelegate ed = new ErrorDelegate(m_ddfClient_Error);
-                        object[] o = new object[] { sender, (object)e };
+                        object[] o = new object[] { sender, e };
                         this.Invoke(ed, o);
                     }
                     catch (Exception exception)
