@@ -262,11 +262,11 @@ public static partial class Utils
                     // Strings and chars are tried first as "&H" or "&O" literals and then as a
                     // double in the current culture. A bad digit after the prefix is logged and
                     // returns false.
-                    var num = convertible.ToString(null);
+                    var valueText = convertible.ToString(null);
                     try
                     {
                         long i64Value = 0;
-                        if (IsHexOrOctValue(num, ref i64Value))
+                        if (IsHexOrOctValue(valueText, ref i64Value))
                             return true;
                     }
                     catch (FormatException ex)
@@ -275,7 +275,7 @@ public static partial class Utils
                         return false;
                     }
 
-                    return double.TryParse(num, out _);
+                    return double.TryParse(valueText, out _);
             }
 
             switch (code)
@@ -938,14 +938,14 @@ public static partial class Utils
             if (ch == '&' && i + 2 < hcount)
             {
                 ch = char.ToLower(Value[i + 1], CultureInfo.InvariantCulture);
-                var str = ToHalfwidthNumbers(Value.Substring(i + 2), GetCultureInfo());
+                var digits = ToHalfwidthNumbers(Value.Substring(i + 2), GetCultureInfo());
                 switch (ch)
                 {
                     case 'h':
-                        i64Value = Convert.ToInt64(str, 16);
+                        i64Value = Convert.ToInt64(digits, 16);
                         return true;
                     case 'o':
-                        i64Value = Convert.ToInt64(str, 8);
+                        i64Value = Convert.ToInt64(digits, 8);
                         return true;
                     default:
                         // Any other letter after '&' is treated as a format error, so the caller
@@ -973,17 +973,17 @@ public static partial class Utils
     {
         // Masking the LCID with 1023 keeps its low ten bits, the primary language. Only three
         // languages get their digits converted. Any other language returns the string unchanged.
-        var num = (short)(culture.LCID & 1023);
-        if (num != 4 && num != 17 && num != 18)
+        var primaryLanguage = (short)(culture.LCID & 1023);
+        if (primaryLanguage != 4 && primaryLanguage != 17 && primaryLanguage != 18)
             return s;
         return vbLCMapString(culture, 4194304, s);
     }
 
     internal static string vbLCMapString(CultureInfo loc, int dwMapFlags, string sSrc)
     {
-        var num1 = sSrc == null ? 0 : sSrc.Length;
+        var sourceLength = sSrc == null ? 0 : sSrc.Length;
         // Null or empty input returns "" without calling the OS.
-        if (num1 == 0)
+        if (sourceLength == 0)
             return "";
         var lcid = loc.LCID;
         // Multibyte ANSI code pages go through the byte-based API. The first call with a
@@ -996,18 +996,18 @@ public static partial class Utils
             if (s != null)
             {
                 var bytes = encoding.GetBytes(s);
-                var mapString1 = LCMapStringA(lcid, dwMapFlags, bytes, bytes.Length, null, 0);
-                var numArray = new byte[checked(mapString1 - 1 + 1)];
-                LCMapStringA(lcid, dwMapFlags, bytes, bytes.Length, numArray, mapString1);
-                return encoding.GetString(numArray);
+                var bufferSize = LCMapStringA(lcid, dwMapFlags, bytes, bytes.Length, null, 0);
+                var mappedBytes = new byte[checked(bufferSize - 1 + 1)];
+                LCMapStringA(lcid, dwMapFlags, bytes, bytes.Length, mappedBytes, bufferSize);
+                return encoding.GetString(mappedBytes);
             }
         }
 
         // Single-byte code pages use the auto-charset import. The destination is pre-sized to the
         // source length.
-        var dest = new string(' ', num1);
-        var num2 = num1;
-        LCMapString(lcid, dwMapFlags, ref sSrc, num1, ref dest, num2);
+        var dest = new string(' ', sourceLength);
+        var num2 = sourceLength;
+        LCMapString(lcid, dwMapFlags, ref sSrc, sourceLength, ref dest, num2);
         return dest;
     }
 
