@@ -1006,8 +1006,7 @@ public static partial class Utils
         // Single-byte code pages use the auto-charset import. The destination is pre-sized to the
         // source length.
         var dest = new string(' ', sourceLength);
-        var num2 = sourceLength;
-        LCMapString(lcid, dwMapFlags, ref sSrc, sourceLength, ref dest, num2);
+        LCMapString(lcid, dwMapFlags, ref sSrc, sourceLength, ref dest, sourceLength);
         return dest;
     }
 
