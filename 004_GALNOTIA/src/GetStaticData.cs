@@ -375,10 +375,10 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Builds a config request. num1 and num2 go out as numbers under module and sequence. A
+        /// Builds a config request. module and sequence go out as numbers under those keys. A
         /// fresh msgID is generated on every call.
         /// </summary>
-        public string get_Config_Base(int num1,int num2)
+        public string get_Config_Base(int module,int sequence)
         {
             try
             {
@@ -390,8 +390,8 @@ namespace GALNOTIA
                         msgID = Guid.NewGuid(),
                         data = new
                         {
-                            module = num1,
-                            sequence = num2
+                            module = module,
+                            sequence = sequence
                         },
                         appID = frmMain.GInstance.APPID,
                         formFactor = "X",
@@ -2572,7 +2572,7 @@ new
         /// <summary>
         /// Only the first question and answer pair goes into ansLst.
         /// </summary>
-        public string Get_VerifyAnswer_RS(string item1, string text1, string item2, string text2, string password, string userid)
+        public string Get_VerifyAnswer_RS(string questionIndex1, string answer1, string questionIndex2, string answer2, string password, string userid)
         {
             return JsonConvert.SerializeObject(new
             {
@@ -2580,8 +2580,8 @@ new
                 {
                     new ansLst()
                     {
-                        idx=item1,
-                        ans = text1
+                        idx=questionIndex1,
+                        ans = answer1
                     }
                 },
                 actId = "EQ",
@@ -2592,22 +2592,22 @@ new
         /// <summary>
         /// The same value is sent as both userId and eId.
         /// </summary>
-        public string ChangeUserId(string item1)
+        public string ChangeUserId(string userId)
         {
             return JsonConvert.SerializeObject(new
             {
-                userId = item1,
-                eId = item1,
+                userId = userId,
+                eId = userId,
             });
         }
 
         public string Saveconsent(string segment, string value)
         {
-            string ssss = GetLocalIPAddress();
+            string localIP = GetLocalIPAddress();
             return JsonConvert.SerializeObject(new
             {
                 segment = segment,
-                ip = ssss,
+                ip = localIP,
                 value = value
             });
         }
