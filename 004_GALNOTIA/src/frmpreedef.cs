@@ -93,7 +93,7 @@ namespace GALNOTIA
                         if (pop_dr.rdinsertfuture.Checked == true)
                         {
                             List<string> future_syms = new List<string>();
-                            foreach (var item3 in ContractFileCaching.NFOdick["FUTSTK"].Values)
+                            foreach (var underlying in ContractFileCaching.NFOdick["FUTSTK"].Values)
                             {
 
 
@@ -102,14 +102,14 @@ namespace GALNOTIA
                                 // string includes a leading space, so an expiry stored without it
                                 // makes ParseExact throw and the whole selection lands in the
                                 // catch.
-                                var AA = item3.Item3.OrderBy(x => DateTime.ParseExact(x.ExpiryDate, " dd MMM yyyy", System.Globalization.CultureInfo.InvariantCulture));
+                                var sortedContracts = underlying.Item3.OrderBy(x => DateTime.ParseExact(x.ExpiryDate, " dd MMM yyyy", System.Globalization.CultureInfo.InvariantCulture));
                                 switch (pop_dr.cbexp.Text)
                                 {
                                     case "CURRENT MONTH":
                                         // A symbol with no listed contracts is skipped with
                                         // continue, so it simply drops out of the list instead of
                                         // failing ElementAt.
-                                        if (AA.Count() <= 0) continue;
+                                        if (sortedContracts.Count() <= 0) continue;
                                         // This check runs inside the per-symbol loop but only
                                         // depends on the chosen expiry, so an already open window
                                         // is activated on the first symbol that has enough
@@ -120,33 +120,33 @@ namespace GALNOTIA
                                             return;
                                         }
 
-                                        future_syms.Add(AA.ElementAt(0).StreamingSymbol);
+                                        future_syms.Add(sortedContracts.ElementAt(0).StreamingSymbol);
 
                                         break;
                                     case "NEXT MONTH":
                                         // Next month needs at least two contracts; a symbol with
                                         // only one is left out of the watchlist.
-                                        if (AA.Count() <= 1) continue;
+                                        if (sortedContracts.Count() <= 1) continue;
                                         if (frmMain.GInstance.m_DocMan.GetDocumentByText("F&&OSTOCKS - " + pop_dr.cbexp.Text.ToUpper()) != null)
                                         {
                                             frmMain.GInstance.m_DocMan.ActiveDocument = frmMain.GInstance.m_DocMan.GetDocumentByText("F&&OSTOCKS - " + pop_dr.cbexp.Text.ToUpper());
                                             return;
                                         }
 
-                                        future_syms.Add(AA.ElementAt(1).StreamingSymbol);
+                                        future_syms.Add(sortedContracts.ElementAt(1).StreamingSymbol);
 
                                         break;
                                     case "FAR MONTH":
                                         // Far month needs at least three contracts, so symbols
                                         // with fewer are skipped.
-                                        if (AA.Count() <= 2) continue;
+                                        if (sortedContracts.Count() <= 2) continue;
                                         if (frmMain.GInstance.m_DocMan.GetDocumentByText("F&&OSTOCKS - " + pop_dr.cbexp.Text.ToUpper()) != null)
                                         {
                                             frmMain.GInstance.m_DocMan.ActiveDocument = frmMain.GInstance.m_DocMan.GetDocumentByText("F&&OSTOCKS - " + pop_dr.cbexp.Text.ToUpper());
                                             return;
                                         }
 
-                                        future_syms.Add(AA.ElementAt(2).StreamingSymbol);
+                                        future_syms.Add(sortedContracts.ElementAt(2).StreamingSymbol);
 
                                         break;
                                     default:
