@@ -96,15 +96,15 @@ namespace GALNOTIA
                 "confirm|" + Utils.removespace(itemsAdded), "remove_study", "click");
             foreach (var value in lstBox_AddedStd.CheckedItems)
             {
-                string value1 = value.ToString();
+                string studyName = value.ToString();
 
                 // The series is removed using the checked text as it stands. The list entry is
                 // removed using the name TechStudyNames builds from that text.
-                frmMain.GInstance.m_ActiveChart.StockChartX1.RemoveSeries(value1.ToString()); //Remove StudyLine
-                lstBox_AddedStd.Items.Remove(TechStudyNames(ref value1));
+                frmMain.GInstance.m_ActiveChart.StockChartX1.RemoveSeries(studyName.ToString()); //Remove StudyLine
+                lstBox_AddedStd.Items.Remove(TechStudyNames(ref studyName));
                 // Ichimoku also keeps state on the chart and on its ic object. Both flags are
                 // cleared, and its four lines are passed to ResizeAddSeriesVals.
-                if (value1.Contains("ICHIMOKU"))
+                if (studyName.Contains("ICHIMOKU"))
                 {
                     frmMain.GInstance.m_ActiveChart.isIchimoku = false;
                     frmMain.GInstance.m_ActiveChart.ResizeAddSeriesVals(frmMain.GInstance.m_ActiveChart.ic.conLine,
