@@ -1153,7 +1153,7 @@ namespace GALNOTIA
                 lb_future_preclose.Text = rd.fnoLatest[cbnfo.SelectedIndex].CloseDay;
                 lb_future_volume.Text = rd.fnoLatest[cbnfo.SelectedIndex].Volume;
 
-                var obj2 = new DerivativesStats(rd, this.cbnfo.SelectedIndex);
+                var derivativesStats = new DerivativesStats(rd, this.cbnfo.SelectedIndex);
 
                 if(fnodict.Count > 0)
                 {
@@ -1199,9 +1199,9 @@ namespace GALNOTIA
                 this.mainpnl.Controls.Add(ts);
                 ts.Dock = DockStyle.Fill;
                 // The expiry's derivatives statistics sit beside its market data.
-                this.mainpnl.Controls.Add(obj2);
-                obj2.Width = this.mainpnl.Width / 3;
-                obj2.Dock = DockStyle.Right;
+                this.mainpnl.Controls.Add(derivativesStats);
+                derivativesStats.Width = this.mainpnl.Width / 3;
+                derivativesStats.Dock = DockStyle.Right;
             }
             catch (Exception ex)
             {
