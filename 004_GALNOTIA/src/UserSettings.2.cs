@@ -30,11 +30,11 @@ namespace GALNOTIA
             if (frmMain._GotResponse && LimiterDGV.Rows.Count == 0)
             {
                 LimiterDGV.ClearSelection();
-                foreach (var item1 in frmMain.Limiter)
+                foreach (var exchangeLimits in frmMain.Limiter)
                 {
-                    foreach (var item2 in item1.Value)
+                    foreach (var seriesLimit in exchangeLimits.Value)
                     {
-                        LimiterDGV.Rows.Add(item2.Key, item2.Value.ToString());
+                        LimiterDGV.Rows.Add(seriesLimit.Key, seriesLimit.Value.ToString());
                     }
                 }
             }
