@@ -49,11 +49,11 @@ namespace GALNOTIA
                         // Sorting makes index 0 the nearest expiry. With keys 2024-03-28,
                         // 2024-01-25 and 2024-02-29, element 0 is 2024-01-25.
                         dic.Sort();
-                        foreach (var item in dic)
+                        foreach (var expiryDate in dic)
                         {
                             // This format pads the date with a leading and trailing space, "
                             // 2024-01-25 ". The Trim on the query value removes the padding.
-                            dist.Add(String.Format("{0: yyyy-MM-dd }", DateTime.Parse(item.ToString())));
+                            dist.Add(String.Format("{0: yyyy-MM-dd }", DateTime.Parse(expiryDate.ToString())));
                         }
                         // ElementAt throws if the contract cache holds no NIFTY future expiries.
                         expiry = dist.ElementAt(0);
@@ -63,9 +63,9 @@ namespace GALNOTIA
                         var dist1 = new List<string>();
                         ContractFileCaching.NFOdick["FUTIDX"]["NIFTY"].Item2.Keys.ToList().ForEach(n => { dic1.Add(DateTime.Parse(n)); });
                         dic1.Sort();
-                        foreach (var item1 in dic1)
+                        foreach (var expiryDate in dic1)
                         {
-                            dist1.Add(String.Format("{0: yyyy-MM-dd }", DateTime.Parse(item1.ToString())));
+                            dist1.Add(String.Format("{0: yyyy-MM-dd }", DateTime.Parse(expiryDate.ToString())));
                         }
                         // This needs at least two cached expiries.
                         expiry = dist1.ElementAt(1);
@@ -75,9 +75,9 @@ namespace GALNOTIA
                         var dist2 = new List<string>();
                         ContractFileCaching.NFOdick["FUTIDX"]["NIFTY"].Item2.Keys.ToList().ForEach(n => { dic2.Add(DateTime.Parse(n)); });
                         dic2.Sort();
-                        foreach (var item2 in dic2)
+                        foreach (var expiryDate in dic2)
                         {
-                            dist2.Add(String.Format("{0: yyyy-MM-dd }", DateTime.Parse(item2.ToString())));
+                            dist2.Add(String.Format("{0: yyyy-MM-dd }", DateTime.Parse(expiryDate.ToString())));
                         }
                         // This needs at least three cached expiries.
                         expiry = dist2.ElementAt(2);
