@@ -411,50 +411,35 @@ namespace GALNOTIA
             // This runs before the basket and general fields, so an exception inside it leaves all
             // of them unloaded.
             this.getorderplace();
-            string orderslicing = Utils.BO_RejectContainsEroor;
             // Each saved option is a comma-separated string whose first field is a boolean.
             // Convert.ToBoolean accepts "True" or "False" in any case, with surrounding spaces
             // trimmed. Anything else throws FormatException, and a null string throws
             // NullReferenceException at Split.
-            rdRejectContainsEroor.Checked = Convert.ToBoolean(orderslicing.Split(',')[0]);
-            string orderslicing_1 = Utils.BO_CheckAllOrders;
+            rdRejectContainsEroor.Checked = Convert.ToBoolean(Utils.BO_RejectContainsEroor.Split(',')[0]);
             // Setting Checked on radio buttons that share a container unchecks the others. When
             // several stored flags are true, the last one assigned stays checked.
-            rdCheckAllOrders.Checked = Convert.ToBoolean(orderslicing_1.Split(',')[0]);
-            string orderslicing_2 = Utils.BO_BasedonValue;
-            rdBasedonValue.Checked = Convert.ToBoolean(orderslicing_2.Split(',')[0]);
+            rdCheckAllOrders.Checked = Convert.ToBoolean(Utils.BO_CheckAllOrders.Split(',')[0]);
+            rdBasedonValue.Checked = Convert.ToBoolean(Utils.BO_BasedonValue.Split(',')[0]);
 
 
-            string orderslicing_3 = Utils.BO_BasedonValueinlacs;
-            rdBasedonValueinlacs.Checked = Convert.ToBoolean(orderslicing_3.Split(',')[0]);
-            string orderslicing_4 = Utils.BO_BasedonQty;
-            rdBasedonQty.Checked = Convert.ToBoolean(orderslicing_4.Split(',')[0]);
+            rdBasedonValueinlacs.Checked = Convert.ToBoolean(Utils.BO_BasedonValueinlacs.Split(',')[0]);
+            rdBasedonQty.Checked = Convert.ToBoolean(Utils.BO_BasedonQty.Split(',')[0]);
             #region messages
-            string messages_1 = Utils.BO_InLogWindow;
-            cbInLogWindow.Checked = Convert.ToBoolean(messages_1.Split(',')[0]);
-            string messages_2 = Utils.BO_AsPopupMsg;
-            cbAsPopupMsg.Checked = Convert.ToBoolean(messages_2.Split(',')[0]);
-            string messages_3 = Utils.BO_AsFlashMsg;
-            string messages_4 = Utils.BO_WriteError;
+            cbInLogWindow.Checked = Convert.ToBoolean(Utils.BO_InLogWindow.Split(',')[0]);
+            cbAsPopupMsg.Checked = Convert.ToBoolean(Utils.BO_AsPopupMsg.Split(',')[0]);
             #endregion
             #region ConfirmationPopORD
 
-            string ConfirmationPopORD_1 = Utils.BO_ConfirmPlacingOrder;
-            cbConfirmPlacingOrder.Checked = Convert.ToBoolean(ConfirmationPopORD_1.Split(',')[0]);
+            cbConfirmPlacingOrder.Checked = Convert.ToBoolean(Utils.BO_ConfirmPlacingOrder.Split(',')[0]);
             #endregion
             #region BasketTypes
             // The basket text values are copied as stored. A combo box given text that is not in
             // its list keeps that text only if its style allows free text.
-            string BasketTypes_1 = Utils.BO_DefaultBasketName;
-            txtDefaultBasketName.Text = BasketTypes_1;
-            string BasketTypes_2 = Utils.BO_DefaultBasketType;
-            cbDefaultBasketType.Text = BasketTypes_2;
-            string BasketTypes_3 = Utils.BO_DefaultIndexType;
-            cbDefaultIndexType.Text = BasketTypes_3;
-            string BasketTypes_4 = Utils.BO_OrderType;
-            cbOrderType.Text = BasketTypes_4;
-            string BasketTypes_5 = Utils.BO_BasketType;
-            cbBasketType.Text = BasketTypes_5;
+            txtDefaultBasketName.Text = Utils.BO_DefaultBasketName;
+            cbDefaultBasketType.Text = Utils.BO_DefaultBasketType;
+            cbDefaultIndexType.Text = Utils.BO_DefaultIndexType;
+            cbOrderType.Text = Utils.BO_OrderType;
+            cbBasketType.Text = Utils.BO_BasketType;
             #endregion
             #region Alerts
 
@@ -473,10 +458,9 @@ namespace GALNOTIA
 
             #endregion
             #region general
-            string General_1 = Utils.GEN_Datetime;
             // The date/time and selected-exchange options are radio buttons, so only one of them
             // ends up checked when both stored flags are true.
-            rddatetime.Checked = Convert.ToBoolean(General_1.Split(',')[0]);
+            rddatetime.Checked = Convert.ToBoolean(Utils.GEN_Datetime.Split(',')[0]);
             string General_2 = Utils.GEN_FromSelectedExcng;
             rdFromSelectedExcng.Checked = Convert.ToBoolean(General_2.Split(',')[0]);
             // The literal text "null" in the second field means no exchange was chosen, and it is
@@ -495,21 +479,12 @@ namespace GALNOTIA
 
             // Each message source (exchange, admin, system) has a popup flag and a log flag. Each
             // one is read from the first field of its own setting.
-            string General_3 = Utils.GEN_PopExchangeMsg;
-            cbPopExchangeMsg.Checked = Convert.ToBoolean(General_3.Split(',')[0]);
-            string General_4 = Utils.GEN_FlashExchangeMsg;
-            string General_5 = Utils.GEN_LogExchangeMsg;
-            cbLogExchangeMsg.Checked = Convert.ToBoolean(General_5.Split(',')[0]);
-            string General_6 = Utils.GEN_PopAdminMsg;
-            cbPopAdminMsg.Checked = Convert.ToBoolean(General_6.Split(',')[0]);
-            string General_7 = Utils.GEN_FlashAdminMsg;
-            string General_8 = Utils.GEN_LogAdminMsg;
-            cbLogAdminMsg.Checked = Convert.ToBoolean(General_8.Split(',')[0]);
-            string General_9 = Utils.GEN_PopSystemMsg;
-            cbPopSystemMsg.Checked = Convert.ToBoolean(General_9.Split(',')[0]);
-            string General_10 = Utils.GEN_FlashSystemMsg;
-            string General_11 = Utils.GEN_LogSystemMsg;
-            cbLogSystemMsg.Checked = Convert.ToBoolean(General_11.Split(',')[0]);
+            cbPopExchangeMsg.Checked = Convert.ToBoolean(Utils.GEN_PopExchangeMsg.Split(',')[0]);
+            cbLogExchangeMsg.Checked = Convert.ToBoolean(Utils.GEN_LogExchangeMsg.Split(',')[0]);
+            cbPopAdminMsg.Checked = Convert.ToBoolean(Utils.GEN_PopAdminMsg.Split(',')[0]);
+            cbLogAdminMsg.Checked = Convert.ToBoolean(Utils.GEN_LogAdminMsg.Split(',')[0]);
+            cbPopSystemMsg.Checked = Convert.ToBoolean(Utils.GEN_PopSystemMsg.Split(',')[0]);
+            cbLogSystemMsg.Checked = Convert.ToBoolean(Utils.GEN_LogSystemMsg.Split(',')[0]);
 
             #endregion
         }
