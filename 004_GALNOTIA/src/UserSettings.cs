@@ -446,27 +446,27 @@ namespace GALNOTIA
             // Alert settings hold two fields, for example "True,500": the box is checked and "500"
             // goes into the text box. A string with no comma has no second field, so index 1
             // throws IndexOutOfRangeException.
-            string Settings = Utils.BO_BOQtyAlert;
-            cbBOQtyAlert.Checked = Convert.ToBoolean(Settings.Split(',')[0]);
+            string qtyAlert = Utils.BO_BOQtyAlert;
+            cbBOQtyAlert.Checked = Convert.ToBoolean(qtyAlert.Split(',')[0]);
             // The string is split a second time here. Both reads see the same stored value.
-            txtBOQtyAlert.Text = Settings.Split(',')[1];
+            txtBOQtyAlert.Text = qtyAlert.Split(',')[1];
 
 
-            string Settings1 = Utils.BO_BOSetValueAlert;
-            cbBOSetValueAlert.Checked = Convert.ToBoolean(Settings1.Split(',')[0]);
-            txtBOSetValueAlert.Text = Settings1.Split(',')[1];
+            string setValueAlert = Utils.BO_BOSetValueAlert;
+            cbBOSetValueAlert.Checked = Convert.ToBoolean(setValueAlert.Split(',')[0]);
+            txtBOSetValueAlert.Text = setValueAlert.Split(',')[1];
 
             #endregion
             #region general
             // The date/time and selected-exchange options are radio buttons, so only one of them
             // ends up checked when both stored flags are true.
             rddatetime.Checked = Convert.ToBoolean(Utils.GEN_Datetime.Split(',')[0]);
-            string General_2 = Utils.GEN_FromSelectedExcng;
-            rdFromSelectedExcng.Checked = Convert.ToBoolean(General_2.Split(',')[0]);
+            string fromSelectedExchange = Utils.GEN_FromSelectedExcng;
+            rdFromSelectedExcng.Checked = Convert.ToBoolean(fromSelectedExchange.Split(',')[0]);
             // The literal text "null" in the second field means no exchange was chosen, and it is
             // shown as an empty box. Any other text, including an empty second field, is shown as
             // is.
-            if (General_2.Split(',')[1] == "null")
+            if (fromSelectedExchange.Split(',')[1] == "null")
             {
                 cbFromSelectedExchng.Text = string.Empty;
             }
@@ -474,7 +474,7 @@ namespace GALNOTIA
             {
                 // As with the alerts, this value needs a second comma-separated field, or index 1
                 // throws.
-                cbFromSelectedExchng.Text = General_2.Split(',')[1];
+                cbFromSelectedExchng.Text = fromSelectedExchange.Split(',')[1];
             }
 
             // Each message source (exchange, admin, system) has a popup flag and a log flag. Each
