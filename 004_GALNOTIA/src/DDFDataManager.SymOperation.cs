@@ -25,12 +25,12 @@ namespace GALNOTIA
 		{
 			try
 			{
-				int num;
-				int num1;
+				int afterMarketBasketRow;
+				int normalBasketRow;
 				// With more than one row selected, only Remove and Insert Blank are handled here,
 				// and both return. Every other operation falls through to the single-row handling,
 				// which uses only e.rowIndex.
-				if (((DataGridView)dgvPrices).SelectedRows.Count > 1)
+				if (dgvPrices.SelectedRows.Count > 1)
 				{
 					string symOperation = e.symOperation.Properties.Text;
 					if (symOperation != null)
@@ -51,12 +51,7 @@ namespace GALNOTIA
 								}
 								else
 								{
-									frmMain gInstance = frmMain.GInstance;
-									string str = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-									string str1 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-									string str2 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-									string str3 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-									gInstance.GaEventTrack(str, "watchList", str1, str2, str3, "shortcut");
+									frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 								}
 								// Predefined watchlists cannot lose rows. The usage event is still
 								// recorded before the user is refused.
@@ -67,7 +62,7 @@ namespace GALNOTIA
 								}
 								// Rows are removed from the symbol-keyed collection by each
 								// selected row's Symbol, not by position.
-								foreach (SymGridViewRow selectedRow in ((DataGridView)dgvPrices).SelectedRows)
+								foreach (SymGridViewRow selectedRow in dgvPrices.SelectedRows)
 								{
 									dgvPrices.Rows.Remove(selectedRow.Symbol);
 								}
@@ -87,28 +82,19 @@ namespace GALNOTIA
 								}
 								else
 								{
-									frmMain gInstance1 = frmMain.GInstance;
-									string str4 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-									string str5 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-									string str6 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-									string str7 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-									gInstance1.GaEventTrack(str4, "watchList", str5, str6, str7, "shortcut");
+									frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 								}
 								if (watchlistType != DDFDataManager.WatchlistTypes.Predefined)
 								{
-									SymGridViewCollection rows = dgvPrices.Rows;
 									// The blank row is inserted at the index of the first entry in
 									// SelectedRows. With several rows selected, that entry may not
 									// be the topmost row.
-									int index = ((DataGridView)dgvPrices).SelectedRows[0].Index;
-									string str8 = "BLANK_";
-									Guid guid = Guid.NewGuid();
 									// Each blank row gets a unique symbol: "BLANK_" followed by a
 									// 32-digit hex GUID with no hyphens (the "N" format). This
 									// keeps several blank rows distinct in a collection keyed by
 									// symbol, and the "BLANK_" prefix lets them be recognised
 									// later.
-									rows.Insert(index, string.Concat(str8, guid.ToString("N")));
+									dgvPrices.Rows.Insert(dgvPrices.SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 									if (SaveWatchChanges())
 									{
 										Logger.Info("User/Device Defined Watchlist with blanck rows Saved Successfully.");
@@ -117,11 +103,7 @@ namespace GALNOTIA
 								else if (MyMessagebox.Show("You have chosen to add blanck rows into a Pre-Defined watchlist, you have to save this watchlist with a new name. Do you wish to proceed?", "TX3 ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 								{
 									Logger.Info("Pre-Defined Watchlist now saving watchlist with blanck rows hence creating new name for Pre-Defined");
-									SymGridViewCollection symGridViewCollections = dgvPrices.Rows;
-									int num2 = ((DataGridView)dgvPrices).SelectedRows[0].Index;
-									string str9 = "BLANK_";
-									Guid guid1 = Guid.NewGuid();
-									symGridViewCollections.Insert(num2, string.Concat(str9, guid1.ToString("N")));
+									dgvPrices.Rows.Insert(dgvPrices.SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 									if (SaveWatchChanges())
 									{
 										Logger.Info("Pre-Defined Watchlist with blanck rows Saved Successfully.");
@@ -132,7 +114,7 @@ namespace GALNOTIA
 										// This rollback assumes the insert moved the selected row
 										// down by one place, so the inserted blank sits one index
 										// above the current selection.
-										dgvPrices.Rows.RemoveAt(((DataGridView)dgvPrices).SelectedRows[0].Index - 1);
+										dgvPrices.Rows.RemoveAt(dgvPrices.SelectedRows[0].Index - 1);
 									}
 								}
 								return;
@@ -147,10 +129,10 @@ namespace GALNOTIA
 					// never see a blank symbol.
 					if (symbol.StartsWith("BLANK_"))
 					{
-						string symOperation1 = e.symOperation.Properties.Text;
-						if (symOperation1 != null)
+						string symOperation = e.symOperation.Properties.Text;
+						if (symOperation != null)
 						{
-							switch (symOperation1)
+							switch (symOperation)
 							{
 								case "Remove":
 									if (!e.accessedViaShortcut)
@@ -159,12 +141,7 @@ namespace GALNOTIA
 									}
 									else
 									{
-										frmMain gInstance2 = frmMain.GInstance;
-										string str10 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str11 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str12 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str13 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance2.GaEventTrack(str10, "watchList", str11, str12, str13, "shortcut");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 									}
 									if (watchlistType == DDFDataManager.WatchlistTypes.Predefined)
 									{
@@ -184,33 +161,19 @@ namespace GALNOTIA
 								case "Insert Blank":
 									// Insert Blank on a blank row needs at least one selected row,
 									// because the insert position comes from SelectedRows[0].
-									if (((DataGridView)dgvPrices).SelectedRows != null && ((DataGridView)dgvPrices).SelectedRows.Count > 0)
+									if (dgvPrices.SelectedRows != null && dgvPrices.SelectedRows.Count > 0)
 									{
 										if (!e.accessedViaShortcut)
 										{
-											frmMain gInstance3 = frmMain.GInstance;
-											string str14 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-											string str15 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											string str16 = string.Concat("right_click|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-											string str17 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											gInstance3.GaEventTrack(str14, "watchList", str15, str16, str17, "click");
+											frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 										}
 										else
 										{
-											frmMain gInstance4 = frmMain.GInstance;
-											string str18 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-											string str19 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											string str20 = string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-											string str21 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											gInstance4.GaEventTrack(str18, "watchList", str19, str20, str21, "shortcut");
+											frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 										}
 										if (watchlistType != DDFDataManager.WatchlistTypes.Predefined)
 										{
-											SymGridViewCollection rows1 = dgvPrices.Rows;
-											int num3 = ((DataGridView)dgvPrices).SelectedRows[0].Index;
-											string str22 = "BLANK_";
-											Guid guid2 = Guid.NewGuid();
-											rows1.Insert(num3, string.Concat(str22, guid2.ToString("N")));
+											dgvPrices.Rows.Insert(dgvPrices.SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 											if (SaveWatchChanges())
 											{
 												Logger.Info("User/Device Defined Watchlist with blanck row Saved Successfully.");
@@ -220,11 +183,7 @@ namespace GALNOTIA
 										else if (MyMessagebox.Show("You have chosen to add blanck row into a Pre-Defined watchlist, you have to save this watchlist with a new name. Do you wish to proceed?", "TX3 ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 										{
 											Logger.Info("Pre-Defined Watchlist now saving watchlist with blanck row hence creating new name for Pre-Defined");
-											SymGridViewCollection symGridViewCollections1 = dgvPrices.Rows;
-											int index1 = ((DataGridView)dgvPrices).SelectedRows[0].Index;
-											string str23 = "BLANK_";
-											Guid guid3 = Guid.NewGuid();
-											symGridViewCollections1.Insert(index1, string.Concat(str23, guid3.ToString("N")));
+											dgvPrices.Rows.Insert(dgvPrices.SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 											if (SaveWatchChanges())
 											{
 												Logger.Info("Pre-Defined Watchlist with blanck row Saved Successfully.");
@@ -232,7 +191,7 @@ namespace GALNOTIA
 											else
 											{
 												Logger.Info("Pre-Defined Watchlist with blanck rows Saved Successfully to previous state.");
-												dgvPrices.Rows.RemoveAt(((DataGridView)dgvPrices).SelectedRows[0].Index - 1);
+												dgvPrices.Rows.RemoveAt(dgvPrices.SelectedRows[0].Index - 1);
 											}
 										}
 									}
@@ -242,10 +201,10 @@ namespace GALNOTIA
 					}
 					else
 					{
-						string symOperation2 = e.symOperation.Properties.Text;
-						if (symOperation2 != null)
+						string symOperation = e.symOperation.Properties.Text;
+						if (symOperation != null)
 						{
-							switch (symOperation2)
+							switch (symOperation)
 							{
 								case "Buy":
 									// shortcutsflag and shortmenuflag make the order open one time
@@ -323,42 +282,22 @@ namespace GALNOTIA
 								case "Snap Quote":
 									if (!e.accessedViaShortcut)
 									{
-										frmMain gInstance5 = frmMain.GInstance;
-										string str24 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str25 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str26 = string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str27 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance5.GaEventTrack(str24, "watchList", str25, str26, str27, "click");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 									}
 									else
 									{
-										frmMain gInstance6 = frmMain.GInstance;
-										string str28 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str29 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str30 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str31 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance6.GaEventTrack(str28, "watchList", str29, str30, str31, "shortcut");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 									}
 									SymOperations.Instance.SymSnapQuote(dgvPrices, symbol);
 									break;
 								case "Dual Depth":
 									if (!e.accessedViaShortcut)
 									{
-										frmMain gInstance7 = frmMain.GInstance;
-										string str32 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str33 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str34 = string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str35 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance7.GaEventTrack(str32, "watchList", str33, str34, str35, "click");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 									}
 									else
 									{
-										frmMain gInstance8 = frmMain.GInstance;
-										string str36 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str37 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str38 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str39 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance8.GaEventTrack(str36, "watchList", str37, str38, str39, "shortcut");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 									}
 									SymOperations.Instance.SymDualDepth(dgvPrices, symbol);
 									break;
@@ -368,42 +307,22 @@ namespace GALNOTIA
 								case "Quote Page":
 									if (!e.accessedViaShortcut)
 									{
-										frmMain gInstance9 = frmMain.GInstance;
-										string str40 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str41 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str42 = string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str43 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance9.GaEventTrack(str40, "watchList", str41, str42, str43, "click");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 									}
 									else
 									{
-										frmMain gInstance10 = frmMain.GInstance;
-										string str44 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str45 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str46 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str47 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance10.GaEventTrack(str44, "watchList", str45, str46, str47, "shortcut");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 									}
 									SymOperations.Instance.SymOuotePage(dgvPrices, symbol);
 									break;
 								case "Chart":
 									if (!e.accessedViaShortcut)
 									{
-										frmMain gInstance11 = frmMain.GInstance;
-										string str48 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str49 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str50 = string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str51 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance11.GaEventTrack(str48, "watchList", str49, str50, str51, "click");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 									}
 									else
 									{
-										frmMain gInstance12 = frmMain.GInstance;
-										string str52 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str53 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str54 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-										string str55 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance12.GaEventTrack(str52, "watchList", str53, str54, str55, "shortcut");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 									}
 									SymOperations.Instance.SymChart(dgvPrices, symbol);
 									break;
@@ -524,7 +443,7 @@ namespace GALNOTIA
 									// A count of 11 or more is refused, so a basket holds at most
 									// 10 scrips. For example, 10 selected rows proceed and 11 are
 									// rejected.
-									if (((DataGridView)dgvPrices).SelectedRows.Count >= 11)
+									if (dgvPrices.SelectedRows.Count >= 11)
 									{
 										MyMessagebox.Show("Basket Order has a limit of 10 scrips", "TX3", MessageBoxButtons.OK);
 										break;
@@ -534,11 +453,11 @@ namespace GALNOTIA
 										// The selected rows are added from the last entry in
 										// SelectedRows to the first. Afterwards the selection is
 										// cleared.
-										for (num1 = ((DataGridView)dgvPrices).SelectedRows.Count - 1; num1 >= 0; num1--)
+										for (normalBasketRow = dgvPrices.SelectedRows.Count - 1; normalBasketRow >= 0; normalBasketRow--)
 										{
-											SymOperations.Instance.SymNormalBasketOrder_bulk(this, dgvPrices.Rows[((DataGridView)dgvPrices).SelectedRows[num1].Index].Symbol);
+											SymOperations.Instance.SymNormalBasketOrder_bulk(this, dgvPrices.Rows[dgvPrices.SelectedRows[normalBasketRow].Index].Symbol);
 										}
-										((DataGridView)dgvPrices).ClearSelection();
+										dgvPrices.ClearSelection();
 										break;
 									}
 								case "After Market Basket Order":
@@ -552,18 +471,18 @@ namespace GALNOTIA
 									// logged.
 									if (SymOperations.Instance.checkAMOFlag())
 									{
-										if (((DataGridView)dgvPrices).SelectedRows.Count >= 11)
+										if (dgvPrices.SelectedRows.Count >= 11)
 										{
 											MyMessagebox.Show("After Market Basket Order has a limit of 10 scrips", "TX3", MessageBoxButtons.OK);
 											break;
 										}
 										else
 										{
-											for (num = ((DataGridView)dgvPrices).SelectedRows.Count - 1; num >= 0; num--)
+											for (afterMarketBasketRow = dgvPrices.SelectedRows.Count - 1; afterMarketBasketRow >= 0; afterMarketBasketRow--)
 											{
-												SymOperations.Instance.SymAfterMarketBaksetOrder(this, dgvPrices.Rows[((DataGridView)dgvPrices).SelectedRows[num].Index].Symbol);
+												SymOperations.Instance.SymAfterMarketBaksetOrder(this, dgvPrices.Rows[dgvPrices.SelectedRows[afterMarketBasketRow].Index].Symbol);
 											}
-											((DataGridView)dgvPrices).ClearSelection();
+											dgvPrices.ClearSelection();
 											break;
 										}
 									}
@@ -590,27 +509,17 @@ namespace GALNOTIA
 									// rows are edited. The usage event is recorded only on this
 									// sorted path, so removals from an unsorted grid send no
 									// event.
-									if (((DataGridView)dgvPrices).SortOrder != SortOrder.None)
+									if (dgvPrices.SortOrder != SortOrder.None)
 									{
 										if (e.accessedViaShortcut)
 										{
-											frmMain gInstance13 = frmMain.GInstance;
-											string str56 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-											string str57 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											string str58 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-											string str59 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											gInstance13.GaEventTrack(str56, "watchList", str57, str58, str59, "shortcut");
+											frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 										}
 										else
 										{
-											frmMain gInstance14 = frmMain.GInstance;
-											string str60 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-											string str61 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											string str62 = string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-											string str63 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-											gInstance14.GaEventTrack(str60, "watchList", str61, str62, str63, "click");
+											frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 										}
-										((DataGridView)dgvPrices).SortedColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
+										dgvPrices.SortedColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
 									}
 									// The refusal for predefined lists comes after the sort reset,
 									// so the glyph is cleared even when the removal is refused.
@@ -621,8 +530,7 @@ namespace GALNOTIA
 									}
 									else
 									{
-										string str64 = symbol;
-										dgvPrices.Rows.Remove(str64);
+										dgvPrices.Rows.Remove(symbol);
 										if (SaveWatchChanges())
 										{
 											Logger.Info("User/Device Defined Watchlist Saved Successfully on removal of scrip.");
@@ -639,40 +547,26 @@ namespace GALNOTIA
 									{
 										return;
 									}
-									if (((DataGridView)dgvPrices).SelectedRows != null && ((DataGridView)dgvPrices).SelectedRows.Count > 0)
+									if (dgvPrices.SelectedRows != null && dgvPrices.SelectedRows.Count > 0)
 									{
 										// Like Remove, Insert Blank records a usage event only
 										// when the grid is sorted. The sort glyph is cleared
 										// before the insert.
-										if (((DataGridView)dgvPrices).SortOrder != SortOrder.None)
+										if (dgvPrices.SortOrder != SortOrder.None)
 										{
 											if (e.accessedViaShortcut)
 											{
-												frmMain gInstance15 = frmMain.GInstance;
-												string str65 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-												string str66 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-												string str67 = string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-												string str68 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-												gInstance15.GaEventTrack(str65, "watchList", str66, str67, str68, "shortcut");
+												frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 											}
 											else
 											{
-												frmMain gInstance16 = frmMain.GInstance;
-												string str69 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-												string str70 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-												string str71 = string.Concat("right_click|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-												string str72 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-												gInstance16.GaEventTrack(str69, "watchList", str70, str71, str72, "click");
+												frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("right_click|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "click");
 											}
-											((DataGridView)dgvPrices).SortedColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
+											dgvPrices.SortedColumn.HeaderCell.SortGlyphDirection = SortOrder.None;
 										}
 										if (watchlistType != DDFDataManager.WatchlistTypes.Predefined)
 										{
-											SymGridViewCollection symGridViewCollections2 = dgvPrices.Rows;
-											int num4 = ((DataGridView)dgvPrices).SelectedRows[0].Index;
-											string str73 = "BLANK_";
-											Guid guid4 = Guid.NewGuid();
-											symGridViewCollections2.Insert(num4, string.Concat(str73, guid4.ToString("N")));
+											dgvPrices.Rows.Insert(dgvPrices.SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 											if (SaveWatchChanges())
 											{
 												Logger.Info("User/Device Defined Watchlist with blanck row Saved Successfully.");
@@ -682,11 +576,7 @@ namespace GALNOTIA
 										else if (MyMessagebox.Show("You have chosen to add blanck row into a Pre-Defined watchlist, you have to save this watchlist with a new name. Do you wish to proceed?", "TX3 ", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 										{
 											Logger.Info("Pre-Defined Watchlist now saving watchlist with blanck row hence creating new name for Pre-Defined");
-											SymGridViewCollection symGridViewCollections3 = dgvPrices.Rows;
-											int num5 = ((DataGridView)dgvPrices).SelectedRows[0].Index;
-											string str74 = "BLANK_";
-											Guid guid5 = Guid.NewGuid();
-											symGridViewCollections3.Insert(num5, string.Concat(str74, guid5.ToString("N")));
+											dgvPrices.Rows.Insert(dgvPrices.SelectedRows[0].Index, string.Concat("BLANK_", Guid.NewGuid().ToString("N")));
 											if (SaveWatchChanges())
 											{
 												Logger.Info("Pre-Defined Watchlist with blanck row Saved Successfully.");
@@ -694,7 +584,7 @@ namespace GALNOTIA
 											else
 											{
 												Logger.Info("Pre-Defined Watchlist with blanck row Saved Successfully to previous state.");
-												dgvPrices.Rows.RemoveAt(((DataGridView)dgvPrices).SelectedRows[0].Index - 1);
+												dgvPrices.Rows.RemoveAt(dgvPrices.SelectedRows[0].Index - 1);
 											}
 										}
 									}
@@ -704,12 +594,7 @@ namespace GALNOTIA
 									// it opens for both shortcuts and menu clicks.
 									if (e.accessedViaShortcut)
 									{
-										frmMain gInstance17 = frmMain.GInstance;
-										string str75 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-										string str76 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										string str77 = string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-										string str78 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-										gInstance17.GaEventTrack(str75, "watchList", str76, str77, str78, "shortcut");
+										frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 									}
 									SymOperations.Instance.Symimpliedvolitility(dgvPrices, symbol);
 									break;
@@ -726,10 +611,10 @@ namespace GALNOTIA
 				{
 					// A negative row index means no row was targeted. Only Set Alert, Shortcuts
 					// and Option Calculator act in that case.
-					string symOperation3 = e.symOperation.Properties.Text;
-					if (symOperation3 != null)
+					string symOperation = e.symOperation.Properties.Text;
+					if (symOperation != null)
 					{
-						switch (symOperation3)
+						switch (symOperation)
 						{
 							case "Set Alert":
 								if (!e.accessedViaShortcut)
@@ -763,12 +648,7 @@ namespace GALNOTIA
 						}
 						else
 						{
-							frmMain gInstance21 = frmMain.GInstance;
-							string str93 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-							string str94 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							string str95 = string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-							string str96 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							gInstance21.GaEventTrack(str93, "watchList", str94, str95, str96, "shortcut");
+							frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 						}
 						// The watchlist is saved through saveWatchlist with these four fixed
 						// flags, not through SaveWatchChanges.
@@ -781,12 +661,7 @@ namespace GALNOTIA
 						}
 						else
 						{
-							frmMain gInstance22 = frmMain.GInstance;
-							string str98 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-							string str99 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							string str100 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-							string str101 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							gInstance22.GaEventTrack(str98, "watchList", str99, str100, str101, "shortcut");
+							frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 						}
 						// frmMain.flag is set only for the duration of the menu handler call and
 						// is cleared straight after it. Code in that handler can use it to tell
@@ -802,12 +677,7 @@ namespace GALNOTIA
 						}
 						else
 						{
-							frmMain gInstance23 = frmMain.GInstance;
-							string str102 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-							string str103 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							string str104 = string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-							string str105 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							gInstance23.GaEventTrack(str102, "watchList", str103, str104, str105, "shortcut");
+							frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 						}
 						frmMain.flag = true;
 						frmMain.GInstance.mnutradebook_Click(dgvPrices, null);
@@ -820,12 +690,7 @@ namespace GALNOTIA
 						}
 						else
 						{
-							frmMain gInstance24 = frmMain.GInstance;
-							string str106 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-							string str107 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							string str108 = string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text)));
-							string str109 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							gInstance24.GaEventTrack(str106, "watchList", str107, str108, str109, "shortcut");
+							frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(Convert.ToString(e.symOperation.Properties.Text))), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 						}
 						frmMain.flag = true;
 						frmMain.GInstance.mnunetposition_Click(dgvPrices, null);
@@ -868,12 +733,7 @@ namespace GALNOTIA
 						}
 						else
 						{
-							frmMain gInstance25 = frmMain.GInstance;
-							string str111 = (watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist");
-							string str112 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							string str113 = string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString()));
-							string str114 = Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text);
-							gInstance25.GaEventTrack(str111, "watchList", str112, str113, str114, "shortcut");
+							frmMain.GInstance.GaEventTrack((watchlistType == DDFDataManager.WatchlistTypes.Predefined ? Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text) : "custom_watchlist"), "watchList", Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), string.Concat("shortcut|", Utils.removespace(e.symOperation.Properties.Text.ToString())), Utils.removespace(frmMain.GInstance.m_DocMan.ActiveDocument.Text), "shortcut");
 						}
 						frmMain.GInstance.mnuIndices_Click_1(dgvPrices, null);
 						break;
@@ -903,7 +763,7 @@ namespace GALNOTIA
 						break;
 					case "Show / Hide Gridlines":
 						frmMain.GInstance.GaEventTrack("show_hide_gridlines", "show_hide_gridlines", "show_hide_gridlines", string.Concat("right_click|", Utils.removespace(e.symOperation.Properties.Text.ToString())), "show_hide_gridlines", "click");
-						((DataGridView)dgvPrices).GridColor = ColorTranslator.FromHtml("#3d3c3c");
+						dgvPrices.GridColor = ColorTranslator.FromHtml("#3d3c3c");
 						dgvPrices.ToggleGridLines();
 						break;
 					case "Go to Search":
@@ -920,11 +780,11 @@ namespace GALNOTIA
 						break;
 				}
 			}
-			catch (Exception exception1)
+			catch (Exception exception)
 			{
 				// Errors from any stage, including null price cells or unknown symbols, are only
 				// logged here. The user is not told.
-				Logger.Error(exception1.ToString());
+				Logger.Error(exception.ToString());
 			}
 		}
 	}
