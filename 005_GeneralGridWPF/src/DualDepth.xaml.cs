@@ -374,8 +374,8 @@ namespace GeneralGridWPF
         {
             if (e.ChangedButton == MouseButton.Left)
             {
-                var aa = sender as DataGrid;
-                nsebid_clickevent(sender, (dgv)aa.CurrentCell.Item);
+                var grid = sender as DataGrid;
+                nsebid_clickevent(sender, (dgv)grid.CurrentCell.Item);
             }
         }
 
@@ -383,8 +383,8 @@ namespace GeneralGridWPF
         {
             if (e.ChangedButton == MouseButton.Left)
             {
-                var aa = sender as DataGrid;
-                nseask_clickevent(sender, (dgv)aa.CurrentCell.Item);
+                var grid = sender as DataGrid;
+                nseask_clickevent(sender, (dgv)grid.CurrentCell.Item);
             }
         }
 
@@ -392,8 +392,8 @@ namespace GeneralGridWPF
         {
             if (e.ChangedButton == MouseButton.Left)
             {
-                var aa = sender as DataGrid;
-                bsebid_clickevent(sender, (dgv)aa.CurrentCell.Item);
+                var grid = sender as DataGrid;
+                bsebid_clickevent(sender, (dgv)grid.CurrentCell.Item);
             }
         }
 
@@ -401,8 +401,8 @@ namespace GeneralGridWPF
         {
             if (e.ChangedButton == MouseButton.Left)
             {
-                var aa = sender as DataGrid;
-                bseask_clickevent(sender, (dgv)aa.CurrentCell.Item);
+                var grid = sender as DataGrid;
+                bseask_clickevent(sender, (dgv)grid.CurrentCell.Item);
             }
         }
 
@@ -441,12 +441,12 @@ namespace GeneralGridWPF
                 // Parsing uses the current thread culture, not the culture argument, so "1,5"
                 // reads differently by locale. Empty or non-numeric text throws FormatException
                 // here.
-                double value2 = System.Convert.ToDouble(value.ToString());
-                if (value2 > 0)
+                double change = System.Convert.ToDouble(value.ToString());
+                if (change > 0)
                 {
                     ret = "Green";
                 }
-                else if (value2 < 0)
+                else if (change < 0)
                 {
                     ret = "Red";
                 }
