@@ -46,8 +46,8 @@ namespace Nevron.Diagram.ThinWeb
 			get
 			{
 				Nevron.GraphicsCore.NRectangleF bounds = this.m_Document.Bounds;
-				float num = this.ResolutionScale;
-				bounds.Scale(this.m_Document.SceneScaleToWorldX * num, this.m_Document.SceneScaleToWorldY * num);
+				float resolutionScale = this.ResolutionScale;
+				bounds.Scale(this.m_Document.SceneScaleToWorldX * resolutionScale, this.m_Document.SceneScaleToWorldY * resolutionScale);
 				return bounds;
 			}
 		}
@@ -144,23 +144,23 @@ namespace Nevron.Diagram.ThinWeb
 		{
 			float scaleX = this.m_ScaleX;
 			float scaleY = this.m_ScaleY;
-			float num = this.ResolutionScale;
-			float num2 = this.m_Document.SceneScaleToWorldX;
-			float num3 = this.m_Document.SceneScaleToWorldY;
+			float resolutionScale = this.ResolutionScale;
+			float sceneScaleX = this.m_Document.SceneScaleToWorldX;
+			float sceneScaleY = this.m_Document.SceneScaleToWorldY;
 			this.m_ViewportOrigin = origin;
 			Nevron.GraphicsCore.NMatrix2DF identity = Nevron.GraphicsCore.NMatrix2DF.Identity;
 			// The translate comes before the scale, so the viewport origin is given in scene units
 			// and shifted in world units before zooming.
-			identity.Translate(-this.m_ViewportOrigin.X * num2, -this.m_ViewportOrigin.Y * num3);
+			identity.Translate(-this.m_ViewportOrigin.X * sceneScaleX, -this.m_ViewportOrigin.Y * sceneScaleY);
 			identity.Scale(scaleX, scaleY);
 			this.WorldMatrix = identity;
 			Nevron.GraphicsCore.NMatrix2DF deviceMatrix = this.WorldMatrix;
 			// The device matrix adds the resolution scale on top of the world matrix; the world
 			// matrix itself stays in world units.
-			deviceMatrix.Scale(num, num);
+			deviceMatrix.Scale(resolutionScale, resolutionScale);
 			this.DeviceMatrix = deviceMatrix;
 			identity = Nevron.GraphicsCore.NMatrix2DF.Identity;
-			identity.Scale(num2, num3);
+			identity.Scale(sceneScaleX, sceneScaleY);
 			this.SceneToWorldMatrix = identity;
 			Nevron.GraphicsCore.NMatrix2DF sceneToDeviceMatrix = this.SceneToWorldMatrix;
 			// Scene-to-device is scene-to-world followed by the device matrix, matching the order
@@ -176,7 +176,7 @@ namespace Nevron.Diagram.ThinWeb
 			}
 			// The device state is saved so the transform and graphics settings applied while
 			// painting do not leak to the caller; Restore must always pair with it.
-			int num = device.Save((Nevron.GraphicsCore.DeviceState)1021);
+			int savedState = device.Save((Nevron.GraphicsCore.DeviceState)1021);
 			device.Clear(this.m_BackColor);
 			NPaintContext nPaintContext = this.CreatePaintContext(device);
 			nPaintContext.PaintReason = reason;
@@ -190,7 +190,7 @@ namespace Nevron.Diagram.ThinWeb
 			{
 				this.m_Document.Paint(nPaintContext);
 			}
-			device.Restore(num);
+			device.Restore(savedState);
 			return nPaintContext;
 		}
 		internal virtual NPaintContext CreatePaintContext (Nevron.GraphicsCore.RenderDevice device)
