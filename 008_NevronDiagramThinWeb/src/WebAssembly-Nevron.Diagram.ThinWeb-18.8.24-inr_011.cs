@@ -15,7 +15,7 @@ namespace Nevron.Diagram.ThinWeb
 			Nevron.GraphicsCore.NSize tilingInfo = serverSettings.l111IIIlI1(tileSize);
 			string name = typeof(Nevron.ThinWeb.NThinWebControlLoadAssemblyType).Assembly.GetName().Name;
 			// An empty string tells the client to show no loader image.
-			string text = serverSettings.ShowLoaderImages ? this.m_Control.l111IIl1Il(name, "Nevron.ThinWeb.Resources.Loader.gif") : string.Empty;
+			string loaderIcon = serverSettings.ShowLoaderImages ? this.m_Control.l111IIl1Il(name, "Nevron.ThinWeb.Resources.Loader.gif") : string.Empty;
 			commandList.Add(new Nevron.ThinWeb.NClientCommand("CreateTiledImage", new object[]
 			{
 				viewportBounds,
@@ -24,7 +24,7 @@ namespace Nevron.Diagram.ThinWeb
 				tilingInfo,
 				l1I1IlIlI1.m_Name,
 				this.m_Control.l111IIlIl1(),
-				text
+				loaderIcon
 			}));
 		}
 		//@endcond

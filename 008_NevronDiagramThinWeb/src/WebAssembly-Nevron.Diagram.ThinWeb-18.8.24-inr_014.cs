@@ -37,10 +37,10 @@ namespace Nevron.Diagram.ThinWeb
 			{
 				// The horizontal bar stops short of the vertical one so the two do not overlap in
 				// the corner.
-				Nevron.GraphicsCore.NRectangle bounds = new Nevron.GraphicsCore.NRectangle(0, clientSize.Height - scrollbarSize, clientSize.Width - (hasVScrollbar ? scrollbarSize : 0), scrollbarSize);
+				Nevron.GraphicsCore.NRectangle horzScrollbarBounds = new Nevron.GraphicsCore.NRectangle(0, clientSize.Height - scrollbarSize, clientSize.Width - (hasVScrollbar ? scrollbarSize : 0), scrollbarSize);
 				commandList.Add(new Nevron.ThinWeb.NClientCommand("CreateHScrollbar", new object[]
 				{
-					bounds,
+					horzScrollbarBounds,
 					css.l11111IIl1,
 					css.l11111IIlI,
 					0,
@@ -54,10 +54,10 @@ namespace Nevron.Diagram.ThinWeb
 			}
 			if (hasVScrollbar)
 			{
-				Nevron.GraphicsCore.NRectangle bounds2 = new Nevron.GraphicsCore.NRectangle(clientSize.Width - scrollbarSize, 0, scrollbarSize, clientSize.Height - (hasHScrollbar ? scrollbarSize : 0));
+				Nevron.GraphicsCore.NRectangle vertScrollbarBounds = new Nevron.GraphicsCore.NRectangle(clientSize.Width - scrollbarSize, 0, scrollbarSize, clientSize.Height - (hasHScrollbar ? scrollbarSize : 0));
 				commandList.Add(new Nevron.ThinWeb.NClientCommand("CreateVScrollbar", new object[]
 				{
-					bounds2,
+					vertScrollbarBounds,
 					css.l11111IIl1,
 					css.l11111IIlI,
 					0,
@@ -95,37 +95,37 @@ namespace Nevron.Diagram.ThinWeb
 				}
 			}
 			clientSize = nSize;
-			int num = 0;
-			int num2 = clientSize.Width;
-			int num3 = 0;
-			int num4 = clientSize.Height;
+			int left = 0;
+			int right = clientSize.Width;
+			int top = 0;
+			int bottom = clientSize.Height;
 			// A document smaller than the client area is centred; integer halving can leave the
 			// odd pixel on the far side.
 			if (documentSize.Width < clientSize.Width)
 			{
-				int num5 = (clientSize.Width - documentSize.Width) / 2;
-				num = num5;
-				num2 = clientSize.Width - num5;
+				int offsetX = (clientSize.Width - documentSize.Width) / 2;
+				left = offsetX;
+				right = clientSize.Width - offsetX;
 			}
 			if (documentSize.Height < clientSize.Height)
 			{
-				int num6 = (clientSize.Height - documentSize.Height) / 2;
-				num3 = num6;
-				num4 = clientSize.Height - num6;
+				int offsetY = (clientSize.Height - documentSize.Height) / 2;
+				top = offsetY;
+				bottom = clientSize.Height - offsetY;
 			}
-			viewportBounds = new Nevron.GraphicsCore.NRectangle(num, num3, num2 - num, num4 - num3);
+			viewportBounds = new Nevron.GraphicsCore.NRectangle(left, top, right - left, bottom - top);
 		}
 		/// <summary>
 		/// A tenth of the visible length, never below 1; a length of 250 gives 25.
 		/// </summary>
 		protected static int CalculateSmallChange (int length)
 		{
-			int num = length / 10;
-			if (num < 1)
+			int smallChange = length / 10;
+			if (smallChange < 1)
 			{
-				num = 1;
+				smallChange = 1;
 			}
-			return num;
+			return smallChange;
 		}
 	}
 	//@endcond
