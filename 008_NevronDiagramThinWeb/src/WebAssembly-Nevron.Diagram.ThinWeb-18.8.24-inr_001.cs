@@ -34,8 +34,7 @@ namespace Nevron.Diagram.ThinWeb
 			m_Document = document;
 			m_BackColor = System.Drawing.Color.White;
 			Nevron.GraphicsCore.NMeasurementUnitConverter nMeasurementUnitConverter = new Nevron.GraphicsCore.NMeasurementUnitConverter(resolution);
-			Nevron.GraphicsCore.NGraphicsUnit pixel = Nevron.GraphicsCore.NGraphicsUnit.Pixel;
-			this.ResolutionScale = nMeasurementUnitConverter.ConvertX(this.m_Document.WorldMeasurementUnit, pixel, 1f);
+			this.ResolutionScale = nMeasurementUnitConverter.ConvertX(this.m_Document.WorldMeasurementUnit, Nevron.GraphicsCore.NGraphicsUnit.Pixel, 1f);
 		}
 		/// <summary>
 		/// Document bounds scaled by scene-to-world and resolution, so the size is in pixels before
