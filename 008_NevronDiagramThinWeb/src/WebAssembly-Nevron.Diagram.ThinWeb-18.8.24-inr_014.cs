@@ -41,8 +41,8 @@ namespace Nevron.Diagram.ThinWeb
 				commandList.Add(new Nevron.ThinWeb.NClientCommand("CreateHScrollbar", new object[]
 				{
 					horzScrollbarBounds,
-					css.l11111IIl1,
-					css.l11111IIlI,
+					css.ScrollbarBorderColor,
+					css.ScrollbarFillColor,
 					0,
 					size.Width,
 					CalculateSmallChange(viewportBounds.Width),
@@ -58,8 +58,8 @@ namespace Nevron.Diagram.ThinWeb
 				commandList.Add(new Nevron.ThinWeb.NClientCommand("CreateVScrollbar", new object[]
 				{
 					vertScrollbarBounds,
-					css.l11111IIl1,
-					css.l11111IIlI,
+					css.ScrollbarBorderColor,
+					css.ScrollbarFillColor,
 					0,
 					size.Height,
 					CalculateSmallChange(viewportBounds.Height),

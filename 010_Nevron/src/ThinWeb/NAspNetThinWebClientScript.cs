@@ -787,7 +787,7 @@ namespace Nevron.ThinWeb
 
 		internal override void Register(NAspNetThinWebControl control, System.Web.UI.ClientScriptManager clientScript, System.Type type)
 		{
-			string style = control.ServerSettings.Css.l111I1Ill1();
+			string style = control.ServerSettings.Css.BuildSelectorText();
 			string src   = "\r\n<style type=\"text/css\">" + style + "</style>";
 
 			// ClientScriptManager ignores a second block with the same type and key, so the CSS is

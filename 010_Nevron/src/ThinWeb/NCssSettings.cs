@@ -187,14 +187,6 @@ namespace Nevron.ThinWeb
 			get {return m_ScrollbarFillColor;}
 			set {m_ScrollbarFillColor = value;}
 		}
-		internal string l11111IIl1
-		{
-			get {return ScrollbarBorderColor;}
-		}
-		internal string l11111IIlI
-		{
-			get {return ScrollbarFillColor;}
-		}
 		/// <summary>
 		/// The space the css border of the view takes from the control size.
 		/// </summary>
@@ -216,10 +208,6 @@ namespace Nevron.ThinWeb
 		#endregion
 	
 		#region Methods
-		internal string l111I1Ill1()
-		{
-			return BuildSelectorText();
-		}
 		internal ClientRenderer GetSource()
 		{
 			return new CssRenderer();
