@@ -20,7 +20,7 @@ namespace Nevron.Diagram.ThinWeb
 				imageData = this.m_Control.l111IIl1II(nImage, imageFormat);
 			}
 			string imageMap;
-			if (this.m_Control.GetController().l111I11I1l)
+			if (this.m_Control.GetController().m_ImageMapEnabled)
 			{
 				imageMap = this.m_Control.GetImageMap();
 			}

@@ -12,7 +12,7 @@ namespace Nevron.Diagram.ThinWeb
 		{
 			NDiagramServerSettings serverSettings = this.m_Control.ServerSettings;
 			Nevron.GraphicsCore.NSize tileSize = serverSettings.TileSize;
-			Nevron.GraphicsCore.NSize tilingInfo = serverSettings.l111IIIlI1(tileSize);
+			Nevron.GraphicsCore.NSize tilingInfo = serverSettings.ClampToTileSize(tileSize);
 			string name = typeof(Nevron.ThinWeb.NThinWebControlLoadAssemblyType).Assembly.GetName().Name;
 			// An empty string tells the client to show no loader image.
 			string loaderIcon = serverSettings.ShowLoaderImages ? this.m_Control.l111IIl1Il(name, "Nevron.ThinWeb.Resources.Loader.gif") : string.Empty;

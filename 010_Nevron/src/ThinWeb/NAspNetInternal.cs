@@ -242,10 +242,6 @@ namespace Nevron.ThinWeb
 
 			return new NSize(w, h);
 		}
-		internal NSize l111IIIlI1(NSize size)
-		{
-			return ClampToTileSize(size);
-		}
 		/// <summary>
 		/// Starts a new update: images cached for earlier updates are dropped by GetImageUrl.
 		/// </summary>

@@ -87,10 +87,6 @@ namespace Nevron.ThinWeb
 		{
 			get{return HasActiveTools;}
 		}
-		internal bool			l111I11I1l
-		{
-			get{return m_ImageMapEnabled;}
-		}
 		#endregion
 
 		#region Methods
