@@ -134,7 +134,7 @@ namespace Nevron.Chart.ThinWeb
 		/// </summary>
 		public override string GetScript()
 		{
-			NCodeWriter writer = base.m_Control.l111I1111l;
+			NCodeWriter writer = base.m_Control.CodeWriter;
 
 			writer.AppendHostVar(false, true);
 
@@ -213,7 +213,7 @@ namespace Nevron.Chart.ThinWeb
 		/// </summary>
 		public override string GetScript()
 		{
-			NCodeWriter writer = base.m_Control.l111I1111l;
+			NCodeWriter writer = base.m_Control.CodeWriter;
 
 			writer.AppendHostVar(false, true);
 

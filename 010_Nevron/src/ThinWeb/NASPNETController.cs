@@ -941,7 +941,7 @@ namespace Nevron.ThinWeb
 			get { return ScriptBuilder; }
 		}
 
-		internal NCodeWriter l111I1111l
+		internal NCodeWriter CodeWriter
 		{
 			get { return new NCodeWriter( this ); }
 		}
