@@ -52,22 +52,9 @@ namespace Nevron.Diagram.ThinWeb
 			get { return ServerSettings; }
 		}
 
-		internal NServerSettings l111I111ll
-		{
-			get { return ClientSettings; }
-		}
-
 		internal NServerSettings Processor
 		{
 			get { return ClientSettings; }
-		}
-
-		/// <summary>
-		/// The client (view) size.
-		/// </summary>
-		internal NSize l111I11lII
-		{
-			get { return ContentSize; }
 		}
 
 		internal override RequestFactory ClientResources
@@ -87,18 +74,13 @@ namespace Nevron.Diagram.ThinWeb
 		/// <summary>
 		/// The canvas of the view: laid out and zoomed as the view says, at its window origin.
 		/// </summary>
-		internal DiagramCanvas l1I1I111Il()
+		internal DiagramCanvas GetDiagramCanvas()
 		{
 			NDiagramView view = View;
 			DiagramCanvas canvas = new DiagramCanvas(Document, NResolution.ScreenResolution);
-			canvas.SetParams(view.Layout, l111I11lII, view.ZoomFactor);
+			canvas.SetParams(view.Layout, ContentSize, view.ZoomFactor);
 			canvas.SetWindowLocation(view.WindowOrigin);
 			return canvas;
-		}
-
-		internal DiagramCanvas GetDiagramCanvas()
-		{
-			return l1I1I111Il();
 		}
 
 		/// <summary>
@@ -117,21 +99,11 @@ namespace Nevron.Diagram.ThinWeb
 			return canvas;
 		}
 
-		internal string l111IIl1Il(string assemblyName, string resourcePath)
+		internal string GetAssetUrl(string assemblyName, string resourcePath)
 		{
 			ClientRequestList requests = new ClientRequestList();
 			requests.Add(new PngResourceHandler(assemblyName, resourcePath));
 			return BuildServiceUrl(requests);
-		}
-
-		internal string l111IIl1II(INImage image, INImageFormat format)
-		{
-			return GetImageDataUrl(image, format);
-		}
-
-		internal string l111IIlIl1()
-		{
-			return GetStateRequestUrl();
 		}
 
 		#endregion
@@ -158,7 +130,7 @@ namespace Nevron.Diagram.ThinWeb
 			bool tiled = settings.TilingMode == DiagramTilingMode.Enabled;
 			if (settings.TilingMode == DiagramTilingMode.Auto)
 			{
-				NSize documentSize = l1I1I111Il().DocumentSize.Round();
+				NSize documentSize = GetDiagramCanvas().DocumentSize.Round();
 				tiled = Math.Max(documentSize.Width, documentSize.Height) > settings.AutoTilingThreshold;
 			}
 
@@ -217,7 +189,7 @@ namespace Nevron.Diagram.ThinWeb
 
 		public override string GetImageMap()
 		{
-			return l1I1I111Il().GetImageMap();
+			return GetDiagramCanvas().GetImageMap();
 		}
 
 		#endregion
@@ -229,7 +201,7 @@ namespace Nevron.Diagram.ThinWeb
 		private static RequestFactory CreateRequestFactory()
 		{
 			RequestFactory factory = new RequestFactory();
-			factory.RegisterRequest(l1I1IlIlI1.m_Name, typeof(l1I1IlIlI1));
+			factory.RegisterRequest(DiagramTileRequest.m_Name, typeof(DiagramTileRequest));
 			factory.RegisterRequest(ZoomInRequest.m_Name, typeof(ZoomInRequest));
 			factory.RegisterRequest(ZoomOutRequest.m_Name, typeof(ZoomOutRequest));
 			factory.RegisterRequest(SetLayoutRequest.m_Name, typeof(SetLayoutRequest));
@@ -271,12 +243,12 @@ namespace Nevron.Diagram.ThinWeb
 
 	#endregion
 
-	#region l1I1IlIlI1
+	#region DiagramTileRequest
 
 	/// <summary>
 	/// Serves one tile (X, Y, Width, Height in window pixels) of the diagram view as a PNG image.
 	/// </summary>
-	internal class l1I1IlIlI1 : ClientRequest
+	internal class DiagramTileRequest : ClientRequest
 	{
 		internal override string Name
 		{
@@ -295,7 +267,7 @@ namespace Nevron.Diagram.ThinWeb
 			NThinDiagramControl control = (NThinDiagramControl)context.m_Control;
 			control.Responses.Clear();
 
-			System.Drawing.Bitmap bitmap = control.l1I1I111Il().GetWindowBitmap(paramList.GetRectangle());
+			System.Drawing.Bitmap bitmap = control.GetDiagramCanvas().GetWindowBitmap(paramList.GetRectangle());
 			if (bitmap == null)
 				return;
 

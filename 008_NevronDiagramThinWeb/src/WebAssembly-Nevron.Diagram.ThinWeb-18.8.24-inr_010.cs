@@ -17,7 +17,7 @@ namespace Nevron.Diagram.ThinWeb
 			Nevron.GraphicsCore.NImageFormat imageFormat = new Nevron.GraphicsCore.NPngImageFormat();
 			using (Nevron.GraphicsCore.INImage nImage = this.m_Control.GetImage(imageFormat, documentSize, Nevron.GraphicsCore.NResolution.ScreenResolution))
 			{
-				imageData = this.m_Control.l111IIl1II(nImage, imageFormat);
+				imageData = this.m_Control.GetImageDataUrl(nImage, imageFormat);
 			}
 			string imageMap;
 			if (this.m_Control.GetController().m_ImageMapEnabled)

@@ -15,15 +15,15 @@ namespace Nevron.Diagram.ThinWeb
 			Nevron.GraphicsCore.NSize tilingInfo = serverSettings.ClampToTileSize(tileSize);
 			string name = typeof(Nevron.ThinWeb.NThinWebControlLoadAssemblyType).Assembly.GetName().Name;
 			// An empty string tells the client to show no loader image.
-			string loaderIcon = serverSettings.ShowLoaderImages ? this.m_Control.l111IIl1Il(name, "Nevron.ThinWeb.Resources.Loader.gif") : string.Empty;
+			string loaderIcon = serverSettings.ShowLoaderImages ? this.m_Control.GetAssetUrl(name, "Nevron.ThinWeb.Resources.Loader.gif") : string.Empty;
 			commandList.Add(new Nevron.ThinWeb.NClientCommand("CreateTiledImage", new object[]
 			{
 				viewportBounds,
 				documentSize,
 				tileSize,
 				tilingInfo,
-				l1I1IlIlI1.m_Name,
-				this.m_Control.l111IIlIl1(),
+				DiagramTileRequest.m_Name,
+				this.m_Control.GetStateRequestUrl(),
 				loaderIcon
 			}));
 		}

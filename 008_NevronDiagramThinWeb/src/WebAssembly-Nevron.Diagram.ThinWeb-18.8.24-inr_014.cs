@@ -20,15 +20,15 @@ namespace Nevron.Diagram.ThinWeb
 			bool hasVScrollbar = false;
 			Nevron.GraphicsCore.NRectangle viewportBounds;
 			Nevron.GraphicsCore.NSize size;
-			Nevron.GraphicsCore.NSize clientSize = this.m_Control.l111I11lII;
+			Nevron.GraphicsCore.NSize clientSize = this.m_Control.ContentSize;
 			string name = typeof(Nevron.ThinWeb.NThinWebControlLoadAssemblyType).Assembly.GetName().Name;
 			// Scrollbar thickness in pixels, reserved from the client area when a scrollbar is
 			// shown.
 			int scrollbarSize = 18;
-			Nevron.ThinWeb.NCssSettings css = this.m_Control.l111I111ll.Css;
+			Nevron.ThinWeb.NCssSettings css = this.m_Control.ServerSettings.Css;
 			this.CalculateWindowParams(scrollbarSize, out hasHScrollbar, out hasVScrollbar, out size, out viewportBounds);
 			this.RenderCommands(commandList, viewportBounds, size);
-			Nevron.GraphicsCore.NPointF location = this.m_Control.l1I1I111Il().Window.Location;
+			Nevron.GraphicsCore.NPointF location = this.m_Control.GetDiagramCanvas().Window.Location;
 			int x = (int)Nevron.NMath.Round(location.X);
 			int y = (int)Nevron.NMath.Round(location.Y);
 			commandList.Add(new Nevron.ThinWeb.NClientCommand("SetWindow", viewportBounds));
@@ -49,7 +49,7 @@ namespace Nevron.Diagram.ThinWeb
 					viewportBounds.Width,
 					x,
 					this.m_Control.ServiceUrl,
-					this.m_Control.l111IIl1Il(name, "Nevron.ThinWeb.Resources.Icons.Scrollbar.Scrollbar.png")
+					this.m_Control.GetAssetUrl(name, "Nevron.ThinWeb.Resources.Icons.Scrollbar.Scrollbar.png")
 				}));
 			}
 			if (hasVScrollbar)
@@ -66,7 +66,7 @@ namespace Nevron.Diagram.ThinWeb
 					viewportBounds.Height,
 					y,
 					this.m_Control.ServiceUrl,
-					this.m_Control.l111IIl1Il(name, "Nevron.ThinWeb.Resources.Icons.Scrollbar.Scrollbar.png")
+					this.m_Control.GetAssetUrl(name, "Nevron.ThinWeb.Resources.Icons.Scrollbar.Scrollbar.png")
 				}));
 			}
 			// The host offset uses the rounded window location also used as scrollbar positions.
@@ -74,8 +74,8 @@ namespace Nevron.Diagram.ThinWeb
 		}
 		protected void CalculateWindowParams (int scrollbarHeight, out bool hasHScrollbar, out bool hasVScrollbar, out Nevron.GraphicsCore.NSize documentSize, out Nevron.GraphicsCore.NRectangle viewportBounds)
 		{
-			documentSize = this.m_Control.l1I1I111Il().DocumentSize.Round();
-			Nevron.GraphicsCore.NSize clientSize = this.m_Control.l111I11lII;
+			documentSize = this.m_Control.GetDiagramCanvas().DocumentSize.Round();
+			Nevron.GraphicsCore.NSize clientSize = this.m_Control.ContentSize;
 			hasHScrollbar = false;
 			hasVScrollbar = false;
 			Nevron.GraphicsCore.NSize nSize = clientSize;
