@@ -138,7 +138,7 @@ namespace Nevron.Chart.ThinWeb
             NThinChartControl chartControl = (NThinChartControl)context.m_Control;
             // Later drag requests restore from this deep copy, so changes made during the drag do
             // not build up on each other.
-            chartControl.l1lIIII1lIl = chartControl.Document.DeepClone();
+            chartControl.DocumentSnapshot = chartControl.Document.DeepClone();
 
             NIndicatorDragTool tool = (NIndicatorDragTool)chartControl.Controller.Tools.FindToolOfType(typeof(NIndicatorDragTool));
 
@@ -198,7 +198,7 @@ namespace Nevron.Chart.ThinWeb
         internal override void Process(NRequestContext context)
         {
             NThinChartControl chartControl = (NThinChartControl)context.m_Control;
-            chartControl.l1lIIII1lIl = chartControl.Document.DeepClone();
+            chartControl.DocumentSnapshot = chartControl.Document.DeepClone();
 
             chartControl.ClientCommands.Clear();
             chartControl.ClientCommands.EnsureHasResponseOfType(typeof(NIndicatorControllerWriter));
@@ -561,8 +561,8 @@ namespace Nevron.Chart.ThinWeb
         internal override void Process(NRequestContext context)
         {
             NThinChartControl chartControl = (NThinChartControl)context.m_Control;
-            chartControl.Document = chartControl.l1lIIII1lIl;
-            chartControl.l1lIIII1lIl = null;
+            chartControl.Document = chartControl.DocumentSnapshot;
+            chartControl.DocumentSnapshot = null;
 
             chartControl.ClientCommands.Clear();
             chartControl.ClientCommands.EnsureHasResponseOfType(typeof(NIndicatorControllerWriter));
@@ -803,7 +803,7 @@ namespace Nevron.Chart.ThinWeb
 		{
 			NThinChartControl chartControl = (NThinChartControl)context.m_Control;
 
-            chartControl.Document = chartControl.l1lIIII1lIl;
+            chartControl.Document = chartControl.DocumentSnapshot;
         }
 		#endregion
 

@@ -75,7 +75,7 @@ namespace Nevron.Chart.ThinWeb
 		/// <summary>
 		/// The document snapshot taken when a drag begins.
 		/// </summary>
-		internal NDocument l1lIIII1lIl
+		internal NDocument DocumentSnapshot
 		{
 			get { return (NDocument)GetState("l1lIIII1lIl"); }
 			set { SetState("l1lIIII1lIl", value); }
