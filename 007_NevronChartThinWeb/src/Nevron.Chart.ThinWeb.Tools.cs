@@ -22,7 +22,7 @@ namespace Nevron.Chart.ThinWeb
 		/// </summary>
 		public NTogglePanelDragToolAction()
 			:
-			base(NTogglePanelDragToolAction.l1111I1l1l)
+			base(NTogglePanelDragToolAction.s_sDefaultTooltip)
 		{
 		}
 		
@@ -74,7 +74,7 @@ namespace Nevron.Chart.ThinWeb
 		/// <summary>
 		/// Passed to the base constructor as the tooltip.
 		/// </summary>
-		private static string l1111I1l1l = "Toggle Panel Drag";
+		private static string s_sDefaultTooltip = "Toggle Panel Drag";
 	}
 
 	/// <summary>
@@ -90,7 +90,7 @@ namespace Nevron.Chart.ThinWeb
 		/// </summary>
 		public NToggleChart3DAction()
 			:
-			base(NToggleChart3DAction.l1111I1l1l)
+			base(NToggleChart3DAction.s_sDefaultTooltip)
 		{
 		}
 		
@@ -151,7 +151,7 @@ namespace Nevron.Chart.ThinWeb
 		
 		#endregion
 		
-		private static string l1111I1l1l = "Toggle 3D";
+		private static string s_sDefaultTooltip = "Toggle 3D";
 	}
 
 	/// <summary>
@@ -167,7 +167,7 @@ namespace Nevron.Chart.ThinWeb
 		/// </summary>
 		public NToggleChartLightingAction()
 			:
-			base(NToggleChartLightingAction.l1111I1l1l)
+			base(NToggleChartLightingAction.s_sDefaultTooltip)
 		{
 		}
 
@@ -230,7 +230,7 @@ namespace Nevron.Chart.ThinWeb
 
 		#endregion
 
-		private static string l1111I1l1l = "Toggle Lighting";
+		private static string s_sDefaultTooltip = "Toggle Lighting";
 	}
 
 	/// <summary>
@@ -297,7 +297,7 @@ namespace Nevron.Chart.ThinWeb
 		/// </summary>
 		public NToggleDataPanToolAction()
 			:
-			base(NToggleDataPanToolAction.l1111I1l1l)
+			base(NToggleDataPanToolAction.s_sDefaultTooltip)
 		{
 		}
 
@@ -359,7 +359,7 @@ namespace Nevron.Chart.ThinWeb
 
 		#endregion
 
-		private static string l1111I1l1l = "Enable Data Pan";
+		private static string s_sDefaultTooltip = "Enable Data Pan";
 	}
 
 	/// <summary>
@@ -375,7 +375,7 @@ namespace Nevron.Chart.ThinWeb
 		/// </summary>
 		public NToggleDataZoomToolAction()
 			:
-			base(NToggleDataZoomToolAction.l1111I1l1l)
+			base(NToggleDataZoomToolAction.s_sDefaultTooltip)
 		{
 			// The X and Y axis ids are set directly here. Use the two-argument constructor to
 			// target other axes.
@@ -391,7 +391,7 @@ namespace Nevron.Chart.ThinWeb
 		/// <param name="yAxisId"><see cref="YAxisId"/></param>
 		public NToggleDataZoomToolAction(int xAxisId, int yAxisId)
 			:
-			base(NToggleDataZoomToolAction.l1111I1l1l)
+			base(NToggleDataZoomToolAction.s_sDefaultTooltip)
 		{
 			m_XAxisId = xAxisId;
 			m_YAxisId = yAxisId;
@@ -496,7 +496,7 @@ namespace Nevron.Chart.ThinWeb
 
 		#endregion
 
-		private static string l1111I1l1l = "Enable Data Zoom";
+		private static string s_sDefaultTooltip = "Enable Data Zoom";
 	}
 
 	/// <summary>
@@ -512,7 +512,7 @@ namespace Nevron.Chart.ThinWeb
 		/// </summary>
 		public NTogglePanelSelectorToolAction()
 			:
-			base(NTogglePanelSelectorToolAction.l1111I1l1l)
+			base(NTogglePanelSelectorToolAction.s_sDefaultTooltip)
 		{
 		}
 
@@ -552,7 +552,7 @@ namespace Nevron.Chart.ThinWeb
 
 		#endregion
 
-		private static string l1111I1l1l = "Enable Panel Selector";
+		private static string s_sDefaultTooltip = "Enable Panel Selector";
 	}
 
 	/// <summary>
@@ -568,7 +568,7 @@ namespace Nevron.Chart.ThinWeb
 		/// </summary>
 		public NToggleTrackballToolAction()
 			:
-			base(NToggleTrackballToolAction.l1111I1l1l)
+			base(NToggleTrackballToolAction.s_sDefaultTooltip)
 		{
 		}
 
@@ -611,6 +611,6 @@ namespace Nevron.Chart.ThinWeb
 		}
 		#endregion
 
-		private static string l1111I1l1l = "Enable Trackball";
+		private static string s_sDefaultTooltip = "Enable Trackball";
 	}
 }
