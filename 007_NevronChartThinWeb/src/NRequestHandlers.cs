@@ -42,20 +42,20 @@ namespace Nevron.Chart.ThinWeb
 		/// </summary>
 		internal override void Process( NRequestContext context )
 		{
-			int nIg1, nIg2, nIg3, nIg4;
-			RequestParameters.GetDragPoints( out nIg1, out nIg2, out nIg3, out nIg4 );
+			int x1, y1, x2, y2;
+			RequestParameters.GetDragPoints( out x1, out y1, out x2, out y2 );
 
 			bool bEndPanelDrag = RequestParameters.GetBool( EndDragParameterName );
 
 			NThinChartControl chartControl = (NThinChartControl)context.m_Control;
-			NPointF begin = new NPointF( nIg1, nIg2 );
-			NPointF end = new NPointF( nIg3, nIg4 );
+			NPointF begin = new NPointF( x1, y1 );
+			NPointF end = new NPointF( x2, y2 );
 
             // Restores the document from the snapshot state entry; clearing Changed keeps this
             // request from marking the snapshot as modified.
-            NStateEntry l = chartControl.StateEntries.Find( "l1lIIII1lIl" );
-			NDocument doc = (NDocument)l.GetObject( chartControl );
-			l.Changed = false;
+            NStateEntry snapshotEntry = chartControl.StateEntries.Find( "l1lIIII1lIl" );
+			NDocument doc = (NDocument)snapshotEntry.GetObject( chartControl );
+			snapshotEntry.Changed = false;
 			chartControl.Document = doc;
 
             // Jitter is turned off while the drag is in progress and left as it is on the final
@@ -226,12 +226,12 @@ namespace Nevron.Chart.ThinWeb
 
         internal override NParameterList CreateRequestCommands()
 		{
-            NParameterList l = base.CreateRequestCommands();
+            NParameterList list = base.CreateRequestCommands();
 
-            l.AddDragPoints();
-            l.Add(new NBoolParameter(EndDragParameterName));
+            list.AddDragPoints();
+            list.Add(new NBoolParameter(EndDragParameterName));
 
-            return l;
+            return list;
 		}
 
 		internal override string Name
@@ -322,9 +322,9 @@ namespace Nevron.Chart.ThinWeb
 
             // Every pan step starts from the stored snapshot, so the full begin-to-end delta is
             // applied once rather than added to the previous step.
-            NStateEntry l = chartControl.StateEntries.Find("l1lIIII1lIl");
-            NDocument doc = (NDocument)l.GetObject(chartControl);
-            l.Changed = false;
+            NStateEntry snapshotEntry = chartControl.StateEntries.Find("l1lIIII1lIl");
+            NDocument doc = (NDocument)snapshotEntry.GetObject(chartControl);
+            snapshotEntry.Changed = false;
             chartControl.Document = doc;
 
             if (!bEndPanelDrag)
@@ -827,12 +827,12 @@ namespace Nevron.Chart.ThinWeb
 
         internal override NParameterList CreateRequestCommands()
 		{
-            NParameterList l = base.CreateRequestCommands();
+            NParameterList list = base.CreateRequestCommands();
 
-            l.AddDragPoints();
-            l.Add(new NBoolParameter(EndDragParameterName));
+            list.AddDragPoints();
+            list.Add(new NBoolParameter(EndDragParameterName));
 
-            return l;
+            return list;
 		}
 
 		internal override string Name
@@ -845,18 +845,18 @@ namespace Nevron.Chart.ThinWeb
 		/// </summary>
 		internal override void Process( NRequestContext context )
 		{
-			int nIg1, nIg2, nIg3, nIg4;
-			RequestParameters.GetDragPoints( out nIg1, out nIg2, out nIg3, out nIg4 );
+			int x1, y1, x2, y2;
+			RequestParameters.GetDragPoints( out x1, out y1, out x2, out y2 );
 
 			bool bEndTrackball = RequestParameters.GetBool( EndDragParameterName );
 
 			NThinChartControl chartControl = (NThinChartControl)context.m_Control;
-			NPointF begin = new NPointF( nIg1, nIg2 );
-			NPointF end = new NPointF( nIg3, nIg4 );
+			NPointF begin = new NPointF( x1, y1 );
+			NPointF end = new NPointF( x2, y2 );
 
-            NStateEntry l = chartControl.StateEntries.Find("l1lIIII1lIl");
-            NDocument doc = (NDocument)l.GetObject(chartControl);
-			l.Changed = false;
+            NStateEntry snapshotEntry = chartControl.StateEntries.Find("l1lIIII1lIl");
+            NDocument doc = (NDocument)snapshotEntry.GetObject(chartControl);
+			snapshotEntry.Changed = false;
 			chartControl.Document = doc;
 
             if (!bEndTrackball)
