@@ -56,7 +56,7 @@ namespace Nevron.Chart
 			m_Chart.Fit2DAxisContent = false;
 			// The XORs below toggle flags rather than clear them, so they depend on this starting
 			// value.
-			m_Chart.lIlIIIIl11 = (lIlI1l1II1)((int)lIlI1l1II1.l1111I1l1l | (int)lIlI1l1II1.lIl111Il1l);
+			m_Chart.lIlIIIIl11 = lIlI1l1II1.l1111I1l1l | lIlI1l1II1.lIl111Il1l;
 
 			if (!area.lIII111I1l().m_UseTiledRendering)
 				m_Chart.lIlIIIIl11 ^= lIlI1l1II1.Horizontal;
