@@ -82,8 +82,7 @@ namespace GALNOTIA
             ProfileRootObject profileRootObject = JsonConvert.DeserializeObject<ProfileRootObject>(frmMain.GInstance.result);
             // The e-mail field is copied only when both the parsed object and its address are
             // present. Otherwise the user types the address by hand.
-            bool flag = profileRootObject != null && profileRootObject.emailAddressField != null;
-            if (flag)
+            if (profileRootObject != null && profileRootObject.emailAddressField != null)
             {
                 this.txtemailid.Text = Convert.ToString(profileRootObject.emailAddressField);
             }
@@ -161,8 +160,7 @@ namespace GALNOTIA
             // The cached profile JSON in frmMain.GInstance.result is reused across dialogs. If it
             // is empty, it is fetched now, but name and email stay null for this request because
             // only the else branch reads them.
-            bool flag = string.IsNullOrEmpty(frmMain.GInstance.result);
-            if (flag)
+            if (string.IsNullOrEmpty(frmMain.GInstance.result))
             {
                 string url = "https://profile.example/api/Profile/GetPersonalDetails";
                 frmMain.GInstance.result = frmMain.GInstance.StaticDataInstance.GetResponse(url, null, GetStaticData.Methods.GET, false, true, false, false, 2000000, false, false, false, true, false, false);
@@ -182,13 +180,11 @@ namespace GALNOTIA
                 // This service signals success with an empty reply string. Any other text,
                 // including an error body, counts as failure. Unlike the other report types, the
                 // reply is never parsed as JSON.
-                bool flag6 = ndata == "";
-                if (flag6)
+                if (ndata == "")
                 {
                     // The radio buttons and label are made visible again before closing. This
                     // branch only runs when the service replies with an empty string.
-                    bool flag7 = MyMessagebox.Show("Mail sent successfully !") == DialogResult.OK;
-                    if (flag7)
+                    if (MyMessagebox.Show("Mail sent successfully !") == DialogResult.OK)
                     {
                         this.label3.Visible = true;
                         this.nRdSendPDF.Visible = true;
@@ -198,8 +194,7 @@ namespace GALNOTIA
                 }
                 else
                 {
-                    bool flag8 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                    if (flag8)
+                    if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                     {
                         base.Close();
                     }
@@ -215,8 +210,7 @@ namespace GALNOTIA
         {
             // PDF is checked first and returns. Excel is sent only when PDF is not checked. If
             // neither radio is checked, nothing is sent. The designer starts with PDF checked.
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -250,11 +244,9 @@ namespace GALNOTIA
                     // pDFEXCELObject null or throws, and reading sts then fails inside the
                     // callback.
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag6 = !pDFEXCELObject.sts;
-                    if (flag6)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag7)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             // The dialog closes only when the message box returns OK. Dismissing
                             // the box any other way leaves the form open for another try.
@@ -265,8 +257,7 @@ namespace GALNOTIA
                     {
                         // On success the dialog closes after the user confirms, so the user cannot
                         // send a second format from the same dialog.
-                        bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag8)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -280,8 +271,7 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
                     bool pdf2 = false;
                     bool excel2 = true;
@@ -302,19 +292,16 @@ namespace GALNOTIA
                     mFTaxReportMailService2.CallbackMFTaxserviceMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
@@ -331,8 +318,7 @@ namespace GALNOTIA
         /// </summary>
         private void DisplayEquityTaxReportMail()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -344,19 +330,16 @@ namespace GALNOTIA
                 equityTaxMailservice.CallbackEquityTaxMailpdfexcel += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -369,8 +352,7 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
                     bool pdf2 = false;
                     bool excel2 = true;
@@ -379,19 +361,16 @@ namespace GALNOTIA
                     equityTaxMailservice2.CallbackEquityTaxMailpdfexcel += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
@@ -408,8 +387,7 @@ namespace GALNOTIA
         /// </summary>
         private void DipspalyFNOTaxReportMail()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -418,19 +396,16 @@ namespace GALNOTIA
                 fNOTaxReportMailService.CallbackFNOTaxserviceMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -443,8 +418,7 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
                     bool pdf2 = false;
                     bool excel2 = true;
@@ -453,19 +427,16 @@ namespace GALNOTIA
                     fNOTaxReportMailService2.CallbackFNOTaxserviceMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
@@ -481,8 +452,7 @@ namespace GALNOTIA
         /// </summary>
         private void DisplayLedgerBalanceMail()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -499,19 +469,16 @@ namespace GALNOTIA
                 ledgerReportMailService.CallbackLedgerReportMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -522,8 +489,7 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
                     bool pdf2 = false;
                     bool excel2 = true;
@@ -538,19 +504,16 @@ namespace GALNOTIA
                     ledgerReportMailService2.CallbackLedgerReportMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
@@ -563,8 +526,7 @@ namespace GALNOTIA
 
         private void DisplayCostChargesReport()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -581,19 +543,16 @@ namespace GALNOTIA
                 costChargesReportMailservice.CallBackCostChargesReportMailService += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -604,8 +563,7 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
                     bool pdf2 = false;
                     bool excel2 = true;
@@ -620,19 +578,16 @@ namespace GALNOTIA
                     costChargesReportMailservice2.CallBackCostChargesReportMailService += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
@@ -645,8 +600,7 @@ namespace GALNOTIA
 
         private void DisplayDivedendViewMail()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -664,19 +618,16 @@ namespace GALNOTIA
                 dividendViewReportMailService.CallbackDividendViewReportMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -689,8 +640,7 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
                     bool pdf2 = false;
                     bool excel2 = true;
@@ -706,19 +656,16 @@ namespace GALNOTIA
                     dividendViewReportMailService2.CallbackDividendViewReportMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
@@ -731,8 +678,7 @@ namespace GALNOTIA
 
         private void DisplayDPLTG()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -741,19 +687,16 @@ namespace GALNOTIA
                 daysPendingLongTermGainMailService.CallbackDPLTGserviceMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -766,8 +709,7 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
                     bool pdf2 = false;
                     bool excel2 = true;
@@ -776,19 +718,16 @@ namespace GALNOTIA
                     daysPendingLongTermGainMailService2.CallbackDPLTGserviceMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
@@ -801,8 +740,7 @@ namespace GALNOTIA
 
         private void DisplayDelayedPaymentInterest()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -819,19 +757,16 @@ namespace GALNOTIA
                 delayedPamentMailService.CallbackDelayedPICMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -842,8 +777,7 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
                     bool pdf2 = false;
                     bool excel2 = true;
@@ -858,19 +792,16 @@ namespace GALNOTIA
                     delayedPamentMailService2.CallbackDelayedPICMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
@@ -883,8 +814,7 @@ namespace GALNOTIA
 
         private void DisplayInterSettlementMail()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -901,19 +831,16 @@ namespace GALNOTIA
                 intersettlementChargesMailService.CallbackISCMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -924,8 +851,7 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
                     bool pdf2 = false;
                     bool excel2 = true;
@@ -940,19 +866,16 @@ namespace GALNOTIA
                     intersettlementChargesMailService2.CallbackISCMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
@@ -968,8 +891,7 @@ namespace GALNOTIA
         /// </summary>
         private void DisplayDPBillsMail()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -988,19 +910,16 @@ namespace GALNOTIA
                 dPBillMailService.CallbackDPBillReportMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -1011,8 +930,7 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
                     bool pdf2 = false;
                     bool excel2 = true;
@@ -1030,11 +948,9 @@ namespace GALNOTIA
                     dPBillMailService2.CallbackDPBillReportMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
@@ -1042,8 +958,7 @@ namespace GALNOTIA
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
@@ -1059,9 +974,8 @@ namespace GALNOTIA
         {
             // Escape closes the dialog only when no modifier key is held. Shift+Esc and similar
             // combinations go to the normal dialog-key handling.
-            bool flag = Control.ModifierKeys == Keys.None && keyData == Keys.Escape;
             bool result;
-            if (flag)
+            if (Control.ModifierKeys == Keys.None && keyData == Keys.Escape)
             {
                 // FindForm returns this form itself, so this closes the dialog.
                 // FocusEnabler.Enabler runs after the close so focus handling in the rest of the
@@ -1083,8 +997,7 @@ namespace GALNOTIA
         {
             // Only designer-created components are disposed here. Service objects created per
             // click are not tracked in components.
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
