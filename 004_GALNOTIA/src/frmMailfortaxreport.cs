@@ -273,23 +273,23 @@ namespace GALNOTIA
             {
                 if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
+                    bool pdf = false;
+                    bool excel = true;
                     this.txtemailid.Text.Trim();
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    string finyear2 = null;
-                    string finmonth2 = null;
-                    int curryr2 = 0;
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    string emailId = this.txtemailid.Text.Trim();
+                    string finyear = null;
+                    string finmonth = null;
+                    int curryr = 0;
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ' '
                     });
-                    finyear2 = fyear2[0];
-                    finmonth2 = fyear2[1];
-                    curryr2 = Convert.ToInt32(fyear2[2]);
-                    string schemetype2 = fyear2[3];
-                    MFTaxReportMailService mFTaxReportMailService2 = new MFTaxReportMailService();
-                    mFTaxReportMailService2.CallbackMFTaxserviceMail += delegate (string ndata)
+                    finyear = fyear[0];
+                    finmonth = fyear[1];
+                    curryr = Convert.ToInt32(fyear[2]);
+                    string schemetype = fyear[3];
+                    MFTaxReportMailService mFTaxReportMailService = new MFTaxReportMailService();
+                    mFTaxReportMailService.CallbackMFTaxserviceMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
                         if (!pDFEXCELObject.sts)
@@ -307,7 +307,7 @@ namespace GALNOTIA
                             }
                         }
                     };
-                    mFTaxReportMailService2.MFTaxservicepdfexcel(finyear2, finmonth2, emailId2, pdf2, excel2, itr, ltr, str, curryr2, schemetype2);
+                    mFTaxReportMailService.MFTaxservicepdfexcel(finyear, finmonth, emailId, pdf, excel, itr, ltr, str, curryr, schemetype);
                 }
             }
         }
@@ -354,11 +354,11 @@ namespace GALNOTIA
             {
                 if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    EquityTaxMailservice equityTaxMailservice2 = new EquityTaxMailservice();
-                    equityTaxMailservice2.CallbackEquityTaxMailpdfexcel += delegate (string ndata)
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    EquityTaxMailservice equityTaxMailservice = new EquityTaxMailservice();
+                    equityTaxMailservice.CallbackEquityTaxMailpdfexcel += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
                         if (!pDFEXCELObject.sts)
@@ -376,7 +376,7 @@ namespace GALNOTIA
                             }
                         }
                     };
-                    equityTaxMailservice2.EquityTaxMailservicepdfexcel(this.FinancialYear, emailId2, pdf2, excel2, itr, str, ltr);
+                    equityTaxMailservice.EquityTaxMailservicepdfexcel(this.FinancialYear, emailId, pdf, excel, itr, str, ltr);
                 }
             }
         }
@@ -420,11 +420,11 @@ namespace GALNOTIA
             {
                 if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    FNOTaxReportMailService fNOTaxReportMailService2 = new FNOTaxReportMailService();
-                    fNOTaxReportMailService2.CallbackFNOTaxserviceMail += delegate (string ndata)
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    FNOTaxReportMailService fNOTaxReportMailService = new FNOTaxReportMailService();
+                    fNOTaxReportMailService.CallbackFNOTaxserviceMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
                         if (!pDFEXCELObject.sts)
@@ -442,7 +442,7 @@ namespace GALNOTIA
                             }
                         }
                     };
-                    fNOTaxReportMailService2.FNOTaxservicepdfexcel(this.FinancialYear, emailId2, pdf2, excel2, itr);
+                    fNOTaxReportMailService.FNOTaxservicepdfexcel(this.FinancialYear, emailId, pdf, excel, itr);
                 }
             }
         }
@@ -491,17 +491,17 @@ namespace GALNOTIA
             {
                 if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ' '
                     });
-                    string finyear2 = fyear2[0];
-                    string finmonth2 = fyear2[1];
-                    LedgerReportMailService ledgerReportMailService2 = new LedgerReportMailService();
-                    ledgerReportMailService2.CallbackLedgerReportMail += delegate (string ndata)
+                    string finyear = fyear[0];
+                    string finmonth = fyear[1];
+                    LedgerReportMailService ledgerReportMailService = new LedgerReportMailService();
+                    ledgerReportMailService.CallbackLedgerReportMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
                         if (!pDFEXCELObject.sts)
@@ -519,7 +519,7 @@ namespace GALNOTIA
                             }
                         }
                     };
-                    ledgerReportMailService2.LedgerReportserviceMail(finyear2, finmonth2, emailId2, pdf2, excel2);
+                    ledgerReportMailService.LedgerReportserviceMail(finyear, finmonth, emailId, pdf, excel);
                 }
             }
         }
@@ -565,17 +565,17 @@ namespace GALNOTIA
             {
                 if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ' '
                     });
-                    string finyear2 = fyear2[0];
-                    string finmonth2 = fyear2[1];
-                    CostChargesReportMailservice costChargesReportMailservice2 = new CostChargesReportMailservice();
-                    costChargesReportMailservice2.CallBackCostChargesReportMailService += delegate (string ndata)
+                    string finyear = fyear[0];
+                    string finmonth = fyear[1];
+                    CostChargesReportMailservice costChargesReportMailservice = new CostChargesReportMailservice();
+                    costChargesReportMailservice.CallBackCostChargesReportMailService += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
                         if (!pDFEXCELObject.sts)
@@ -593,7 +593,7 @@ namespace GALNOTIA
                             }
                         }
                     };
-                    costChargesReportMailservice2.CostChargesReportMailservices(finyear2, finmonth2, emailId2, pdf2, excel2);
+                    costChargesReportMailservice.CostChargesReportMailservices(finyear, finmonth, emailId, pdf, excel);
                 }
             }
         }
@@ -642,18 +642,18 @@ namespace GALNOTIA
             {
                 if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ' '
                     });
-                    string finyear2 = fyear2[0];
-                    string finmonth2 = fyear2[1];
-                    string strType2 = fyear2[2];
-                    DividendViewReportMailService dividendViewReportMailService2 = new DividendViewReportMailService();
-                    dividendViewReportMailService2.CallbackDividendViewReportMail += delegate (string ndata)
+                    string finyear = fyear[0];
+                    string finmonth = fyear[1];
+                    string strType = fyear[2];
+                    DividendViewReportMailService dividendViewReportMailService = new DividendViewReportMailService();
+                    dividendViewReportMailService.CallbackDividendViewReportMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
                         if (!pDFEXCELObject.sts)
@@ -671,7 +671,7 @@ namespace GALNOTIA
                             }
                         }
                     };
-                    dividendViewReportMailService2.DividendViewReportserviceMail(finyear2, finmonth2, strType2, emailId2, pdf2, excel2);
+                    dividendViewReportMailService.DividendViewReportserviceMail(finyear, finmonth, strType, emailId, pdf, excel);
                 }
             }
         }
@@ -711,11 +711,11 @@ namespace GALNOTIA
             {
                 if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    DaysPendingLongTermGainMailService daysPendingLongTermGainMailService2 = new DaysPendingLongTermGainMailService();
-                    daysPendingLongTermGainMailService2.CallbackDPLTGserviceMail += delegate (string ndata)
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    DaysPendingLongTermGainMailService daysPendingLongTermGainMailService = new DaysPendingLongTermGainMailService();
+                    daysPendingLongTermGainMailService.CallbackDPLTGserviceMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
                         if (!pDFEXCELObject.sts)
@@ -733,7 +733,7 @@ namespace GALNOTIA
                             }
                         }
                     };
-                    daysPendingLongTermGainMailService2.DPLTGserviceMail(this.FinancialYear, emailId2, pdf2, excel2);
+                    daysPendingLongTermGainMailService.DPLTGserviceMail(this.FinancialYear, emailId, pdf, excel);
                 }
             }
         }
@@ -779,17 +779,17 @@ namespace GALNOTIA
             {
                 if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ' '
                     });
-                    string finyear2 = fyear2[0];
-                    string finmonth2 = fyear2[1];
-                    DelayedPamentMailService delayedPamentMailService2 = new DelayedPamentMailService();
-                    delayedPamentMailService2.CallbackDelayedPICMail += delegate (string ndata)
+                    string finyear = fyear[0];
+                    string finmonth = fyear[1];
+                    DelayedPamentMailService delayedPamentMailService = new DelayedPamentMailService();
+                    delayedPamentMailService.CallbackDelayedPICMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
                         if (!pDFEXCELObject.sts)
@@ -807,7 +807,7 @@ namespace GALNOTIA
                             }
                         }
                     };
-                    delayedPamentMailService2.DelayedPICserviceMail(finyear2, finmonth2, emailId2, pdf2, excel2);
+                    delayedPamentMailService.DelayedPICserviceMail(finyear, finmonth, emailId, pdf, excel);
                 }
             }
         }
@@ -853,17 +853,17 @@ namespace GALNOTIA
             {
                 if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ' '
                     });
-                    string finyear2 = fyear2[0];
-                    string finmonth2 = fyear2[1];
-                    IntersettlementChargesMailService intersettlementChargesMailService2 = new IntersettlementChargesMailService();
-                    intersettlementChargesMailService2.CallbackISCMail += delegate (string ndata)
+                    string finyear = fyear[0];
+                    string finmonth = fyear[1];
+                    IntersettlementChargesMailService intersettlementChargesMailService = new IntersettlementChargesMailService();
+                    intersettlementChargesMailService.CallbackISCMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
                         if (!pDFEXCELObject.sts)
@@ -881,7 +881,7 @@ namespace GALNOTIA
                             }
                         }
                     };
-                    intersettlementChargesMailService2.InerSettlementeMail(finyear2, finmonth2, emailId2, pdf2, excel2);
+                    intersettlementChargesMailService.InerSettlementeMail(finyear, finmonth, emailId, pdf, excel);
                 }
             }
         }
@@ -932,20 +932,20 @@ namespace GALNOTIA
             {
                 if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
                     // This must use the same ':' separator as the PDF branch. The caller builds
                     // this string in colon form for DP bills only.
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ':'
                     });
-                    string finyear2 = fyear2[0];
-                    string finmonth2 = fyear2[1];
-                    string finreq2 = fyear2[2];
-                    DPBillMailService dPBillMailService2 = new DPBillMailService();
-                    dPBillMailService2.CallbackDPBillReportMail += delegate (string ndata)
+                    string finyear = fyear[0];
+                    string finmonth = fyear[1];
+                    string finreq = fyear[2];
+                    DPBillMailService dPBillMailService = new DPBillMailService();
+                    dPBillMailService.CallbackDPBillReportMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
                         if (!pDFEXCELObject.sts)
@@ -964,7 +964,7 @@ namespace GALNOTIA
                             }
                         }
                     };
-                    dPBillMailService2.DPBillReportserviceMail(finyear2, finmonth2, finreq2, emailId2, pdf2, excel2);
+                    dPBillMailService.DPBillReportserviceMail(finyear, finmonth, finreq, emailId, pdf, excel);
                 }
             }
         }
