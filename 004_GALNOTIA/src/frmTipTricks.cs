@@ -21,19 +21,16 @@ namespace GALNOTIA
             base.ControlBox = false;
             // Any download failure, including the 30-second timeout, skips setup: no tip is shown
             // and the checkbox keeps its designer state.
-            bool flag = this.autotutread() == 1;
-            if (!flag)
+            if (this.autotutread() != 1)
             {
                 // With 10 tips, a saved position of 9 resets to 1, so the draw below picks from 1
                 // to 9 instead of only 9.
-                bool flag2 = Properties.Settings.Default.Tipcount == this.tutobj.Count - 1;
-                if (flag2)
+                if (Properties.Settings.Default.Tipcount == this.tutobj.Count - 1)
                 {
                     Properties.Settings.Default.Tipcount = 1;
                     Properties.Settings.Default.Save();
                 }
-                bool flag3 = Properties.Settings.Default.Tipcount > 0 && Properties.Settings.Default.Tipcount < this.tutobj.Count;
-                if (flag3)
+                if (Properties.Settings.Default.Tipcount > 0 && Properties.Settings.Default.Tipcount < this.tutobj.Count)
                 {
                     // Random.Next excludes the upper bound, so this picks an index from the saved
                     // position up to Count - 1.
@@ -43,15 +40,13 @@ namespace GALNOTIA
                 else
                 {
                     // With an empty list the box stays blank and ct stays 0.
-                    bool flag4 = this.tutobj.Count > 0;
-                    if (flag4)
+                    if (this.tutobj.Count > 0)
                     {
                         this.ct = frmTipTricks.getrandom.Next(0, this.tutobj.Count);
                         this.txtbxtip.Text = this.tutobj[0].ToString();
                     }
                 }
-                bool autoTips = Properties.Settings.Default.AutoTips;
-                if (autoTips)
+                if (Properties.Settings.Default.AutoTips)
                 {
                     this.pictureCheckBox.Checked = true;
                 }
@@ -78,8 +73,7 @@ namespace GALNOTIA
                     {
                         using (Stream responseStream = response.GetResponseStream())
                         {
-                            bool flag = responseStream != null;
-                            if (flag)
+                            if (responseStream != null)
                             {
                                 using (StreamReader sr = new StreamReader(responseStream, Encoding.GetEncoding("iso-8859-1")))
                                 {
@@ -88,8 +82,7 @@ namespace GALNOTIA
                                     {
                                         // A tip can span several lines: each "***" becomes a line
                                         // break, while each line of the file stays one tip.
-                                        bool flag2 = text.Contains("***");
-                                        if (flag2)
+                                        if (text.Contains("***"))
                                         {
                                             text = text.Replace("***", "\r\n");
                                         }
@@ -116,14 +109,12 @@ namespace GALNOTIA
         /// </summary>
         private void btnprevious_Click(object sender, EventArgs e)
         {
-            bool flag = this.ct < 0;
-            if (flag)
+            if (this.ct < 0)
             {
                 this.ct = 0;
             }
             this.ct--;
-            bool flag2 = this.ct >= 0;
-            if (flag2)
+            if (this.ct >= 0)
             {
                 this.txtbxtip.Clear();
                 this.txtbxtip.Text = this.tutobj[this.ct].ToString();
@@ -132,8 +123,7 @@ namespace GALNOTIA
 
         private void btnnext_Click(object sender, EventArgs e)
         {
-            bool flag = this.ct < 0;
-            if (flag)
+            if (this.ct < 0)
             {
                 this.ct = 0;
             }
@@ -153,8 +143,7 @@ namespace GALNOTIA
         /// </summary>
         private void pictureCheckBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag = this.pictureCheckBox.Checked;
-            if (flag)
+            if (this.pictureCheckBox.Checked)
             {
                 Properties.Settings.Default.AutoTips = true;
                 Properties.Settings.Default.Save();
@@ -181,8 +170,7 @@ namespace GALNOTIA
         /// </summary>
         private void frmTipTricks_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            bool flag = e.KeyData == Keys.Escape;
-            if (flag)
+            if (e.KeyData == Keys.Escape)
             {
                 Properties.Settings.Default.Tipcount = this.ct;
                 Properties.Settings.Default.Save();
@@ -198,15 +186,13 @@ namespace GALNOTIA
                 pen.Alignment = System.Drawing.Drawing2D.PenAlignment.Center;
                 pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                 // Only the title row and the checkbox row get a border.
-                bool flag = e.Row == 0;
-                if (flag)
+                if (e.Row == 0)
                 {
                     e.Graphics.DrawRectangle(pen, cellBounds);
                 }
                 else
                 {
-                    bool flag2 = e.Row == 2;
-                    if (flag2)
+                    if (e.Row == 2)
                     {
                         e.Graphics.DrawRectangle(pen, cellBounds);
                     }
@@ -224,8 +210,7 @@ namespace GALNOTIA
 
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
