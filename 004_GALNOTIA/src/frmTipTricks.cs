@@ -77,16 +77,16 @@ namespace GALNOTIA
                             {
                                 using (StreamReader sr = new StreamReader(responseStream, Encoding.GetEncoding("iso-8859-1")))
                                 {
-                                    string text = "";
-                                    while ((text = sr.ReadLine()) != null)
+                                    string line = "";
+                                    while ((line = sr.ReadLine()) != null)
                                     {
                                         // A tip can span several lines: each "***" becomes a line
                                         // break, while each line of the file stays one tip.
-                                        if (text.Contains("***"))
+                                        if (line.Contains("***"))
                                         {
-                                            text = text.Replace("***", "\r\n");
+                                            line = line.Replace("***", "\r\n");
                                         }
-                                        this.tutobj.Add(text.ToString());
+                                        this.tutobj.Add(line.ToString());
                                     }
                                 }
                             }
