@@ -256,15 +256,15 @@ namespace GALNOTIA
                     // shown as "-".
                     grideqty.Rows[r].Cells["AvgPrice"].Value = item.price == "null" || item.price == null ? "-" : item.price;
 
-                    decimal num1;
+                    decimal quantity;
                     // A failed parse leaves 0, so bad input shows "0.00 (0) ". Parsing uses the
                     // current culture.
-                    decimal.TryParse(item.quantity, out num1);
-                    decimal num2;
-                    decimal.TryParse(item.traded_percent, out num2);
+                    decimal.TryParse(item.quantity, out quantity);
+                    decimal tradedPercent;
+                    decimal.TryParse(item.traded_percent, out tradedPercent);
                     // For example, quantity "1234567" and traded_percent "0.456" give
                     // "1,234,567.00 (0.46) ", trailing space included.
-                    grideqty.Rows[r].Cells["QuantityTraded"].Value = String.Format("{0:#,0.00}", num1) + " (" + Math.Round(num2, 2) + ") ";
+                    grideqty.Rows[r].Cells["QuantityTraded"].Value = String.Format("{0:#,0.00}", quantity) + " (" + Math.Round(tradedPercent, 2) + ") ";
                     grideqty.Rows[r].Cells["SecurityType"].Value = (item.get_deal_type_display == "null" || item.get_deal_type_display == null) ? "-" : item.get_deal_type_display;
                     grideqty.Rows[r].Cells["ReportedOn"].Value = (item.date == "null" || item.date == null) ? "-" : item.date;
 
@@ -311,19 +311,19 @@ namespace GALNOTIA
                     grideqty.Rows[r].Cells["Designation"].Value = item.actor_category_text;
                     grideqty.Rows[r].Cells["AvgPrice"].Value = item.average_price == "null" || item.average_price == null ? "-" : item.average_price;
 
-                    decimal num1;
-                    decimal.TryParse(item.holding_change, out num1);
-                    decimal num2;
-                    decimal.TryParse(item.holdingP_change, out num2);
+                    decimal holdingChange;
+                    decimal.TryParse(item.holding_change, out holdingChange);
+                    decimal holdingPercentChange;
+                    decimal.TryParse(item.holdingP_change, out holdingPercentChange);
                     // For example, holding_change "-5000" and holdingP_change "0.1234" give
                     // "-5,000.00 (0.12) ".
-                    grideqty.Rows[r].Cells["QuantityTraded"].Value = String.Format("{0:#,0.00}", num1) + " (" + Math.Round(num2, 2) + ") ";
+                    grideqty.Rows[r].Cells["QuantityTraded"].Value = String.Format("{0:#,0.00}", holdingChange) + " (" + Math.Round(holdingPercentChange, 2) + ") ";
 
-                    decimal num3;
-                    decimal.TryParse(item.holding_after, out num3);
-                    decimal num4;
-                    decimal.TryParse(item.holdingP_after, out num4);
-                    grideqty.Rows[r].Cells["PostTransactionHolding"].Value = String.Format("{0:#,0.00}", num3) + " (" + Math.Round(num4, 2)+") ";
+                    decimal holdingAfter;
+                    decimal.TryParse(item.holding_after, out holdingAfter);
+                    decimal holdingPercentAfter;
+                    decimal.TryParse(item.holdingP_after, out holdingPercentAfter);
+                    grideqty.Rows[r].Cells["PostTransactionHolding"].Value = String.Format("{0:#,0.00}", holdingAfter) + " (" + Math.Round(holdingPercentAfter, 2)+") ";
 
                     grideqty.Rows[r].Cells["SecurityType"].Value = (item.security_type_text == "null" || item.security_type_text == null) ? "-" : item.security_type_text;
                     grideqty.Rows[r].Cells["ReportedOn"].Value = (item.report_date == "null" || item.report_date == null) ? "-" : item.report_date;
