@@ -1106,12 +1106,12 @@ namespace GALNOTIA
                     // stepped. For example, with lot 50 and step 1, 120 becomes 100 and then 150.
                     if (cbexchg.Text.Equals("NFO") || cbexchg.Text.Equals("BFO"))
                     {
-                        int num2 = Convert.ToInt32(a.Text);
-                        int num3 = Convert.ToInt32(m_bsi.LotSize);
-                        if (num2 % num3 != 0)
+                        int quantity = Convert.ToInt32(a.Text);
+                        int lotSize = Convert.ToInt32(m_bsi.LotSize);
+                        if (quantity % lotSize != 0)
                         {
-                            var num4 = num2 / num3;
-                            a.Text = (Convert.ToInt32(m_bsi.LotSize) * num4).ToString();
+                            var lots = quantity / lotSize;
+                            a.Text = (Convert.ToInt32(m_bsi.LotSize) * lots).ToString();
                         }
 
                         a.Text = (Convert.ToInt32(a.Text) + (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)) > 0 ? (Convert.ToInt32(a.Text) + (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)).ToString() : a.Text;
