@@ -1460,10 +1460,10 @@ namespace GALNOTIA
 
             Task.Run(() =>
             {
-                var result1 = frmMain.GInstance.StaticDataInstance.GetResponse(string.Format("https://nd.broker.example/mw-eq/eq/limits/checkmargin/{0}", frmMain.GInstance.AccID), frmMain.GInstance.StaticDataInstance.checkMargin_Rs(productType, qty, Action, orderType, limitPrice, triggerPrice, bsi.StreamingSymbol, "", ""), GetStaticData.Methods.POST, true, false, false, false, 2000000, false, false, false, true, false, false);
-                if (result1 != null)
+                var result = frmMain.GInstance.StaticDataInstance.GetResponse(string.Format("https://nd.broker.example/mw-eq/eq/limits/checkmargin/{0}", frmMain.GInstance.AccID), frmMain.GInstance.StaticDataInstance.checkMargin_Rs(productType, qty, Action, orderType, limitPrice, triggerPrice, bsi.StreamingSymbol, "", ""), GetStaticData.Methods.POST, true, false, false, false, 2000000, false, false, false, true, false, false);
+                if (result != null)
                 {
-                    var cmro = JsonConvert.DeserializeObject<CheckMarginRootobject>(result1);
+                    var cmro = JsonConvert.DeserializeObject<CheckMarginRootobject>(result);
 
                     this.BeginInvoke(new MethodInvoker(delegate
                     {
