@@ -117,30 +117,30 @@ namespace GALNOTIA
 			this.gridfndshistorystatus.Invoke(new MethodInvoker(() => this.gridfndshistorystatus.Rows.Clear()));
 			// The server gets dates as month/day/year with invariant digits. For example, day 5 of
 			// month 3 is sent as "03/05/" followed by the four-digit year.
-			string str = DateTime.Parse(Convert.ToString(this.datefrom.Value)).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-			string str1 = DateTime.Parse(Convert.ToString(this.dateTo.Value)).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-			string str2 = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/transferstatus/", frmMain.GInstance.AccID, "?rTyp=PAYIN&sDt=", str, "&eDt=", str1), null, GetStaticData.Methods.GET, true, false, false, false, 0x1e8480, false, false, false, true, false, false);
-			if (str2 != null)
+			string fromDate = DateTime.Parse(Convert.ToString(this.datefrom.Value)).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+			string toDate = DateTime.Parse(Convert.ToString(this.dateTo.Value)).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+			string response = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/transferstatus/", frmMain.GInstance.AccID, "?rTyp=PAYIN&sDt=", fromDate, "&eDt=", toDate), null, GetStaticData.Methods.GET, true, false, false, false, 0x1e8480, false, false, false, true, false, false);
+			if (response != null)
 			{
-				NewFundHistoryRootobject newFundHistoryRootobject = JsonConvert.DeserializeObject<NewFundHistoryRootobject>(str2);
-				if (newFundHistoryRootobject.data != null && newFundHistoryRootobject.data.trnSt.Length != 0)
+				NewFundHistoryRootobject payinHistory = JsonConvert.DeserializeObject<NewFundHistoryRootobject>(response);
+				if (payinHistory.data != null && payinHistory.data.trnSt.Length != 0)
 				{
 					this.ispayin = true;
-					this.gridfndshistorystatus.Invoke(new MethodInvoker(() => this.loaddata(newFundHistoryRootobject, "Add Fund")));
+					this.gridfndshistorystatus.Invoke(new MethodInvoker(() => this.loaddata(payinHistory, "Add Fund")));
 				}
 				else
 				{
 					this.ispayin = false;
 				}
 			}
-			str2 = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/transferstatus/", frmMain.GInstance.AccID, "?rTyp=PAYOUT&sDt=", str, "&eDt=", str1), null, GetStaticData.Methods.GET, true, false, false, false, 0x1e8480, false, false, false, true, false, false);
-			if (str2 != null)
+			response = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/transferstatus/", frmMain.GInstance.AccID, "?rTyp=PAYOUT&sDt=", fromDate, "&eDt=", toDate), null, GetStaticData.Methods.GET, true, false, false, false, 0x1e8480, false, false, false, true, false, false);
+			if (response != null)
 			{
-				NewFundHistoryRootobject newFundHistoryRootobject1 = JsonConvert.DeserializeObject<NewFundHistoryRootobject>(str2);
-				if (newFundHistoryRootobject1.data != null && newFundHistoryRootobject1.data.trnSt.Length != 0)
+				NewFundHistoryRootobject payoutHistory = JsonConvert.DeserializeObject<NewFundHistoryRootobject>(response);
+				if (payoutHistory.data != null && payoutHistory.data.trnSt.Length != 0)
 				{
 					this.ispayout = true;
-					this.gridfndshistorystatus.Invoke(new MethodInvoker(() => this.loaddata(newFundHistoryRootobject1, "Withdraw Fund")));
+					this.gridfndshistorystatus.Invoke(new MethodInvoker(() => this.loaddata(payoutHistory, "Withdraw Fund")));
 				}
 				else
 				{
