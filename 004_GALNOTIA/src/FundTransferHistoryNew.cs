@@ -163,20 +163,20 @@ namespace GALNOTIA
 					// Invoke blocks until the row is added, so the lambda reads i before the loop
 					// moves it on.
 					this.gridfndshistorystatus.Invoke(new MethodInvoker(() => {
-						int num = this.gridfndshistorystatus.Rows.Add();
-						this.gridfndshistorystatus.Rows[num].Cells["Request_Type"].Value = sts;
-						this.gridfndshistorystatus.Rows[num].Cells["paymentmode"].Value = fundhistory.data.trnSt[i].payMd;
-						this.gridfndshistorystatus.Rows[num].Cells["bankname"].Value = fundhistory.data.trnSt[i].bnkName;
-						this.gridfndshistorystatus.Rows[num].Cells["accountnumber"].Value = fundhistory.data.trnSt[i].bnkAccNo;
-						this.gridfndshistorystatus.Rows[num].Cells["upiid"].Value = fundhistory.data.trnSt[i].upi;
-						this.gridfndshistorystatus.Rows[num].Cells["Instruction_Num"].Value = fundhistory.data.trnSt[i].instNo;
-						this.gridfndshistorystatus.Rows[num].Cells["Amount"].Value = fundhistory.data.trnSt[i].trnsAmt;
-						this.gridfndshistorystatus.Rows[num].Cells["Remarks"].Value = fundhistory.data.trnSt[i].rmk;
-						this.gridfndshistorystatus.Rows[num].Cells["Segment"].Value = fundhistory.data.trnSt[i].seg;
-						this.gridfndshistorystatus.Rows[num].Cells["Reference_Num"].Value = fundhistory.data.trnSt[i].refNo;
-						this.gridfndshistorystatus.Rows[num].Cells["StatusDate"].Value = string.Concat(fundhistory.data.trnSt[i].dt, " ", fundhistory.data.trnSt[i].tm);
-						this.gridfndshistorystatus.Rows[num].Cells["Status"].Value = fundhistory.data.trnSt[i].sts;
-						this.gridfndshistorystatus.Rows[num].Cells["ledgerstr"].Value = fundhistory.data.trnSt[i].ldgrNm;
+						int rowIndex = this.gridfndshistorystatus.Rows.Add();
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Request_Type"].Value = sts;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["paymentmode"].Value = fundhistory.data.trnSt[i].payMd;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["bankname"].Value = fundhistory.data.trnSt[i].bnkName;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["accountnumber"].Value = fundhistory.data.trnSt[i].bnkAccNo;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["upiid"].Value = fundhistory.data.trnSt[i].upi;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Instruction_Num"].Value = fundhistory.data.trnSt[i].instNo;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Amount"].Value = fundhistory.data.trnSt[i].trnsAmt;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Remarks"].Value = fundhistory.data.trnSt[i].rmk;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Segment"].Value = fundhistory.data.trnSt[i].seg;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Reference_Num"].Value = fundhistory.data.trnSt[i].refNo;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["StatusDate"].Value = string.Concat(fundhistory.data.trnSt[i].dt, " ", fundhistory.data.trnSt[i].tm);
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Status"].Value = fundhistory.data.trnSt[i].sts;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["ledgerstr"].Value = fundhistory.data.trnSt[i].ldgrNm;
 						// The text put in the Edit cell decides what a click does later. "Verify"
 						// applies to PAYIN rows and "Edit" to PAYOUT rows. A blank cell makes the
 						// click do nothing.
@@ -185,32 +185,32 @@ namespace GALNOTIA
 							case "PAYIN":
 								if (fundhistory.data.trnSt[i].verify.Equals("true"))
 								{
-									this.gridfndshistorystatus.Rows[num].Cells["Edit"].Value = "Verify";
-									this.gridfndshistorystatus.Rows[num].Cells["Edit"].Style.BackColor = System.Drawing.Color.FromArgb(0, 62, 0);
-									this.gridfndshistorystatus.Rows[num].Cells["Edit"].Style.SelectionBackColor = System.Drawing.Color.FromArgb(0, 62, 0);
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Value = "Verify";
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Style.BackColor = System.Drawing.Color.FromArgb(0, 62, 0);
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Style.SelectionBackColor = System.Drawing.Color.FromArgb(0, 62, 0);
 								}
 								break;
 							case "PAYOUT":
 								if (fundhistory.data.trnSt[i].edit.Equals("true"))
 								{
-									this.gridfndshistorystatus.Rows[num].Cells["Edit"].Value = "Edit";
-									this.gridfndshistorystatus.Rows[num].Cells["Edit"].Style.BackColor = System.Drawing.Color.FromArgb(0, 62, 0);
-									this.gridfndshistorystatus.Rows[num].Cells["Edit"].Style.SelectionBackColor = System.Drawing.Color.FromArgb(0, 62, 0);
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Value = "Edit";
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Style.BackColor = System.Drawing.Color.FromArgb(0, 62, 0);
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Style.SelectionBackColor = System.Drawing.Color.FromArgb(0, 62, 0);
 								}
 								if (fundhistory.data.trnSt[i].cancel.Equals("true"))
 								{
-									this.gridfndshistorystatus.Rows[num].Cells["Cancel"].Value = "Cancel";
-									this.gridfndshistorystatus.Rows[num].Cells["Cancel"].Style.BackColor = System.Drawing.Color.Red;
-									this.gridfndshistorystatus.Rows[num].Cells["Cancel"].Style.SelectionBackColor = System.Drawing.Color.Red;
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Cancel"].Value = "Cancel";
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Cancel"].Style.BackColor = System.Drawing.Color.Red;
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Cancel"].Style.SelectionBackColor = System.Drawing.Color.Red;
 								}
 								break;
 							// For other request types both buttons get blank text. The large top
 							// padding leaves no room to draw the button face.
 							default:
-								this.gridfndshistorystatus.Rows[num].Cells["Edit"].Value = "";
-								this.gridfndshistorystatus.Rows[num].Cells["Cancel"].Value = "";
-								((DataGridViewButtonCell)this.gridfndshistorystatus.Rows[num].Cells["Edit"]).Style.Padding = new System.Windows.Forms.Padding(0, 200, 0, 0);
-								((DataGridViewButtonCell)this.gridfndshistorystatus.Rows[num].Cells["Cancel"]).Style.Padding = new System.Windows.Forms.Padding(0, 200, 0, 0);
+								this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Value = "";
+								this.gridfndshistorystatus.Rows[rowIndex].Cells["Cancel"].Value = "";
+								((DataGridViewButtonCell)this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"]).Style.Padding = new System.Windows.Forms.Padding(0, 200, 0, 0);
+								((DataGridViewButtonCell)this.gridfndshistorystatus.Rows[rowIndex].Cells["Cancel"]).Style.Padding = new System.Windows.Forms.Padding(0, 200, 0, 0);
 								break;
 						}
 					}));
@@ -246,10 +246,10 @@ namespace GALNOTIA
 				{
 					// The verify request is sent by user name with the row's instruction number. A
 					// null response shows nothing and leaves the grid unchanged.
-					string item = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/verify/transferstatus/", frmMain.GInstance.UserName), frmMain.GInstance.StaticDataInstance.Get_VerifyFundStatus(this.gridfndshistorystatus.Rows[e.RowIndex].Cells["Instruction_Num"].Value.ToString()), GetStaticData.Methods.PUT, true, false, false, false, 0x1e8480, false, true, false, true, false, false);
-					if (item != null)
+					string response = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/verify/transferstatus/", frmMain.GInstance.UserName), frmMain.GInstance.StaticDataInstance.Get_VerifyFundStatus(this.gridfndshistorystatus.Rows[e.RowIndex].Cells["Instruction_Num"].Value.ToString()), GetStaticData.Methods.PUT, true, false, false, false, 0x1e8480, false, true, false, true, false, false);
+					if (response != null)
 					{
-						MyMessagebox.Show(JsonConvert.DeserializeObject<FunVerifyRootObject>(item).data.message);
+						MyMessagebox.Show(JsonConvert.DeserializeObject<FunVerifyRootObject>(response).data.message);
 						// Reloads the list so the row's status and buttons reflect the
 						// verification.
 						this.btnsubmit.PerformClick();
