@@ -326,45 +326,45 @@ namespace GALNOTIA
         {
             try
             {
-                BasicStockInformation selectedsearchstockinfo1 = new BasicStockInformation();
+                BasicStockInformation selectedsearchstockinfo = new BasicStockInformation();
                 if (e.KeyData == Keys.Return)
                 {
                     if (((DataGridView)sender).SelectedRows[0].Index > -1)
                     {
                         // The three visible cells joined by commas must equal
                         // SearchFormatter.ToString(), or the lookup below finds nothing.
-                        string searchelementselect1 = searchdgv.SelectedRows[0].Cells[0].Value.ToString() + "," + searchdgv.SelectedRows[0].Cells[1].Value.ToString() + "," + searchdgv.SelectedRows[0].Cells[2].Value.ToString();
+                        string searchelementselect = searchdgv.SelectedRows[0].Cells[0].Value.ToString() + "," + searchdgv.SelectedRows[0].Cells[1].Value.ToString() + "," + searchdgv.SelectedRows[0].Cells[2].Value.ToString();
                         searchtb.Text = searchdgv.SelectedRows[0].Cells[1].Value.ToString();
                         searchtb.Focus();
                         searchtb.SelectAll();
-                        SearchFormatter searchelementindexobj1 = ContractFileCaching.Bingolist.Find(delegate (SearchFormatter n1)
+                        SearchFormatter searchelementindexobj = ContractFileCaching.Bingolist.Find(delegate (SearchFormatter n)
                         {
-                            return n1.ToString().Equals(searchelementselect1);
+                            return n.ToString().Equals(searchelementselect);
                         });
-                        if (searchelementindexobj1 != null)
+                        if (searchelementindexobj != null)
                         {
                             // The cache is chosen from the "NFO:" or "BFO:" tag inside the row key.
-                            if (searchelementselect1.Contains("NFO:") && ContractFileCaching.NFOdick[searchelementindexobj1.InstrumenetType][searchelementindexobj1.Symbol].Item3.Exists(n => n.CompanyName.Equals(searchelementindexobj1.CompanyName)))
+                            if (searchelementselect.Contains("NFO:") && ContractFileCaching.NFOdick[searchelementindexobj.InstrumenetType][searchelementindexobj.Symbol].Item3.Exists(n => n.CompanyName.Equals(searchelementindexobj.CompanyName)))
                             {
-                                selectedsearchstockinfo1 = ContractFileCaching.NFOdick[searchelementindexobj1.InstrumenetType][searchelementindexobj1.Symbol].Item3.First(n =>
-                                    n.CompanyName.Equals(searchelementindexobj1.CompanyName));
+                                selectedsearchstockinfo = ContractFileCaching.NFOdick[searchelementindexobj.InstrumenetType][searchelementindexobj.Symbol].Item3.First(n =>
+                                    n.CompanyName.Equals(searchelementindexobj.CompanyName));
                             }
 
-                            if (searchelementselect1.Contains("BFO:") && ContractFileCaching.BFOdick[searchelementindexobj1.InstrumenetType][searchelementindexobj1.Symbol].Item3.Exists(n => n.CompanyName.Equals(searchelementindexobj1.CompanyName)))
+                            if (searchelementselect.Contains("BFO:") && ContractFileCaching.BFOdick[searchelementindexobj.InstrumenetType][searchelementindexobj.Symbol].Item3.Exists(n => n.CompanyName.Equals(searchelementindexobj.CompanyName)))
                             {
-                                selectedsearchstockinfo1 = ContractFileCaching.BFOdick[searchelementindexobj1.InstrumenetType][searchelementindexobj1.Symbol].Item3.First(n =>
-                                    n.CompanyName.Equals(searchelementindexobj1.CompanyName));
+                                selectedsearchstockinfo = ContractFileCaching.BFOdick[searchelementindexobj.InstrumenetType][searchelementindexobj.Symbol].Item3.First(n =>
+                                    n.CompanyName.Equals(searchelementindexobj.CompanyName));
                             }
 
-                            mardata.margsym = selectedsearchstockinfo1.StreamingSymbol;
-                            mardata.margexchange = selectedsearchstockinfo1.Exchange;
-                            mardata.marginstumenttype = selectedsearchstockinfo1.InstrumentType;
-                            mardata.margcontract = selectedsearchstockinfo1.CompanyName;
-                            mardata.margexpdate = selectedsearchstockinfo1.ExpiryDate;
-                            mardata.margcepe = selectedsearchstockinfo1.CEPE;
-                            mardata.margstrikeprice = selectedsearchstockinfo1.StrikePrice;
-                            mardata.margcompany = selectedsearchstockinfo1.Symbol;
-                            mardata.marglotsize = selectedsearchstockinfo1.LotSize;
+                            mardata.margsym = selectedsearchstockinfo.StreamingSymbol;
+                            mardata.margexchange = selectedsearchstockinfo.Exchange;
+                            mardata.marginstumenttype = selectedsearchstockinfo.InstrumentType;
+                            mardata.margcontract = selectedsearchstockinfo.CompanyName;
+                            mardata.margexpdate = selectedsearchstockinfo.ExpiryDate;
+                            mardata.margcepe = selectedsearchstockinfo.CEPE;
+                            mardata.margstrikeprice = selectedsearchstockinfo.StrikePrice;
+                            mardata.margcompany = selectedsearchstockinfo.Symbol;
+                            mardata.marglotsize = selectedsearchstockinfo.LotSize;
 
                             lblotsize.Text = mardata.marglotsize;
                             // The placeholder check leaves quantity at zero when nothing real was
@@ -978,8 +978,8 @@ namespace GALNOTIA
             // Runs on the UI thread because it reads grid rows and writes labels.
             gridmargin.Invoke((MethodInvoker)delegate
             {
-                List<Marginlistadd> list2 = new List<Marginlistadd>();
-                list2.Clear();
+                List<Marginlistadd> legs = new List<Marginlistadd>();
+                legs.Clear();
                 double runningtotalmargin = 0.0;
 
                 foreach (SymGridViewRow row in gridmargin.Rows)
@@ -998,7 +998,7 @@ namespace GALNOTIA
                         loadbuysell = "SELL";
                     }
 
-                    list2.Add(new Marginlistadd
+                    legs.Add(new Marginlistadd
                     {
                         sym = row.Symbol.ToString(),
                         qty = row.Cells["Qty"].Value.ToString(),
@@ -1015,9 +1015,9 @@ namespace GALNOTIA
                 {
                     loadbuysells = "SELL";
                 }
-                // The first row supplies the main symbol, quantity and side. list2 holds every
+                // The first row supplies the main symbol, quantity and side. legs holds every
                 // leg, including that first row.
-                string result = frmMain.GInstance.StaticDataInstance.GetResponse("https://broker.example/mw-eq/eq/span/calculate", GetStaticData.get_PayoutURL_RS(gridmargin.Rows[0].Symbol.ToString(), gridmargin.Rows[0].Cells["Qty"].Value.ToString(), loadbuysells, list2), GetStaticData.Methods.POST, false, false, false, false, 2000000, false, false, false, true, false, false);
+                string result = frmMain.GInstance.StaticDataInstance.GetResponse("https://broker.example/mw-eq/eq/span/calculate", GetStaticData.get_PayoutURL_RS(gridmargin.Rows[0].Symbol.ToString(), gridmargin.Rows[0].Cells["Qty"].Value.ToString(), loadbuysells, legs), GetStaticData.Methods.POST, false, false, false, false, 2000000, false, false, false, true, false, false);
                 if (result != null)
                 {
                     MargincalcRootObject mrc = JsonConvert.DeserializeObject<MargincalcRootObject>(result);
@@ -1364,15 +1364,15 @@ namespace GALNOTIA
                                 runningtotalmargin += Convert.ToDouble(row.Cells["TotalMargin"].Value);
                             }
 
-                            string result2 =
+                            string combinedResult =
                                 frmMain.GInstance.StaticDataInstance.GetResponse("https://broker.example/mw-eq/eq/span/calculate",
                                     GetStaticData.get_PayoutURL_RS(mardata.margsym, mardata.margqty,
                                         mardata.margaction, marginlistaddele), GetStaticData.Methods.POST,
                                     false, false, false, false, 2000000, false, false, false, true, false, false);
-                            Console.WriteLine(result2);
-                            if (result2 != null)
+                            Console.WriteLine(combinedResult);
+                            if (combinedResult != null)
                             {
-                                mrc = JsonConvert.DeserializeObject<MargincalcRootObject>(result2);
+                                mrc = JsonConvert.DeserializeObject<MargincalcRootObject>(combinedResult);
                                 if (mrc != null && mrc.data != null)
                                 {
                                     lbspan.Text = getindcurency(mrc.data.spMgn);
