@@ -17,10 +17,10 @@ namespace GALNOTIA
             try
             {
                 // A NaN realised percentage becomes 0 so the rounded cell shows 0.
-                dynamic A_3 = !double.IsNaN(Convert.ToDouble(item.RealisedGLPerc)) ? Convert.ToDouble(item.RealisedGLPerc) : 0d;
+                dynamic realisedPercent = !double.IsNaN(Convert.ToDouble(item.RealisedGLPerc)) ? Convert.ToDouble(item.RealisedGLPerc) : 0d;
 
                 // Same NaN-to-0 rule for the unrealised percentage.
-                dynamic A_4 = !double.IsNaN(Convert.ToDouble(item.ChangeInPerc)) ? Convert.ToDouble(item.ChangeInPerc) : 0d;
+                dynamic unrealisedPercent = !double.IsNaN(Convert.ToDouble(item.ChangeInPerc)) ? Convert.ToDouble(item.ChangeInPerc) : 0d;
 
                 // Holdings without a symbol fall back to the stock name, so the key for the grid
                 // row and the table row is never the null symbol.
@@ -38,9 +38,9 @@ namespace GALNOTIA
                             Math.Round(Convert.ToDouble(item.InvestedValue), 2),//Investedvalue
                             Math.Round(Convert.ToDouble(item.DaysGL), 2),//Day Gl
                             Math.Round(Convert.ToDouble(item.UnRealisedGainLoss), 2),//Un Gl
-                            Math.Round(A_4, 2),//Perchange
+                            Math.Round(unrealisedPercent, 2),//Perchange
                             Math.Round(Convert.ToDouble(item.RealisedGL), 2),//Realised
-                            Math.Round(A_3, 2));
+                            Math.Round(realisedPercent, 2));
 
                 // Only a strictly positive change is green, so a zero change shows red.
                 mportfolio.Rows[key].Cells["ltppchange"].Style.ForeColor = Convert.ToDouble(item.LTPChgP) > 0 ? Color.Green : Color.Red;
