@@ -115,13 +115,13 @@ namespace GALNOTIA
                             }
                             else
                             {
-                                Logger.Error((object)"No Data Available");
+                                Logger.Error("No Data Available");
                                 MyMessagebox.Show("No Data Available");
                             }
                         }
                         catch (Exception ex)
                         {
-                            Logger.Error((object)(ex.Message + ex.StackTrace));
+                            Logger.Error(ex.Message + ex.StackTrace);
                         }
                     }
                     else if (cbqtysort.Text.ToString() == "Positive Holding")
@@ -151,7 +151,7 @@ namespace GALNOTIA
                         }
                         catch (Exception ex)
                         {
-                            Logger.Error((object)(ex.Message + ex.StackTrace));
+                            Logger.Error(ex.Message + ex.StackTrace);
                         }
                     }
                     else if (cbqtysort.Text.ToString() == "Zero Holding")
@@ -180,7 +180,7 @@ namespace GALNOTIA
                             }
                             else
                             {
-                                Logger.Error((object)"No Data Available");
+                                Logger.Error("No Data Available");
                                 MyMessagebox.Show("No Data Available");
                             }
 
@@ -188,7 +188,7 @@ namespace GALNOTIA
 
                         catch (Exception ex)
                         {
-                            Logger.Error((object)(ex.Message + ex.StackTrace));
+                            Logger.Error(ex.Message + ex.StackTrace);
                         }
 
                     }
@@ -198,7 +198,7 @@ namespace GALNOTIA
             {
                 // The outer handler logs only the message without the stack trace. A failure
                 // leaves the labels and grid in whatever state they had reached.
-                Logger.Error((object)ex.Message);
+                Logger.Error(ex.Message);
             }
         }
 
@@ -299,13 +299,13 @@ namespace GALNOTIA
                                 }
                                 else
                                 {
-                                    Logger.Warn((object)"No Data Available");
+                                    Logger.Warn("No Data Available");
                                     MyMessagebox.Show("No Data Available");
                                 }
                             }
                             catch (Exception ex)
                             {
-                                Logger.Error((object)(ex.Message + ex.StackTrace));
+                                Logger.Error(ex.Message + ex.StackTrace);
                             }
                         }
                         else if (cbqtysort.Text.ToString() == "Positive Holding")
@@ -349,7 +349,7 @@ namespace GALNOTIA
                             }
                             catch (Exception ex)
                             {
-                                Logger.Error((object)(ex.Message + ex.StackTrace));
+                                Logger.Error(ex.Message + ex.StackTrace);
                             }
 
 
@@ -408,13 +408,13 @@ namespace GALNOTIA
                                 }
                                 else
                                 {
-                                    Logger.Warn((object)"No Data Available");
+                                    Logger.Warn("No Data Available");
                                     MyMessagebox.Show("No Data Available");
                                 }
                             }
                             catch (Exception ex)
                             {
-                                Logger.Error((object)(ex.Message + ex.StackTrace));
+                                Logger.Error(ex.Message + ex.StackTrace);
                             }
 
 
@@ -511,13 +511,13 @@ namespace GALNOTIA
                             }
                             else
                             {
-                                Logger.Warn((object)"No Data Available");
+                                Logger.Warn("No Data Available");
                                 MyMessagebox.Show("No Data Available");
                             }
                         }
                         catch (Exception ex)
                         {
-                            Logger.Error((object)(ex.Message + ex.StackTrace));
+                            Logger.Error(ex.Message + ex.StackTrace);
                         }
                     }
                     else if (cbqtysort.Text.ToString() == "Positive Holding")
@@ -551,13 +551,13 @@ namespace GALNOTIA
                             }
                             else
                             {
-                                Logger.Warn((object)"No Data Available");
+                                Logger.Warn("No Data Available");
                                 MyMessagebox.Show("No Data Available");
                             }
                         }
                         catch (Exception ex)
                         {
-                            Logger.Error((object)(ex.Message + ex.StackTrace));
+                            Logger.Error(ex.Message + ex.StackTrace);
                         }
 
                     }
@@ -604,14 +604,14 @@ namespace GALNOTIA
                             }
                             else
                             {
-                                Logger.Warn((object)"No Data Available");
+                                Logger.Warn("No Data Available");
                                 MyMessagebox.Show("No Data Available");
                             }
                         }
 
                         catch (Exception ex)
                         {
-                            Logger.Error((object)(ex.Message + ex.StackTrace));
+                            Logger.Error(ex.Message + ex.StackTrace);
                         }
 
 
@@ -624,7 +624,7 @@ namespace GALNOTIA
             }
             catch (Exception ex)
             {
-                Logger.Error((object)ex.Message);
+                Logger.Error(ex.Message);
             }
         }
 
@@ -688,7 +688,7 @@ namespace GALNOTIA
             }
             catch (Exception ex)
             {
-                Logger.Error((object)ex.Message);
+                Logger.Error(ex.Message);
             }
         }
         #endregion
