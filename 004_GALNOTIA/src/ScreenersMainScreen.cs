@@ -358,7 +358,7 @@ namespace GALNOTIA
                     lbhead.Text = headtext;
                     // The description of the screen is shown under the grid, prefixed with "Info
                     // :- ".
-                    txtnote.Text = "Info :- " + ((object)screenerdata["description"]).ToString();
+                    txtnote.Text = "Info :- " + screenerdata["description"].ToString();
 
 
                     // With no rows, the grid is left cleared under the new header and note, and
@@ -396,14 +396,14 @@ namespace GALNOTIA
                     {
                         // The server's currentPrice column is skipped because the fixed LTP column
                         // already uses that name and is fed by ticks.
-                        if (!((object)respcol[i]["unique_name"]).ToString().Equals("currentPrice"))
+                        if (!respcol[i]["unique_name"].ToString().Equals("currentPrice"))
                         {
 
-                            gridscreener.Columns.Add(((object)respcol[i]["unique_name"]).ToString(),
-                                                                ((object)respcol[i]["name"]).ToString());
+                            gridscreener.Columns.Add(respcol[i]["unique_name"].ToString(),
+                                                                respcol[i]["name"].ToString());
                             gridscreener.BestFitColumn(i);
-                            gridscreener.Columns[((object)respcol[i]["unique_name"]).ToString()].MinimumWidth = 80;
-                            gridscreener.Columns[((object)respcol[i]["unique_name"]).ToString()].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                            gridscreener.Columns[respcol[i]["unique_name"].ToString()].MinimumWidth = 80;
+                            gridscreener.Columns[respcol[i]["unique_name"].ToString()].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
 
                         }
@@ -420,17 +420,17 @@ namespace GALNOTIA
 
                         // The NSE symbol is preferred and BSE is the fallback. A row with neither
                         // is dropped, so the grid can have fewer rows than tableData.
-                        if ((object)responseJson[i]["nseSym"] == null)
+                        if (responseJson[i]["nseSym"] == null)
                         {
-                            if ((object)responseJson[i]["bseSym"] == null)
+                            if (responseJson[i]["bseSym"] == null)
                             {
                                 continue;
                             }
-                            symboltostream = ((object)responseJson[i]["bseSym"]).ToString();
+                            symboltostream = responseJson[i]["bseSym"].ToString();
                         }
                         else
                         {
-                            symboltostream = ((object)responseJson[i]["nseSym"]).ToString();
+                            symboltostream = responseJson[i]["nseSym"].ToString();
                         }
 
 
@@ -464,11 +464,11 @@ namespace GALNOTIA
 
 
 
-                        gridscreener.Rows[rowindex].Cells["Scrip"].Value = ((object)responseJson[i]["dpName"]).ToString();
+                        gridscreener.Rows[rowindex].Cells["Scrip"].Value = responseJson[i]["dpName"].ToString();
                         gridscreener.Columns["Scrip"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                         gridscreener.Columns["Scrip"].MinimumWidth = 150;
 
-                        gridscreener.Rows[rowindex].Cells["currentPrice"].Value = ((object)responseJson[i]["currentPrice"]).ToString();
+                        gridscreener.Rows[rowindex].Cells["currentPrice"].Value = responseJson[i]["currentPrice"].ToString();
                         gridscreener.Columns["currentPrice"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                         gridscreener.Columns["currentPrice"].MinimumWidth = 80;
                         gridscreener.Columns["currentPrice"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -483,7 +483,7 @@ namespace GALNOTIA
                                 try
                                 {
                                     gridscreener.Rows[rowindex].Cells[gridscreener.Columns[j].Name].Value =
-                                                                    ((object)responseJson[i][gridscreener.Columns[j].Name])?.ToString();
+                                                                    responseJson[i][gridscreener.Columns[j].Name]?.ToString();
                                     gridscreener.Columns[gridscreener.Columns[j].Name].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                                     gridscreener.Columns[gridscreener.Columns[j].Name].MinimumWidth = 80;
                                     gridscreener.Columns[gridscreener.Columns[j].Name].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
