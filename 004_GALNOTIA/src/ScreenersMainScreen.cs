@@ -621,7 +621,7 @@ namespace GALNOTIA
         private void gridscreener_SymOperation(object sender, SymOperationStateArgs e)
         {
             int rowindex = gridscreener.SelectedRows[0].Index;
-            bool flag = e.accessedViaShortcut;
+            bool viaShortcut = e.accessedViaShortcut;
 
             String ExcSym = string.Empty;
 
@@ -670,7 +670,7 @@ namespace GALNOTIA
                 case "Set Alert":
                     // Set Alert only runs from the menu. The command has no shortcut, and a
                     // shortcut-flagged call is ignored.
-                    if (flag) break;
+                    if (viaShortcut) break;
                     SymOperations.Instance.SymSetAlert(this, gridscreener.Rows[rowindex].Symbol);
                     break;
                 case "Normal Basket Order":
