@@ -374,20 +374,20 @@ namespace GALNOTIA
                     gridscreener.Columns.Add("currentPrice", "LTP");
                     gridscreener.Columns.Add("Scrip", "Scrip");
 
-                    DataGridViewButtonColumn dataGridViewButtonColumn1 = new DataGridViewButtonColumn();
-                    dataGridViewButtonColumn1.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                    dataGridViewButtonColumn1.Width = 35;
-                    dataGridViewButtonColumn1.HeaderText = "";
-                    dataGridViewButtonColumn1.Name = "btnbuy";
-                    gridscreener.Columns.Add(dataGridViewButtonColumn1);
+                    DataGridViewButtonColumn buyColumn = new DataGridViewButtonColumn();
+                    buyColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                    buyColumn.Width = 35;
+                    buyColumn.HeaderText = "";
+                    buyColumn.Name = "btnbuy";
+                    gridscreener.Columns.Add(buyColumn);
 
 
-                    DataGridViewButtonColumn dataGridViewButtonColumn = new DataGridViewButtonColumn();
-                    dataGridViewButtonColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                    dataGridViewButtonColumn.Width = 35;
-                    dataGridViewButtonColumn.HeaderText = "";
-                    dataGridViewButtonColumn.Name = "btnsell";
-                    gridscreener.Columns.Add(dataGridViewButtonColumn);
+                    DataGridViewButtonColumn sellColumn = new DataGridViewButtonColumn();
+                    sellColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                    sellColumn.Width = 35;
+                    sellColumn.HeaderText = "";
+                    sellColumn.Name = "btnsell";
+                    gridscreener.Columns.Add(sellColumn);
 
 
 
@@ -444,21 +444,21 @@ namespace GALNOTIA
 
 
                         int rowindex = gridscreener.Rows.Count - 1;
-                        DataGridViewButtonCell dataGridViewButtonCell = (DataGridViewButtonCell)gridscreener.Rows[rowindex].Cells["btnbuy"];
-                        dataGridViewButtonCell.FlatStyle = FlatStyle.Flat;
-                        dataGridViewButtonCell.Style.Padding = new Padding(-2, 0, -2, 0);
-                        dataGridViewButtonCell.Style.BackColor = Color.Green;
-                        dataGridViewButtonCell.Style.SelectionBackColor = Color.Green;
+                        DataGridViewButtonCell buyCell = (DataGridViewButtonCell)gridscreener.Rows[rowindex].Cells["btnbuy"];
+                        buyCell.FlatStyle = FlatStyle.Flat;
+                        buyCell.Style.Padding = new Padding(-2, 0, -2, 0);
+                        buyCell.Style.BackColor = Color.Green;
+                        buyCell.Style.SelectionBackColor = Color.Green;
                         // The button text is what CellClick and openbasketorder test. Every row
                         // built here gets "B" and "S".
                         gridscreener.Rows[rowindex].Cells["btnbuy"].Value = "B";
 
 
-                        DataGridViewButtonCell dataGridViewButtonCell2 = (DataGridViewButtonCell)gridscreener.Rows[rowindex].Cells["btnsell"];
-                        dataGridViewButtonCell2.FlatStyle = FlatStyle.Flat;
-                        dataGridViewButtonCell2.Style.Padding = new Padding(-2, 0, -2, 0);
-                        dataGridViewButtonCell2.Style.BackColor = Color.Red;
-                        dataGridViewButtonCell2.Style.SelectionBackColor = Color.Red;
+                        DataGridViewButtonCell sellCell = (DataGridViewButtonCell)gridscreener.Rows[rowindex].Cells["btnsell"];
+                        sellCell.FlatStyle = FlatStyle.Flat;
+                        sellCell.Style.Padding = new Padding(-2, 0, -2, 0);
+                        sellCell.Style.BackColor = Color.Red;
+                        sellCell.Style.SelectionBackColor = Color.Red;
                         gridscreener.Rows[rowindex].Cells["btnsell"].Value = "S";
 
 
