@@ -601,50 +601,50 @@ namespace GALNOTIA
                                         var val = pocoType.GetProperty(col.Name).GetValue(instrument).ToString();
                                         // Turnover is divided by 100 and rounded to 2 places. For
                                         // example, 123456 becomes 1234.56.
-                                        var val1 = Math.Round(Convert.ToDouble(val) / 100, 2);
-                                        val = val1.ToString();
+                                        var rounded = Math.Round(Convert.ToDouble(val) / 100, 2);
+                                        val = rounded.ToString();
                                         symGridView1.Rows[rowName].Cells[col.Name].Value = val;
                                     }
                                     break;
                                 case "volume":
                                     {
                                         var val = pocoType.GetProperty(col.Name).GetValue(instrument).ToString();
-                                        var val1 = Math.Round(Convert.ToDouble(val), 2);
+                                        var rounded = Math.Round(Convert.ToDouble(val), 2);
                                         // Rounds to 2 places, but "0,0" prints no decimals. For
                                         // example, 1234567.4 becomes "12,34,567".
-                                        val = val1.ToString("0,0", cuInfo);
+                                        val = rounded.ToString("0,0", cuInfo);
                                         symGridView1.Rows[rowName].Cells[col.Name].Value = val;
                                     }
                                     break;
                                 case "Volume":
                                     {
                                         var val = pocoType.GetProperty(col.Name).GetValue(instrument).ToString();
-                                        var val1 = Math.Round(Convert.ToDouble(val), 2);
-                                        val = val1.ToString("0,0", cuInfo);
+                                        var rounded = Math.Round(Convert.ToDouble(val), 2);
+                                        val = rounded.ToString("0,0", cuInfo);
                                         symGridView1.Rows[rowName].Cells[col.Name].Value = val;
                                     }
                                     break;
                                 case "ydVol":
                                     {
                                         var val = pocoType.GetProperty(col.Name).GetValue(instrument).ToString();
-                                        var val1 = Math.Round(Convert.ToDouble(val), 2);
-                                        val = val1.ToString("0,0", cuInfo);
+                                        var rounded = Math.Round(Convert.ToDouble(val), 2);
+                                        val = rounded.ToString("0,0", cuInfo);
                                         symGridView1.Rows[rowName].Cells[col.Name].Value = val;
                                     }
                                     break;
                                 case "ydDvol":
                                     {
                                         var val = pocoType.GetProperty(col.Name).GetValue(instrument).ToString();
-                                        var val1 = Math.Round(Convert.ToDouble(val), 2);
-                                        val = val1.ToString("0,0", cuInfo);
+                                        var rounded = Math.Round(Convert.ToDouble(val), 2);
+                                        val = rounded.ToString("0,0", cuInfo);
                                         symGridView1.Rows[rowName].Cells[col.Name].Value = val;
                                     }
                                     break;
                                 case "avg30dVol":
                                     {
                                         var val = pocoType.GetProperty(col.Name).GetValue(instrument).ToString();
-                                        var val1 = Math.Round(Convert.ToDouble(val), 2);
-                                        val = val1.ToString("0,0", cuInfo);
+                                        var rounded = Math.Round(Convert.ToDouble(val), 2);
+                                        val = rounded.ToString("0,0", cuInfo);
                                         symGridView1.Rows[rowName].Cells[col.Name].Value = val;
                                     }
                                     break;
