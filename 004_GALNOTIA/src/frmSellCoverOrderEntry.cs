@@ -1090,7 +1090,7 @@ namespace GALNOTIA
         {
             if (((Control)sender).Name.Equals(tbqty.Name) || ((Control)sender).Name.Equals(tbdiscqty.Name))
             {
-                TextBox a = (TextBox)sender;
+                TextBox qtyBox = (TextBox)sender;
                 if (e.KeyCode == Keys.Up)
                 {
                     int ConfigQty;
@@ -1106,20 +1106,20 @@ namespace GALNOTIA
                     // stepped. For example, with lot 50 and step 1, 120 becomes 100 and then 150.
                     if (cbexchg.Text.Equals("NFO") || cbexchg.Text.Equals("BFO"))
                     {
-                        int quantity = Convert.ToInt32(a.Text);
+                        int quantity = Convert.ToInt32(qtyBox.Text);
                         int lotSize = Convert.ToInt32(m_bsi.LotSize);
                         if (quantity % lotSize != 0)
                         {
                             var lots = quantity / lotSize;
-                            a.Text = (Convert.ToInt32(m_bsi.LotSize) * lots).ToString();
+                            qtyBox.Text = (Convert.ToInt32(m_bsi.LotSize) * lots).ToString();
                         }
 
-                        a.Text = (Convert.ToInt32(a.Text) + (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)) > 0 ? (Convert.ToInt32(a.Text) + (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)).ToString() : a.Text;
+                        qtyBox.Text = (Convert.ToInt32(qtyBox.Text) + (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)) > 0 ? (Convert.ToInt32(qtyBox.Text) + (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)).ToString() : qtyBox.Text;
 
                     }
                     else
                     {
-                        a.Text = (Convert.ToInt32(a.Text) + (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)) > 0 ? (Convert.ToInt32(a.Text) + (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)).ToString() : a.Text;
+                        qtyBox.Text = (Convert.ToInt32(qtyBox.Text) + (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)) > 0 ? (Convert.ToInt32(qtyBox.Text) + (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)).ToString() : qtyBox.Text;
                     }
 
                 }
@@ -1134,7 +1134,7 @@ namespace GALNOTIA
                         ConfigQty = Convert.ToInt32(configcheckforQty());
                     // The step down is refused if it would reach zero or below, so the smallest
                     // quantity left is what was there before the press.
-                    a.Text = (Convert.ToInt32(a.Text) - (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)) > 0 ? (Convert.ToInt32(a.Text) - (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)).ToString() : a.Text;
+                    qtyBox.Text = (Convert.ToInt32(qtyBox.Text) - (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)) > 0 ? (Convert.ToInt32(qtyBox.Text) - (Convert.ToInt32(m_bsi.LotSize) * ConfigQty)).ToString() : qtyBox.Text;
                 }
             }
             if (((Control)sender).Name.Equals(tbtriggerprice.Name))
