@@ -1101,12 +1101,12 @@ namespace GALNOTIA
             if (mardata.margexchange.Equals("NFO"))
             {
                 lbcompany.Text = mardata.margcompany + " - " + mardata.margexpdate;
-                List<string> list = ContractFileCaching.NFOdick[mardata.marginstumenttype][mardata.margcompany].Item2[mardata.margexpdate];
+                List<string> strikePrices = ContractFileCaching.NFOdick[mardata.marginstumenttype][mardata.margcompany].Item2[mardata.margexpdate];
                 cbstrikeprice.Items.Clear();
-                list.Sort();
-                foreach (string a in list)
+                strikePrices.Sort();
+                foreach (string strikePrice in strikePrices)
                 {
-                    cbstrikeprice.Items.Add(a);
+                    cbstrikeprice.Items.Add(strikePrice);
                 }
 
                 lblotsizeoptonedit.Text = mardata.marglotsize;
@@ -1117,12 +1117,12 @@ namespace GALNOTIA
             if (mardata.margexchange.Equals("BFO"))
             {
                 lbcompany.Text = mardata.margcompany + " - " + mardata.margexpdate;
-                List<string> list = ContractFileCaching.BFOdick[mardata.marginstumenttype][mardata.margcompany].Item2[mardata.margexpdate];
+                List<string> strikePrices = ContractFileCaching.BFOdick[mardata.marginstumenttype][mardata.margcompany].Item2[mardata.margexpdate];
                 cbstrikeprice.Items.Clear();
-                list.Sort();
-                foreach (string a in list)
+                strikePrices.Sort();
+                foreach (string strikePrice in strikePrices)
                 {
-                    cbstrikeprice.Items.Add(a);
+                    cbstrikeprice.Items.Add(strikePrice);
                 }
 
                 lblotsizeoptonedit.Text = mardata.marglotsize;
