@@ -358,7 +358,7 @@ namespace GALNOTIA
                     lbhead.Text = headtext;
                     // The description of the screen is shown under the grid, prefixed with "Info
                     // :- ".
-                    txtnote.Text = "Info :- " + ((object)screenerdata["description"]).ToString();
+                    txtnote.Text = "Info :- " + screenerdata["description"].ToString();
 
 
                     // With no rows, the grid is left cleared under the new header and note, and
@@ -374,20 +374,20 @@ namespace GALNOTIA
                     gridscreener.Columns.Add("currentPrice", "LTP");
                     gridscreener.Columns.Add("Scrip", "Scrip");
 
-                    DataGridViewButtonColumn dataGridViewButtonColumn1 = new DataGridViewButtonColumn();
-                    dataGridViewButtonColumn1.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                    dataGridViewButtonColumn1.Width = 35;
-                    dataGridViewButtonColumn1.HeaderText = "";
-                    dataGridViewButtonColumn1.Name = "btnbuy";
-                    gridscreener.Columns.Add(dataGridViewButtonColumn1);
+                    DataGridViewButtonColumn buyColumn = new DataGridViewButtonColumn();
+                    buyColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                    buyColumn.Width = 35;
+                    buyColumn.HeaderText = "";
+                    buyColumn.Name = "btnbuy";
+                    gridscreener.Columns.Add(buyColumn);
 
 
-                    DataGridViewButtonColumn dataGridViewButtonColumn = new DataGridViewButtonColumn();
-                    dataGridViewButtonColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
-                    dataGridViewButtonColumn.Width = 35;
-                    dataGridViewButtonColumn.HeaderText = "";
-                    dataGridViewButtonColumn.Name = "btnsell";
-                    gridscreener.Columns.Add(dataGridViewButtonColumn);
+                    DataGridViewButtonColumn sellColumn = new DataGridViewButtonColumn();
+                    sellColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                    sellColumn.Width = 35;
+                    sellColumn.HeaderText = "";
+                    sellColumn.Name = "btnsell";
+                    gridscreener.Columns.Add(sellColumn);
 
 
 
@@ -396,14 +396,14 @@ namespace GALNOTIA
                     {
                         // The server's currentPrice column is skipped because the fixed LTP column
                         // already uses that name and is fed by ticks.
-                        if (!((object)respcol[i]["unique_name"]).ToString().Equals("currentPrice"))
+                        if (!respcol[i]["unique_name"].ToString().Equals("currentPrice"))
                         {
 
-                            gridscreener.Columns.Add(((object)respcol[i]["unique_name"]).ToString(),
-                                                                ((object)respcol[i]["name"]).ToString());
+                            gridscreener.Columns.Add(respcol[i]["unique_name"].ToString(),
+                                                                respcol[i]["name"].ToString());
                             gridscreener.BestFitColumn(i);
-                            gridscreener.Columns[((object)respcol[i]["unique_name"]).ToString()].MinimumWidth = 80;
-                            gridscreener.Columns[((object)respcol[i]["unique_name"]).ToString()].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                            gridscreener.Columns[respcol[i]["unique_name"].ToString()].MinimumWidth = 80;
+                            gridscreener.Columns[respcol[i]["unique_name"].ToString()].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
 
 
                         }
@@ -420,17 +420,17 @@ namespace GALNOTIA
 
                         // The NSE symbol is preferred and BSE is the fallback. A row with neither
                         // is dropped, so the grid can have fewer rows than tableData.
-                        if ((object)responseJson[i]["nseSym"] == null)
+                        if (responseJson[i]["nseSym"] == null)
                         {
-                            if ((object)responseJson[i]["bseSym"] == null)
+                            if (responseJson[i]["bseSym"] == null)
                             {
                                 continue;
                             }
-                            symboltostream = ((object)responseJson[i]["bseSym"]).ToString();
+                            symboltostream = responseJson[i]["bseSym"].ToString();
                         }
                         else
                         {
-                            symboltostream = ((object)responseJson[i]["nseSym"]).ToString();
+                            symboltostream = responseJson[i]["nseSym"].ToString();
                         }
 
 
@@ -444,31 +444,31 @@ namespace GALNOTIA
 
 
                         int rowindex = gridscreener.Rows.Count - 1;
-                        DataGridViewButtonCell dataGridViewButtonCell = (DataGridViewButtonCell)gridscreener.Rows[rowindex].Cells["btnbuy"];
-                        dataGridViewButtonCell.FlatStyle = FlatStyle.Flat;
-                        dataGridViewButtonCell.Style.Padding = new Padding(-2, 0, -2, 0);
-                        dataGridViewButtonCell.Style.BackColor = Color.Green;
-                        dataGridViewButtonCell.Style.SelectionBackColor = Color.Green;
+                        DataGridViewButtonCell buyCell = (DataGridViewButtonCell)gridscreener.Rows[rowindex].Cells["btnbuy"];
+                        buyCell.FlatStyle = FlatStyle.Flat;
+                        buyCell.Style.Padding = new Padding(-2, 0, -2, 0);
+                        buyCell.Style.BackColor = Color.Green;
+                        buyCell.Style.SelectionBackColor = Color.Green;
                         // The button text is what CellClick and openbasketorder test. Every row
                         // built here gets "B" and "S".
                         gridscreener.Rows[rowindex].Cells["btnbuy"].Value = "B";
 
 
-                        DataGridViewButtonCell dataGridViewButtonCell2 = (DataGridViewButtonCell)gridscreener.Rows[rowindex].Cells["btnsell"];
-                        dataGridViewButtonCell2.FlatStyle = FlatStyle.Flat;
-                        dataGridViewButtonCell2.Style.Padding = new Padding(-2, 0, -2, 0);
-                        dataGridViewButtonCell2.Style.BackColor = Color.Red;
-                        dataGridViewButtonCell2.Style.SelectionBackColor = Color.Red;
+                        DataGridViewButtonCell sellCell = (DataGridViewButtonCell)gridscreener.Rows[rowindex].Cells["btnsell"];
+                        sellCell.FlatStyle = FlatStyle.Flat;
+                        sellCell.Style.Padding = new Padding(-2, 0, -2, 0);
+                        sellCell.Style.BackColor = Color.Red;
+                        sellCell.Style.SelectionBackColor = Color.Red;
                         gridscreener.Rows[rowindex].Cells["btnsell"].Value = "S";
 
 
 
 
-                        gridscreener.Rows[rowindex].Cells["Scrip"].Value = ((object)responseJson[i]["dpName"]).ToString();
+                        gridscreener.Rows[rowindex].Cells["Scrip"].Value = responseJson[i]["dpName"].ToString();
                         gridscreener.Columns["Scrip"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                         gridscreener.Columns["Scrip"].MinimumWidth = 150;
 
-                        gridscreener.Rows[rowindex].Cells["currentPrice"].Value = ((object)responseJson[i]["currentPrice"]).ToString();
+                        gridscreener.Rows[rowindex].Cells["currentPrice"].Value = responseJson[i]["currentPrice"].ToString();
                         gridscreener.Columns["currentPrice"].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                         gridscreener.Columns["currentPrice"].MinimumWidth = 80;
                         gridscreener.Columns["currentPrice"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
@@ -483,7 +483,7 @@ namespace GALNOTIA
                                 try
                                 {
                                     gridscreener.Rows[rowindex].Cells[gridscreener.Columns[j].Name].Value =
-                                                                    ((object)responseJson[i][gridscreener.Columns[j].Name])?.ToString();
+                                                                    responseJson[i][gridscreener.Columns[j].Name]?.ToString();
                                     gridscreener.Columns[gridscreener.Columns[j].Name].AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
                                     gridscreener.Columns[gridscreener.Columns[j].Name].MinimumWidth = 80;
                                     gridscreener.Columns[gridscreener.Columns[j].Name].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
@@ -621,7 +621,7 @@ namespace GALNOTIA
         private void gridscreener_SymOperation(object sender, SymOperationStateArgs e)
         {
             int rowindex = gridscreener.SelectedRows[0].Index;
-            bool flag = e.accessedViaShortcut;
+            bool viaShortcut = e.accessedViaShortcut;
 
             String ExcSym = string.Empty;
 
@@ -670,7 +670,7 @@ namespace GALNOTIA
                 case "Set Alert":
                     // Set Alert only runs from the menu. The command has no shortcut, and a
                     // shortcut-flagged call is ignored.
-                    if (flag) break;
+                    if (viaShortcut) break;
                     SymOperations.Instance.SymSetAlert(this, gridscreener.Rows[rowindex].Symbol);
                     break;
                 case "Normal Basket Order":

@@ -82,8 +82,7 @@ namespace GALNOTIA
             ProfileRootObject profileRootObject = JsonConvert.DeserializeObject<ProfileRootObject>(frmMain.GInstance.result);
             // The e-mail field is copied only when both the parsed object and its address are
             // present. Otherwise the user types the address by hand.
-            bool flag = profileRootObject != null && profileRootObject.emailAddressField != null;
-            if (flag)
+            if (profileRootObject != null && profileRootObject.emailAddressField != null)
             {
                 this.txtemailid.Text = Convert.ToString(profileRootObject.emailAddressField);
             }
@@ -161,8 +160,7 @@ namespace GALNOTIA
             // The cached profile JSON in frmMain.GInstance.result is reused across dialogs. If it
             // is empty, it is fetched now, but name and email stay null for this request because
             // only the else branch reads them.
-            bool flag = string.IsNullOrEmpty(frmMain.GInstance.result);
-            if (flag)
+            if (string.IsNullOrEmpty(frmMain.GInstance.result))
             {
                 string url = "https://profile.example/api/Profile/GetPersonalDetails";
                 frmMain.GInstance.result = frmMain.GInstance.StaticDataInstance.GetResponse(url, null, GetStaticData.Methods.GET, false, true, false, false, 2000000, false, false, false, true, false, false);
@@ -182,13 +180,11 @@ namespace GALNOTIA
                 // This service signals success with an empty reply string. Any other text,
                 // including an error body, counts as failure. Unlike the other report types, the
                 // reply is never parsed as JSON.
-                bool flag6 = ndata == "";
-                if (flag6)
+                if (ndata == "")
                 {
                     // The radio buttons and label are made visible again before closing. This
                     // branch only runs when the service replies with an empty string.
-                    bool flag7 = MyMessagebox.Show("Mail sent successfully !") == DialogResult.OK;
-                    if (flag7)
+                    if (MyMessagebox.Show("Mail sent successfully !") == DialogResult.OK)
                     {
                         this.label3.Visible = true;
                         this.nRdSendPDF.Visible = true;
@@ -198,8 +194,7 @@ namespace GALNOTIA
                 }
                 else
                 {
-                    bool flag8 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                    if (flag8)
+                    if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                     {
                         base.Close();
                     }
@@ -215,8 +210,7 @@ namespace GALNOTIA
         {
             // PDF is checked first and returns. Excel is sent only when PDF is not checked. If
             // neither radio is checked, nothing is sent. The designer starts with PDF checked.
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -250,11 +244,9 @@ namespace GALNOTIA
                     // pDFEXCELObject null or throws, and reading sts then fails inside the
                     // callback.
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag6 = !pDFEXCELObject.sts;
-                    if (flag6)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag7)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             // The dialog closes only when the message box returns OK. Dismissing
                             // the box any other way leaves the form open for another try.
@@ -265,8 +257,7 @@ namespace GALNOTIA
                     {
                         // On success the dialog closes after the user confirms, so the user cannot
                         // send a second format from the same dialog.
-                        bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag8)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -280,47 +271,43 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
+                    bool pdf = false;
+                    bool excel = true;
                     this.txtemailid.Text.Trim();
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    string finyear2 = null;
-                    string finmonth2 = null;
-                    int curryr2 = 0;
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    string emailId = this.txtemailid.Text.Trim();
+                    string finyear = null;
+                    string finmonth = null;
+                    int curryr = 0;
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ' '
                     });
-                    finyear2 = fyear2[0];
-                    finmonth2 = fyear2[1];
-                    curryr2 = Convert.ToInt32(fyear2[2]);
-                    string schemetype2 = fyear2[3];
-                    MFTaxReportMailService mFTaxReportMailService2 = new MFTaxReportMailService();
-                    mFTaxReportMailService2.CallbackMFTaxserviceMail += delegate (string ndata)
+                    finyear = fyear[0];
+                    finmonth = fyear[1];
+                    curryr = Convert.ToInt32(fyear[2]);
+                    string schemetype = fyear[3];
+                    MFTaxReportMailService mFTaxReportMailService = new MFTaxReportMailService();
+                    mFTaxReportMailService.CallbackMFTaxserviceMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                     };
-                    mFTaxReportMailService2.MFTaxservicepdfexcel(finyear2, finmonth2, emailId2, pdf2, excel2, itr, ltr, str, curryr2, schemetype2);
+                    mFTaxReportMailService.MFTaxservicepdfexcel(finyear, finmonth, emailId, pdf, excel, itr, ltr, str, curryr, schemetype);
                 }
             }
         }
@@ -331,8 +318,7 @@ namespace GALNOTIA
         /// </summary>
         private void DisplayEquityTaxReportMail()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -344,19 +330,16 @@ namespace GALNOTIA
                 equityTaxMailservice.CallbackEquityTaxMailpdfexcel += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -369,35 +352,31 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    EquityTaxMailservice equityTaxMailservice2 = new EquityTaxMailservice();
-                    equityTaxMailservice2.CallbackEquityTaxMailpdfexcel += delegate (string ndata)
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    EquityTaxMailservice equityTaxMailservice = new EquityTaxMailservice();
+                    equityTaxMailservice.CallbackEquityTaxMailpdfexcel += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                     };
-                    equityTaxMailservice2.EquityTaxMailservicepdfexcel(this.FinancialYear, emailId2, pdf2, excel2, itr, str, ltr);
+                    equityTaxMailservice.EquityTaxMailservicepdfexcel(this.FinancialYear, emailId, pdf, excel, itr, str, ltr);
                 }
             }
         }
@@ -408,8 +387,7 @@ namespace GALNOTIA
         /// </summary>
         private void DipspalyFNOTaxReportMail()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -418,19 +396,16 @@ namespace GALNOTIA
                 fNOTaxReportMailService.CallbackFNOTaxserviceMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -443,35 +418,31 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    FNOTaxReportMailService fNOTaxReportMailService2 = new FNOTaxReportMailService();
-                    fNOTaxReportMailService2.CallbackFNOTaxserviceMail += delegate (string ndata)
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    FNOTaxReportMailService fNOTaxReportMailService = new FNOTaxReportMailService();
+                    fNOTaxReportMailService.CallbackFNOTaxserviceMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                     };
-                    fNOTaxReportMailService2.FNOTaxservicepdfexcel(this.FinancialYear, emailId2, pdf2, excel2, itr);
+                    fNOTaxReportMailService.FNOTaxservicepdfexcel(this.FinancialYear, emailId, pdf, excel, itr);
                 }
             }
         }
@@ -481,8 +452,7 @@ namespace GALNOTIA
         /// </summary>
         private void DisplayLedgerBalanceMail()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -499,19 +469,16 @@ namespace GALNOTIA
                 ledgerReportMailService.CallbackLedgerReportMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -522,49 +489,44 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ' '
                     });
-                    string finyear2 = fyear2[0];
-                    string finmonth2 = fyear2[1];
-                    LedgerReportMailService ledgerReportMailService2 = new LedgerReportMailService();
-                    ledgerReportMailService2.CallbackLedgerReportMail += delegate (string ndata)
+                    string finyear = fyear[0];
+                    string finmonth = fyear[1];
+                    LedgerReportMailService ledgerReportMailService = new LedgerReportMailService();
+                    ledgerReportMailService.CallbackLedgerReportMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                     };
-                    ledgerReportMailService2.LedgerReportserviceMail(finyear2, finmonth2, emailId2, pdf2, excel2);
+                    ledgerReportMailService.LedgerReportserviceMail(finyear, finmonth, emailId, pdf, excel);
                 }
             }
         }
 
         private void DisplayCostChargesReport()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -581,19 +543,16 @@ namespace GALNOTIA
                 costChargesReportMailservice.CallBackCostChargesReportMailService += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -604,49 +563,44 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ' '
                     });
-                    string finyear2 = fyear2[0];
-                    string finmonth2 = fyear2[1];
-                    CostChargesReportMailservice costChargesReportMailservice2 = new CostChargesReportMailservice();
-                    costChargesReportMailservice2.CallBackCostChargesReportMailService += delegate (string ndata)
+                    string finyear = fyear[0];
+                    string finmonth = fyear[1];
+                    CostChargesReportMailservice costChargesReportMailservice = new CostChargesReportMailservice();
+                    costChargesReportMailservice.CallBackCostChargesReportMailService += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                     };
-                    costChargesReportMailservice2.CostChargesReportMailservices(finyear2, finmonth2, emailId2, pdf2, excel2);
+                    costChargesReportMailservice.CostChargesReportMailservices(finyear, finmonth, emailId, pdf, excel);
                 }
             }
         }
 
         private void DisplayDivedendViewMail()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -664,19 +618,16 @@ namespace GALNOTIA
                 dividendViewReportMailService.CallbackDividendViewReportMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -689,50 +640,45 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ' '
                     });
-                    string finyear2 = fyear2[0];
-                    string finmonth2 = fyear2[1];
-                    string strType2 = fyear2[2];
-                    DividendViewReportMailService dividendViewReportMailService2 = new DividendViewReportMailService();
-                    dividendViewReportMailService2.CallbackDividendViewReportMail += delegate (string ndata)
+                    string finyear = fyear[0];
+                    string finmonth = fyear[1];
+                    string strType = fyear[2];
+                    DividendViewReportMailService dividendViewReportMailService = new DividendViewReportMailService();
+                    dividendViewReportMailService.CallbackDividendViewReportMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                     };
-                    dividendViewReportMailService2.DividendViewReportserviceMail(finyear2, finmonth2, strType2, emailId2, pdf2, excel2);
+                    dividendViewReportMailService.DividendViewReportserviceMail(finyear, finmonth, strType, emailId, pdf, excel);
                 }
             }
         }
 
         private void DisplayDPLTG()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -741,19 +687,16 @@ namespace GALNOTIA
                 daysPendingLongTermGainMailService.CallbackDPLTGserviceMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -766,43 +709,38 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    DaysPendingLongTermGainMailService daysPendingLongTermGainMailService2 = new DaysPendingLongTermGainMailService();
-                    daysPendingLongTermGainMailService2.CallbackDPLTGserviceMail += delegate (string ndata)
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    DaysPendingLongTermGainMailService daysPendingLongTermGainMailService = new DaysPendingLongTermGainMailService();
+                    daysPendingLongTermGainMailService.CallbackDPLTGserviceMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                     };
-                    daysPendingLongTermGainMailService2.DPLTGserviceMail(this.FinancialYear, emailId2, pdf2, excel2);
+                    daysPendingLongTermGainMailService.DPLTGserviceMail(this.FinancialYear, emailId, pdf, excel);
                 }
             }
         }
 
         private void DisplayDelayedPaymentInterest()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -819,19 +757,16 @@ namespace GALNOTIA
                 delayedPamentMailService.CallbackDelayedPICMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -842,49 +777,44 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ' '
                     });
-                    string finyear2 = fyear2[0];
-                    string finmonth2 = fyear2[1];
-                    DelayedPamentMailService delayedPamentMailService2 = new DelayedPamentMailService();
-                    delayedPamentMailService2.CallbackDelayedPICMail += delegate (string ndata)
+                    string finyear = fyear[0];
+                    string finmonth = fyear[1];
+                    DelayedPamentMailService delayedPamentMailService = new DelayedPamentMailService();
+                    delayedPamentMailService.CallbackDelayedPICMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                     };
-                    delayedPamentMailService2.DelayedPICserviceMail(finyear2, finmonth2, emailId2, pdf2, excel2);
+                    delayedPamentMailService.DelayedPICserviceMail(finyear, finmonth, emailId, pdf, excel);
                 }
             }
         }
 
         private void DisplayInterSettlementMail()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -901,19 +831,16 @@ namespace GALNOTIA
                 intersettlementChargesMailService.CallbackISCMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -924,41 +851,37 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ' '
                     });
-                    string finyear2 = fyear2[0];
-                    string finmonth2 = fyear2[1];
-                    IntersettlementChargesMailService intersettlementChargesMailService2 = new IntersettlementChargesMailService();
-                    intersettlementChargesMailService2.CallbackISCMail += delegate (string ndata)
+                    string finyear = fyear[0];
+                    string finmonth = fyear[1];
+                    IntersettlementChargesMailService intersettlementChargesMailService = new IntersettlementChargesMailService();
+                    intersettlementChargesMailService.CallbackISCMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                     };
-                    intersettlementChargesMailService2.InerSettlementeMail(finyear2, finmonth2, emailId2, pdf2, excel2);
+                    intersettlementChargesMailService.InerSettlementeMail(finyear, finmonth, emailId, pdf, excel);
                 }
             }
         }
@@ -968,8 +891,7 @@ namespace GALNOTIA
         /// </summary>
         private void DisplayDPBillsMail()
         {
-            bool flag = this.nRdSendPDF.Checked;
-            if (flag)
+            if (this.nRdSendPDF.Checked)
             {
                 bool pdf = true;
                 bool excel = false;
@@ -988,19 +910,16 @@ namespace GALNOTIA
                 dPBillMailService.CallbackDPBillReportMail += delegate (string ndata)
                 {
                     PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                    bool flag4 = !pDFEXCELObject.sts;
-                    if (flag4)
+                    if (!pDFEXCELObject.sts)
                     {
-                        bool flag5 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                        if (flag5)
+                        if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
                     }
                     else
                     {
-                        bool flag6 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                        if (flag6)
+                        if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                         {
                             base.Close();
                         }
@@ -1011,30 +930,27 @@ namespace GALNOTIA
             }
             else
             {
-                bool flag2 = this.m4RdSendExcel.Checked;
-                if (flag2)
+                if (this.m4RdSendExcel.Checked)
                 {
-                    bool pdf2 = false;
-                    bool excel2 = true;
-                    string emailId2 = this.txtemailid.Text.Trim();
+                    bool pdf = false;
+                    bool excel = true;
+                    string emailId = this.txtemailid.Text.Trim();
                     // This must use the same ':' separator as the PDF branch. The caller builds
                     // this string in colon form for DP bills only.
-                    string[] fyear2 = this.FinancialYear.Split(new char[]
+                    string[] fyear = this.FinancialYear.Split(new char[]
                     {
                         ':'
                     });
-                    string finyear2 = fyear2[0];
-                    string finmonth2 = fyear2[1];
-                    string finreq2 = fyear2[2];
-                    DPBillMailService dPBillMailService2 = new DPBillMailService();
-                    dPBillMailService2.CallbackDPBillReportMail += delegate (string ndata)
+                    string finyear = fyear[0];
+                    string finmonth = fyear[1];
+                    string finreq = fyear[2];
+                    DPBillMailService dPBillMailService = new DPBillMailService();
+                    dPBillMailService.CallbackDPBillReportMail += delegate (string ndata)
                     {
                         PDFEXCELObject pDFEXCELObject = JsonConvert.DeserializeObject<PDFEXCELObject>(ndata);
-                        bool flag6 = !pDFEXCELObject.sts;
-                        if (flag6)
+                        if (!pDFEXCELObject.sts)
                         {
-                            bool flag7 = MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK;
-                            if (flag7)
+                            if (MyMessagebox.Show("The Mail is not sent please contact the support", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
@@ -1042,14 +958,13 @@ namespace GALNOTIA
                         }
                         else
                         {
-                            bool flag8 = MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK;
-                            if (flag8)
+                            if (MyMessagebox.Show("Mail sent successfully !", "Info") == DialogResult.OK)
                             {
                                 base.Close();
                             }
                         }
                     };
-                    dPBillMailService2.DPBillReportserviceMail(finyear2, finmonth2, finreq2, emailId2, pdf2, excel2);
+                    dPBillMailService.DPBillReportserviceMail(finyear, finmonth, finreq, emailId, pdf, excel);
                 }
             }
         }
@@ -1059,9 +974,8 @@ namespace GALNOTIA
         {
             // Escape closes the dialog only when no modifier key is held. Shift+Esc and similar
             // combinations go to the normal dialog-key handling.
-            bool flag = Control.ModifierKeys == Keys.None && keyData == Keys.Escape;
             bool result;
-            if (flag)
+            if (Control.ModifierKeys == Keys.None && keyData == Keys.Escape)
             {
                 // FindForm returns this form itself, so this closes the dialog.
                 // FocusEnabler.Enabler runs after the close so focus handling in the rest of the
@@ -1083,8 +997,7 @@ namespace GALNOTIA
         {
             // Only designer-created components are disposed here. Service objects created per
             // click are not tracked in components.
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }
