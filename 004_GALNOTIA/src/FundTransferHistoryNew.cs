@@ -117,30 +117,30 @@ namespace GALNOTIA
 			this.gridfndshistorystatus.Invoke(new MethodInvoker(() => this.gridfndshistorystatus.Rows.Clear()));
 			// The server gets dates as month/day/year with invariant digits. For example, day 5 of
 			// month 3 is sent as "03/05/" followed by the four-digit year.
-			string str = DateTime.Parse(Convert.ToString(this.datefrom.Value)).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-			string str1 = DateTime.Parse(Convert.ToString(this.dateTo.Value)).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
-			string str2 = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/transferstatus/", frmMain.GInstance.AccID, "?rTyp=PAYIN&sDt=", str, "&eDt=", str1), null, GetStaticData.Methods.GET, true, false, false, false, 0x1e8480, false, false, false, true, false, false);
-			if (str2 != null)
+			string fromDate = DateTime.Parse(Convert.ToString(this.datefrom.Value)).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+			string toDate = DateTime.Parse(Convert.ToString(this.dateTo.Value)).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+			string response = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/transferstatus/", frmMain.GInstance.AccID, "?rTyp=PAYIN&sDt=", fromDate, "&eDt=", toDate), null, GetStaticData.Methods.GET, true, false, false, false, 0x1e8480, false, false, false, true, false, false);
+			if (response != null)
 			{
-				NewFundHistoryRootobject newFundHistoryRootobject = JsonConvert.DeserializeObject<NewFundHistoryRootobject>(str2);
-				if (newFundHistoryRootobject.data != null && newFundHistoryRootobject.data.trnSt.Length != 0)
+				NewFundHistoryRootobject payinHistory = JsonConvert.DeserializeObject<NewFundHistoryRootobject>(response);
+				if (payinHistory.data != null && payinHistory.data.trnSt.Length != 0)
 				{
 					this.ispayin = true;
-					this.gridfndshistorystatus.Invoke(new MethodInvoker(() => this.loaddata(newFundHistoryRootobject, "Add Fund")));
+					this.gridfndshistorystatus.Invoke(new MethodInvoker(() => this.loaddata(payinHistory, "Add Fund")));
 				}
 				else
 				{
 					this.ispayin = false;
 				}
 			}
-			str2 = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/transferstatus/", frmMain.GInstance.AccID, "?rTyp=PAYOUT&sDt=", str, "&eDt=", str1), null, GetStaticData.Methods.GET, true, false, false, false, 0x1e8480, false, false, false, true, false, false);
-			if (str2 != null)
+			response = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/transferstatus/", frmMain.GInstance.AccID, "?rTyp=PAYOUT&sDt=", fromDate, "&eDt=", toDate), null, GetStaticData.Methods.GET, true, false, false, false, 0x1e8480, false, false, false, true, false, false);
+			if (response != null)
 			{
-				NewFundHistoryRootobject newFundHistoryRootobject1 = JsonConvert.DeserializeObject<NewFundHistoryRootobject>(str2);
-				if (newFundHistoryRootobject1.data != null && newFundHistoryRootobject1.data.trnSt.Length != 0)
+				NewFundHistoryRootobject payoutHistory = JsonConvert.DeserializeObject<NewFundHistoryRootobject>(response);
+				if (payoutHistory.data != null && payoutHistory.data.trnSt.Length != 0)
 				{
 					this.ispayout = true;
-					this.gridfndshistorystatus.Invoke(new MethodInvoker(() => this.loaddata(newFundHistoryRootobject1, "Withdraw Fund")));
+					this.gridfndshistorystatus.Invoke(new MethodInvoker(() => this.loaddata(payoutHistory, "Withdraw Fund")));
 				}
 				else
 				{
@@ -163,20 +163,20 @@ namespace GALNOTIA
 					// Invoke blocks until the row is added, so the lambda reads i before the loop
 					// moves it on.
 					this.gridfndshistorystatus.Invoke(new MethodInvoker(() => {
-						int num = this.gridfndshistorystatus.Rows.Add();
-						this.gridfndshistorystatus.Rows[num].Cells["Request_Type"].Value = sts;
-						this.gridfndshistorystatus.Rows[num].Cells["paymentmode"].Value = fundhistory.data.trnSt[i].payMd;
-						this.gridfndshistorystatus.Rows[num].Cells["bankname"].Value = fundhistory.data.trnSt[i].bnkName;
-						this.gridfndshistorystatus.Rows[num].Cells["accountnumber"].Value = fundhistory.data.trnSt[i].bnkAccNo;
-						this.gridfndshistorystatus.Rows[num].Cells["upiid"].Value = fundhistory.data.trnSt[i].upi;
-						this.gridfndshistorystatus.Rows[num].Cells["Instruction_Num"].Value = fundhistory.data.trnSt[i].instNo;
-						this.gridfndshistorystatus.Rows[num].Cells["Amount"].Value = fundhistory.data.trnSt[i].trnsAmt;
-						this.gridfndshistorystatus.Rows[num].Cells["Remarks"].Value = fundhistory.data.trnSt[i].rmk;
-						this.gridfndshistorystatus.Rows[num].Cells["Segment"].Value = fundhistory.data.trnSt[i].seg;
-						this.gridfndshistorystatus.Rows[num].Cells["Reference_Num"].Value = fundhistory.data.trnSt[i].refNo;
-						this.gridfndshistorystatus.Rows[num].Cells["StatusDate"].Value = string.Concat(fundhistory.data.trnSt[i].dt, " ", fundhistory.data.trnSt[i].tm);
-						this.gridfndshistorystatus.Rows[num].Cells["Status"].Value = fundhistory.data.trnSt[i].sts;
-						this.gridfndshistorystatus.Rows[num].Cells["ledgerstr"].Value = fundhistory.data.trnSt[i].ldgrNm;
+						int rowIndex = this.gridfndshistorystatus.Rows.Add();
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Request_Type"].Value = sts;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["paymentmode"].Value = fundhistory.data.trnSt[i].payMd;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["bankname"].Value = fundhistory.data.trnSt[i].bnkName;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["accountnumber"].Value = fundhistory.data.trnSt[i].bnkAccNo;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["upiid"].Value = fundhistory.data.trnSt[i].upi;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Instruction_Num"].Value = fundhistory.data.trnSt[i].instNo;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Amount"].Value = fundhistory.data.trnSt[i].trnsAmt;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Remarks"].Value = fundhistory.data.trnSt[i].rmk;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Segment"].Value = fundhistory.data.trnSt[i].seg;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Reference_Num"].Value = fundhistory.data.trnSt[i].refNo;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["StatusDate"].Value = string.Concat(fundhistory.data.trnSt[i].dt, " ", fundhistory.data.trnSt[i].tm);
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["Status"].Value = fundhistory.data.trnSt[i].sts;
+						this.gridfndshistorystatus.Rows[rowIndex].Cells["ledgerstr"].Value = fundhistory.data.trnSt[i].ldgrNm;
 						// The text put in the Edit cell decides what a click does later. "Verify"
 						// applies to PAYIN rows and "Edit" to PAYOUT rows. A blank cell makes the
 						// click do nothing.
@@ -185,32 +185,32 @@ namespace GALNOTIA
 							case "PAYIN":
 								if (fundhistory.data.trnSt[i].verify.Equals("true"))
 								{
-									this.gridfndshistorystatus.Rows[num].Cells["Edit"].Value = "Verify";
-									this.gridfndshistorystatus.Rows[num].Cells["Edit"].Style.BackColor = System.Drawing.Color.FromArgb(0, 62, 0);
-									this.gridfndshistorystatus.Rows[num].Cells["Edit"].Style.SelectionBackColor = System.Drawing.Color.FromArgb(0, 62, 0);
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Value = "Verify";
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Style.BackColor = System.Drawing.Color.FromArgb(0, 62, 0);
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Style.SelectionBackColor = System.Drawing.Color.FromArgb(0, 62, 0);
 								}
 								break;
 							case "PAYOUT":
 								if (fundhistory.data.trnSt[i].edit.Equals("true"))
 								{
-									this.gridfndshistorystatus.Rows[num].Cells["Edit"].Value = "Edit";
-									this.gridfndshistorystatus.Rows[num].Cells["Edit"].Style.BackColor = System.Drawing.Color.FromArgb(0, 62, 0);
-									this.gridfndshistorystatus.Rows[num].Cells["Edit"].Style.SelectionBackColor = System.Drawing.Color.FromArgb(0, 62, 0);
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Value = "Edit";
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Style.BackColor = System.Drawing.Color.FromArgb(0, 62, 0);
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Style.SelectionBackColor = System.Drawing.Color.FromArgb(0, 62, 0);
 								}
 								if (fundhistory.data.trnSt[i].cancel.Equals("true"))
 								{
-									this.gridfndshistorystatus.Rows[num].Cells["Cancel"].Value = "Cancel";
-									this.gridfndshistorystatus.Rows[num].Cells["Cancel"].Style.BackColor = System.Drawing.Color.Red;
-									this.gridfndshistorystatus.Rows[num].Cells["Cancel"].Style.SelectionBackColor = System.Drawing.Color.Red;
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Cancel"].Value = "Cancel";
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Cancel"].Style.BackColor = System.Drawing.Color.Red;
+									this.gridfndshistorystatus.Rows[rowIndex].Cells["Cancel"].Style.SelectionBackColor = System.Drawing.Color.Red;
 								}
 								break;
 							// For other request types both buttons get blank text. The large top
 							// padding leaves no room to draw the button face.
 							default:
-								this.gridfndshistorystatus.Rows[num].Cells["Edit"].Value = "";
-								this.gridfndshistorystatus.Rows[num].Cells["Cancel"].Value = "";
-								((DataGridViewButtonCell)this.gridfndshistorystatus.Rows[num].Cells["Edit"]).Style.Padding = new System.Windows.Forms.Padding(0, 200, 0, 0);
-								((DataGridViewButtonCell)this.gridfndshistorystatus.Rows[num].Cells["Cancel"]).Style.Padding = new System.Windows.Forms.Padding(0, 200, 0, 0);
+								this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"].Value = "";
+								this.gridfndshistorystatus.Rows[rowIndex].Cells["Cancel"].Value = "";
+								((DataGridViewButtonCell)this.gridfndshistorystatus.Rows[rowIndex].Cells["Edit"]).Style.Padding = new System.Windows.Forms.Padding(0, 200, 0, 0);
+								((DataGridViewButtonCell)this.gridfndshistorystatus.Rows[rowIndex].Cells["Cancel"]).Style.Padding = new System.Windows.Forms.Padding(0, 200, 0, 0);
 								break;
 						}
 					}));
@@ -246,10 +246,10 @@ namespace GALNOTIA
 				{
 					// The verify request is sent by user name with the row's instruction number. A
 					// null response shows nothing and leaves the grid unchanged.
-					string item = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/verify/transferstatus/", frmMain.GInstance.UserName), frmMain.GInstance.StaticDataInstance.Get_VerifyFundStatus(this.gridfndshistorystatus.Rows[e.RowIndex].Cells["Instruction_Num"].Value.ToString()), GetStaticData.Methods.PUT, true, false, false, false, 0x1e8480, false, true, false, true, false, false);
-					if (item != null)
+					string response = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/verify/transferstatus/", frmMain.GInstance.UserName), frmMain.GInstance.StaticDataInstance.Get_VerifyFundStatus(this.gridfndshistorystatus.Rows[e.RowIndex].Cells["Instruction_Num"].Value.ToString()), GetStaticData.Methods.PUT, true, false, false, false, 0x1e8480, false, true, false, true, false, false);
+					if (response != null)
 					{
-						MyMessagebox.Show(JsonConvert.DeserializeObject<FunVerifyRootObject>(item).data.message);
+						MyMessagebox.Show(JsonConvert.DeserializeObject<FunVerifyRootObject>(response).data.message);
 						// Reloads the list so the row's status and buttons reflect the
 						// verification.
 						this.btnsubmit.PerformClick();

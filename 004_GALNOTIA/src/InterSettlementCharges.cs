@@ -1,256 +1,141 @@
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
-using System.Net;
-using System.Windows;
+using System.Windows.Forms;
 
 namespace GALNOTIA
 {
     /// <summary>
-    /// Fetches intersettlement charges for a date range and raises CallbackInterSettlementCharges
-    /// with the parsed rows.
+    /// Charges between settlements for a date range (InterSettlementChargesService), with PDF and
+    /// Excel through InterSettlementChargeReportService and mail through the "InterSttlementCharges"
+    /// mail form.
     /// </summary>
-    public class InterSettlementChargesService
+    public partial class InterSettlementCharges : UserControl
     {
-        public event Action<List<InterSettlementChargesPOCO>> CallbackInterSettlementCharges;
+        private static readonly log4net.ILog Logger = log4net.LogManager.GetLogger(typeof(InterSettlementCharges));
+        private Dictionary<string, DatesFromTo> DurToDatesMap = ReportPanels.DurationPresets();
+        private InterSettlementChargesService interSettlementChargesService;
 
-        private static readonly log4net.ILog Logger = log4net.LogManager.GetLogger(typeof(InterSettlementChargesService));
-
-        private void SendResponse(string dateFrom,string dateTo)
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            string baseUrl = "https://reports.example/api/reports/1.2/";
-            // The leading slashes on top of the trailing slash of baseUrl give three slashes in
-            // the path; dateFrom and dateTo are inserted unescaped, so a value holding '/' adds
-            // path segments.
-            string endPoint = "//InterSettlementCharges/" + dateFrom + "/" + dateTo;
-
-            Uri uri = new Uri(baseUrl + endPoint);
-
-            try
+            if (keyData == Keys.Escape)
             {
-                // DownloadStringAsync returns at once, so the using block disposes the client
-                // before the completion handler runs.
-                using (WebClient client = new WebClient())
-                {
-                    client.Headers["Authorization"] = frmMain.GInstance.GetJWTToken();
-                    client.Headers["platform"] = "TX3";
-                    client.DownloadStringCompleted += (sender, e) =>
-                    {
-                        // Each outcome returns from the handler, so a cancelled, failed or empty
-                        // request never raises the callback.
-                        if (e.Cancelled)
-                        {
-                            MyMessagebox.Show("Fetching Data Cancelled", "Operation Interrupted");
-                            return;
-                        }
-
-                        if (e.Error != null)
-                        {
-                            // A session-expired error flags the session and triggers log-off.
-                            // Any other error is logged and shown to the user.
-                            if (Utils.HasSessionExpired(e.Error.Message.ToString()))
-                            {
-                                frmMain.GInstance.SESSION_EXPIRED = true;
-                                frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
-                                return;
-                            }
-                            Logger.Error(e.Error.Message + e.Error.StackTrace);
-                            MyMessagebox.Show("Unable to fetch data: " + e.Error.Message, "Error");
-                        }
-                        else
-                        {
-                            // The e.Result == "[]" test runs first; a null result still reaches
-                            // "No Data Available" through the second test.
-                            if(e.Result == "[]" || e.Result == null)
-                            {
-                                MyMessagebox.Show("No Data Available", "Info");
-                                return;
-                            }
-                            List<InterSettlementChargesPOCO> detailsListData = JArray.Parse(e.Result).ToObject<List<InterSettlementChargesPOCO>>();
-                            // Raising the event with no subscriber throws NullReferenceException
-                            // inside the completion handler.
-                            CallbackInterSettlementCharges(detailsListData);
-                        }
-                    };
-                    // Only errors raised while starting the request reach the catch below; network
-                    // failures after that arrive as e.Error in the handler.
-                    client.DownloadStringAsync(uri);
-                }
+                ReportPanels.CloseOnEscape(this, "Inter Settlement Charges");
             }
-            catch (System.Net.WebException wex)
-            {
-                Logger.Error(wex.Message+wex.StackTrace);
-                MyMessagebox.Show("Check your internet connection", "No Connection");
-            }
+            return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        public void RequestInterSettlementCharges(string dateFrom,string dateTo)
-        {
-            // init the request
-            SendResponse(dateFrom,dateTo);
-        }
-    }
+        #region Constructor
 
-    /// <summary>
-    /// Requests a PDF or Excel export of the intersettlement charges report; the server reply is
-    /// handed on as a raw string.
-    /// </summary>
-    public class InterSettlementChargeReportService
-    {
-        public event Action<string> CallbackInterSettlementChargeReportServicePdfExcel;
-
-        private void SendRequest(string fromdate,string todate,bool isPdf,bool isExcel)
+        public InterSettlementCharges()
         {
             try
             {
-                string baseUrl = "https://reports.example/api/reports/1.2/";
-                string endPoint = null;
-
-                // If both flags are set the Excel endpoint wins, since it is assigned last; if
-                // neither is set endPoint stays null and the request goes to the base URL.
-                if (isPdf)
-                {
-                    endPoint = "/ExportToPDFFromEMT";
-                }
-                if (isExcel)
-                {
-                    endPoint = "/ExportToExcelFromEMT";
-                }
-
-                Uri uri = new Uri(baseUrl + endPoint);
-                // EmailId is left empty because the export is returned rather than mailed;
-                // ReportKey must keep its spelling as the server receives it.
-                string postData = JsonConvert.SerializeObject(new
-                {
-                 EmailId = "",
-                 IsPDF = isPdf,
-                 IsExcel = isExcel,
-                 ReportKey = "intersetlements",
-                 ReportPageLabel = "Intersettlement Charges Report",
-                 ReportFilters = new
-                 {
-                     FromDate = fromdate.ToString(),
-                     ToDate = todate.ToString()
-                 },
-                 AdditionalPageLabel = ""
-                });
-
-                using (WebClient client = new WebClient())
-                {
-                    client.Headers.Add("Content-Type", "application/json");
-                    client.Headers["Authorization"] = frmMain.GInstance.GetJWTToken();
-                    client.Headers["platform"] = "TX3";
-                    client.UploadStringCompleted += (sender, e) =>
-                    {
-                        if (e.Cancelled)
-                        {
-                            MyMessagebox.Show("Fetching Data Cancelled", "Operation Interrupted");
-                            return;
-                        }
-
-                        if (e.Error != null)
-                        {
-                            if (Utils.HasSessionExpired(e.Error.Message.ToString()))
-                            {
-                                frmMain.GInstance.SESSION_EXPIRED = true;
-                                frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
-                                return;
-                            }
-                            MyMessagebox.Show("Unable to export report: " + e.Error.Message, "Error");
-                        }
-                        else
-                        {
-                            // The raw response body is passed on as-is; no empty or parse check is
-                            // made here.
-                            CallbackInterSettlementChargeReportServicePdfExcel(e.Result);
-                        }
-                    };
-
-                    client.UploadStringAsync(uri, "POST", postData);
-                }
+                InitializeComponent();
+                frmMain.GInstance.ClosePostLogin_Event -= GInstance_ClosePostLogin_Event;
+                frmMain.GInstance.ClosePostLogin_Event += GInstance_ClosePostLogin_Event;
+                frmMain.GInstance.GaScreenViewTrack("inter_settlement_charges", "inter_settlement_charges", "window");
+                m4DGVCostChrgs.UpdateStyle(false, false, false);
+                m4DGVCostChrgs.ToggleGridLines();
+                interSettlementChargesService = new InterSettlementChargesService();
+                nComboDuration.SelectedIndex = 0;
+                interSettlementChargesService.CallbackInterSettlementCharges += UpdateGrid;
             }
-            catch (System.Net.WebException WebEx)
+            catch (Exception ex)
             {
-                MyMessagebox.Show("Check your internet connection", "No Connection");
+                Logger.Error(ex.Message + ex.StackTrace);
+                MyMessagebox.Show("Error fetching results. Please try after some time.");
             }
         }
-        public void InterSettlementChargeReportServicePdfExcel(string fromdate,string todate,bool isPdf,bool isExcel)
-        {
-            SendRequest(fromdate, todate, isPdf, isExcel);
-        }
-    }
-    /// <summary>
-    /// Asks the server to e-mail the intersettlement charges report to the given address.
-    /// </summary>
-    public class IntersettlementChargesMailService
-    {
-        public event Action<string> CallbackISCMail;
 
-        private void SendRequest(string fromdate,string todate, string mailid,bool isPdf,bool isExcel)
+        private void GInstance_ClosePostLogin_Event(object sender, EventArgs e)
+        {
+            ReportPanels.RemoveDocument(this);
+        }
+
+        #endregion Constructor
+
+        #region Events
+
+        private void nButtonGen_Click(object sender, EventArgs e)
+        {
+            frmMain.GInstance.GaEventTrack("inter_settlement_charges", "my_account", "inter_settlement_charges", Utils.removespace(nButtonGen.Text) + "|" + Utils.removespace(nComboDuration.Text), "inter_settlement_charges", null);
+            this.Cursor = Cursors.WaitCursor;
+            interSettlementChargesService.RequestInterSettlementCharges(ReportPanels.ToRequestDate(nDateTimeFrom.Value), ReportPanels.ToRequestDate(nDateTimeTo.Value));
+        }
+
+        /// <summary>
+        /// Values follow the designer column order.
+        /// </summary>
+        internal void UpdateGrid(List<InterSettlementChargesPOCO> data)
+        {
+            m4DGVCostChrgs.Rows.Clear();
+            foreach (InterSettlementChargesPOCO c in data)
+            {
+                m4DGVCostChrgs.Rows.Add(c.TransactionDate, c.ScriptName, c.SettlementNo, c.Qty, c.Charges, c.Taxes, c.TotalCharges);
+            }
+            this.Cursor = Cursors.Default;
+        }
+
+        private void nComboDuration_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            nDateTimeFrom.Value = DurToDatesMap[nComboDuration.SelectedItem.ToString()].from;
+            nDateTimeTo.Value = DurToDatesMap[nComboDuration.SelectedItem.ToString()].to;
+        }
+
+        private void nDateTimeFrom_ValueChanged(object sender, EventArgs e)
+        {
+            ReportPanels.CheckFromDate(nDateTimeFrom, DurToDatesMap[nComboDuration.SelectedItem.ToString()].from);
+        }
+
+        private void nDateTimeTo_ValueChanged(object sender, EventArgs e)
+        {
+            ReportPanels.CheckToDate(nDateTimeFrom, nDateTimeTo, DurToDatesMap[nComboDuration.SelectedItem.ToString()].to);
+        }
+
+        private void qsbtnpdf_Click(object sender, EventArgs e)
+        {
+            Export(true, false);
+        }
+
+        private void qsbtnexcel_Click(object sender, EventArgs e)
+        {
+            Export(false, true);
+        }
+
+        private void Export(bool isPdf, bool isExcel)
         {
             try
             {
-                string baseUrl = "https://reports.example/api/reports/1.2/";
-                string endPoint = "/EmailFromEMT";
-
-                Uri uri = new Uri(baseUrl + endPoint);
-                string postData = JsonConvert.SerializeObject(new
+                if (m4DGVCostChrgs.Rows.Count == 0)
                 {
-                    EmailId = mailid.ToString().Trim(),
-                    IsPDF = isPdf,
-                    IsExcel = isExcel,
-                    ReportKey = "intersetlements",
-                    ReportPageLabel = "Intersettlement Charges Report",
-                    ReportFilters = new
-                    {
-                        FromDate = fromdate.ToString(),
-                        ToDate = todate.ToString()
-                    },
-                    AdditionalPageLabel = ""
-                });
-
-                using (WebClient client = new WebClient())
-                {
-                    client.Headers.Add("Content-Type", "application/json");
-                    client.Headers["Authorization"] = frmMain.GInstance.GetJWTToken();
-                    client.Headers["platform"] = "TX3";
-                    client.UploadStringCompleted += (sender, e) =>
-                    {
-                        if (e.Cancelled)
-                        {
-                            MyMessagebox.Show("Fetching Data Cancelled", "Operation Interrupted");
-                            return;
-                        }
-
-                        if (e.Error != null)
-                        {
-                            if (Utils.HasSessionExpired(e.Error.Message.ToString()))
-                            {
-                                frmMain.GInstance.SESSION_EXPIRED = true;
-                                frmMain.GInstance.StaticDataInstance_LogOffListener(true, new EventArgs());
-                                return;
-                            }
-                            MyMessagebox.Show("Unable to send report email: " + e.Error.Message, "Error");
-                        }
-                        else
-                        {
-                            CallbackISCMail(e.Result);
-                        }
-                    };
-
-                    client.UploadStringAsync(uri, "POST", postData);
+                    MyMessagebox.Show("No Data Available");
+                    return;
                 }
+                frmMain.GInstance.GaEventTrack("inter_settlement_charges", "my_account", "inter_settlement_charges", (isPdf ? "download_pdf" : "download_excel") + "|inter_settlement_charges", "inter_settlement_charges", null);
+                this.Cursor = Cursors.WaitCursor;
+                InterSettlementChargeReportService service = new InterSettlementChargeReportService();
+                service.CallbackInterSettlementChargeReportServicePdfExcel += (ndata) => ReportPanels.SaveExport(ndata, isPdf, isExcel, this);
+                service.InterSettlementChargeReportServicePdfExcel(ReportPanels.ToRequestDate(nDateTimeFrom.Value), ReportPanels.ToRequestDate(nDateTimeTo.Value), isPdf, isExcel);
             }
-            catch (System.Net.WebException WebEx)
+            catch (Exception ex)
             {
-                MyMessagebox.Show("Check your internet connection", "No Connection");
+                Logger.Error(ex.Message + ex.StackTrace);
+                MyMessagebox.Show("Error fetching results. Please try after some time.");
             }
         }
 
-        public void InerSettlementeMail(string fromdate,string todate,string mailid,bool isPdf,bool isExcel)
+        private void qsbtnmail_Click(object sender, EventArgs e)
         {
-            SendRequest(fromdate, todate, mailid, isPdf, isExcel);
+            frmMain.GInstance.GaEventTrack("inter_settlement_charges", "my_account", "inter_settlement_charges", "send_mail|inter_settlement_charges", "inter_settlement_charges", null);
+            string dates = ReportPanels.ToRequestDate(nDateTimeFrom.Value) + " " + ReportPanels.ToRequestDate(nDateTimeTo.Value);
+            new frmMailfortaxreport(dates, "InterSttlementCharges", 0, 0, 0).ShowDialog();
         }
+
+        private void m4DGVCostChrgs_SymOperation(object sender, SymOperationStateArgs e)
+        {
+            ReportPanels.GridCommand(sender, e);
+        }
+
+        #endregion Events
     }
 }

@@ -42,20 +42,20 @@ namespace Nevron.Chart.ThinWeb
 		/// </summary>
 		internal override void Process( NRequestContext context )
 		{
-			int nIg1, nIg2, nIg3, nIg4;
-			RequestParameters.GetDragPoints( out nIg1, out nIg2, out nIg3, out nIg4 );
+			int x1, y1, x2, y2;
+			RequestParameters.GetDragPoints( out x1, out y1, out x2, out y2 );
 
 			bool bEndPanelDrag = RequestParameters.GetBool( EndDragParameterName );
 
 			NThinChartControl chartControl = (NThinChartControl)context.m_Control;
-			NPointF begin = new NPointF( nIg1, nIg2 );
-			NPointF end = new NPointF( nIg3, nIg4 );
+			NPointF begin = new NPointF( x1, y1 );
+			NPointF end = new NPointF( x2, y2 );
 
             // Restores the document from the snapshot state entry; clearing Changed keeps this
             // request from marking the snapshot as modified.
-            NStateEntry l = chartControl.StateEntries.Find( "l1lIIII1lIl" );
-			NDocument doc = (NDocument)l.GetObject( chartControl );
-			l.Changed = false;
+            NStateEntry snapshotEntry = chartControl.StateEntries.Find( "l1lIIII1lIl" );
+			NDocument doc = (NDocument)snapshotEntry.GetObject( chartControl );
+			snapshotEntry.Changed = false;
 			chartControl.Document = doc;
 
             // Jitter is turned off while the drag is in progress and left as it is on the final
@@ -138,7 +138,7 @@ namespace Nevron.Chart.ThinWeb
             NThinChartControl chartControl = (NThinChartControl)context.m_Control;
             // Later drag requests restore from this deep copy, so changes made during the drag do
             // not build up on each other.
-            chartControl.l1lIIII1lIl = chartControl.Document.DeepClone();
+            chartControl.DocumentSnapshot = chartControl.Document.DeepClone();
 
             NIndicatorDragTool tool = (NIndicatorDragTool)chartControl.Controller.Tools.FindToolOfType(typeof(NIndicatorDragTool));
 
@@ -198,7 +198,7 @@ namespace Nevron.Chart.ThinWeb
         internal override void Process(NRequestContext context)
         {
             NThinChartControl chartControl = (NThinChartControl)context.m_Control;
-            chartControl.l1lIIII1lIl = chartControl.Document.DeepClone();
+            chartControl.DocumentSnapshot = chartControl.Document.DeepClone();
 
             chartControl.ClientCommands.Clear();
             chartControl.ClientCommands.EnsureHasResponseOfType(typeof(NIndicatorControllerWriter));
@@ -226,12 +226,12 @@ namespace Nevron.Chart.ThinWeb
 
         internal override NParameterList CreateRequestCommands()
 		{
-            NParameterList l = base.CreateRequestCommands();
+            NParameterList list = base.CreateRequestCommands();
 
-            l.AddDragPoints();
-            l.Add(new NBoolParameter(EndDragParameterName));
+            list.AddDragPoints();
+            list.Add(new NBoolParameter(EndDragParameterName));
 
-            return l;
+            return list;
 		}
 
 		internal override string Name
@@ -322,9 +322,9 @@ namespace Nevron.Chart.ThinWeb
 
             // Every pan step starts from the stored snapshot, so the full begin-to-end delta is
             // applied once rather than added to the previous step.
-            NStateEntry l = chartControl.StateEntries.Find("l1lIIII1lIl");
-            NDocument doc = (NDocument)l.GetObject(chartControl);
-            l.Changed = false;
+            NStateEntry snapshotEntry = chartControl.StateEntries.Find("l1lIIII1lIl");
+            NDocument doc = (NDocument)snapshotEntry.GetObject(chartControl);
+            snapshotEntry.Changed = false;
             chartControl.Document = doc;
 
             if (!bEndPanelDrag)
@@ -561,8 +561,8 @@ namespace Nevron.Chart.ThinWeb
         internal override void Process(NRequestContext context)
         {
             NThinChartControl chartControl = (NThinChartControl)context.m_Control;
-            chartControl.Document = chartControl.l1lIIII1lIl;
-            chartControl.l1lIIII1lIl = null;
+            chartControl.Document = chartControl.DocumentSnapshot;
+            chartControl.DocumentSnapshot = null;
 
             chartControl.ClientCommands.Clear();
             chartControl.ClientCommands.EnsureHasResponseOfType(typeof(NIndicatorControllerWriter));
@@ -803,7 +803,7 @@ namespace Nevron.Chart.ThinWeb
 		{
 			NThinChartControl chartControl = (NThinChartControl)context.m_Control;
 
-            chartControl.Document = chartControl.l1lIIII1lIl;
+            chartControl.Document = chartControl.DocumentSnapshot;
         }
 		#endregion
 
@@ -827,12 +827,12 @@ namespace Nevron.Chart.ThinWeb
 
         internal override NParameterList CreateRequestCommands()
 		{
-            NParameterList l = base.CreateRequestCommands();
+            NParameterList list = base.CreateRequestCommands();
 
-            l.AddDragPoints();
-            l.Add(new NBoolParameter(EndDragParameterName));
+            list.AddDragPoints();
+            list.Add(new NBoolParameter(EndDragParameterName));
 
-            return l;
+            return list;
 		}
 
 		internal override string Name
@@ -845,18 +845,18 @@ namespace Nevron.Chart.ThinWeb
 		/// </summary>
 		internal override void Process( NRequestContext context )
 		{
-			int nIg1, nIg2, nIg3, nIg4;
-			RequestParameters.GetDragPoints( out nIg1, out nIg2, out nIg3, out nIg4 );
+			int x1, y1, x2, y2;
+			RequestParameters.GetDragPoints( out x1, out y1, out x2, out y2 );
 
 			bool bEndTrackball = RequestParameters.GetBool( EndDragParameterName );
 
 			NThinChartControl chartControl = (NThinChartControl)context.m_Control;
-			NPointF begin = new NPointF( nIg1, nIg2 );
-			NPointF end = new NPointF( nIg3, nIg4 );
+			NPointF begin = new NPointF( x1, y1 );
+			NPointF end = new NPointF( x2, y2 );
 
-            NStateEntry l = chartControl.StateEntries.Find("l1lIIII1lIl");
-            NDocument doc = (NDocument)l.GetObject(chartControl);
-			l.Changed = false;
+            NStateEntry snapshotEntry = chartControl.StateEntries.Find("l1lIIII1lIl");
+            NDocument doc = (NDocument)snapshotEntry.GetObject(chartControl);
+			snapshotEntry.Changed = false;
 			chartControl.Document = doc;
 
             if (!bEndTrackball)

@@ -20,15 +20,15 @@ namespace Nevron.Diagram.ThinWeb
 			bool hasVScrollbar = false;
 			Nevron.GraphicsCore.NRectangle viewportBounds;
 			Nevron.GraphicsCore.NSize size;
-			Nevron.GraphicsCore.NSize clientSize = this.m_Control.l111I11lII;
+			Nevron.GraphicsCore.NSize clientSize = this.m_Control.ContentSize;
 			string name = typeof(Nevron.ThinWeb.NThinWebControlLoadAssemblyType).Assembly.GetName().Name;
 			// Scrollbar thickness in pixels, reserved from the client area when a scrollbar is
 			// shown.
 			int scrollbarSize = 18;
-			Nevron.ThinWeb.NCssSettings css = this.m_Control.l111I111ll.Css;
+			Nevron.ThinWeb.NCssSettings css = this.m_Control.ServerSettings.Css;
 			this.CalculateWindowParams(scrollbarSize, out hasHScrollbar, out hasVScrollbar, out size, out viewportBounds);
 			this.RenderCommands(commandList, viewportBounds, size);
-			Nevron.GraphicsCore.NPointF location = this.m_Control.l1I1I111Il().Window.Location;
+			Nevron.GraphicsCore.NPointF location = this.m_Control.GetDiagramCanvas().Window.Location;
 			int x = (int)Nevron.NMath.Round(location.X);
 			int y = (int)Nevron.NMath.Round(location.Y);
 			commandList.Add(new Nevron.ThinWeb.NClientCommand("SetWindow", viewportBounds));
@@ -37,36 +37,36 @@ namespace Nevron.Diagram.ThinWeb
 			{
 				// The horizontal bar stops short of the vertical one so the two do not overlap in
 				// the corner.
-				Nevron.GraphicsCore.NRectangle bounds = new Nevron.GraphicsCore.NRectangle(0, clientSize.Height - scrollbarSize, clientSize.Width - (hasVScrollbar ? scrollbarSize : 0), scrollbarSize);
+				Nevron.GraphicsCore.NRectangle horzScrollbarBounds = new Nevron.GraphicsCore.NRectangle(0, clientSize.Height - scrollbarSize, clientSize.Width - (hasVScrollbar ? scrollbarSize : 0), scrollbarSize);
 				commandList.Add(new Nevron.ThinWeb.NClientCommand("CreateHScrollbar", new object[]
 				{
-					bounds,
-					css.l11111IIl1,
-					css.l11111IIlI,
+					horzScrollbarBounds,
+					css.ScrollbarBorderColor,
+					css.ScrollbarFillColor,
 					0,
 					size.Width,
 					CalculateSmallChange(viewportBounds.Width),
 					viewportBounds.Width,
 					x,
 					this.m_Control.ServiceUrl,
-					this.m_Control.l111IIl1Il(name, "Nevron.ThinWeb.Resources.Icons.Scrollbar.Scrollbar.png")
+					this.m_Control.GetAssetUrl(name, "Nevron.ThinWeb.Resources.Icons.Scrollbar.Scrollbar.png")
 				}));
 			}
 			if (hasVScrollbar)
 			{
-				Nevron.GraphicsCore.NRectangle bounds2 = new Nevron.GraphicsCore.NRectangle(clientSize.Width - scrollbarSize, 0, scrollbarSize, clientSize.Height - (hasHScrollbar ? scrollbarSize : 0));
+				Nevron.GraphicsCore.NRectangle vertScrollbarBounds = new Nevron.GraphicsCore.NRectangle(clientSize.Width - scrollbarSize, 0, scrollbarSize, clientSize.Height - (hasHScrollbar ? scrollbarSize : 0));
 				commandList.Add(new Nevron.ThinWeb.NClientCommand("CreateVScrollbar", new object[]
 				{
-					bounds2,
-					css.l11111IIl1,
-					css.l11111IIlI,
+					vertScrollbarBounds,
+					css.ScrollbarBorderColor,
+					css.ScrollbarFillColor,
 					0,
 					size.Height,
 					CalculateSmallChange(viewportBounds.Height),
 					viewportBounds.Height,
 					y,
 					this.m_Control.ServiceUrl,
-					this.m_Control.l111IIl1Il(name, "Nevron.ThinWeb.Resources.Icons.Scrollbar.Scrollbar.png")
+					this.m_Control.GetAssetUrl(name, "Nevron.ThinWeb.Resources.Icons.Scrollbar.Scrollbar.png")
 				}));
 			}
 			// The host offset uses the rounded window location also used as scrollbar positions.
@@ -74,8 +74,8 @@ namespace Nevron.Diagram.ThinWeb
 		}
 		protected void CalculateWindowParams (int scrollbarHeight, out bool hasHScrollbar, out bool hasVScrollbar, out Nevron.GraphicsCore.NSize documentSize, out Nevron.GraphicsCore.NRectangle viewportBounds)
 		{
-			documentSize = this.m_Control.l1I1I111Il().DocumentSize.Round();
-			Nevron.GraphicsCore.NSize clientSize = this.m_Control.l111I11lII;
+			documentSize = this.m_Control.GetDiagramCanvas().DocumentSize.Round();
+			Nevron.GraphicsCore.NSize clientSize = this.m_Control.ContentSize;
 			hasHScrollbar = false;
 			hasVScrollbar = false;
 			Nevron.GraphicsCore.NSize nSize = clientSize;
@@ -95,37 +95,37 @@ namespace Nevron.Diagram.ThinWeb
 				}
 			}
 			clientSize = nSize;
-			int num = 0;
-			int num2 = clientSize.Width;
-			int num3 = 0;
-			int num4 = clientSize.Height;
+			int left = 0;
+			int right = clientSize.Width;
+			int top = 0;
+			int bottom = clientSize.Height;
 			// A document smaller than the client area is centred; integer halving can leave the
 			// odd pixel on the far side.
 			if (documentSize.Width < clientSize.Width)
 			{
-				int num5 = (clientSize.Width - documentSize.Width) / 2;
-				num = num5;
-				num2 = clientSize.Width - num5;
+				int offsetX = (clientSize.Width - documentSize.Width) / 2;
+				left = offsetX;
+				right = clientSize.Width - offsetX;
 			}
 			if (documentSize.Height < clientSize.Height)
 			{
-				int num6 = (clientSize.Height - documentSize.Height) / 2;
-				num3 = num6;
-				num4 = clientSize.Height - num6;
+				int offsetY = (clientSize.Height - documentSize.Height) / 2;
+				top = offsetY;
+				bottom = clientSize.Height - offsetY;
 			}
-			viewportBounds = new Nevron.GraphicsCore.NRectangle(num, num3, num2 - num, num4 - num3);
+			viewportBounds = new Nevron.GraphicsCore.NRectangle(left, top, right - left, bottom - top);
 		}
 		/// <summary>
 		/// A tenth of the visible length, never below 1; a length of 250 gives 25.
 		/// </summary>
 		protected static int CalculateSmallChange (int length)
 		{
-			int num = length / 10;
-			if (num < 1)
+			int smallChange = length / 10;
+			if (smallChange < 1)
 			{
-				num = 1;
+				smallChange = 1;
 			}
-			return num;
+			return smallChange;
 		}
 	}
 	//@endcond
