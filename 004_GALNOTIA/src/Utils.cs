@@ -997,7 +997,7 @@ public static partial class Utils
             {
                 var bytes = encoding.GetBytes(s);
                 var bufferSize = LCMapStringA(lcid, dwMapFlags, bytes, bytes.Length, null, 0);
-                var mappedBytes = new byte[checked(bufferSize - 1 + 1)];
+                var mappedBytes = new byte[bufferSize];
                 LCMapStringA(lcid, dwMapFlags, bytes, bytes.Length, mappedBytes, bufferSize);
                 return encoding.GetString(mappedBytes);
             }
