@@ -25,8 +25,8 @@ namespace GALNOTIA
 		{
 			try
 			{
-				int afterMarketBasketRow;
-				int normalBasketRow;
+				int afterMarketBasketSelection;
+				int normalBasketSelection;
 				// With more than one row selected, only Remove and Insert Blank are handled here,
 				// and both return. Every other operation falls through to the single-row handling,
 				// which uses only e.rowIndex.
@@ -453,9 +453,9 @@ namespace GALNOTIA
 										// The selected rows are added from the last entry in
 										// SelectedRows to the first. Afterwards the selection is
 										// cleared.
-										for (normalBasketRow = dgvPrices.SelectedRows.Count - 1; normalBasketRow >= 0; normalBasketRow--)
+										for (normalBasketSelection = dgvPrices.SelectedRows.Count - 1; normalBasketSelection >= 0; normalBasketSelection--)
 										{
-											SymOperations.Instance.SymNormalBasketOrder_bulk(this, dgvPrices.Rows[dgvPrices.SelectedRows[normalBasketRow].Index].Symbol);
+											SymOperations.Instance.SymNormalBasketOrder_bulk(this, dgvPrices.Rows[dgvPrices.SelectedRows[normalBasketSelection].Index].Symbol);
 										}
 										dgvPrices.ClearSelection();
 										break;
@@ -478,9 +478,9 @@ namespace GALNOTIA
 										}
 										else
 										{
-											for (afterMarketBasketRow = dgvPrices.SelectedRows.Count - 1; afterMarketBasketRow >= 0; afterMarketBasketRow--)
+											for (afterMarketBasketSelection = dgvPrices.SelectedRows.Count - 1; afterMarketBasketSelection >= 0; afterMarketBasketSelection--)
 											{
-												SymOperations.Instance.SymAfterMarketBaksetOrder(this, dgvPrices.Rows[dgvPrices.SelectedRows[afterMarketBasketRow].Index].Symbol);
+												SymOperations.Instance.SymAfterMarketBaksetOrder(this, dgvPrices.Rows[dgvPrices.SelectedRows[afterMarketBasketSelection].Index].Symbol);
 											}
 											dgvPrices.ClearSelection();
 											break;
