@@ -224,37 +224,37 @@ namespace GALNOTIA
             {
                 // The row key is the current row count as text, so the first row is "0", the next
                 // "1", and the cells are then filled through that key.
-                var rowKey = $"{grideqty.Rows.Count}";
+                var r = $"{grideqty.Rows.Count}";
                
 
-                if (rowKey != null)
+                if (r != null)
                 {
-                    grideqty.Rows.Add(rowKey);
+                    grideqty.Rows.Add(r);
 
-                    grideqty.Rows[rowKey].Cells["exchange"].Value = item.exchange;
+                    grideqty.Rows[r].Cells["exchange"].Value = item.exchange;
                     // The action is upper-cased before the compare, so "Purchase" and "purchase"
                     // both give a buy button. Other actions get no button.
                     if(item.get_action_display.ToUpper().Equals("PURCHASE"))
                     {
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Value = "B";
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Style.SelectionForeColor = Color.White;
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Style.SelectionBackColor = Color.Green;
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Style.BackColor = Color.Green;
+                        grideqty.Rows[r].Cells["btnbuy"].Value = "B";
+                        grideqty.Rows[r].Cells["btnbuy"].Style.SelectionForeColor = Color.White;
+                        grideqty.Rows[r].Cells["btnbuy"].Style.SelectionBackColor = Color.Green;
+                        grideqty.Rows[r].Cells["btnbuy"].Style.BackColor = Color.Green;
                     }
 
                     if(item.get_action_display.ToUpper().Equals("SELL"))
                     {
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Value = "S";
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Style.SelectionForeColor = Color.White;
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Style.SelectionBackColor = Color.Red;
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Style.BackColor = Color.Red;
+                        grideqty.Rows[r].Cells["btnbuy"].Value = "S";
+                        grideqty.Rows[r].Cells["btnbuy"].Style.SelectionForeColor = Color.White;
+                        grideqty.Rows[r].Cells["btnbuy"].Style.SelectionBackColor = Color.Red;
+                        grideqty.Rows[r].Cells["btnbuy"].Style.BackColor = Color.Red;
                     }
 
-                    grideqty.Rows[rowKey].Cells["ClientNameType"].Value = item.client_name;
+                    grideqty.Rows[r].Cells["ClientNameType"].Value = item.client_name;
 
                     // The literal text "null" from the service is treated like a missing value and
                     // shown as "-".
-                    grideqty.Rows[rowKey].Cells["AvgPrice"].Value = item.price == "null" || item.price == null ? "-" : item.price;
+                    grideqty.Rows[r].Cells["AvgPrice"].Value = item.price == "null" || item.price == null ? "-" : item.price;
 
                     decimal quantity;
                     // A failed parse leaves 0, so bad input shows "0.00 (0) ". Parsing uses the
@@ -264,9 +264,9 @@ namespace GALNOTIA
                     decimal.TryParse(item.traded_percent, out tradedPercent);
                     // For example, quantity "1234567" and traded_percent "0.456" give
                     // "1,234,567.00 (0.46) ", trailing space included.
-                    grideqty.Rows[rowKey].Cells["QuantityTraded"].Value = String.Format("{0:#,0.00}", quantity) + " (" + Math.Round(tradedPercent, 2) + ") ";
-                    grideqty.Rows[rowKey].Cells["SecurityType"].Value = (item.get_deal_type_display == "null" || item.get_deal_type_display == null) ? "-" : item.get_deal_type_display;
-                    grideqty.Rows[rowKey].Cells["ReportedOn"].Value = (item.date == "null" || item.date == null) ? "-" : item.date;
+                    grideqty.Rows[r].Cells["QuantityTraded"].Value = String.Format("{0:#,0.00}", quantity) + " (" + Math.Round(tradedPercent, 2) + ") ";
+                    grideqty.Rows[r].Cells["SecurityType"].Value = (item.get_deal_type_display == "null" || item.get_deal_type_display == null) ? "-" : item.get_deal_type_display;
+                    grideqty.Rows[r].Cells["ReportedOn"].Value = (item.date == "null" || item.date == null) ? "-" : item.date;
 
                 }
             }));
@@ -280,12 +280,12 @@ namespace GALNOTIA
         {
             this.Invoke((MethodInvoker)(() =>
             {
-                var rowKey = $"{grideqty.Rows.Count}";
+                var r = $"{grideqty.Rows.Count}";
 
 
-                if (rowKey != null)
+                if (r != null)
                 {
-                    grideqty.Rows.Add(rowKey);
+                    grideqty.Rows.Add(r);
 
                     // The match is exact and case-sensitive. A transaction type in neither list
                     // gets no button and cannot start an order.
@@ -294,22 +294,22 @@ namespace GALNOTIA
 
                     if (Buy.Contains(item.transaction_type_text))
                     {
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Value = "B";
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Style.SelectionForeColor = Color.White;
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Style.SelectionBackColor = Color.Green;
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Style.BackColor = Color.Green;
+                        grideqty.Rows[r].Cells["btnbuy"].Value = "B";
+                        grideqty.Rows[r].Cells["btnbuy"].Style.SelectionForeColor = Color.White;
+                        grideqty.Rows[r].Cells["btnbuy"].Style.SelectionBackColor = Color.Green;
+                        grideqty.Rows[r].Cells["btnbuy"].Style.BackColor = Color.Green;
                     }
                     else if (Sell.Contains(item.transaction_type_text))
                     {
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Value = "S";
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Style.SelectionForeColor = Color.White;
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Style.SelectionBackColor = Color.Red;
-                        grideqty.Rows[rowKey].Cells["btnbuy"].Style.BackColor = Color.Red;
+                        grideqty.Rows[r].Cells["btnbuy"].Value = "S";
+                        grideqty.Rows[r].Cells["btnbuy"].Style.SelectionForeColor = Color.White;
+                        grideqty.Rows[r].Cells["btnbuy"].Style.SelectionBackColor = Color.Red;
+                        grideqty.Rows[r].Cells["btnbuy"].Style.BackColor = Color.Red;
                     }
 
-                    grideqty.Rows[rowKey].Cells["ClientNameType"].Value = item.actor; ;
-                    grideqty.Rows[rowKey].Cells["Designation"].Value = item.actor_category_text;
-                    grideqty.Rows[rowKey].Cells["AvgPrice"].Value = item.average_price == "null" || item.average_price == null ? "-" : item.average_price;
+                    grideqty.Rows[r].Cells["ClientNameType"].Value = item.actor; ;
+                    grideqty.Rows[r].Cells["Designation"].Value = item.actor_category_text;
+                    grideqty.Rows[r].Cells["AvgPrice"].Value = item.average_price == "null" || item.average_price == null ? "-" : item.average_price;
 
                     decimal holdingChange;
                     decimal.TryParse(item.holding_change, out holdingChange);
@@ -317,20 +317,20 @@ namespace GALNOTIA
                     decimal.TryParse(item.holdingP_change, out holdingPercentChange);
                     // For example, holding_change "-5000" and holdingP_change "0.1234" give
                     // "-5,000.00 (0.12) ".
-                    grideqty.Rows[rowKey].Cells["QuantityTraded"].Value = String.Format("{0:#,0.00}", holdingChange) + " (" + Math.Round(holdingPercentChange, 2) + ") ";
+                    grideqty.Rows[r].Cells["QuantityTraded"].Value = String.Format("{0:#,0.00}", holdingChange) + " (" + Math.Round(holdingPercentChange, 2) + ") ";
 
                     decimal holdingAfter;
                     decimal.TryParse(item.holding_after, out holdingAfter);
                     decimal holdingPercentAfter;
                     decimal.TryParse(item.holdingP_after, out holdingPercentAfter);
-                    grideqty.Rows[rowKey].Cells["PostTransactionHolding"].Value = String.Format("{0:#,0.00}", holdingAfter) + " (" + Math.Round(holdingPercentAfter, 2)+") ";
+                    grideqty.Rows[r].Cells["PostTransactionHolding"].Value = String.Format("{0:#,0.00}", holdingAfter) + " (" + Math.Round(holdingPercentAfter, 2)+") ";
 
-                    grideqty.Rows[rowKey].Cells["SecurityType"].Value = (item.security_type_text == "null" || item.security_type_text == null) ? "-" : item.security_type_text;
-                    grideqty.Rows[rowKey].Cells["ReportedOn"].Value = (item.report_date == "null" || item.report_date == null) ? "-" : item.report_date;
+                    grideqty.Rows[r].Cells["SecurityType"].Value = (item.security_type_text == "null" || item.security_type_text == null) ? "-" : item.security_type_text;
+                    grideqty.Rows[r].Cells["ReportedOn"].Value = (item.report_date == "null" || item.report_date == null) ? "-" : item.report_date;
                     // Start and end dates are joined with one space. A null date adds nothing,
                     // leaving only the other date and the space.
-                    grideqty.Rows[rowKey].Cells["Period"].Value = item.start_date +" "+ item.end_date;
-                    grideqty.Rows[rowKey].Cells["Mode"].Value = item.mode;
+                    grideqty.Rows[r].Cells["Period"].Value = item.start_date +" "+ item.end_date;
+                    grideqty.Rows[r].Cells["Mode"].Value = item.mode;
                 }
             }));
         }
