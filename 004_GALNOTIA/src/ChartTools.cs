@@ -271,12 +271,12 @@ namespace GALNOTIA {
         }
 
         /// <summary>
-        /// This handler also skips analytics. It calls the same main-window handler as
-        /// parallelchannel_Click.
+        /// This handler also skips analytics. The main window has no vertical line handler, so it
+        /// starts the active chart's own vertical line tool.
         /// </summary>
         private void verticalLine_Click(object sender, EventArgs e) {
             try {
-                frmMain.GInstance.mnuErrorChannels_Click(e, new CommandEventArgs(new NCommand()));
+                frmMain.GInstance.m_ActiveChart?.mnucVertLine_Click(e, new CommandEventArgs(new NCommand()));
             } catch (Exception ex) {
                 Logger.Error(ex.Message + ex.StackTrace);
             }

@@ -153,6 +153,24 @@ namespace GALNOTIA.Charts.Tests
         }
 
         [Fact]
+        public void DrawingToolsVerticalLineDrawsAVerticalLineOnTheActiveChart()
+        {
+            ctlChart chart = Chart(Reply(20));
+            main.m_ActiveChart = chart;
+            STOCKCHARTXLib.StudyType? drawn = null;
+            chart.StockChartX1.UserDrawingComplete += (s, e) => drawn = e.studyType;
+
+            typeof(ChartTools).GetMethod("verticalLine_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ChartTools.GInstance, new object[] { null, EventArgs.Empty });
+            // The armed tool is placed by a left click on the chart.
+            foreach (string press in new[] { "OnMouseDown", "OnMouseUp" })
+            {
+                typeof(Control).GetMethod(press, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(chart.StockChartX1.GetOcx(), new object[] { new MouseEventArgs(MouseButtons.Left, 1, 50, 50, 0) });
+            }
+
+            Assert.Equal(STOCKCHARTXLib.StudyType.lsVerticalLine, drawn);
+        }
+
+        [Fact]
         public void HomeAndEndReleasedInTheChartShowItsFirstAndLastBars()
         {
             ctlChart chart = Chart(Reply(300));
