@@ -957,13 +957,13 @@ namespace GALNOTIA
                         this.lboicall.Text = "OI : " + eqro.response.data.oI;
                         this.lbltpcall.Text = "LTP : " + eqro.response.data.ltp;
                         this.lbivcall.Text = "IV : " + eqro.response.data.ltpivfut;
-                        this.lbvolcall.Text = "Volume : " + eqro.response.data.ltpivfut;
+                        this.lbvolcall.Text = "Volume : " + eqro.response.data.vol;
                         break;
                     case "PE":
                         this.lboiput.Text = "OI : " + eqro.response.data.oI;
                         this.lbltpput.Text = "LTP : " + eqro.response.data.ltp;
                         this.lbivput.Text = "IV : " + eqro.response.data.ltpivfut;
-                        this.lbvolput.Text = "Volume : " + eqro.response.data.ltpivfut;
+                        this.lbvolput.Text = "Volume : " + eqro.response.data.vol;
                         break;
                 }
             }

@@ -128,6 +128,30 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void CustomOptionChart_StreamedCallTickShowsItsVolume()
+        {
+            DerivativesTests.LoadContracts();
+            try
+            {
+                var picks = new Optioncharts();  // the contract file's first index and expiry
+                BasicStockInformation call = ContractFileCaching.sym2BSI.Values.First(b => b.CEPE == "CE" && b.InstrumentType == picks.StockName.Text && b.Symbol == picks.cbindex.Text && b.ExpiryDate == picks.cbexpdate.Text);
+                var custom = new CustomOptionchart();
+                custom.LoadData(null, picks);
+                Field<ComboBox>(custom, "drstrikeprice").Text = call.StrikePrice;
+
+                var tick = new EqStreamRootObject { response = new EqStreamResponse { data = new EqStreamData { sym = call.StreamingSymbol, ltp = "120.5", oI = "4500", vol = "1800", ltpivfut = "14.25" } } };
+                typeof(CustomOptionchart).GetMethod("pumpValue", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EqStreamRootObject) }, null).Invoke(custom, new object[] { tick });
+
+                Assert.Equal("IV : 14.25", Field<Label>(custom, "lbivcall").Text);
+                Assert.Equal("Volume : 1800", Field<Label>(custom, "lbvolcall").Text);
+            }
+            finally
+            {
+                DerivativesTests.Unload();
+            }
+        }
+
+        [Fact]
         public void DepthAnalysis_ChartsTheStreamsBuyAndSellTotals()
         {
             BrokerServerTests.StreamUp();
