@@ -141,7 +141,7 @@ namespace GALNOTIA
                         {
                             // fnodict holds only the expiry being streamed, keyed by its combo
                             // text, so StopStreaming knows which future to unsubscribe.
-                            String futurestream = rd.fnoLatest[cbnfo.SelectedIndex].StreamingSymbol;
+                            futurestream = rd.fnoLatest[cbnfo.SelectedIndex].StreamingSymbol;
                             fnodict.Clear();
                             fnodict.Add(DateTime.Parse(rd.fnoLatest[cbnfo.SelectedIndex].ExpiryDate).ToString("dd-MMM-yyyy"), futurestream);
                             nfoselection = cbnfo.Items[cbnfo.SelectedIndex].ToString();
@@ -1189,6 +1189,7 @@ namespace GALNOTIA
                             if (IsAdded || IsRemoved)
                                 streamer.SendTouchlineRequest();
                         }
+                        futurestream = rd.fnoLatest[cbnfo.SelectedIndex].StreamingSymbol;
                     }
                 }
 

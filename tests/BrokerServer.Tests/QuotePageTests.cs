@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -84,6 +86,24 @@ namespace BrokerServer.Tests
             future.Text = "";
 
             Assert.True(BrokerServerTests.WaitFor(() => future.Text != ""));
+            page.Close();
+        }
+
+        [Fact]
+        public void StockQuote_ChangedExpiryUnsubscribesTheFormerFuture()
+        {
+            PageQuote page = OpenReliance(out StockQuotePage stock);
+            FieldInfo loading = typeof(StockQuotePage).GetField("isFirstTime", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.True(BrokerServerTests.WaitFor(() => !(bool)loading.GetValue(stock)));
+            var rd = (RootObject)typeof(StockQuotePage).GetField("rd", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(stock);
+
+            stock.cbnfo.SelectedIndex = 1;
+            stock.cbnfo.SelectedIndex = 2;
+
+            string subs = frmMain.GInstance.IsMiniQuote ? "dict_MiniSymbolSub" : "dict_TouchlineSymbolSubs";
+            var owners = (ConcurrentDictionary<string, HashSet<string>>)typeof(SSLStreamer).GetField(subs, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(SSLStreamer.GetStreamer());
+            Func<int, bool> streamed = i => owners.TryGetValue(rd.fnoLatest[i].StreamingSymbol, out HashSet<string> o) && o.Contains(nameof(StockQuotePage));
+            Assert.Equal(new[] { false, false, true }, new[] { streamed(0), streamed(1), streamed(2) });
             page.Close();
         }
 
