@@ -121,7 +121,7 @@ namespace GALNOTIA
                 // which is most of them.
                 if (dict_RCIDToSymbol.ContainsValue(_Symbol))
                 {
-                    dict_RCIDToSymbol.Values.ToList().FindAll(x => x.Equals(_Symbol)).ForEach(n => thekeys.Add(dict_RCIDToSymbol.FirstOrDefault(i => i.Value.Equals(n)).Key));
+                    thekeys.AddRange(dict_RCIDToSymbol.Where(i => i.Value.Equals(_Symbol)).Select(i => i.Key));
                 }
                 foreach (var _Key in thekeys)
                 {
@@ -183,7 +183,7 @@ namespace GALNOTIA
                 List<string> thekeys = new List<string>();
                 if (dict_RCIDToSymbol.ContainsValue(_Symbol))
                 {
-                    dict_RCIDToSymbol.Values.ToList().FindAll(x => x.Equals(_Symbol)).ForEach(n => thekeys.Add(dict_RCIDToSymbol.FirstOrDefault(i => i.Value.Equals(n)).Key));
+                    thekeys.AddRange(dict_RCIDToSymbol.Where(i => i.Value.Equals(_Symbol)).Select(i => i.Key));
                 }
                 
                 foreach (var _Key in thekeys)

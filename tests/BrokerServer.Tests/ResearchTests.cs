@@ -91,6 +91,36 @@ namespace BrokerServer.Tests
             }
         }
 
+        /// <summary>Research Recommendation on the stand-in's short-term calls and one more call: RELIANCE's, changed as given.</summary>
+        private static void WithOneMoreCall(Action<Lst> change, Action<ResearchRecommendataion> test)
+        {
+            BrokerServerTests.LoginDemo2();
+            using (var screen = new ResearchRecommendataion())
+            using (MarketEventsTests.Host(screen))
+            {
+                BrokerServerTests.WaitFor(() => screen.grideqty.Rows.Count > 0);
+                MarketEventsTests.Stop(screen);
+                string reply = frmMain.GInstance.StaticDataInstance.GetResponse("https://research.example/content/research/active?seg=EQ&term=SHORTTERM", null);
+                Lst call = JsonConvert.DeserializeObject<ResearchRoot>(reply).data.lst.Single();
+                call.rsCallId = "RC199";
+                change(call);
+                screen.Get_REC_Data(new List<Lst> { call });
+                test(screen);
+            }
+        }
+
+        [Fact]
+        public void ResearchRecommendation_TwoCallsOnOneSymbol_BothTick()
+        {
+            WithOneMoreCall(call => { }, screen =>
+            {
+                var tick = new MiniQuoteData { sym = "2885_NSE", ltp = "2500.00", chgp = "1.00" };
+                typeof(ResearchRecommendataion).GetMethod("Streamer_eve_TouchlineMiniTick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { tick });
+
+                Assert.Equal(new[] { "2500.00", "2500.00" }, new[] { "RC101", "RC199" }.Select(k => Convert.ToString(screen.grideqty.Rows[k].Cells["LTP"].Value)));
+            });
+        }
+
         [Fact]
         public void ResearchRecommendation_AddToWatchlist_AddsTheRowToTheWatchlistTabShownLast()
         {
