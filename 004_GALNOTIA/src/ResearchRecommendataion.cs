@@ -829,9 +829,8 @@ namespace GALNOTIA
                     case "SELL":
                         switch (action)
                         {
-                            // A BUY action on a SELL recommendation also opens a sell, not a buy.
                             case "BUY":
-                                SymOperations.Instance.SymSell(this, _AdjustedSym);
+                                SymOperations.Instance.SymBuy(this, _AdjustedSym);
                                 break;
                             case "SELL":
                                 SymOperations.Instance.SymSell(this, _AdjustedSym);

@@ -122,6 +122,26 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void ResearchRecommendation_BuyActionOnASellCall_OpensABuy()
+        {
+            typeof(OrderPlacementTests).GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+            try
+            {
+                WithOneMoreCall(call => { call.stkLst[0].bySlTyp = "SELL"; call.act.dpAct = "Buy"; }, screen =>
+                {
+                    var click = new DataGridViewCellEventArgs(screen.grideqty.Columns["Action"].Index, screen.grideqty.Rows["RC199"].Index);
+                    typeof(ResearchRecommendataion).GetMethod("grideqty_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { screen.grideqty, click });
+
+                    Assert.Equal(GetStaticData.BuySell.Buy, typeof(frmBuyOrder).GetField("__buysell", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frmBuyOrder.Instance));
+                });
+            }
+            finally
+            {
+                new OrderPlacementTests().Dispose();
+            }
+        }
+
+        [Fact]
         public void ResearchRecommendation_AddToWatchlist_AddsTheRowToTheWatchlistTabShownLast()
         {
             BrokerServerTests.LoginDemo2();
