@@ -946,11 +946,9 @@ namespace GALNOTIA
                 qty = mardata.margqty,
                 action = mardata.margaction
             });
-            // The old row must be removed before adddata runs, because adddata drops any leg whose
-            // contract is already in the grid. The replacement is inserted at the same index once
-            // the margin response arrives.
-            gridmargin.Rows.RemoveAt(Convert.ToInt32(lbindexfno.Text));
-            adddata(mardata, marginlistaddele, Convert.ToInt32(lbindexfno.Text));
+            // adddata removes the old row and inserts the replacement at the same index once the
+            // margin response arrives; a failed request leaves the old row in place.
+            adddata(mardata, marginlistaddele, Convert.ToInt32(lbindexfno.Text), true);
 
             pnleditfno.Visible = false;
         }
@@ -1193,9 +1191,8 @@ namespace GALNOTIA
                 qty = mardata.margqty,
                 action = mardata.margaction
             });
-            // Same remove-then-add order as the futures editor, using the index kept in lbindex.
-            gridmargin.Rows.RemoveAt(Convert.ToInt32(lbindex.Text));
-            adddata(mardata, marginlistaddele, Convert.ToInt32(lbindex.Text));
+            // Replaced as in the futures editor, using the index kept in lbindex.
+            adddata(mardata, marginlistaddele, Convert.ToInt32(lbindex.Text), true);
 
             pnloptionedit.Visible = false;
         }
@@ -1231,9 +1228,9 @@ namespace GALNOTIA
         /// <summary>
         /// Prices a new or edited leg, then all legs together. The first request runs on a worker
         /// task, and every grid and label change is marshalled with Invoke. When the first response
-        /// is null or has no data, no row is added.
+        /// is null or has no data, no row is added, and an edited leg (replace) keeps its old row.
         /// </summary>
-        public void adddata(Margincalgetdata mardata, List<Marginlistadd> marginlistaddele, int index)
+        public void adddata(Margincalgetdata mardata, List<Marginlistadd> marginlistaddele, int index, bool replace = false)
         {
             // Works on a copy so later picks into the shared object do not change this leg.
             mardata = new Margincalgetdata
@@ -1265,6 +1262,13 @@ namespace GALNOTIA
                     {
                         gridmargin.Invoke((MethodInvoker)delegate
                         {
+                            // An edited leg's old row goes first, so the check below does not
+                            // drop an unchanged contract.
+                            if (replace)
+                            {
+                                gridmargin.Rows.RemoveAt(index);
+                            }
+
                             // Checked again on the UI thread because the grid may have changed
                             // while the request was in flight. A contract that is already listed
                             // is dropped.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Net;
 using System.Reflection;
 using System.Windows.Forms;
 using GALNOTIA;
@@ -8,7 +9,7 @@ using Xunit;
 
 namespace BrokerServer.Tests
 {
-    /// <summary>The Margin Calculator's Add path (Margincal.adddata, as btnaddmain calls it) priced by the stand-in's span/calculate.</summary>
+    /// <summary>The Margin Calculator's Add path (Margincal.adddata, as btnaddmain calls it) priced by the stand-in's span/calculate, and its quantity editor.</summary>
     public class MarginCalculatorTests
     {
         private static readonly BrokerHost Host = BrokerServerTests.Host;
@@ -65,6 +66,31 @@ namespace BrokerServer.Tests
                 // One leg: the combined total is the leg's own (priced by its own request, a tick apart).
                 Assert.InRange(Number(Text(calc, "lbtotalmargin")), Number(Text(calc, "lbtotalmarginvalue")) * 0.98, Number(Text(calc, "lbtotalmarginvalue")) * 1.02);
                 Assert.Equal("Strategies Added 1", Text(calc, "lbstatergy"));
+            });
+        }
+
+        [Fact]
+        public void EditedLeg_StaysWhenItsMarginRequestFails()
+        {
+            var leg = new Margincalgetdata { margsym = "2885_NSE", margexchange = "NSE", margcontract = "RELIANCE-EQ", margcompany = "RELIANCE", marginstumenttype = "EQ", margcepe = "XX", margexpdate = "", marglotsize = "1", margqty = "10", margaction = "BUY", margactionshort = "B" };
+            Added(leg, calc =>
+            {
+                // The quantity editor saves 20 for the first row while the server cannot be reached.
+                typeof(Margincal).GetField("mardata", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(calc, new Margincalgetdata { margsym = "2885_NSE", margexchange = "NSE", margcontract = "RELIANCE-EQ", margqty = "20", margaction = "BUY", margactionshort = "B" });
+                ((Label)typeof(Margincal).GetField("lbindexfno", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(calc)).Text = "0";
+                IWebProxy proxy = WebRequest.DefaultWebProxy;
+                WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");
+                try
+                {
+                    typeof(Margincal).GetMethod("btneditsave_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(calc, new object[] { null, EventArgs.Empty });
+                    BrokerServerTests.WaitFor(() => false, 3);
+                }
+                finally
+                {
+                    WebRequest.DefaultWebProxy = proxy;
+                }
+                Assert.Equal(1, calc.gridmargin.Rows.Count);
+                Assert.Equal("10", calc.gridmargin.Rows[0].Cells["Qty"].Value);
             });
         }
     }
