@@ -255,7 +255,7 @@ namespace GALNOTIA
 
     /// <summary>
     /// Data is a generic name in the namespace. The equity-holding reply has its own
-    /// DataEQTradebleholding type without mtf blocks, so the two types are not interchangeable.
+    /// DataEQTradebleholding type, so the two types are not interchangeable.
     /// </summary>
     public class Data
     {
@@ -381,8 +381,7 @@ namespace GALNOTIA
     }
 
     /// <summary>
-    /// This type matches RmsHdg but has no mtfRmsHdg member, so mtf quantities in this reply are
-    /// not read.
+    /// This type matches RmsHdg, with its cnc block in its own type; the mtf block is RmsHdg's.
     /// </summary>
     public class RmsHdgEQTradebleholding
     {
@@ -399,6 +398,8 @@ namespace GALNOTIA
         public string totalQty { get; set; }
         public string totalVal { get; set; }
         public string trdSym { get; set; }
+
+        public MtfRmsHdg mtfRmsHdg { get; set; }
     }
 
     public class DataEQTradebleholding

@@ -43,13 +43,13 @@ namespace GALNOTIA
                 grideqty.Rows[0].Cells["totalnrmqty"].Value = "_";
             }
 
-            if (data.cncRmsHdg != null)
+            if (data.mtfRmsHdg != null)
             {
-                grideqty.Rows[0].Cells["mtfqty"].Value = data.cncRmsHdg.qty;
-                grideqty.Rows[0].Cells["mtfholdt1"].Value = data.cncRmsHdg.t1HQty;
-                grideqty.Rows[0].Cells["mtfusedqty"].Value = data.cncRmsHdg.usdQty;
-                grideqty.Rows[0].Cells["mtfholdval"].Value = data.cncRmsHdg.hdgVl;
-                grideqty.Rows[0].Cells["totalmtfqty"].Value = data.cncRmsHdg.totQty;
+                grideqty.Rows[0].Cells["mtfqty"].Value = data.mtfRmsHdg.qty;
+                grideqty.Rows[0].Cells["mtfholdt1"].Value = data.mtfRmsHdg.t1HQty;
+                grideqty.Rows[0].Cells["mtfusedqty"].Value = data.mtfRmsHdg.usdQty;
+                grideqty.Rows[0].Cells["mtfholdval"].Value = data.mtfRmsHdg.hdgVl;
+                grideqty.Rows[0].Cells["totalmtfqty"].Value = data.mtfRmsHdg.totQty;
             }
             else
             {

@@ -6,11 +6,12 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GALNOTIA;
+using Newtonsoft.Json;
 using Xunit;
 
 namespace BrokerServer.Tests
 {
-    /// <summary>The holding report and the add-funds pay-in against the stand-in (its host is BrokerServerTests').</summary>
+    /// <summary>The holding report, its details and the add-funds pay-in against the stand-in (its host is BrokerServerTests').</summary>
     public class AccountScreenTests
     {
         private static T Field<T>(object o, string name)
@@ -37,6 +38,21 @@ namespace BrokerServer.Tests
                 MarketEventsTests.Stop(report);
 
                 Assert.NotEqual(0, rows);
+            }
+        }
+
+        [Fact]
+        public void HoldingDetails_ShowNoMarginTradingQuantityForACashHolding()
+        {
+            BrokerServerTests.LoginDemo2();
+            string reply = BrokerServerTests.Api.GetResponse("https://nd.tradinghost.example/eqmw/eq/holdings/v2/rmsholdings/" + frmMain.GInstance.AccID, null, GetStaticData.Methods.GET, true);
+            using (var details = new ViewDetails(JsonConvert.DeserializeObject<RootEQTradebleholding>(reply).data.rmsHdg[0]))
+            using (MarketEventsTests.Host(details))
+            {
+                DataGridViewRow row = Field<DataGridView>(details, "grideqty").Rows[0];
+                Assert.NotEqual("_", row.Cells["NrmlQty"].Value);
+                // The reply has no margin-trading block for it.
+                Assert.Equal("_", row.Cells["mtfqty"].Value);
             }
         }
 
