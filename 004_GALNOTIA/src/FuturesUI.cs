@@ -1331,6 +1331,9 @@ namespace GALNOTIA
                                 m4DataGridViewopeninterest.Rows.Remove(symbol);
                                 m4DataGridViewopeninterest.Rows.Insert(i, row);
                             }
+                            // The grid's SortOrder stays Descending after the restore, so the
+                            // column is forgotten and its next click starts again at ascending.
+                            sorterColIndex = -1;
                             m4DataGridViewopeninterest.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = SortOrder.None;
                             break;
                         default:
