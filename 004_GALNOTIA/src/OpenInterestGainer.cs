@@ -306,10 +306,12 @@ namespace GALNOTIA
                         // The call comes before the ||, so every symbol is registered. Writing
                         // "addsym || Add..." would stop registering after the first success.
                         addsym = (streamer.AddStreamingSymbol(str, SSLStreamer.StreamingType.miniQuote, GetType().Name)) || addsym;
+                        symHashSet.Add(str);
                     }
                     foreach (string str in e.newlyUndisplayedSyms)
                     {
                         removesym = (streamer.RemoveStreamingSymbol(str, SSLStreamer.StreamingType.miniQuote, GetType().Name)) || removesym;
+                        symHashSet.Remove(str);
                     }
                     // One request is sent per batch of display changes, and only when at least one
                     // add or remove reported a change.
@@ -323,10 +325,12 @@ namespace GALNOTIA
                     foreach (string str in e.newlyDisplayedSyms)
                     {
                         addsym = (streamer.AddStreamingSymbol(str, SSLStreamer.StreamingType.quote3, GetType().Name)) || addsym;
+                        symHashSet.Add(str);
                     }
                     foreach (string str in e.newlyUndisplayedSyms)
                     {
                         removesym = (streamer.RemoveStreamingSymbol(str, SSLStreamer.StreamingType.quote3, GetType().Name)) || removesym;
+                        symHashSet.Remove(str);
                     }
                     if (addsym || removesym)
                     {
