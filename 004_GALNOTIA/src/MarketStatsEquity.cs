@@ -756,7 +756,7 @@ namespace GALNOTIA
                 SymGridViewRow row;
                 if (symGridView1.Rows.Fetch(_TickData.sym, out row))
                 {
-                    Color percentChangeColor;
+                    Color percentChangeColor = row.Cells["percentChange"].Style.ForeColor;
                     if (_TickData.ltp != "--")
                     {
                         // The LTP colour compares the new price with the one on screen: green when
@@ -800,6 +800,8 @@ namespace GALNOTIA
                             percentChangeColor = Convert.ToDouble(_TickData.yChgp) > 0 ? Color.Chartreuse : Convert.ToDouble(_TickData.yChgp) < 0 ? Color.Red : Color.White;
                             break;
                     }
+                    row.Cells["percentChange"].Style.ForeColor = percentChangeColor;
+                    row.Cells["percentChange"].Style.SelectionForeColor = percentChangeColor;
                 }
             }
             catch (Exception exp)
