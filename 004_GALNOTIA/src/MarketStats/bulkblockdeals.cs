@@ -389,7 +389,7 @@ namespace GALNOTIA.MarketStats
                             return;
                         }
                         rd = JsonConvert.DeserializeObject<FSDRoot>(strResponse);
-                        // An empty body leaves the grid empty and the other buttons disabled.
+                        // An empty body leaves the grid empty.
                         if (rd.data.body == null)
                         {
                             return;
@@ -453,7 +453,16 @@ namespace GALNOTIA.MarketStats
                             });
                         }
                         return;
-                    });
+                    }).ContinueWith(t =>
+                    {
+                        // Whatever the fetch gave or threw, the other view buttons come back.
+                        if (t.Exception != null)
+                        {
+                            Logger.Error(t.Exception.ToString());
+                        }
+                        rdBulkBlockDeal.Enabled = true;
+                        rdSubstantial.Enabled = true;
+                    }, TaskScheduler.FromCurrentSynchronizationContext());
             }
             catch (Exception ex)
             {
@@ -579,7 +588,16 @@ namespace GALNOTIA.MarketStats
                             });
                         }
                         return;
-                    });
+                    }).ContinueWith(t =>
+                    {
+                        // Whatever the fetch gave or threw, the other view buttons come back.
+                        if (t.Exception != null)
+                        {
+                            Logger.Error(t.Exception.ToString());
+                        }
+                        rdBulkBlockDeal.Enabled = true;
+                        rdinsider.Enabled = true;
+                    }, TaskScheduler.FromCurrentSynchronizationContext());
             }
             catch (Exception ex)
             {
@@ -712,7 +730,16 @@ namespace GALNOTIA.MarketStats
                             });
                         }
                         return;
-                    });
+                    }).ContinueWith(t =>
+                    {
+                        // Whatever the fetch gave or threw, the other view buttons come back.
+                        if (t.Exception != null)
+                        {
+                            Logger.Error(t.Exception.ToString());
+                        }
+                        rdSubstantial.Enabled = true;
+                        rdinsider.Enabled = true;
+                    }, TaskScheduler.FromCurrentSynchronizationContext());
             }
             catch (Exception ex)
             {
@@ -1229,8 +1256,8 @@ namespace GALNOTIA.MarketStats
             }
         }
         /// <summary>
-        /// Escape pressed in the grid detaches the tick handler for the current quote mode and
-        /// disposes the control before closing the docking panel that hosts it.
+        /// Escape pressed in the grid detaches the tick handler for the current quote mode, closes
+        /// the docking panel that hosts it and then disposes the control.
         /// </summary>
         private void grideqty_KeyDown(object sender, KeyEventArgs e)
         {
@@ -1249,8 +1276,8 @@ namespace GALNOTIA.MarketStats
                             streamer.eve_TouchlineTick -= Streamer_eve_TouchlineTick;
                         }
                     }
-                    Dispose(true);
                     ((Nevron.UI.WinForm.Docking.NCaptionPanel)((M4DockingPanel)this.Parent)).Close();
+                    Dispose(true);
                     FocusEnabler.Enabler();
                 }
             }
