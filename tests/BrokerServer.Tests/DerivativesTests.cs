@@ -5,6 +5,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Threading;
 using System.Drawing;
 using System.Windows.Forms;
@@ -219,6 +220,58 @@ namespace BrokerServer.Tests
                     Assert.Equal(10, trend.Count);
                     Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd"), trend.Last().dt);
                 }
+            }
+            finally
+            {
+                Unload();
+            }
+        }
+
+        [Fact]
+        public void Futures_AFourthClickOnAHeaderSortsAscendingAgain()
+        {
+            LoadContracts();
+            try
+            {
+                using (var screen = new FuturesUI())
+                {
+                    DataGridView grid = Find<DataGridView>(screen, "m4DataGridViewopeninterest");
+                    Rows(grid, g => true);  // the screen's own first request answered, so no late reply replaces the next
+                    Find<RadioButton>(screen, "npredis").Checked = true;
+                    Rows(grid, g => g.Columns.Contains("prDsP"));
+                    MethodInfo click = typeof(FuturesUI).GetMethod("m4DataGridViewopeninterest_ColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Func<List<string>> clicked = () =>
+                    {
+                        click.Invoke(screen, new object[] { grid, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                        BrokerServerTests.WaitFor(() => false, 1);  // the first click sorts once the listed order is kept
+                        return Rows(grid, g => g.Columns.Contains("prDsP"));
+                    };
+                    List<string> ascending = clicked();
+                    clicked();  // descending
+                    List<string> listed = clicked();
+
+                    Assert.NotEqual(ascending, listed);
+                    Assert.Equal(ascending, clicked());
+                }
+            }
+            finally
+            {
+                Unload();
+            }
+        }
+
+        [Fact]
+        public void OiGainer_ClosedLeavesNoneOfItsRowsSubscribed()
+        {
+            LoadContracts();
+            try
+            {
+                var screen = new OpenInterestGainer();
+                Rows(Find<DataGridView>(screen, "gridoigainer"), g => true);
+                screen.Dispose();
+                var subscribers = (ConcurrentDictionary<string, HashSet<string>>)typeof(SSLStreamer).GetField("dict_TouchlineClassSubs", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(SSLStreamer.GetStreamer());
+
+                Assert.False(subscribers.ContainsKey(nameof(OpenInterestGainer)));
             }
             finally
             {

@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using BrokerServer;
@@ -54,6 +56,28 @@ namespace BrokerServer.Tests
 
                 Assert.True(listed > 1, "RELIANCE's week change as listed: " + listed);
                 Assert.InRange(ticked, listed - 0.5, listed + 0.5);
+            }
+        }
+
+        [Fact]
+        public void WeekToDate_AMiniTickColoursTheChangeByTheWeeks()
+        {
+            frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            using (var screen = new MarketStatsEquity())
+            {
+                DataGridView grid = (DataGridView)screen.Controls.Find("symGridView1", true).Single();
+                Func<SymGridViewRow> reliance = () => grid.Rows.Cast<SymGridViewRow>().FirstOrDefault(r => r.Symbol == "2885_NSE");
+                BrokerServerTests.WaitFor(() => grid.Rows.Count > 0, 30);
+                ((RadioButton)screen.Controls.Find("nRadioButtonWTD", true).Single()).Checked = true;
+                ((RadioButton)screen.Controls.Find("nRadioButtonMostActive", true).Single()).Checked = true;
+                BrokerServerTests.WaitFor(() => Convert.ToDouble(reliance()?.Cells["percentChange"].Value) > 1, 30);
+                // Down on the day, up on the week.
+                var tick = new MiniQuoteData { sym = "2885_NSE", ltp = "--", vol = "--", chgp = "-0.5", wChgp = "2" };
+                typeof(MarketStatsEquity).GetMethod("Streamer_eve_TouchlineMiniTick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { tick });
+
+                Assert.Equal("2", reliance().Cells["percentChange"].Value);
+                Assert.Equal(Color.Chartreuse, reliance().Cells["percentChange"].Style.ForeColor);
             }
         }
     }

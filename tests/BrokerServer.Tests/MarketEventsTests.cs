@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -120,6 +121,47 @@ namespace BrokerServer.Tests
                 Assert.Equal(new[] { "SBIN" }, kept);
                 Assert.Equal(new[] { "SBIN" }, listed);
                 Assert.True(ticked);
+            }
+        }
+
+        [Fact]
+        public void Deals_EscapeInTheGridClosesItsPanel()
+        {
+            BrokerServerTests.LoginDemo2();
+            var deals = new bulkblockdeals { Dock = DockStyle.Fill };
+            var panel = new M4DockingPanel(1200, 600);
+            using (var form = new Form { Width = 1200, Height = 600 })
+            {
+                panel.Controls.Add(deals);
+                form.Controls.Add(panel);
+                form.Show();
+                Shown(Field<DataGridView>(deals, "grideqty"), 0, "INFY");
+                typeof(bulkblockdeals).GetMethod("grideqty_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(deals, new object[] { null, new KeyEventArgs(Keys.Escape) });
+
+                Assert.Null(panel.Parent);
+                Assert.True(deals.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void Deals_AFailedFetchLeavesTheOtherViewsEnabled()
+        {
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:1");  // nothing listens there: the fetch fails
+            try
+            {
+                using (var deals = new bulkblockdeals())
+                using (Host(deals))
+                {
+                    bool enabled = BrokerServerTests.WaitFor(() => Field<RadioButton>(deals, "rdBulkBlockDeal").Enabled, 10);
+                    Stop(deals);
+
+                    Assert.True(enabled);
+                }
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
             }
         }
     }
