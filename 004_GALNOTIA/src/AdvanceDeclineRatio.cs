@@ -780,6 +780,9 @@ namespace GALNOTIA
                                 nadgrid.Rows.Remove(sym);
                                 nadgrid.Rows.Insert(idx, tmp);
                             }
+                            // The grid's SortOrder stays Descending after the restore, so the
+                            // column is forgotten and its next click starts again at ascending.
+                            sorterColIndex = -1;
                             nadgrid.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = SortOrder.None;
                             break;
                     }

@@ -640,6 +640,9 @@ namespace GALNOTIA
                                     DraggerGrid.Rows.Remove(symbol);
                                     DraggerGrid.Rows.Insert(index, row);
                                 }
+                                // The grid's SortOrder stays Descending after the restore, so the
+                                // column is forgotten and its next click starts again at ascending.
+                                sorterColIndexDragger = -1;
                                 DraggerGrid.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = System.Windows.Forms.SortOrder.None;
                             }
                             break;
@@ -718,6 +721,9 @@ namespace GALNOTIA
                                     PullerGrid.Rows.Remove(symbol);
                                     PullerGrid.Rows.Insert(index, row);
                                 }
+                                // The grid's SortOrder stays Descending after the restore, so the
+                                // column is forgotten and its next click starts again at ascending.
+                                sorterColIndexPuller = -1;
                                 PullerGrid.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = System.Windows.Forms.SortOrder.None;
                             }
                             break;

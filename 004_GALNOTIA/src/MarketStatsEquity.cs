@@ -1154,6 +1154,9 @@ namespace GALNOTIA
                                 symGridView1.Rows.Remove(i_val);
                                 symGridView1.Rows.Insert(i, obj);
                             }
+                            // The grid's SortOrder stays Descending after the restore, so the
+                            // column is forgotten and its next click starts again at ascending.
+                            sorterColIndex = -1;
                             symGridView1.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = SortOrder.None;
                             break;
                     }

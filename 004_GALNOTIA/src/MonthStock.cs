@@ -304,6 +304,9 @@ namespace GALNOTIA
                             SeasonGrid.Rows.Remove(sym);
                             SeasonGrid.Rows.Insert(item, row);
                         }
+                        // The grid's SortOrder stays Descending after the restore, so the
+                        // column is forgotten and its next click starts again at ascending.
+                        sorterColIndex = -1;
                         SeasonGrid.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = SortOrder.None;
                         break;
                     default:

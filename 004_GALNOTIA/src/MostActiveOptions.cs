@@ -761,6 +761,9 @@ namespace GALNOTIA
                         gridoptionmostactive.Rows.Remove(symbol);
                         gridoptionmostactive.Rows.Insert(i, row);
                     }
+                    // The grid's SortOrder stays Descending after the restore, so the
+                    // column is forgotten and its next click starts again at ascending.
+                    sorterColIndex = -1;
                     gridoptionmostactive.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = SortOrder.None;
                 }
             }

@@ -649,8 +649,9 @@ namespace GALNOTIA
                             m4DataGridViewopeninterest.Rows.Remove(symbol);
                             m4DataGridViewopeninterest.Rows.Insert(i, row);
                         }
-                        // After the reset, the next click on this column sorts ascending again,
-                        // because the grid's SortOrder is read back on that click.
+                        // The grid's SortOrder stays Descending after the restore, so the
+                        // column is forgotten and its next click starts again at ascending.
+                        sorterColIndex = -1;
                         this.m4DataGridViewopeninterest.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = SortOrder.None;
                         break;
                     default:

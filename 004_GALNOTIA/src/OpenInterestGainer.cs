@@ -839,6 +839,9 @@ namespace GALNOTIA
                             gridoigainer.Rows.Remove(symbol);
                             gridoigainer.Rows.Insert(i, oldRow);
                         }
+                        // The grid's SortOrder stays Descending after the restore, so the
+                        // column is forgotten and its next click starts again at ascending.
+                        sorterColIndex = -1;
                         gridoigainer.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection = SortOrder.None;
                     }
                 }
