@@ -279,6 +279,37 @@ namespace BrokerServer.Tests
             }
         }
 
+        [Fact]
+        public void OiGainer_AFourthClickOnAHeaderSortsAscendingAgain()
+        {
+            LoadContracts();
+            try
+            {
+                using (var screen = new OpenInterestGainer())
+                {
+                    DataGridView grid = Find<DataGridView>(screen, "gridoigainer");
+                    Rows(grid, g => true);
+                    MethodInfo click = typeof(OpenInterestGainer).GetMethod("gridoigainer_ColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Func<List<string>> clicked = () =>
+                    {
+                        click.Invoke(screen, new object[] { grid, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                        BrokerServerTests.WaitFor(() => false, 1);  // the first click sorts once the listed order is kept
+                        return Rows(grid, g => true);
+                    };
+                    List<string> ascending = clicked();
+                    clicked();  // descending
+                    List<string> listed = clicked();
+
+                    Assert.NotEqual(ascending, listed);
+                    Assert.Equal(ascending, clicked());
+                }
+            }
+            finally
+            {
+                Unload();
+            }
+        }
+
         /// <summary>The OI Analysis grid showing the first of its four lists that has rows.</summary>
         private static DataGridView OiAnalysisRows(OpenInterestanalysis screen)
         {
