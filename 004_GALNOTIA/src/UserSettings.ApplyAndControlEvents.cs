@@ -134,15 +134,6 @@ namespace GALNOTIA
                 frmMain.GInstance.GaEventTrack("pop_up_basketorderentryAlert", "setting", "pop_up_basketorderentryopen|true", "BasketOrderOpen|setting", "BasketOrderOpen|setting");
 
             }
-            // An existing settings file is deleted and an empty one is created before the
-            // collectors run. If OrderPlacement_Set returns false below, Apply stops and leaves
-            // this empty file in place.
-            if (File.Exists(Path.Combine(frmMain.GInstance.AppDataPath, c_userDirectory, "UserSetting.xml")))
-            {
-                File.Delete(Path.Combine(frmMain.GInstance.AppDataPath, c_userDirectory, "UserSetting.xml"));
-                File.Create(Path.Combine(frmMain.GInstance.AppDataPath, c_userDirectory, "UserSetting.xml")).Dispose();
-            }
-
             // These four calls fill marketwatch_settings, OrderPlacement_Settings_ALL,
             // BasketOrder_Settings and General_Settings, which the XML builder reads next, so they
             // have to run first.
@@ -150,6 +141,13 @@ namespace GALNOTIA
             // A false result ends Apply before anything is written, shown or restyled.
             if (!OrderPlacement_Set())
                 return;
+            // An existing settings file is deleted and an empty one is created only once the
+            // order placement settings are valid, so a refused Apply keeps the saved file.
+            if (File.Exists(Path.Combine(frmMain.GInstance.AppDataPath, c_userDirectory, "UserSetting.xml")))
+            {
+                File.Delete(Path.Combine(frmMain.GInstance.AppDataPath, c_userDirectory, "UserSetting.xml"));
+                File.Create(Path.Combine(frmMain.GInstance.AppDataPath, c_userDirectory, "UserSetting.xml")).Dispose();
+            }
             SetBasketOrder();
             SetGeneral();
 

@@ -55,6 +55,28 @@ namespace GALNOTIA.Main.Tests
         }
 
         [Fact]
+        public void SettingsApply_RefusedForItsDisclosedQty_KeepsTheSavedFile()
+        {
+            UserSettings settings = Open<UserSettings>("mnuSettings");
+            Field<TextBox>(settings, "Colour_Refresh_Rate").Text = "7";
+            // "Settings are saved." and "Disclose qty cannot be lesser than 10% of order qty" are closed as the user would.
+            var closer = new System.Windows.Forms.Timer { Interval = 200 };
+            closer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+            closer.Start();
+            settings.nbtnapply_Click(null, EventArgs.Empty);
+            string file = Path.Combine(main.AppDataPath, "User", "UserSetting.xml"), saved = File.ReadAllText(file);
+
+            Field<CheckBox>(settings, "cbSetDefaultDisclosedQty").Checked = true;
+            Field<TextBox>(settings, "txtSetDefaultDisclodedQty").Text = "5";
+            settings.nbtnapply_Click(null, EventArgs.Empty);
+            closer.Dispose();
+            settings.Close();
+
+            Assert.Contains("<User_Settings>", saved);
+            Assert.Equal(saved, File.ReadAllText(file));
+        }
+
+        [Fact]
         public void LogViewer_ShowsTheLogWithoutItsErrorLines()
         {
             Directory.CreateDirectory(Path.Combine(main.AppDataPath, "Logs"));
