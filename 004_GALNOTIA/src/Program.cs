@@ -250,7 +250,7 @@ namespace GALNOTIA
                 var additionaPublicClaims = new Dictionary<string, object>();
                 additionaPublicClaims.ToList().ForEach(x => { publicClaims.Add(x.Key, x.Value); });
 
-                var secretkey = "JWT_SECRET_KEY";
+                var secretkey = System.Configuration.ConfigurationManager.AppSettings["JWTSecretKey"];
 
                 token = JWT.JsonWebToken.Encode(publicClaims, secretkey, JwtHashAlgorithm.HS512);
             }
@@ -266,7 +266,7 @@ namespace GALNOTIA
         {
             try
             {
-                var tokenValidity = JsonConvert.DeserializeObject<JWTRootobject>(JWT.JsonWebToken.Decode(token, "JWT_SECRET_KEY", true));
+                var tokenValidity = JsonConvert.DeserializeObject<JWTRootobject>(JWT.JsonWebToken.Decode(token, System.Configuration.ConfigurationManager.AppSettings["JWTSecretKey"], true));
 
                 var centuryBegin = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
                 var issuedAt = Math.Round((DateTime.UtcNow - centuryBegin).TotalSeconds);
