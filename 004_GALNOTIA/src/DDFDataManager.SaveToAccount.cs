@@ -560,8 +560,8 @@ namespace GALNOTIA
                                         {
                                             
                                             frmMain.GInstance.ShowStatus(string.Format("{0} saved to account {1}", watchlistName, frmMain.GInstance.AccID));
-                                            AppendWithSpaces(stock, watchlistName);
-                                            RearrangeWatchlist(stock, watchlistName);
+                                            AppendWithSpaces(syms, watchlistName);
+                                            RearrangeWatchlist(syms, watchlistName);
                                             isSaved = true;
                                             beingclosed(closeAfterSave, new Beingclosed_EventArgs(onlysave));
                                         }
@@ -613,8 +613,8 @@ namespace GALNOTIA
                                                     {
 
                                                         frmMain.GInstance.ShowStatus(string.Format("{0} saved to account {1}", watchlistName, frmMain.GInstance.AccID));
-                                                        AppendWithSpaces(stock, watchlistName);
-                                                        RearrangeWatchlist(stock, watchlistName);
+                                                        AppendWithSpaces(syms, watchlistName);
+                                                        RearrangeWatchlist(syms, watchlistName);
                                                         isSaved = true;
                                                         beingclosed(closeAfterSave, new Beingclosed_EventArgs(onlysave));
                                                     }
@@ -669,8 +669,8 @@ namespace GALNOTIA
                                         {
 
                                             frmMain.GInstance.ShowStatus(string.Format("{0} saved to account {1}", watchlistName, frmMain.GInstance.AccID));
-                                            AppendWithSpaces(stock, watchlistName);
-                                            RearrangeWatchlist(stock, watchlistName);
+                                            AppendWithSpaces(syms, watchlistName);
+                                            RearrangeWatchlist(syms, watchlistName);
                                             isSaved = true;
                                             beingclosed(closeAfterSave, new Beingclosed_EventArgs(onlysave));
                                         }
@@ -695,11 +695,11 @@ namespace GALNOTIA
                                         {
 
                                             frmMain.GInstance.ShowStatus(string.Format("{0} saved to account {1}", watchlistName, frmMain.GInstance.AccID));
-                                            // stock holds no "100_X" entries, so AppendWithSpaces
-                                            // finds zero spacers to add and returns true without
-                                            // any request.
-                                            AppendWithSpaces(stock, watchlistName);
-                                            RearrangeWatchlist(stock, watchlistName);
+                                            // The spacers removed before the fetch are added back,
+                                            // one "100_X" per blank row, and the rearrange puts
+                                            // them at their grid positions.
+                                            AppendWithSpaces(syms, watchlistName);
+                                            RearrangeWatchlist(syms, watchlistName);
                                             isSaved = true;
                                             beingclosed(closeAfterSave, new Beingclosed_EventArgs(onlysave));
                                         }
