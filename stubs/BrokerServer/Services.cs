@@ -436,7 +436,10 @@ namespace BrokerServer
             HttpResp resp = Book(r, x.Groups[1].Value, a =>
             {
                 string name = x.Groups[2].Value;
-                List<string> syms = (r.Json["syms"] as JArray ?? new JArray()).Select(t => (string)t).Where(market.Knows).ToList();
+                // The watchlist's save sends some of these as {Item1: action, Item2: a sym or the syms, Item3: name}.
+                JToken given = r.Json["syms"] ?? r.Json["Item2"];
+                // A "100_X" is a blank row of the list; each one is kept where it stands.
+                List<string> syms = (given as JArray ?? new JArray(given == null ? new string[0] : new[] { (string)given })).Select(t => (string)t).Where(n => n == "100_X" || market.Knows(n)).ToList();
                 lock (a.Groups)
                 {
                     bool exists = a.Groups.TryGetValue(name, out List<string> list);
@@ -450,7 +453,7 @@ namespace BrokerServer
                             {
                                 return Status(false, "Watchlist " + name + " already exists");
                             }
-                            a.Groups[name] = syms.Distinct().ToList();
+                            a.Groups[name] = syms.Where((n, i) => n == "100_X" || syms.IndexOf(n) == i).ToList();
                             return Status(true, "Watchlist " + name + " created");
                         case "DELETE":
                             return Status(a.Groups.Remove(name), exists ? "Watchlist " + name + " deleted" : "No such watchlist");
@@ -464,19 +467,19 @@ namespace BrokerServer
                     {
                         return Status(false, "No such watchlist");
                     }
-                    string action = (string)r.Json["action"];
+                    string action = (string)r.Json["action"] ?? (string)r.Json["Item1"];
                     if (action == "add")
                     {
-                        list.AddRange(syms.Where(n => !list.Contains(n)));
+                        list.AddRange(syms.Where(n => n == "100_X" || !list.Contains(n)));
                     }
                     else if (action == "del")
                     {
-                        list.RemoveAll(syms.Contains);
+                        syms.ForEach(n => list.Remove(n));
                     }
                     else if (action == "rearrange")
                     {
                         // The list becomes the given order; the watchlist's save sends its whole grid this way.
-                        a.Groups[name] = syms.Distinct().ToList();
+                        a.Groups[name] = syms.Where((n, i) => n == "100_X" || syms.IndexOf(n) == i).ToList();
                     }
                     else
                     {
@@ -548,7 +551,7 @@ namespace BrokerServer
 
         private JObject Symbols(List<string> list)
         {
-            return new JObject { ["type"] = "SYMBOLS", ["syLst"] = new JArray(list.Select(s => market.QuoteRow(market.Find(s)))), ["updatedOn"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") };
+            return new JObject { ["type"] = "SYMBOLS", ["syLst"] = new JArray(list.Select(s => s == "100_X" ? new JObject { ["sym"] = s } : market.QuoteRow(market.Find(s)))), ["updatedOn"] = DateTime.Now.ToString("yyyy-MM-ddTHH:mm:ss") };
         }
 
         private static JObject Status(bool ok, string msg)

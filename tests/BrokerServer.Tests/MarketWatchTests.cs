@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using GALNOTIA;
@@ -100,6 +101,40 @@ namespace BrokerServer.Tests
             Assert.Equal(new[] { "50000_NFO", "1594_NSE" }, saved.Item2.Select(r => r.streamingSymbol));
             Assert.Contains(positions.Item2, r => r.streamingSymbol == "11536_NSE");
             Assert.Contains(holdings.Item2, r => r.streamingSymbol == "2885_NSE");
+        }
+
+        [Fact]
+        public void SavedList_KeepsItsBlankRow()
+        {
+            LoginDemo2();
+            string config = frmMain.GInstance.New_watch_list_Api_Config;
+            frmMain.GInstance.New_watch_list_Api_Config = "OFF";
+            var done = new ManualResetEventSlim();
+            var service = new WatchlistService();
+            service.CallbackCreateWatchlist += (ok, msg) => done.Set();
+            string name = "Blank" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            // As the program creates a list the user names: with a placeholder, the grid follows with the save.
+            service.requestCreateWatchlist(new List<string> { "15119_NSE" }, name);
+            Assert.True(BrokerServerTests.WaitFor(() => done.IsSet));
+            // A row is made only for a symbol of the contract cache.
+            List<string> added = new[] { "2885_NSE", "1594_NSE" }.Where(s => !ContractFileCaching.sym2BSI.ContainsKey(s)).ToList();
+            added.ForEach(s => ContractFileCaching.sym2BSI[s] = new BasicStockInformation { StreamingSymbol = s, Exchange = "NSE" });
+            // The main window's status line, where the save reports itself.
+            typeof(frmMain).GetField("lblStatus", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(frmMain.GInstance, new ToolStripStatusLabel());
+            using (var form = new Form { Width = 1200, Height = 600 })
+            {
+                RelianceWatchlist(form, name, new BSIPOCO { streamingSymbol = "100_X" }, new BSIPOCO { streamingSymbol = "1594_NSE", exchange = "NSE" });
+                ctlData watch = form.Controls.OfType<ctlData>().Single();
+                watch.IsFileNameUserDefined = true;
+                // As a row added or removed saves the list to the account.
+                watch.SaveWatchlist(false, false, true, true);
+                Assert.True(BrokerServerTests.WaitFor(() => watch.isSaved));
+            }
+            Tuple<bool, List<BSIPOCO>> saved = Account(name);
+            frmMain.GInstance.New_watch_list_Api_Config = config;
+            added.ForEach(s => ContractFileCaching.sym2BSI.Remove(s));
+
+            Assert.Equal(new[] { "2885_NSE", "100_X", "1594_NSE" }, saved.Item2.Select(r => r.streamingSymbol));
         }
 
         [Fact]
