@@ -70,7 +70,9 @@ namespace GALNOTIA.Main.Tests
             Field<TextBox>(settings, "txtSetDefaultDisclodedQty").Text = "5";
             settings.nbtnapply_Click(null, EventArgs.Empty);
             closer.Dispose();
+            // A refused Apply leaves the window open: closed and disposed here, so no later test finds it.
             settings.Close();
+            settings.Dispose();
 
             Assert.Contains("<User_Settings>", saved);
             Assert.Equal(saved, File.ReadAllText(file));
