@@ -1070,9 +1070,9 @@ namespace GALNOTIA
             try
             {
                 Logger.Debug("mportfolio_ColumnHeaderMouseClick - IN");
-                // Read before the glyphs are cleared; the grid's current SortOrder picks the next
-                // step of the cycle.
-                SortOrder order = mportfolio.SortOrder;
+                // Read before the glyphs are cleared; the clicked column's glyph picks the next
+                // step of the cycle (the grid's SortOrder stays Descending after a restore).
+                SortOrder order = mportfolio.Columns[e.ColumnIndex].HeaderCell.SortGlyphDirection;
                 foreach (DataGridViewColumn col in mportfolio.Columns)
                 {
                     col.HeaderCell.SortGlyphDirection = SortOrder.None;

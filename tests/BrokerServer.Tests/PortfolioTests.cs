@@ -101,6 +101,34 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void PortfolioPnl_AFourthClickOnAHeaderSortsAscendingAgain()
+        {
+            BrokerServerTests.LoginDemo2();
+            string rate = Utils.RefrashRate;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            using (var form = new Form { Width = 1300, Height = 600 })
+            {
+                var pnl = new PortFolioUc { Dock = DockStyle.Fill };
+                form.Controls.Add(pnl);
+                form.Show();
+                Assert.True(BrokerServerTests.WaitFor(() => pnl.mportfolio.Rows.Count > 1));
+                Func<string> clicked = () =>
+                {
+                    Run(pnl, "mportfolio_ColumnHeaderMouseClick", pnl.mportfolio, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                    BrokerServerTests.WaitFor(() => false, 1);  // the first click sorts once the listed order is kept
+                    return string.Join(",", pnl.mportfolio.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                };
+                string ascending = clicked();
+                clicked();  // descending
+                string listed = clicked();
+
+                Assert.NotEqual(ascending, listed);
+                Assert.Equal(ascending, clicked());
+            }
+            Utils.RefrashRate = rate;
+        }
+
+        [Fact]
         public void PnlTransactionHistory_OfAStock_ShowsItsTradesAndTheRunningQuantity()
         {
             BrokerServerTests.LoginDemo2();
