@@ -227,6 +227,24 @@ namespace BrokerServer.Tests
             }
         }
 
+        /// <summary>Four clicks on the first header of a screen's grid: ascending, descending, the listed order, then ascending again.</summary>
+        internal static void AssertAFourthClickSortsAscendingAgain(Control screen, DataGridView grid, string handler, Func<DataGridView, bool> ready)
+        {
+            MethodInfo click = screen.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            Func<List<string>> clicked = () =>
+            {
+                click.Invoke(screen, new object[] { grid, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+                BrokerServerTests.WaitFor(() => false, 1);  // the first click sorts once the listed order is kept
+                return Rows(grid, ready);
+            };
+            List<string> ascending = clicked();
+            clicked();  // descending
+            List<string> listed = clicked();
+
+            Assert.NotEqual(ascending, listed);
+            Assert.Equal(ascending, clicked());
+        }
+
         [Fact]
         public void Futures_AFourthClickOnAHeaderSortsAscendingAgain()
         {
@@ -238,20 +256,7 @@ namespace BrokerServer.Tests
                     DataGridView grid = Find<DataGridView>(screen, "m4DataGridViewopeninterest");
                     Rows(grid, g => true);  // the screen's own first request answered, so no late reply replaces the next
                     Find<RadioButton>(screen, "npredis").Checked = true;
-                    Rows(grid, g => g.Columns.Contains("prDsP"));
-                    MethodInfo click = typeof(FuturesUI).GetMethod("m4DataGridViewopeninterest_ColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Func<List<string>> clicked = () =>
-                    {
-                        click.Invoke(screen, new object[] { grid, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
-                        BrokerServerTests.WaitFor(() => false, 1);  // the first click sorts once the listed order is kept
-                        return Rows(grid, g => g.Columns.Contains("prDsP"));
-                    };
-                    List<string> ascending = clicked();
-                    clicked();  // descending
-                    List<string> listed = clicked();
-
-                    Assert.NotEqual(ascending, listed);
-                    Assert.Equal(ascending, clicked());
+                    AssertAFourthClickSortsAscendingAgain(screen, grid, "m4DataGridViewopeninterest_ColumnHeaderMouseClick", g => g.Columns.Contains("prDsP"));
                 }
             }
             finally
@@ -288,20 +293,7 @@ namespace BrokerServer.Tests
                 using (var screen = new OpenInterestGainer())
                 {
                     DataGridView grid = Find<DataGridView>(screen, "gridoigainer");
-                    Rows(grid, g => true);
-                    MethodInfo click = typeof(OpenInterestGainer).GetMethod("gridoigainer_ColumnHeaderMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Func<List<string>> clicked = () =>
-                    {
-                        click.Invoke(screen, new object[] { grid, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
-                        BrokerServerTests.WaitFor(() => false, 1);  // the first click sorts once the listed order is kept
-                        return Rows(grid, g => true);
-                    };
-                    List<string> ascending = clicked();
-                    clicked();  // descending
-                    List<string> listed = clicked();
-
-                    Assert.NotEqual(ascending, listed);
-                    Assert.Equal(ascending, clicked());
+                    AssertAFourthClickSortsAscendingAgain(screen, grid, "gridoigainer_ColumnHeaderMouseClick", g => true);
                 }
             }
             finally

@@ -112,18 +112,7 @@ namespace BrokerServer.Tests
                 form.Controls.Add(pnl);
                 form.Show();
                 Assert.True(BrokerServerTests.WaitFor(() => pnl.mportfolio.Rows.Count > 1));
-                Func<string> clicked = () =>
-                {
-                    Run(pnl, "mportfolio_ColumnHeaderMouseClick", pnl.mportfolio, new DataGridViewCellMouseEventArgs(0, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
-                    BrokerServerTests.WaitFor(() => false, 1);  // the first click sorts once the listed order is kept
-                    return string.Join(",", pnl.mportfolio.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
-                };
-                string ascending = clicked();
-                clicked();  // descending
-                string listed = clicked();
-
-                Assert.NotEqual(ascending, listed);
-                Assert.Equal(ascending, clicked());
+                DerivativesTests.AssertAFourthClickSortsAscendingAgain(pnl, pnl.mportfolio, "mportfolio_ColumnHeaderMouseClick", g => true);
             }
             Utils.RefrashRate = rate;
         }
