@@ -191,12 +191,6 @@ namespace GALNOTIA
             SuperInitialize();
             GiveTabForCTLItem();
             m_bsi = BSI;
-            if (!string.IsNullOrEmpty(FQTY))
-            {
-                // A quantity passed in replaces the lot size on the shared stock object, so later
-                // lot checks use that quantity.
-                m_bsi.LotSize = FQTY;
-            }
             _Price = Price;
             _FQTY = FQTY;
             _OPT = OPT;
@@ -645,7 +639,8 @@ namespace GALNOTIA
             {
                 cbexchg.Text = m_bsi.Exchange;
 
-                tbqty.Text = m_bsi.LotSize;
+                // A quantity passed in is shown; the stock's lot size otherwise.
+                tbqty.Text = string.IsNullOrEmpty(_FQTY) ? m_bsi.LotSize : _FQTY;
 
                 tbdiscqty.Text = "0";
 

@@ -269,10 +269,6 @@ namespace GALNOTIA
             }
             SuperInitialize();
             m_bsi = BSI;
-            // A non-empty FQTY overwrites the instrument's LotSize itself. Later lot-multiple
-            // checks and arrow-key steps then use this value instead of the exchange lot.
-            if (!string.IsNullOrEmpty(FQTY))
-                m_bsi.LotSize = FQTY;
             _Price = Price;
             _FQTY = FQTY;
             _OPT = OPT;
@@ -608,7 +604,8 @@ namespace GALNOTIA
                 cbclientname.Text = UID.accs.eqAccID;
 
                 cbexchg.Text = m_bsi.Exchange;
-                tbqty.Text = m_bsi.LotSize;
+                // A quantity passed in is shown; the stock's lot size otherwise.
+                tbqty.Text = string.IsNullOrEmpty(_FQTY) ? m_bsi.LotSize : _FQTY;
                 tbdiscqty.Text = "0";
 
                 sellselection.cbcepe.Text = m_bsi.Exchange.Equals("BSE") ? m_bsi.InstrumentType : m_bsi.CEPE;

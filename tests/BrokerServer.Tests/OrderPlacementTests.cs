@@ -183,6 +183,29 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void BuyCoverWindow_OpenedWithTwoLots_ShowsThemAndKeepsTheLotSize()
+        {
+            Start();
+            frmMain.GInstance.appsettings.Set("BuyCoverOrderX", "0");
+            frmMain.GInstance.appsettings.Set("BuyCoverOrderY", "0");
+            BasicStockInformation reliance = ContractFileCaching.sym2BSI["2885_NSE"];
+            string lot = reliance.LotSize;
+            string twoLots = (2 * Convert.ToInt32(lot)).ToString();
+            var buy = new frmBuyCoverOrderEntry(reliance, "2450", twoLots, OrderPlacementType.NewOrder, out bool allowed);
+            try
+            {
+                buy.Show();
+                Assert.Equal(twoLots, Field<TextBox>(buy, "tbqty").Text);
+                Assert.Equal(lot, reliance.LotSize);  // the contract's lot, which other screens and the lot check read
+            }
+            finally
+            {
+                reliance.LotSize = lot;
+                buy.Dispose();
+            }
+        }
+
+        [Fact]
         public void BracketOrder_IsPlacedWithItsTargetAndStopLoss()
         {
             BrokerServerTests.LoginDemo2();
