@@ -249,7 +249,9 @@ namespace GALNOTIA
 					string response = frmMain.GInstance.StaticDataInstance.GetResponse(string.Concat("https://nd.broker.example/mw-eq/eq/fund/verify/transferstatus/", frmMain.GInstance.UserName), frmMain.GInstance.StaticDataInstance.Get_VerifyFundStatus(this.gridfndshistorystatus.Rows[e.RowIndex].Cells["Instruction_Num"].Value.ToString()), GetStaticData.Methods.PUT, true, false, false, false, 0x1e8480, false, true, false, true, false, false);
 					if (response != null)
 					{
-						MyMessagebox.Show(JsonConvert.DeserializeObject<FunVerifyRootObject>(response).data.message);
+						// A reply without data carries the server's info message instead.
+						FunVerifyRootObject funVerifyRootObject = JsonConvert.DeserializeObject<FunVerifyRootObject>(response);
+						MyMessagebox.Show(funVerifyRootObject.data != null ? funVerifyRootObject.data.message : funVerifyRootObject.infoMsg);
 						// Reloads the list so the row's status and buttons reflect the
 						// verification.
 						this.btnsubmit.PerformClick();

@@ -25,6 +25,8 @@ namespace GALNOTIA
 
         public FunVerifyData data { get; set; }
 
+        public string infoMsg { get; set; }
+
         public string msgID { get; set; }
 
         public long srvTm { get; set; }

@@ -44,7 +44,7 @@ namespace BrokerServer
             Route(@"/eq/fund/max/payout/([^/]+)$", (r, x) => Book(r, x.Groups[1].Value, a => new JObject { ["type"] = "MAX_PAYOUT", ["maxPytAmt"] = Market.F(Math.Max(0, market.Available(a))) }));
             Route(@"/eq/fund/(addpayout|modifypayout|cancelpayout)/([^/]+)$", Payout);
             Route(@"/eq/fund/transferstatus/([^/]+)$", (r, x) => Book(r, x.Groups[1].Value, a => TransferStatus(a, r)));
-            Route(@"/eq/fund/verify/transferstatus/([^/]+)$", (r, x) => Book(r, x.Groups[1].Value, a => VerifyPayin(a, (string)r.Json["iNo"])));
+            Route(@"/eq/fund/verify/transferstatus/([^/]+)$", (r, x) => Info(Book(r, x.Groups[1].Value, a => VerifyPayin(a, (string)r.Json["iNo"])), "No such pay-in " + (string)r.Json["iNo"]));
             Route(@"/eq/fund/paymentgatewayurl/([^/]+)$", (r, x) => Book(r, x.Groups[1].Value, a => PayinUrl(a, r)));
             Route(@"/payin/([^/]+)$", PaymentPage);
             Route(@"/eq/fund/upi/(primary/)?([^/]+)$", (r, x) => Book(r, x.Groups[2].Value, a => UpiChange(a, r, x.Groups[1].Length > 0)));
@@ -273,16 +273,26 @@ namespace BrokerServer
             }
         }
 
-        /// <summary>verify/transferstatus {iNo}: the pay-in's state (FunVerifyData).</summary>
+        /// <summary>verify/transferstatus {iNo}: the pay-in's state (FunVerifyData); null for a pay-in the account does not have.</summary>
         private JObject VerifyPayin(Account a, string iNo)
         {
             FundState f = Fund(a);
             lock (f)
             {
                 Transfer t = f.Transfers.FirstOrDefault(p => p.InstNo == iNo && p.ReqTyp == "PAYIN");
-                string message = t == null ? "No such pay-in " + iNo : t.Sts == "SUCCESS" ? $"Payment of Rs. {Market.F(t.Amt)} received" : t.Sts == "FAILED" ? "Payment failed" : "Payment not yet received";
-                return new JObject { ["type"] = "VERIFY", ["message"] = message, ["refNo"] = t?.Sts == "SUCCESS" ? "REF" + t.InstNo : "", ["rmk"] = t?.Rmk, ["sts"] = t?.Sts };
+                if (t == null)
+                {
+                    return null;
+                }
+                string message = t.Sts == "SUCCESS" ? $"Payment of Rs. {Market.F(t.Amt)} received" : t.Sts == "FAILED" ? "Payment failed" : "Payment not yet received";
+                return new JObject { ["type"] = "VERIFY", ["message"] = message, ["refNo"] = t.Sts == "SUCCESS" ? "REF" + t.InstNo : "", ["rmk"] = t.Rmk, ["sts"] = t.Sts };
             }
+        }
+
+        /// <summary>What Book found nothing for, as the server answers it: an info message {infoID, infoMsg} without data.</summary>
+        private static HttpResp Info(HttpResp reply, string infoMsg)
+        {
+            return reply.Status != 404 ? reply : HttpResp.Json(new JObject { ["appID"] = "TX3", ["msgID"] = Guid.NewGuid().ToString(), ["srvTm"] = Now, ["infoID"] = "EGN0404", ["infoMsg"] = infoMsg });
         }
 
         /// <summary>fund/upi: POST {upiId,upiname,bankAccNumber} adds, DELETE {upiId,upiname=upid} drops; upi/primary PUT makes it the account's primary.</summary>

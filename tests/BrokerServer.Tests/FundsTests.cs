@@ -1,6 +1,8 @@
 using System;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BrokerServer;
 using GALNOTIA;
 using Newtonsoft.Json;
@@ -41,6 +43,34 @@ namespace BrokerServer.Tests
             Assert.Equal("1500.00", row.trnsAmt);
             Assert.Equal("true", row.cancel);
             Assert.Contains("cancelled", JsonConvert.DeserializeObject<CancelPayoutRootObject>(cancelled).data.msg);
+        }
+
+        [Fact]
+        public void Verify_AnsweredWithAnInfoMessageOnly_ShowsTheMessage()
+        {
+            LoginDemo2();
+            string user = frmMain.GInstance.UserName;
+            frmMain.GInstance.UserName = "DEMO2";
+            using (var history = new FundTransferHistoryNew(null))
+            {
+                // A Verify row of a pay-in the server no longer has: it answers an info message without data.
+                DataGridView grid = history.gridfndshistorystatus;
+                int row = grid.Rows.Add();
+                grid.Rows[row].Cells["Instruction_Num"].Value = "PI1";
+                grid.Rows[row].Cells["Edit"].Value = "Verify";
+
+                try
+                {
+                    typeof(FundTransferHistoryNew).GetMethod("gridfndshistorystatus_CellContentClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(history, new object[] { grid, new DataGridViewCellEventArgs(grid.Columns["Edit"].Index, row) });
+                }
+                catch (TargetInvocationException e) when (e.InnerException is InvalidOperationException)
+                {
+                    // The program's message box needs the main window, absent here; its text is read back below.
+                }
+
+                Assert.Equal("No such pay-in PI1", typeof(MyMessagebox).GetField("_text", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null));
+            }
+            frmMain.GInstance.UserName = user;
         }
     }
 }
