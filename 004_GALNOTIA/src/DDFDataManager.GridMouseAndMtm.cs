@@ -546,7 +546,7 @@ namespace GALNOTIA
                     m.bqty = tBuyQty.ToString("0");
                     m.sqty = tSellQty.ToString("0");
                     m.mtm = mtm;
-                    frmMain.GInstance.ReportSynth.dict_MTMList.Add(sym, m);
+                    frmMain.GInstance.ReportSynth.dict_MTMList.TryAdd(sym, m);
                 }
             }
             catch (Exception e)
@@ -649,7 +649,7 @@ namespace GALNOTIA
                     m.bqty = tBuyQty.ToString("0");
                     m.sqty = tSellQty.ToString("0");
                     m.mtm = mtm;
-                    frmMain.GInstance.ReportSynth.dict_MTMList.Add(_Symbol, m);
+                    frmMain.GInstance.ReportSynth.dict_MTMList.TryAdd(_Symbol, m);
                 }
             }
             catch (Exception ex)

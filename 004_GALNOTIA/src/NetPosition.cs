@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using Nevron.UI.WinForm.Controls;
 using Nevron.UI.WinForm.Docking;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -807,7 +808,7 @@ namespace GALNOTIA
                 lblmtm.Text = "NA";
                 DGVNetPosition.Rows.Clear();
                 table.Rows.Clear();
-                Dictionary<string, mtmvalues> dic_MTMList = frmMain.GInstance.ReportSynth.dict_MTMList;
+                ConcurrentDictionary<string, mtmvalues> dic_MTMList = frmMain.GInstance.ReportSynth.dict_MTMList;
                 bool issubscription = false;
                 if (frmMain.GInstance.ReportSynth.GetAllNetPositionOrders().Count > 0)
                 {
@@ -979,7 +980,7 @@ namespace GALNOTIA
                                     {
                                         if (!dic_MTMList.ContainsKey(_sym))
                                         {
-                                            dic_MTMList.Add(_sym, _mtm);
+                                            dic_MTMList.TryAdd(_sym, _mtm);
                                         }
                                     }
                                 }

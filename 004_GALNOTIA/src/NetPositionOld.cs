@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
@@ -456,7 +457,7 @@ namespace GALNOTIA
                 DGVNetPosition.Rows.Clear();
                 table.Rows.Clear();
 
-                Dictionary<string, mtmvalues> mtmList = frmMain.GInstance.ReportSynth.dict_MTMList;
+                ConcurrentDictionary<string, mtmvalues> mtmList = frmMain.GInstance.ReportSynth.dict_MTMList;
                 bool subscribed = false;
                 if (frmMain.GInstance.ReportSynth.GetAllNetPositionOrdersold().Count > 0)
                 {
@@ -555,7 +556,7 @@ namespace GALNOTIA
                                     // having added the symbol since the ContainsKey check above.
                                     if (mtmList != null && !mtmList.ContainsKey(sym))
                                     {
-                                        mtmList.Add(sym, values);
+                                        mtmList.TryAdd(sym, values);
                                     }
                                 }
                             }

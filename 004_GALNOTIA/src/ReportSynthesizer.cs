@@ -1,6 +1,7 @@
 using log4net;
 using Newtonsoft.Json;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -56,10 +57,10 @@ namespace GALNOTIA
         private Dictionary<string, PositionPos> dict_NetPositionOrderold;
 
         /// <summary>
-        /// MTM figures per exchange symbol, written from stream callbacks and worker tasks.
-        /// volatile covers only the reference, not the dictionary's contents.
+        /// MTM figures per exchange symbol, written from stream callbacks and worker tasks at
+        /// once, hence a concurrent dictionary.
         /// </summary>
-        public volatile Dictionary<string, mtmvalues> dict_MTMList = new Dictionary<string, mtmvalues>();
+        public volatile ConcurrentDictionary<string, mtmvalues> dict_MTMList = new ConcurrentDictionary<string, mtmvalues>();
 
         public BackgroundWorker OrderBook_bw;
         public BackgroundWorker TradeBook_bw;
@@ -879,11 +880,11 @@ namespace GALNOTIA
                         urpl = fpass_naam
                     };
 
-                    // Re-checks the key because dict_MTMList can be written from several stream
-                    // and task threads. Add would throw on a duplicate key.
+                    // dict_MTMList is written from several stream and task threads; TryAdd keeps
+                    // an entry another thread added first.
                     if (dict_MTMList != null && !dict_MTMList.ContainsKey(pass_sym))
                     {
-                        dict_MTMList.Add(pass_sym, mtm);
+                        dict_MTMList.TryAdd(pass_sym, mtm);
                     }
                 }
 
@@ -994,7 +995,7 @@ namespace GALNOTIA
 
                     if (dict_MTMList != null && !dict_MTMList.ContainsKey(pass_sym))
                     {
-                        dict_MTMList.Add(pass_sym, mtm);
+                        dict_MTMList.TryAdd(pass_sym, mtm);
                     }
                 }
 
@@ -1107,7 +1108,7 @@ namespace GALNOTIA
 
                         if (dict_MTMList != null && !dict_MTMList.ContainsKey(_TickData.sym))
                         {
-                            dict_MTMList.Add(_TickData.sym, mtm);
+                            dict_MTMList.TryAdd(_TickData.sym, mtm);
                         }
                     }
 
@@ -1231,7 +1232,7 @@ namespace GALNOTIA
 
                         if (dict_MTMList != null && !dict_MTMList.ContainsKey(_TickData.sym))
                         {
-                            dict_MTMList.Add(_TickData.sym, mtm);
+                            dict_MTMList.TryAdd(_TickData.sym, mtm);
                         }
                     }
 
@@ -1339,7 +1340,7 @@ namespace GALNOTIA
 
                         if (dict_MTMList != null && !dict_MTMList.ContainsKey(_TickData.sym))
                         {
-                            dict_MTMList.Add(_TickData.sym, mtm);
+                            dict_MTMList.TryAdd(_TickData.sym, mtm);
                         }
                     }
 
@@ -1443,7 +1444,7 @@ namespace GALNOTIA
 
                         if (dict_MTMList != null && !dict_MTMList.ContainsKey(_TickData.sym))
                         {
-                            dict_MTMList.Add(_TickData.sym, mtm);
+                            dict_MTMList.TryAdd(_TickData.sym, mtm);
                         }
                     }
 
@@ -1599,7 +1600,7 @@ namespace GALNOTIA
 
                     if (dict_MTMList != null && !dict_MTMList.ContainsKey(pass_sym))
                     {
-                        dict_MTMList.Add(pass_sym, mtm);
+                        dict_MTMList.TryAdd(pass_sym, mtm);
                     }
                 }
 
@@ -1752,7 +1753,7 @@ namespace GALNOTIA
 
                                 if (dict_MTMList != null && !dict_MTMList.ContainsKey(pass_sym))
                                 {
-                                    dict_MTMList.Add(pass_sym, mtm);
+                                    dict_MTMList.TryAdd(pass_sym, mtm);
                                 }
                             }
 
@@ -1864,7 +1865,7 @@ namespace GALNOTIA
 
                                 if (dict_MTMList != null && !dict_MTMList.ContainsKey(pass_sym))
                                 {
-                                    dict_MTMList.Add(pass_sym, mtm);
+                                    dict_MTMList.TryAdd(pass_sym, mtm);
                                 }
                             }
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using GALNOTIA;
 using Xunit;
@@ -70,6 +71,29 @@ namespace BrokerServer.Tests
                     return shown != null;
                 }));
                 Assert.Equal(shown.MTM, synth.dict_MTMList["3045_NSE"].mtm);
+            });
+        }
+
+        [Fact]
+        public void QuoteTicks_OnSeveralThreadsAtOnce_EachKeepItsMtm()
+        {
+            WithSbinHeld((synth, screen) =>
+            {
+                // Many symbols held as SBIN, their ticks raised at once as the streamer and the trade tasks do.
+                string[] symbols = Enumerable.Range(0, 2000).Select(i => (900000 + i) + "_NSE").ToArray();
+                Array.ForEach(symbols, s => ContractFileCaching.sym2BSI[s] = ContractFileCaching.sym2BSI["3045_NSE"]);
+                MethodInfo tick = typeof(ReportSynthesizer).GetMethod("Streamer_eve_TouchlineTick", BindingFlags.Instance | BindingFlags.NonPublic);
+                try
+                {
+                    Task ticks = Task.Run(() => Parallel.ForEach(symbols, s => tick.Invoke(synth, new object[] { new QuoteStreamingDataPOCO { symbol = s, ltp = 500 } })));
+                    BrokerServerTests.WaitFor(() => ticks.IsCompleted);
+
+                    Assert.Empty(symbols.Where(s => !synth.dict_MTMList.ContainsKey(s)));
+                }
+                finally
+                {
+                    Array.ForEach(symbols, s => ContractFileCaching.sym2BSI.Remove(s));
+                }
             });
         }
 
