@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Text;
 using System.Threading;
 using System.Net.Sockets;
@@ -175,20 +176,24 @@ namespace GALNOTIA
         {
             try
             {
-                byte[] data = new byte[1000];
+                SslStream readStream = null;
+                JsonTextReader reader = null;
 
                 while (true)
                 {
                     try
                     {
-                        int bytesRead = stream.Read(data, 0, data.Length);
-                        if (bytesRead != 0)
+                        // The replies are read as one JSON message after another, so a quote split
+                        // across reads, several in one read or a long one each parse whole. A new
+                        // stream after a reconnect gets a new reader.
+                        if (readStream != stream)
                         {
-                            // Each Read result is parsed as one whole JSON message. This only
-                            // works while every quote arrives in a single read of at most 1000
-                            // ASCII bytes. A message that is split or merged across reads fails to
-                            // parse and lands in the catch, which runs the reconnect path.
-                            dynamic results = JsonConvert.DeserializeObject(Encoding.ASCII.GetString(data, 0, bytesRead));
+                            readStream = stream;
+                            reader = new JsonTextReader(new StreamReader(stream, Encoding.ASCII)) { SupportMultipleContent = true };
+                        }
+                        if (reader.Read())
+                        {
+                            dynamic results = JsonSerializer.CreateDefault().Deserialize(reader);
 
                             if (results != null)
                             {
@@ -220,7 +225,7 @@ namespace GALNOTIA
                         }
                         else
                         {
-                            // A read of zero bytes means the server closed the connection. The
+                            // The end of the stream means the server closed the connection. The
                             // stream is not reset here, so this only reconnects if the closed
                             // state shows up in client.Connected or stream.IsAuthenticated.
                             if (TryConnectStreamerServer())

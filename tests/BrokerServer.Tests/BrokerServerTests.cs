@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Security.Cryptography.X509Certificates;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using BrokerServer;
@@ -174,6 +179,37 @@ namespace BrokerServer.Tests
 
             Assert.NotNull(tick);
             Assert.Equal(tick.BID, double.Parse(tick.bVals[0].z0, System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        [Fact]
+        public void LegacyQuoteStream_TakesQuotesJoinedInOneReadOrSplitAcrossTwo()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var quotes = new Commonquotes { client = new TcpClient("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port) };
+            using (var server = new SslStream(listener.AcceptTcpClient().GetStream()))
+            {
+                quotes.stream = new SslStream(quotes.client.GetStream());
+                IAsyncResult login = quotes.stream.BeginAuthenticateAsClient("stream.broker.example", null, null);
+                server.AuthenticateAsServer(new X509Certificate2(Path.Combine(Path.GetTempPath(), "broker-stub-tests", "server.pfx"), ""));
+                quotes.stream.EndAuthenticateAsClient(login);
+                var seen = new List<string>();
+                quotes.EquityDataChanged += (s, e) => { lock (seen) seen.Add(e.Symbol + " " + e.Data.LastTradingPrice); };
+                var reader = new Thread(quotes.ReadStreamerResponse) { IsBackground = true };
+                reader.Start();
+
+                Func<string, string, string> quote = (sym, ltp) => "{\"response\":{\"data\":{\"sym\":\"" + sym + "\",\"ltp\":\"" + ltp + "\"}}}\n";
+                byte[] sent = Encoding.ASCII.GetBytes(quote("2885_NSE", "2449.10") + quote("1594_NSE", "1521.40") + quote("3045_NSE", "585.65"));
+                server.Write(sent, 0, sent.Length - 20);
+                server.Flush();
+                Thread.Sleep(200);
+                server.Write(sent, sent.Length - 20, 20);
+                WaitFor(() => { lock (seen) return seen.Count == 3; }, 5);
+                reader.Abort();
+                listener.Stop();
+
+                Assert.Equal(new[] { "2885_NSE 2449.10", "1594_NSE 1521.40", "3045_NSE 585.65" }, seen);
+            }
         }
     }
 }
