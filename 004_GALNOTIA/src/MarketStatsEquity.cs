@@ -285,12 +285,13 @@ namespace GALNOTIA
                 nPpCmbIndx.Text = indicesDropDown1.SelectedIndex;
                 nPpCmbIndx.Popup.Close();
 
-                // For F&O Stocks the dropdown's own symbol and name are overwritten with "-NFO".
-                // The local index was read before this overwrite, so it still holds the previous
-                // value for this request.
+                // For F&O Stocks the dropdown's own symbol and name are overwritten with "-NFO",
+                // and the index field takes the same code for this request and later period
+                // changes.
                 if (nPpCmbIndx.Text.ToString().Equals("F&&O Stocks"))
                 {
                     indicesDropDown1.SelectedStreamingSymbol = "-NFO";
+                    index = "-NFO";
                     indicesDropDown1.SelectedIndex = "F&&O Stocks";
                     frmMain.GInstance.GaEventTrack("equity_statistics", "market_stats", "equity_statistics", "exchange|f_o_stocks|f_o_stocks|statistic" + "|" + Utils.removespace(capt.ToString()) + "|period|" + Utils.removespace(period), "equity_statistics");
                 }

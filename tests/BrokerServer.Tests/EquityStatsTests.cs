@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -34,6 +35,39 @@ namespace BrokerServer.Tests
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells[0].Value as string == "RELIANCE");
                 Assert.True(grid.Height > 100, "grid height " + grid.Height);
                 form.Close();
+            }
+        }
+
+        [Fact]
+        public void FnOStocksPicked_AsksForTheFnOListThenAndOnAPeriodChange()
+        {
+            frmMain.GInstance.appidkey = frmMain.GInstance.appidkey ?? string.Empty;
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the settings at start-up
+            TextWriter console = Console.Out;
+            var printed = new StringWriter();
+            using (var screen = new MarketStatsEquity())
+            {
+                DataGridView grid = (DataGridView)screen.Controls.Find("symGridView1", true).Single();
+                BrokerServerTests.WaitFor(() => grid.Rows.Count > 0, 30);
+                Console.SetOut(TextWriter.Synchronized(printed));
+                try
+                {
+                    // The popup's F&O Stocks row, as a click on it leaves the list.
+                    var list = (IndicesDropDown)typeof(MarketStatsEquity).GetField("indicesDropDown1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+                    list.SelectedExchange = "NSE";
+                    list.SelectedIndex = "F&&O Stocks";
+                    list.SelectedStreamingSymbol = "FNO_NSE";
+                    typeof(MarketStatsEquity).GetMethod("indicesDropDown1_SelectedIndexChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { list, EventArgs.Empty });
+                    ((RadioButton)screen.Controls.Find("nRadioButtonWTD", true).Single()).Checked = true;
+                    BrokerServerTests.WaitFor(() => printed.ToString().Contains("/WTD/gain"), 30);
+                }
+                finally
+                {
+                    Console.SetOut(console);
+                }
+
+                Assert.Contains("topgainerslosers/-NFO/FTD/gain", printed.ToString());
+                Assert.Contains("topgainerslosers/-NFO/WTD/gain", printed.ToString());
             }
         }
 
