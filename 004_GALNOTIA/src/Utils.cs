@@ -301,11 +301,24 @@ public static partial class Utils
         using (SQLiteTransaction T = conn.BeginTransaction())
         {
             DbCommand Q = conn.CreateCommand();
-            Q.CommandText = "'.mode csv'";
-            Q.ExecuteNonQuery();
-
-            Q.CommandText = ".import '" + Filename + "' " + tablename;
-            Q.ExecuteNonQuery();
+            // Each CSV record becomes one row of the table, its fields passed as parameters.
+            using (var csv = new Microsoft.VisualBasic.FileIO.TextFieldParser(Filename) { Delimiters = new[] { "," } })
+            {
+                while (!csv.EndOfData)
+                {
+                    string[] fields = csv.ReadFields();
+                    Q.CommandText = "INSERT INTO " + QuoteIdentifier(tablename) + " VALUES (" + string.Join(",", fields.Select((f, i) => "@p" + i)) + ")";
+                    Q.Parameters.Clear();
+                    for (int i = 0; i < fields.Length; i++)
+                    {
+                        DbParameter p = Q.CreateParameter();
+                        p.ParameterName = "@p" + i;
+                        p.Value = fields[i];
+                        Q.Parameters.Add(p);
+                    }
+                    Q.ExecuteNonQuery();
+                }
+            }
             T.Commit();
         }
     }

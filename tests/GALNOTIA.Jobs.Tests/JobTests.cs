@@ -91,6 +91,30 @@ namespace GALNOTIA.Jobs.Tests
             Assert.Equal(new[] { "102" }, cached.datajson.close);
         }
 
+        [Fact]
+        public void CsvImportStoresEveryRecordOfTheFile()
+        {
+            string file = Path.Combine(main.AppDataPath, "holdings.csv");
+            File.WriteAllText(file, "INFY,\"Infosys, Ltd\",10\nSBIN,State Bank,5\n");
+
+            using (var conn = new SQLiteConnection("Data Source=" + Path.Combine(main.AppDataPath, "Chart.db") + "; Version = 3; New = True"))
+            {
+                conn.Open();
+                Sql(conn, "CREATE TABLE holdings (sym TEXT, name TEXT, qty TEXT)");
+                Utils.insterCSV(conn, file, "holdings");
+
+                var names = new List<string>();
+                using (SQLiteDataReader rows = new SQLiteCommand("SELECT name FROM holdings ORDER BY sym", conn).ExecuteReader())
+                {
+                    while (rows.Read())
+                    {
+                        names.Add((string)rows["name"]);
+                    }
+                }
+                Assert.Equal(new[] { "Infosys, Ltd", "State Bank" }, names);
+            }
+        }
+
         private static long Exp(string token)
         {
             return JsonConvert.DeserializeObject<JWTRootobject>(JWT.JsonWebToken.Decode(token, "JWT_SECRET_KEY", true)).exp;
