@@ -689,20 +689,23 @@ namespace GALNOTIA
                         }
                         break;
                     
-                    // Uses the same bulk normal-basket call as "Normal Basket Order".
+                    // The after-market basket opens only when checkAMOFlag allows it.
                     case "After Market Basket Order":
                         {
-                            if (grideqty.SelectedRows.Count < 11)
+                            if (SymOperations.Instance.checkAMOFlag())
                             {
-                                for (int i = grideqty.SelectedRows.Count - 1; i >= 0; i--)
+                                if (grideqty.SelectedRows.Count < 11)
                                 {
-                                    SymOperations.Instance.SymNormalBasketOrder_bulk(this, this.streamtosym[grideqty.Rows[grideqty.SelectedRows[i].Index].Symbol]);
+                                    for (int i = grideqty.SelectedRows.Count - 1; i >= 0; i--)
+                                    {
+                                        SymOperations.Instance.SymAfterMarketBaksetOrder(this, this.streamtosym[grideqty.Rows[grideqty.SelectedRows[i].Index].Symbol]);
+                                    }
+                                    grideqty.ClearSelection();
                                 }
-                                grideqty.ClearSelection();
-                            }
-                            else
-                            {
-                                MyMessagebox.Show("Basket Order has a limit of 10 scrips", "TX3", MessageBoxButtons.OK);
+                                else
+                                {
+                                    MyMessagebox.Show("Basket Order has a limit of 10 scrips", "TX3", MessageBoxButtons.OK);
+                                }
                             }
                         }
                         break;
@@ -1100,8 +1103,8 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Ctrl+B and Ctrl+Shift+B both add the selection to a normal basket, with the same
-        /// ten-scrip limit as the menu commands.
+        /// Ctrl+B adds the selection to a normal basket and Ctrl+Shift+B to an after-market one,
+        /// with the same ten-scrip limit as the menu commands.
         /// </summary>
         private void grideqty_KeyUp(object sender, KeyEventArgs e)
         {
@@ -1120,13 +1123,13 @@ namespace GALNOTIA
                     MyMessagebox.Show("Basket Order has a limit of 10 scrips", "TX3", MessageBoxButtons.OK);
                 }
             }
-            else if (e.KeyData == (Keys.B | Keys.Shift | Keys.Control))
+            else if (e.KeyData == (Keys.B | Keys.Shift | Keys.Control) && SymOperations.Instance.checkAMOFlag())
             {
                 if (this.grideqty.SelectedRows.Count < 11)
                 {
                     for (int i = grideqty.SelectedRows.Count - 1; i >= 0; i--)
                     {
-                        SymOperations.Instance.SymNormalBasketOrder_bulk(this, this.streamtosym[grideqty.Rows[grideqty.SelectedRows[i].Index].Symbol]);
+                        SymOperations.Instance.SymAfterMarketBaksetOrder(this, this.streamtosym[grideqty.Rows[grideqty.SelectedRows[i].Index].Symbol]);
                     }
                     grideqty.ClearSelection();
                 }

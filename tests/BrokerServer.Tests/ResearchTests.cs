@@ -91,6 +91,37 @@ namespace BrokerServer.Tests
             }
         }
 
+        [Fact]
+        public void ResearchReports_AfterMarketBasketOrder_OpensAnAfterMarketBasket()
+        {
+            BrokerServerTests.LoginDemo2();
+            string rate = Utils.RefrashRate;
+            Utils.RefrashRate = "2";
+            FieldInfo shown = typeof(MyMessagebox).GetField("_text", BindingFlags.Static | BindingFlags.NonPublic);
+            shown.SetValue(null, "");
+            try
+            {
+                using (var screen = new ResearchReports())
+                using (MarketEventsTests.Host(screen))
+                {
+                    BrokerServerTests.WaitFor(() => screen.grideqty.Rows.Count > 0);
+                    MarketEventsTests.Stop(screen);
+                    screen.grideqty.CurrentCell = screen.grideqty.Rows[0].Cells["StockName"];
+                    // Shift+Ctrl+B on the row: its After Market Basket Order.
+                    typeof(NM4DataGridView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen.grideqty, new object[] { new Message(), Keys.Control | Keys.Shift | Keys.B });
+
+                    // An after-market basket, or the refusal while the stand-in's market is open.
+                    Assert.True(frmMain.checkifamo || "Cannot Place After Market Order".Equals(shown.GetValue(null)));
+                }
+            }
+            finally
+            {
+                frmMain.checkifamo = false;
+                Application.OpenForms.OfType<frmBasketOrder>().ToList().ForEach(f => f.Close());
+                Utils.RefrashRate = rate;
+            }
+        }
+
         /// <summary>Research Recommendation on the stand-in's short-term calls and one more call: RELIANCE's, changed as given.</summary>
         private static void WithOneMoreCall(Action<Lst> change, Action<ResearchRecommendataion> test)
         {
