@@ -898,16 +898,15 @@ namespace GALNOTIA
 
                 string rlId = grideqty.Rows[e.RowIndex].Symbol; ;
                 string resp = null;
+                rdRep = null;
                 resp = frmMain.GInstance.StaticDataInstance.GetResponse("https://research.example/content/research/active/detail/" + rlId + "?seg=" + seg + "&term=" + exchthru, null);
                 if (resp != null)
                 {
                     rdRep = JsonConvert.DeserializeObject<ReportPdf>(resp);
                 }
-                // rdRep is a field, so a null response here reuses the previous report result.
-                if (rdRep != null && rdRep.data != null)
+                // A failed request or an empty list shows the no-report message.
+                if (rdRep != null && rdRep.data != null && rdRep.data.lst.Count > 0)
                 {
-                    // Reading lst[0] throws when the list is empty, which this handler does not
-                    // catch.
                     if (rdRep.data.lst[0].rpId != null)
                     {
                         string respurl = null;

@@ -173,6 +173,41 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void ResearchRecommendation_ReportOfACallWithoutDetail_OpensNoEarlierReport()
+        {
+            string rate = Utils.RefrashRate;
+            Utils.RefrashRate = "2";
+            try
+            {
+                WithOneMoreCall(call => { }, screen =>
+                {
+                    // RC101's report opens, then RC199's, which the stand-in has no detail for.
+                    foreach (string id in new[] { "RC101", "RC199" })
+                    {
+                        frmMain.GInstance.LinkDic = new Dictionary<string, string>();
+                        screen.grideqty.CurrentCell = screen.grideqty.Rows[id].Cells["StockName"];
+                        var click = new DataGridViewCellEventArgs(screen.grideqty.Columns["Report"].Index, screen.grideqty.Rows[id].Index);
+                        try
+                        {
+                            typeof(ResearchRecommendataion).GetMethod("grideqty_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { screen.grideqty, click });
+                        }
+                        catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
+                        {
+                            // The no-report message is shown through the main window, which this host has not created.
+                        }
+                    }
+
+                    Assert.Empty(frmMain.GInstance.LinkDic);
+                });
+            }
+            finally
+            {
+                frmMain.GInstance.LinkDic = null;
+                Utils.RefrashRate = rate;
+            }
+        }
+
+        [Fact]
         public void ResearchRecommendation_AddToWatchlist_AddsTheRowToTheWatchlistTabShownLast()
         {
             BrokerServerTests.LoginDemo2();
