@@ -91,6 +91,37 @@ namespace BrokerServer.Tests
             }
         }
 
+        [Fact]
+        public void ResearchReports_AfterMarketBasketOrder_OpensAnAfterMarketBasket()
+        {
+            BrokerServerTests.LoginDemo2();
+            string rate = Utils.RefrashRate;
+            Utils.RefrashRate = "2";
+            FieldInfo shown = typeof(MyMessagebox).GetField("_text", BindingFlags.Static | BindingFlags.NonPublic);
+            shown.SetValue(null, "");
+            try
+            {
+                using (var screen = new ResearchReports())
+                using (MarketEventsTests.Host(screen))
+                {
+                    BrokerServerTests.WaitFor(() => screen.grideqty.Rows.Count > 0);
+                    MarketEventsTests.Stop(screen);
+                    screen.grideqty.CurrentCell = screen.grideqty.Rows[0].Cells["StockName"];
+                    // Shift+Ctrl+B on the row: its After Market Basket Order.
+                    typeof(NM4DataGridView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen.grideqty, new object[] { new Message(), Keys.Control | Keys.Shift | Keys.B });
+
+                    // An after-market basket, or the refusal while the stand-in's market is open.
+                    Assert.True(frmMain.checkifamo || "Cannot Place After Market Order".Equals(shown.GetValue(null)));
+                }
+            }
+            finally
+            {
+                frmMain.checkifamo = false;
+                Application.OpenForms.OfType<frmBasketOrder>().ToList().ForEach(f => f.Close());
+                Utils.RefrashRate = rate;
+            }
+        }
+
         /// <summary>Research Recommendation on the stand-in's short-term calls and one more call: RELIANCE's, changed as given.</summary>
         private static void WithOneMoreCall(Action<Lst> change, Action<ResearchRecommendataion> test)
         {
@@ -138,6 +169,41 @@ namespace BrokerServer.Tests
             finally
             {
                 new OrderPlacementTests().Dispose();
+            }
+        }
+
+        [Fact]
+        public void ResearchRecommendation_ReportOfACallWithoutDetail_OpensNoEarlierReport()
+        {
+            string rate = Utils.RefrashRate;
+            Utils.RefrashRate = "2";
+            try
+            {
+                WithOneMoreCall(call => { }, screen =>
+                {
+                    // RC101's report opens, then RC199's, which the stand-in has no detail for.
+                    foreach (string id in new[] { "RC101", "RC199" })
+                    {
+                        frmMain.GInstance.LinkDic = new Dictionary<string, string>();
+                        screen.grideqty.CurrentCell = screen.grideqty.Rows[id].Cells["StockName"];
+                        var click = new DataGridViewCellEventArgs(screen.grideqty.Columns["Report"].Index, screen.grideqty.Rows[id].Index);
+                        try
+                        {
+                            typeof(ResearchRecommendataion).GetMethod("grideqty_CellClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { screen.grideqty, click });
+                        }
+                        catch (TargetInvocationException ex) when (ex.InnerException is InvalidOperationException)
+                        {
+                            // The no-report message is shown through the main window, which this host has not created.
+                        }
+                    }
+
+                    Assert.Empty(frmMain.GInstance.LinkDic);
+                });
+            }
+            finally
+            {
+                frmMain.GInstance.LinkDic = null;
+                Utils.RefrashRate = rate;
             }
         }
 
