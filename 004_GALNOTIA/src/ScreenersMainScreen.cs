@@ -168,9 +168,9 @@ namespace GALNOTIA
 
 
         /// <summary>
-        /// Tick handlers run on the streamer's thread. They skip work while the grid is hidden and
-        /// only touch rows already added by loadgrid. Failures are swallowed, so one bad tick never
-        /// stops the stream.
+        /// Ticks arrive on the streamer's thread and are handed to the UI thread, where loadgrid
+        /// also rebuilds the rows. They skip work while the grid is hidden and only touch rows
+        /// already added by loadgrid. Failures are swallowed, so one bad tick never stops the stream.
         /// </summary>
         private void Streamer_eve_TouchlineMiniTick(MiniQuoteData _TickData)
         {
@@ -223,7 +223,7 @@ namespace GALNOTIA
 
         /// <summary>
         /// On load, the grid is cleared and Bullish is selected, to match screneers_str. Then
-        /// categories and the initial screener are fetched without awaiting.
+        /// categories are fetched, and the initial screener is picked once they are in.
         /// </summary>
         private void ScreenersMainScreen_Load(object sender, EventArgs e)
         {
@@ -232,8 +232,7 @@ namespace GALNOTIA
             rdbullish.Checked = true;
             frmMain.GInstance.screneers_str = "Bullish";
 
-            getcategory();
-            loadfisttime();
+            getcategory().ContinueWith(t => loadfisttime());
 
 
         }
@@ -615,11 +614,14 @@ namespace GALNOTIA
         }
 
         /// <summary>
-        /// Context-menu and shortcut commands act on the first selected row. The command is chosen
-        /// by menu text, so it must match the NCommand captions set in InitializeComponent.
+        /// Context-menu and shortcut commands act on the first selected row, and do nothing while
+        /// no row is selected (a basket order clears the selection). The command is chosen by menu
+        /// text, so it must match the NCommand captions set in InitializeComponent.
         /// </summary>
         private void gridscreener_SymOperation(object sender, SymOperationStateArgs e)
         {
+            if (gridscreener.SelectedRows.Count == 0)
+                return;
             int rowindex = gridscreener.SelectedRows[0].Index;
             bool viaShortcut = e.accessedViaShortcut;
 

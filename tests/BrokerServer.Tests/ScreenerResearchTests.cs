@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -74,6 +75,49 @@ namespace BrokerServer.Tests
             BrokerServerTests.LoginDemo2();
             var found = new searchscreeners(new Scrmergescreener { sid = "101", sname = "Gainers today", img = "gainers", catId = "pv", subCat = "Bullish" });
             Shown(found, () => Assert.Equal("101", Field<Control>(found, "btnsubcategory").Name));
+        }
+
+        /// <summary>The Screeners panel opened logged out with no categories cached, as a first start leaves it.</summary>
+        private static void LoggedOutPanel(Action<ScreenersMainScreen> test)
+        {
+            Assert.NotNull(BrokerServerTests.Host);  // the stand-in, and the program's shared state
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the user's settings at login
+            bool loggedIn = frmMain.GInstance.IsLoggedIn;
+            ScreenersMainScreen shared = frmMain.GInstance.m_screenersmain;
+            frmMain.GInstance.IsLoggedIn = false;
+            frmMain.GInstance.storage_categories = new List<Categorymergescreener>();
+            try
+            {
+                var screen = frmMain.GInstance.m_screenersmain = new ScreenersMainScreen(null);
+                Shown(screen, () => test(screen));
+            }
+            finally
+            {
+                frmMain.GInstance.IsLoggedIn = loggedIn;
+                frmMain.GInstance.m_screenersmain = shared;
+            }
+        }
+
+        [Fact]
+        public void LoggedOutFirstOpen_ShowsTheFirstCategorysFirstScreener()
+        {
+            LoggedOutPanel(screen =>
+            {
+                Assert.True(BrokerServerTests.WaitFor(() => screen.gridscreener.Rows.Count > 0));
+                Assert.Equal("Gainers today", screen.lbhead.Text);
+            });
+        }
+
+        [Fact]
+        public void BuyShortcut_AfterTheSelectionIsCleared_DoesNothing()
+        {
+            LoggedOutPanel(screen =>
+            {
+                Assert.True(BrokerServerTests.WaitFor(() => screen.gridscreener.Rows.Count > 0));
+                screen.gridscreener.ClearSelection();  // as a basket order leaves it
+                // F1 (Buy) as the grid takes it.
+                Assert.True((bool)typeof(NM4DataGridView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen.gridscreener, new object[] { new Message(), Keys.F1 }));
+            });
         }
 
         [Theory]
