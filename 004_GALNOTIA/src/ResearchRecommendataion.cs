@@ -570,10 +570,13 @@ namespace GALNOTIA
 
         /// <summary>
         /// Context menu and shortcut dispatcher. Operations act on the first selected row, whose
-        /// Symbol is the recommendation id and is mapped to the streaming symbol.
+        /// Symbol is the recommendation id and is mapped to the streaming symbol, and do nothing
+        /// while no row is selected (a basket order clears the selection).
         /// </summary>
         private void grideqty_SymOperation(object sender, SymOperationStateArgs e)
         {
+            if (grideqty.SelectedRows.Count == 0)
+                return;
             int _index = grideqty.SelectedRows[0].Index;
 
             if (e.accessedViaShortcut)

@@ -775,8 +775,10 @@ namespace GALNOTIA
                 frmMain.GInstance.GaEventTrack("event_calender", "news_and_events", "event_calender", "right_click|" + Utils.removespace(e.symOperation.Properties.Text.ToString()), "event_calender", "click");
 
             }
-            // MultiSelect is off, so this is the single selected row. A call with no selection
-            // throws.
+            // MultiSelect is off, so this is the single selected row; with none (a basket order
+            // clears the selection) there is nothing to act on.
+            if (gridRC.SelectedRows.Count == 0)
+                return;
             var index = gridRC.SelectedRows[0].Index;
             switch (e.symOperation.Properties.Text)
             {
@@ -1150,6 +1152,8 @@ namespace GALNOTIA
                 frmMain.GInstance.GaEventTrack("event_calender", "tools", "event_calender", "shortcut|" + Utils.removespace(e.symOperation.Properties.Text.ToString()), "event_calender", "shortcut");
             else
                 frmMain.GInstance.GaEventTrack("event_calender", "tools", "event_calender", "right_click|" + Utils.removespace(e.symOperation.Properties.Text.ToString()), "event_calender", "click");
+            if (gridCA.SelectedRows.Count == 0)
+                return;
             int index = gridCA.SelectedRows[0].Index;
             switch (e.symOperation.Properties.Text)
             {

@@ -73,6 +73,27 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void CorporateActions_BuyShortcutAfterTheSelectionIsCleared_DoesNothing()
+        {
+            BrokerServerTests.LoginDemo2();
+            using (var screen = new frmCorporateActions())
+            using (Host(screen))
+            {
+                DataGridView events = Field<DataGridView>(screen, "gridCA");
+                Shown(events, events.Columns["ExDate"].Index, DateTime.Today.ToString("yyyy-MM-dd"));
+                Stop(screen);
+
+                foreach (string name in new[] { "gridCA", "gridRC" })
+                {
+                    var grid = Field<NM4DataGridView>(screen, name);
+                    grid.ClearSelection();  // as a basket order leaves it
+                    // F1 (Buy) as the grid takes it.
+                    typeof(NM4DataGridView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new Message(), Keys.F1 });
+                }
+            }
+        }
+
+        [Fact]
         public void Deals_InsiderTradesThenTheBulkAndBlockDeals()
         {
             BrokerServerTests.LoginDemo2();

@@ -153,6 +153,17 @@ namespace BrokerServer.Tests
         }
 
         [Fact]
+        public void ResearchRecommendation_BuyShortcutAfterTheSelectionIsCleared_DoesNothing()
+        {
+            WithOneMoreCall(call => { }, screen =>
+            {
+                screen.grideqty.ClearSelection();  // as a basket order leaves it
+                // F1 (Buy) as the grid takes it.
+                typeof(NM4DataGridView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen.grideqty, new object[] { new Message(), Keys.F1 });
+            });
+        }
+
+        [Fact]
         public void ResearchRecommendation_BuyActionOnASellCall_OpensABuy()
         {
             typeof(OrderPlacementTests).GetMethod("Start", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
