@@ -126,6 +126,7 @@ namespace BrokerServer.Tests
         private static void WithOneMoreCall(Action<Lst> change, Action<ResearchRecommendataion> test)
         {
             BrokerServerTests.LoginDemo2();
+            Utils.RefrashRate = "2";  // the row highlight timer's seconds, read from the user's settings at login
             using (var screen = new ResearchRecommendataion())
             using (MarketEventsTests.Host(screen))
             {
