@@ -44,6 +44,7 @@ namespace BrokerServer.Tests
         public void AfterMarketBasket_PlacesEachRowAsAnAmoThatStaysPending()
         {
             BrokerServerTests.LoginDemo2();
+            OrderPlacementTests.NewBasket();
             frmBasketOrder basket = frmBasketOrder.getInstance(new BasicStockInformation { Exchange = "NSE", tSym = "SBIN-EQ", StreamingSymbol = "3045_NSE" });
             basket.Show();
             basket.bulk_basketload(new BasicStockInformation { Exchange = "NSE", tSym = "SBIN-EQ", StreamingSymbol = "3045_NSE" });

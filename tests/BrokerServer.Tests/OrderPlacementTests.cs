@@ -221,11 +221,21 @@ namespace BrokerServer.Tests
             Assert.True(legs.slLg.trsTyp == "SELL" && legs.slLg.ordTyp == "SL-M" && legs.tgtLg.trsTyp == "SELL" && legs.tgtLg.ordTyp == "LIMIT");
         }
 
+        /// <summary>
+        /// The next basket is a new window: one that an earlier screen opened with the tests' main window as its owner
+        /// (an object whose constructor never ran) fails in its close before it is disposed, and keeps its rows.
+        /// </summary>
+        internal static void NewBasket()
+        {
+            typeof(frmBasketOrder).GetField("GInstance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        }
+
         [Fact]
         public void Basket_PlacesEachRow()
         {
             BrokerServerTests.LoginDemo2();
             int before = Book().Length;
+            NewBasket();
             frmBasketOrder basket = frmBasketOrder.getInstance(Sbin);
             basket.Show();
             basket.bulk_basketload(Sbin);
