@@ -692,20 +692,19 @@ namespace GALNOTIA
                     // The after-market basket opens only when checkAMOFlag allows it.
                     case "After Market Basket Order":
                         {
-                            if (SymOperations.Instance.checkAMOFlag())
+                            if (!SymOperations.Instance.checkAMOFlag())
+                                break;
+                            if (grideqty.SelectedRows.Count < 11)
                             {
-                                if (grideqty.SelectedRows.Count < 11)
+                                for (int i = grideqty.SelectedRows.Count - 1; i >= 0; i--)
                                 {
-                                    for (int i = grideqty.SelectedRows.Count - 1; i >= 0; i--)
-                                    {
-                                        SymOperations.Instance.SymAfterMarketBaksetOrder(this, this.streamtosym[grideqty.Rows[grideqty.SelectedRows[i].Index].Symbol]);
-                                    }
-                                    grideqty.ClearSelection();
+                                    SymOperations.Instance.SymAfterMarketBaksetOrder(this, this.streamtosym[grideqty.Rows[grideqty.SelectedRows[i].Index].Symbol]);
                                 }
-                                else
-                                {
-                                    MyMessagebox.Show("Basket Order has a limit of 10 scrips", "TX3", MessageBoxButtons.OK);
-                                }
+                                grideqty.ClearSelection();
+                            }
+                            else
+                            {
+                                MyMessagebox.Show("Basket Order has a limit of 10 scrips", "TX3", MessageBoxButtons.OK);
                             }
                         }
                         break;

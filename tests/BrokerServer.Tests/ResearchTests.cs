@@ -187,8 +187,6 @@ namespace BrokerServer.Tests
         [Fact]
         public void ResearchRecommendation_ReportOfACallWithoutDetail_OpensNoEarlierReport()
         {
-            string rate = Utils.RefrashRate;
-            Utils.RefrashRate = "2";
             try
             {
                 WithOneMoreCall(call => { }, screen =>
@@ -215,7 +213,6 @@ namespace BrokerServer.Tests
             finally
             {
                 frmMain.GInstance.LinkDic = null;
-                Utils.RefrashRate = rate;
             }
         }
 
